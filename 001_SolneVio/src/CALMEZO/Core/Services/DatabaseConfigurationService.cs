@@ -1,0 +1,84 @@
+/*
+ * Collects the names of ODBC data sources from the registry of both the local machine and the
+ * current user. It looks in two places under each hive: the native Software\ODBC\ODBC.INI key and
+ * the 32-bit view under Software\WOW6432Node\ODBC\ODBC.INI. Every subkey name of an ODBC.INI key
+ * counts as one source name. The combined names are deduplicated and sorted before being returned.
+ */
+using Microsoft.Win32;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace CALMEZO.Core.Services
+{
+    // Service responsible for database-configuration-related operations (e.g. reading ODBC drivers)
+    public static class DatabaseConfigurationService
+    {
+        /// <summary>
+        /// OpenSubKey returns null when a key is missing, so each step down the path uses
+        /// null-conditional calls; a hive that lacks either branch adds nothing and raises no
+        /// error.
+        /// </summary>
+        public static string[] GetODBCDrivers()
+        {
+            List<string> odbcDrivers = new List<string>();
+
+            List<RegistryKey> regKeys = new List<RegistryKey>();
+            regKeys.Add(Registry.LocalMachine);
+            regKeys.Add(Registry.CurrentUser);
+
+            foreach (RegistryKey regKey in regKeys)
+            {
+                RegistryKey softwareKey = regKey.OpenSubKey("Software");
+                // A second handle on the same Software key serves as the starting point of the
+                // WOW6432Node branch, while the first handle follows the native path.
+                RegistryKey softwareKey64 = regKey.OpenSubKey("Software");
+
+                if (!(softwareKey is null) || !(softwareKey64 is null))
+                {
+                    softwareKey64 = softwareKey64?.OpenSubKey("WOW6432Node");
+
+                    softwareKey = softwareKey?.OpenSubKey("ODBC");
+                    softwareKey64 = softwareKey64?.OpenSubKey("ODBC");
+
+                    if (!(softwareKey is null) || !(softwareKey64 is null))
+                    {
+                        softwareKey = softwareKey?.OpenSubKey("ODBC.INI");
+                        softwareKey64 = softwareKey64?.OpenSubKey("ODBC.INI");
+
+                        // Names from the WOW6432Node branch are added before the native ones, and
+                        // that order survives the final sort for names that share a first letter.
+                        if (!(softwareKey64 is null))
+                        {
+                            foreach (string odbcDriver in softwareKey64.GetSubKeyNames())
+                            {
+                                odbcDrivers.Add(odbcDriver);
+                            }
+                        }
+
+                        if (!(softwareKey is null))
+                        {
+                            foreach (string odbcDriver in softwareKey.GetSubKeyNames())
+                            {
+                                odbcDrivers.Add(odbcDriver);
+                            }
+
+                            try
+                            {
+                                softwareKey.Close();
+                            }
+                            catch
+                            {
+
+                            }
+                        }
+                    }
+                }
+            }
+
+            // Distinct uses case-sensitive comparison, and OrderBy looks only at the first
+            // character; because the sort is stable, found order decides ties, e.g. "Zeta",
+            // "Beta2", "Beta1" becomes "Beta2", "Beta1", "Zeta".
+            return odbcDrivers.Distinct().OrderBy(c => c[0]).ToArray();
+        }
+    }
+}

@@ -1,0 +1,115 @@
+/*
+ * Shows a read-only grid of codes from either a dictionary or a DataTable and returns the row the
+ * user double-clicks. The constructor chosen fixes _useDict, which decides how the load handler
+ * binds the columns and whether a type is read back. Double-clicking copies the current row into
+ * Code, Description and Type and sets DialogResult to OK, which closes the dialog when it is shown
+ * modally.
+ */
+namespace CodeSets
+{
+	#region references
+	using System;
+	using System.Collections.Generic;
+	using System.ComponentModel;
+	using System.Data;
+	using System.Windows.Forms;
+
+	using HIPAAUtilities;
+	#endregion
+
+	public partial class FrmChooseCodes : Form
+	{
+		private readonly bool _useDict;
+		private readonly Dictionary<string, string> _codeSet;
+		private readonly DataTable _codeTable;
+
+		public FrmChooseCodes(Dictionary<string, string> codeSet)
+			: this()
+		{
+			_codeSet = codeSet;
+			_useDict = true;
+		}
+
+		public FrmChooseCodes(DataTable codeSet)
+			: this()
+		{
+			this._codeTable = codeSet;
+			this._useDict = false;
+		}
+
+		protected FrmChooseCodes()
+		{
+			InitializeComponent();
+			// Only the designer's three columns are shown, each bound by its DataPropertyName.
+			this.dataGridView1.AutoGenerateColumns = false;
+		}
+
+		private void FrmCodes_Load(object sender, EventArgs e)
+		{
+			try
+			{
+				this.dataGridView1.Rows.Clear();
+				if (_useDict)
+				{
+					// Binding a dictionary yields KeyValuePair items, hence the Key and Value
+					// property names.
+					this.dataGridView1.DataSource = new BindingSource(_codeSet, null);
+
+					this.dgcCode.DataPropertyName = "Key";
+					this.dgcDescription.DataPropertyName = "Value";
+					this.dgcType.Visible = false;
+				}
+				else
+				{
+					this.dataGridView1.DataSource = _codeTable;
+
+					this.dgcCode.DataPropertyName = "CODE";
+					this.dgcDescription.DataPropertyName = "DESCRIPTION";
+
+					// TYPE is optional in the table; without it the Type column is hidden and Type
+					// is still read from cell 2 on double-click.
+					if (this._codeTable.Columns.Contains("TYPE"))
+					{
+						this.dgcType.DataPropertyName = "TYPE";
+					}
+					else
+					{
+						this.dgcType.Visible = false;
+					}
+				}
+			}
+			catch (Exception ex)
+			{
+				LogUtil.MessageBoxWithException(ex);
+			}
+		}
+
+        public string Code { get; private set; }
+        public string Description { get; private set; }
+        public string Type { get; private set; }
+
+        private void DataGridView1_DoubleClick(object sender, EventArgs e)
+		{
+			try
+			{
+                if (this.dataGridView1.CurrentRow != null)
+                {
+                    // Cell indexes follow the designer column order Code, Description, Type. A
+                    // null cell value throws and is caught below, so the dialog stays open.
+                    this.Code = this.dataGridView1.CurrentRow.Cells[0].Value.ToString();
+                    this.Description = this.dataGridView1.CurrentRow.Cells[1].Value.ToString();
+                    if (!_useDict)
+                    {
+                        this.Type = this.dataGridView1.CurrentRow.Cells[2].Value.ToString();
+                    }
+
+                    DialogResult = DialogResult.OK;
+                }
+            }
+			catch (Exception ex)
+			{
+				LogUtil.MessageBoxWithException(ex);
+			}
+		}
+    } //	End of class declaration
+} //	End of namespace declaration

@@ -1,0 +1,6 @@
+namespace HIPAAClaimEntry
+{
+    partial class CntrlProfessionalLines
+    {
+    }
+}

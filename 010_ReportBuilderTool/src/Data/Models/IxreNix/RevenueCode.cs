@@ -1,0 +1,12 @@
+using System;
+
+namespace ReportBuilderTool.Data.Models.IxreNix
+{
+    public partial class RevenueCode
+    {
+        public string Code { get; set; }
+        public string Description { get; set; }
+        public string ShortDesc { get; set; }
+        public string Type { get; set; }
+    }
+}

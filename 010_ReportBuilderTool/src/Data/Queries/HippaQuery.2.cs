@@ -1,0 +1,221 @@
+using Newtonsoft.Json;
+using ReportBuilderTool.Data.Enums;
+using ReportBuilderTool.Data.Models;
+using ReportBuilderTool.Data.ViewModels;
+using ReportBuilderTool.Services.Enums;
+using Serilog;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace ReportBuilderTool.Data.Queries
+{
+  public partial class HippaQuery : IHipaaQuery
+  {
+    public (string, string) GetIndexCounters(Services.Enums.Product product)
+    {
+      try
+      {
+        var nowYear = DateTime.Now.Year;
+        var nowMonth = DateTime.Now.Month;
+        var lastMonth = nowMonth == 1 ? 12 : nowMonth - 1;
+
+        var receiveGuid = string.Empty;
+        switch (product)
+        {
+          case Services.Enums.Product.ClaimMaster:
+            receiveGuid = "3c67e8c7-72e1-4988-871b-1ac09cfba63e";
+            break;
+          case Services.Enums.Product.ClaimPaymentMaster:
+            receiveGuid = "a6c18704-bf40-428d-9b7d-f891701f672c";
+            break;
+          case Services.Enums.Product.EnrollmentMaster:
+            receiveGuid = "b3b11cb2-165d-48ec-aa44-bf37e6b0e6a6";
+            break;
+          case Services.Enums.Product.ClaimStatus:
+            receiveGuid = "78dd1ef4-0911-4101-bfe0-3905671e84f3";
+            break;
+        }
+
+        var thisDaySend = GetSendLogPeriodCount(DateTime.Now, DateTime.Now);
+        var previousDaySend = GetSendLogPeriodCount(DateTime.Now.AddDays(-1), DateTime.Now.AddDays(-1));
+        var thisWeekSend = GetSendLogPeriodCount(DateTime.Now.Date.AddDays(((int)DateTime.Now.DayOfWeek - 1) * -1), DateTime.Now);
+        var lastWeekSend = GetSendLogPeriodCount(DateTime.Now.Date.AddDays(((int)DateTime.Now.DayOfWeek + 6) * -1), DateTime.Now.Date.AddDays((int)DateTime.Now.DayOfWeek * -1));
+        var thisMonthSend = GetSendLogPeriodCount(new DateTime(nowYear, nowMonth, 1), DateTime.Now);
+        var lastMonthSend = GetSendLogPeriodCount(new DateTime(nowYear, lastMonth, 1), new DateTime(nowYear, lastMonth, DateTime.DaysInMonth(nowYear, lastMonth)));
+
+        var thisMonthSendError = GetSendLogPeriodCount(new DateTime(nowYear, nowMonth, 1), DateTime.Now, true);
+        var lastMonthSendError = GetSendLogPeriodCount(new DateTime(nowYear, lastMonth, 1), new DateTime(nowYear, lastMonth, DateTime.DaysInMonth(nowYear, lastMonth)), true);
+
+        var thisDayTrans = GetTransLogPeriodCount(DateTime.Now, DateTime.Now);
+        var previousDayTrans = GetTransLogPeriodCount(DateTime.Now.AddDays(-1), DateTime.Now.AddDays(-1));
+        var thisWeekTrans = GetTransLogPeriodCount(DateTime.Now.Date.AddDays(((int)DateTime.Now.DayOfWeek - 1) * -1), DateTime.Now);
+        var lastWeekTrans = GetTransLogPeriodCount(DateTime.Now.Date.AddDays(((int)DateTime.Now.DayOfWeek + 6) * -1), DateTime.Now.Date.AddDays((int)DateTime.Now.DayOfWeek * -1));
+        var thisMonthTrans = GetTransLogPeriodCount(new DateTime(nowYear, nowMonth, 1), DateTime.Now);
+        var lastMonthTrans = GetTransLogPeriodCount(new DateTime(nowYear, lastMonth, 1), new DateTime(nowYear, lastMonth, DateTime.DaysInMonth(nowYear, lastMonth)));
+
+        var thisMonthTransError = GetTransLogPeriodCount(new DateTime(nowYear, nowMonth, 1), DateTime.Now, true);
+        var lastMonthTransError = GetTransLogPeriodCount(new DateTime(nowYear, lastMonth, 1), new DateTime(nowYear, lastMonth, DateTime.DaysInMonth(nowYear, lastMonth)), true);
+
+        var indexCounters = new List<ChartObject<string, List<ChartObject<IndexCountAndRef, decimal?>>>>();
+        indexCounters.Add(new ChartObject<string, List<ChartObject<IndexCountAndRef, decimal?>>>
+        {
+          Key = EnumReader.GetEnumDescription(IndexCountLable.TodaySend),
+          Value = new List<ChartObject<IndexCountAndRef, decimal?>>
+          {
+            new ChartObject<IndexCountAndRef, decimal?>
+            {
+              Key = IndexCountAndRef.Today,
+              Value = thisDaySend
+            },
+            new ChartObject<IndexCountAndRef, decimal?>
+            {
+              Key = IndexCountAndRef.Yesterday,
+              Value = previousDaySend
+            }
+          }
+        });
+
+        indexCounters.Add(new ChartObject<string, List<ChartObject<IndexCountAndRef, decimal?>>>
+        {
+          Key = EnumReader.GetEnumDescription(IndexCountLable.TodayTrans),
+          Value = new List<ChartObject<IndexCountAndRef, decimal?>>
+          {
+            new ChartObject<IndexCountAndRef, decimal?>
+            {
+              Key = IndexCountAndRef.Today,
+              Value = thisDayTrans
+            },
+            new ChartObject<IndexCountAndRef, decimal?>
+            {
+              Key = IndexCountAndRef.Yesterday,
+              Value = previousDayTrans
+            }
+          }
+        });
+
+        indexCounters.Add(new ChartObject<string, List<ChartObject<IndexCountAndRef, decimal?>>>
+        {
+          Key = EnumReader.GetEnumDescription(IndexCountLable.ThisWeekSend),
+          Value = new List<ChartObject<IndexCountAndRef, decimal?>>
+          {
+            new ChartObject<IndexCountAndRef, decimal?>
+            {
+              Key = IndexCountAndRef.ThisWeek,
+              Value = thisWeekSend
+            },
+            new ChartObject<IndexCountAndRef, decimal?>
+            {
+              Key = IndexCountAndRef.LastWeek,
+              Value = lastWeekSend
+            }
+          }
+        });
+
+        indexCounters.Add(new ChartObject<string, List<ChartObject<IndexCountAndRef, decimal?>>>
+        {
+          Key = EnumReader.GetEnumDescription(IndexCountLable.ThisWeekTrans),
+          Value = new List<ChartObject<IndexCountAndRef, decimal?>>
+          {
+            new ChartObject<IndexCountAndRef, decimal?>
+            {
+              Key = IndexCountAndRef.ThisWeek,
+              Value = thisWeekTrans
+            },
+            new ChartObject<IndexCountAndRef, decimal?>
+            {
+              Key = IndexCountAndRef.LastWeek,
+              Value = lastWeekTrans
+            }
+          }
+        });
+
+        indexCounters.Add(new ChartObject<string, List<ChartObject<IndexCountAndRef, decimal?>>>
+        {
+          Key = EnumReader.GetEnumDescription(IndexCountLable.ThisMonthSend),
+          Value = new List<ChartObject<IndexCountAndRef, decimal?>>
+          {
+            new ChartObject<IndexCountAndRef, decimal?>
+            {
+              Key = IndexCountAndRef.ThisMonth,
+              Value = thisMonthSend
+            },
+            new ChartObject<IndexCountAndRef, decimal?>
+            {
+              Key = IndexCountAndRef.LastMonth,
+              Value = lastMonthSend
+            }
+          }
+        });
+
+        indexCounters.Add(new ChartObject<string, List<ChartObject<IndexCountAndRef, decimal?>>>
+        {
+          Key = EnumReader.GetEnumDescription(IndexCountLable.ThisMonthTrans),
+          Value = new List<ChartObject<IndexCountAndRef, decimal?>>
+          {
+            new ChartObject<IndexCountAndRef, decimal?>
+            {
+              Key = IndexCountAndRef.ThisMonth,
+              Value = thisMonthTrans
+            },
+            new ChartObject<IndexCountAndRef, decimal?>
+            {
+              Key = IndexCountAndRef.LastMonth,
+              Value = lastMonthTrans
+            }
+          }
+        });
+
+        indexCounters.Add(new ChartObject<string, List<ChartObject<IndexCountAndRef, decimal?>>>
+        {
+          Key = EnumReader.GetEnumDescription(IndexCountLable.ThisMonthSendError),
+          Value = new List<ChartObject<IndexCountAndRef, decimal?>>
+          {
+            new ChartObject<IndexCountAndRef, decimal?>
+            {
+              Key = IndexCountAndRef.ThisMonth,
+              Value = thisMonthSendError
+            },
+            new ChartObject<IndexCountAndRef, decimal?>
+            {
+              Key = IndexCountAndRef.LastMonth,
+              Value = lastMonthSendError
+            }
+          }
+        });
+
+        indexCounters.Add(new ChartObject<string, List<ChartObject<IndexCountAndRef, decimal?>>>
+        {
+          Key = EnumReader.GetEnumDescription(IndexCountLable.ThisMonthTransError),
+          Value = new List<ChartObject<IndexCountAndRef, decimal?>>
+          {
+            new ChartObject<IndexCountAndRef, decimal?>
+            {
+              Key = IndexCountAndRef.ThisMonth,
+              Value = thisMonthTransError
+            },
+            new ChartObject<IndexCountAndRef, decimal?>
+            {
+              Key = IndexCountAndRef.LastMonth,
+              Value = lastMonthTransError
+            }
+          }
+        });
+
+        var indexCountersSerialize = JsonConvert.SerializeObject(indexCounters);
+        var indexHeaderSerialize = JsonConvert.SerializeObject(new List<ChartObject<string, int>>
+        {
+          new ChartObject<string, int> { Key = nameof(SendLog), Value = this.SendLogDbContext.Count()},
+          new ChartObject<string, int> { Key = nameof(TransLog), Value = this.TransLogDbContext.Count()},
+        });
+        _builderQuery.AddCrunchedDate(indexCountersSerialize, indexHeaderSerialize, receiveGuid, product);
+        return (indexCountersSerialize, indexHeaderSerialize);
+      }
+      catch (Exception ex)
+      {
+        Log.Logger.Error(ex, "Error Generated From Service: {exFrom}. Could Not Retrieve Index Counter", typeof(HippaQuery).ToString());
+        return (null, null);
+      }
+    }
+  }
+}

@@ -1,0 +1,8 @@
+using Microsoft.Extensions.Configuration;
+
+namespace ReportBuilderTool.Data.Setup
+{
+    public class AppsettingsProvider 
+    {
+    }
+}

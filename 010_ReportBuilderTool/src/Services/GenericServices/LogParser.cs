@@ -1,0 +1,90 @@
+using Microsoft.AspNetCore.Components.Forms;
+using ReportBuilderTool.Data.Database.Objects;
+using ReportBuilderTool.Data.Queries;
+using Serilog;
+using Serilog.Events;
+using Serilog.Formatting.Compact.Reader;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Threading.Tasks;
+
+namespace ReportBuilderTool.Services.GenericServices
+{
+	public static class LogParser
+	{
+		public static async Task<List<LogModel>> LogReader(IBrowserFile file)
+		{
+            try
+            {
+	            ReportBuilderQuery query = InstantiateQueryRepo.GetReportBuilderQuery(null, null);
+                using (var log = new LoggerConfiguration().WriteTo.Console().CreateLogger())
+                {
+                    string fileContent;
+
+                    var reader = new StreamReader(file.OpenReadStream(20793108));
+                    fileContent = await reader.ReadToEndAsync();
+
+                    var byteArray = System.Text.Encoding.UTF8.GetBytes(fileContent);
+                    var stream = new MemoryStream(byteArray);
+
+                    using (StreamReader sr = new StreamReader(stream))
+                    {
+                        var reader2 = new LogEventReader(sr);
+                        var logEvents = new List<LogModel>();
+                        while (reader2.TryRead(out var logEvent))
+                        {
+                          logEvents.Add(new LogModel { Exception = logEvent.Exception?.ToString(), ExceptionFrom = logEvent.Properties.ContainsKey("exFrom") ? logEvent.Properties["exFrom"].ToString() :  logEvent.Properties.ContainsKey("contextType") ? logEvent.Properties["contextType"].ToString() : null, Level = logEvent.Level, MessageTemplate=logEvent.MessageTemplate.Text, TimeStamp=logEvent.Timestamp.DateTime.ToString("MM/dd/yyyy HH:mm tt") });
+                        }
+                        stream.Close();
+                        return logEvents;
+                    }
+                }
+            }
+            catch(Exception)
+            {
+                throw; 
+            }
+        }
+        public static void LogReader(string logFileName, bool externalFile = false)
+        {
+	        ReportBuilderQuery query = InstantiateQueryRepo.GetReportBuilderQuery(null, null);
+	        var logs = new LoggerConfiguration().WriteTo.Console().CreateLogger();
+            try
+            {
+   
+                using (StreamReader reader = new StreamReader(File.Open(logFileName, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite)))
+                {
+                    var reader2 = new LogEventReader(reader);
+
+                    var objs = new List<LogModel>();
+                    while (reader2.TryRead(out var logEvent))
+                    {
+                        if (logEvent.Level == LogEventLevel.Error || logEvent.Level == LogEventLevel.Fatal)
+                        {
+                            objs.Add(new LogModel
+                            {
+                                Exception = logEvent?.Exception?.ToString(), ExceptionFrom = logEvent?.Properties?.ContainsKey("exFrom") == true ? logEvent?.Properties["exFrom"]?.ToString() : logEvent?.Properties?.ContainsKey("contextType") == true ? logEvent?.Properties["contextType"]?.ToString() : null, Level = logEvent.Level, MessageTemplate = logEvent?.MessageTemplate?.Text, TimeStamp = logEvent.Timestamp.DateTime.ToString("MM/dd/yyyy HH:mm tt")
+                            });
+                        }
+                    }
+                    var objAdded = query.AddLogs(objs);
+                    reader.Close();
+                    
+                    if (!externalFile && objAdded)
+                    {
+                        using (StreamWriter writer = new StreamWriter(File.Open(logFileName, FileMode.Truncate, FileAccess.ReadWrite, FileShare.ReadWrite)))
+                        {
+                            writer.WriteLine("");
+                        }
+                    }
+
+                }
+            }
+            finally
+            {
+                logs?.Dispose();
+            }
+        }
+    }
+}

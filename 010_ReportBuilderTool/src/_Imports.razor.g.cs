@@ -1,0 +1,9 @@
+namespace ReportBuilderTool
+{
+    public class _Imports
+    {
+        protected void Execute()
+        {
+        }
+    }
+}
