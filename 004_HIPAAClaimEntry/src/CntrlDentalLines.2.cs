@@ -18,14 +18,12 @@ using CodeSets;
 using HIPAABase.Messages;
 using HIPAAClaimEntry.Classes;
 
-using HIPAACustomControlsAndForms;
 
 using HIPAAEntryUtils;
 
 using HIPAAUtilities;
 using HIPAAUtilities.Database;
 
-using Element = DynamicArray.DynArray;
 
 namespace HIPAAClaimEntry
 {

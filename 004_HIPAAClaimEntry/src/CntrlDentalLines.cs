@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using HIPAAClaimEntry.Classes;
-using HIPAAClaimEntry.CntrlHelpers;
 using HIPAAClaimEntry.LinesControls;
 using HIPAAUtilities;
 using HIPAAUtilities.Database;

@@ -8,8 +8,6 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using HIPAAClaimEntry.Classes;
-using HIPAAClaimEntry.OptionForms;
-using HIPAACodeSets;
 using HIPAAUtilities;
 
 namespace HIPAAClaimEntry

@@ -9,7 +9,6 @@ using System.Drawing;
 
 
 
-using DynamicArray;
 using HIPAABase;
 using HIPAAEntryUtils;
 using CodeSets;

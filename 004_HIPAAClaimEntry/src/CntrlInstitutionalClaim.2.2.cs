@@ -8,12 +8,7 @@
  * and reloads the autocomplete lists for the chosen version.
  */
 using HIPAAClaimEntry.Classes;
-using HIPAAClaimEntry.Classes.DictionariesEntry;
-using HIPAAClaimEntry.Classes.DictionariesEntry.ProcedureCode;
-using HIPAAClaimEntry.Classes.LogHipaa;
-using HIPAAClaimEntry.Classes.Options;
-using HIPAAClaimEntry.Classes.Validation;
-using HIPAAClaimEntry.Forms_Controls.Professional;
+using static HIPAAClaimEntry.Classes.DictionariesEntry;
 using HIPAABase.Messages;
 using HIPAAUtilities;
 using System;

@@ -1,10 +1,5 @@
-using HIPAABase.Entity;
 using HIPAAClaimEntry;
 using HIPAAClaimEntry.Classes;
-using HIPAAEntryUtils.CodeInfo;
-using HIPAAEntryUtils.CodeLists;
-using HIPAAUtilities.Codes;
-using HIPAAUtilities.ConversionNUBC_Enum;
 using HipaaCustomControls;
 using System.Windows.Forms;
 

@@ -5,18 +5,11 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 
-using HIPAAControls;
 using CodeSets;
-using CodeSets.XMLTables;
-using CommonEntryUtils;
 
 using HIPAAUtilities;
-using HIPAAUtilities.Controls;
-using HIPAAUtilities.EncryptUtil;
 
 using HIPAABase;
-using HIPAABase.EDIDs;
-using HIPAABase.Resources;
 using HIPAABase.Messages;
 using System.Text.RegularExpressions;
 using HIPAAClaimEntry.Classes;

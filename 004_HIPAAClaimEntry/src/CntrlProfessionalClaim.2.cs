@@ -1,10 +1,7 @@
 using System;
 using System.Windows.Forms;
-using DynamicArray;
 using HIPAABase.Messages;
-using HIPAABase.Utilities;
 using HIPAAClaimEntry.Classes;
-using HIPAAClaimEntry.Utilities;
 using HIPAAUtilities;
 using HipaaCustomControls;
 

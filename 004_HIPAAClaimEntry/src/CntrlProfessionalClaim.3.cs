@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using HIPAABase.Messages;
 using HIPAAClaimEntry.Classes;
-using HIPAACustomControls;
 using HIPAAUtilities;
 using CodeSets;
 

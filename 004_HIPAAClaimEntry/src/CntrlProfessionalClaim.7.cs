@@ -2,18 +2,8 @@
 
 using System.Windows.Forms;
 using HIPAAClaimEntry.Classes;
-using HIPAAClaimEntry.Controls;
-using HIPAAEntryUtils.DBMapping;
-using HIPAAEntryUtils.Utils;
-using HIPAAXmlV4_1.CodeSets.Qualifiers;
-using HIPAAXmlV4_1.CodeSets.ReferenceIdentificationQualifer;
-using HIPAAXmlV4_1.CodeSets.ProviderQualifier;
-using HIPAAXmlV4_1.CodeSets.ReferenceQualifier;
-using HIPAA_Base;
 using HipaaCustomControls;
-using HIPAAClaimEntry.DBAccess;
 using HIPAAUtilities;
-using HIPAAXmlV4_1.Hipaa837.CodeSets.DiagnosisCodeQualifier;
 
 #endregion
 

@@ -9,7 +9,7 @@ using System;
 using System.Windows.Forms;
 using HIPAABase.Messages;
 using HIPAAClaimEntry.Classes;
-using HIPAAClaimEntry.Classes.ClaimEntry;
+using static HIPAAClaimEntry.Classes.ClaimEntry;
 using HIPAAUtilities;
 
 namespace HIPAAClaimEntry {

@@ -4,7 +4,7 @@
  * Both values are required together, so a note with only one of them cannot be saved.
  */
 using HIPAABase.Messages;
-using HIPAAClaimEntry.Classes.ClaimEntry;
+using static HIPAAClaimEntry.Classes.ClaimEntry;
 using HIPAAUtilities;
 
 namespace HIPAAClaimEntry {

@@ -11,8 +11,8 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using HIPAAClaimEntry.Classes;
-using HIPAAClaimEntry.Classes.ClaimEntry;
-using HIPAAClaimEntry.Classes.DictionariesEntry;
+using static HIPAAClaimEntry.Classes.ClaimEntry;
+using static HIPAAClaimEntry.Classes.DictionariesEntry;
 namespace HIPAAClaimEntry {
    internal partial class CntrlProfessionalClaim {
       #region Methods for loading data

@@ -2,21 +2,13 @@ namespace HIPAAClaimEntry
 {
     using System;
     using System.Windows.Forms;
-    using HIPAABase.MultMessageDisplay;
-    using HIPAACodeSets.CodeSets;
     using HIPAAEntryUtils;
     using HIPAAUtilities;
-    using HipaaCustomControls.AutoComplete;
     using HIPAABase;
     using HIPAABase.Messages;
     using HIPAAUtilities.Database;
-    using HIPAACodeSets;
-    using HIPAAUtilities.Model;
-    using HipaaCustomControls.IconButtons;
     using static HIPAAClaimEntry.Classes.ClaimEntry;
     using HIPAAClaimEntry.Classes;
-    using HipaaCustomControls.MessageDialogs;
-    using Configuration = HIPAAEntryUtils.Configuration;
 
     internal partial class CntrlProfessionalLines : UserControl, IClaimControl, IAutocompleteCtrl
     {

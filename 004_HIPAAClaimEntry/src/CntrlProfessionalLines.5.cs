@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using HIPAAClaimEntry.Classes;
 using HipaaCustomControls;
 using HIPAAUtilities.Database;
-using HIPAAUtilities.Log;
 using CodeSets;
 
 namespace HIPAAClaimEntry

@@ -7,6 +7,7 @@ namespace HIPAAClaimEntry.Classes
     {
         NotValidated,
         AllowedToProcess,
-        Validated
+        Validated,
+        Error
     }
 }

@@ -7,7 +7,7 @@
  * the city and state.
  */
 using HIPAAClaimEntry.Classes;
-using HIPAAClaimEntry.Classes.DictionariesEntry;
+using static HIPAAClaimEntry.Classes.DictionariesEntry;
 using HIPAABase.Messages;
 using HIPAAUtilities;
 using System;

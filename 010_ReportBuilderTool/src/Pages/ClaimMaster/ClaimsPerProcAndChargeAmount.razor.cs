@@ -296,18 +296,18 @@ namespace ReportBuilderTool.Pages.ClaimMaster
                 builder.OpenComponent<DataTableGeneric<ClaimTableModel>>(5);
                 // The table calls this delegate with a start index and a count to get the rows for
                 // a download.
-                builder.AddAttribute(6, "ListToDownload", new Func<int, int, Task<ClaimTableModel[]>>(ListClaimsToDownload));
-                builder.AddAttribute(7, "Title", $"Claims With Procedure Code: {ProcCode} And Charged Amount: ${ChargedAmount}");
-                builder.AddAttribute(8, "Table", ClaimsTable);
+                builder.AddAttribute(6, "downloadFuncAsync", new Func<int, int, Task<ClaimTableModel[]>>(ListClaimsToDownload));
+                builder.AddAttribute(7, "TableName", $"Claims With Procedure Code: {ProcCode} And Charged Amount: ${ChargedAmount}");
+                builder.AddAttribute(8, "TableRec", ClaimsTable);
                 // TotalCount is the post-search count from PrepareDataTable, which the table uses
                 // for its paging.
-                builder.AddAttribute(9, "TotalCount", _tableContentCount);
+                builder.AddAttribute(9, "TotalRecords", _tableContentCount);
                 // FirstName matches the fallback sort that PrepareDataTable uses when no column is
                 // chosen.
-                builder.AddAttribute(10, "DefaultSortCol", string.IsNullOrEmpty(DataTableGeneric.CurrentSortCol) ? "FirstName" : DataTableGeneric.CurrentSortCol);
+                builder.AddAttribute(10, "CurrentSortCol", string.IsNullOrEmpty(DataTableGeneric.CurrentSortCol) ? "FirstName" : DataTableGeneric.CurrentSortCol);
                 // Any search, sort or page change in the table calls PrepareDataTable, which
                 // rebuilds ClaimsTable from the in-memory claims without running a new query.
-                builder.AddAttribute(11, "OnTableChange", EventCallback.Factory.Create(this, PrepareDataTable));
+                builder.AddAttribute(11, "NewListing", EventCallback.Factory.Create(this, PrepareDataTable));
                 // Replaces the DataTableGeneric field with the rendered component, so later reads
                 // of search, sort and paging settings come from the live table.
                 builder.AddComponentReferenceCapture(12, value => DataTableGeneric = (DataTableGeneric<ClaimTableModel>) value);

@@ -176,14 +176,14 @@ namespace ReportBuilderTool.Pages.ClaimMaster
             // first render, before OnAfterRenderAsync reads its settings.
             builder.AddMarkupContent(0, "<div class=\"x_title\"><h1 style=\"display: inline-block;\">Paid Claim Tracker</h1></div>\r\n\r\n\r\n\r\n");
             builder.OpenComponent<DataTableGeneric<ClaimTableModel>>(1);
-            builder.AddAttribute(2, "ListToDownload", new Func<int, int, Task<ClaimTableModel[]>>(ListClaimsToDownload));
-            builder.AddAttribute(3, "Title", "Claims Table");
-            builder.AddAttribute(4, "Table", ClaimsViewTable);
-            builder.AddAttribute(5, "TotalCount", _latestCount);
-            builder.AddAttribute(6, "DefaultSortCol", string.IsNullOrEmpty(DataTableGeneric.CurrentSortCol) ? "FirstName" : DataTableGeneric.CurrentSortCol);
+            builder.AddAttribute(2, "downloadFuncAsync", new Func<int, int, Task<ClaimTableModel[]>>(ListClaimsToDownload));
+            builder.AddAttribute(3, "TableName", "Claims Table");
+            builder.AddAttribute(4, "TableRec", ClaimsViewTable);
+            builder.AddAttribute(5, "TotalRecords", _latestCount);
+            builder.AddAttribute(6, "CurrentSortCol", string.IsNullOrEmpty(DataTableGeneric.CurrentSortCol) ? "FirstName" : DataTableGeneric.CurrentSortCol);
             // Every table change runs the query again for the new page, sort or search; this call
             // happens on the render thread, unlike the first load.
-            builder.AddAttribute(7, "OnTableChange", EventCallback.Factory.Create(this, ListClaimsViewDataTable));
+            builder.AddAttribute(7, "NewListing", EventCallback.Factory.Create(this, ListClaimsViewDataTable));
             // Replaces the DataTableGeneric field with the rendered component, so
             // ListClaimsViewDataTable and the download read the live table's settings.
             builder.AddComponentReferenceCapture(8, value => DataTableGeneric = (DataTableGeneric<ClaimTableModel>) value);

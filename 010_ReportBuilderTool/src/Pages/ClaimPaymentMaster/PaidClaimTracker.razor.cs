@@ -271,21 +271,21 @@ namespace ReportBuilderTool.Pages.ClaimPaymentMaster
       builder.OpenElement(3, "div");
       builder.AddAttribute(4, "class", "x_content");
       builder.OpenComponent<DataTableGeneric<PaidClaimAccumulatorViewModel>>(5);
-      builder.AddAttribute(6, "DownloadData",
+      builder.AddAttribute(6, "downloadFuncAsync",
         new Func<int, int, Task<PaidClaimAccumulatorViewModel[]>>(
           ListPaidClaimsTrakcerToDownload));
-      builder.AddAttribute(7, "Title", "Paid Claim Table");
-      builder.AddAttribute(8, "Table", PaidClaimsTrackerTable);
-      builder.AddAttribute(9, "TotalCount", _latestCount);
+      builder.AddAttribute(7, "TableName", "Paid Claim Table");
+      builder.AddAttribute(8, "TableRec", PaidClaimsTrackerTable);
+      builder.AddAttribute(9, "TotalRecords", _latestCount);
       // Keeps the table's current sort column across re-renders and falls back to
       // PayerPendingAmount when none is set, as on the first render before the reference capture.
-      builder.AddAttribute(10, "DefaultSortCol",
+      builder.AddAttribute(10, "CurrentSortCol",
         string.IsNullOrEmpty(DataTableGeneric.CurrentSortCol)
           ? "PayerPendingAmount"
           : DataTableGeneric.CurrentSortCol);
       // Because the callback's receiver is this component, Blazor re-renders it after
       // ListPaidClaimsTrakcer returns, which passes the new table and count down.
-      builder.AddAttribute(11, "OnRefresh",
+      builder.AddAttribute(11, "NewListing",
         EventCallback.Factory.Create(this, ListPaidClaimsTrakcer));
       // Replaces the placeholder DataTableGeneric with the rendered instance, whose paging, sort
       // and search state the queries then read.

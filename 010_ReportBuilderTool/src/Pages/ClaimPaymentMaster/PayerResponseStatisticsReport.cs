@@ -55,15 +55,15 @@ namespace ReportBuilderTool.Pages.ClaimPaymentMaster
             builder.OpenElement(3, "div");
             builder.AddAttribute(4, "class", "x_content");
             builder.OpenComponent<DataTableGeneric<PayerResponseStatistics>>(5);
-            builder.AddAttribute(6, "ListToDownload", new Func<int, int, Task<PayerResponseStatistics[]>>(ListPayerResponseToDownload));
-            builder.AddAttribute(7, "ReportName", "Payer Response Statistics Report");
-            builder.AddAttribute(8, "DataTableView", PayerResponseStatisticsTable);
-            builder.AddAttribute(9, "TableContentCount", _tableContentCount);
+            builder.AddAttribute(6, "downloadFuncAsync", new Func<int, int, Task<PayerResponseStatistics[]>>(ListPayerResponseToDownload));
+            builder.AddAttribute(7, "TableName", "Payer Response Statistics Report");
+            builder.AddAttribute(8, "TableRec", PayerResponseStatisticsTable);
+            builder.AddAttribute(9, "TotalRecords", _tableContentCount);
             // Sorts by AvgTimeForFirstCom until the table reports a column of its own.
-            builder.AddAttribute(10, "DefaultSortCol", string.IsNullOrEmpty(DataTableGeneric.CurrentSortCol) ? "AvgTimeForFirstCom" : DataTableGeneric.CurrentSortCol);
+            builder.AddAttribute(10, "CurrentSortCol", string.IsNullOrEmpty(DataTableGeneric.CurrentSortCol) ? "AvgTimeForFirstCom" : DataTableGeneric.CurrentSortCol);
             // The table calls back here when its search, sort or paging changes, and the data is
             // filtered and sliced again.
-            builder.AddAttribute(11, "RefreshTable", EventCallback.Factory.Create(this, PrepareDataTable));
+            builder.AddAttribute(11, "NewListing", EventCallback.Factory.Create(this, PrepareDataTable));
             builder.AddComponentReferenceCapture(12, value => DataTableGeneric = (DataTableGeneric<PayerResponseStatistics>)value);
             builder.CloseComponent();
             builder.CloseElement();

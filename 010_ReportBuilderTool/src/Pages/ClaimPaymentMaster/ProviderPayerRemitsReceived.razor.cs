@@ -36,7 +36,7 @@ namespace ReportBuilderTool.Pages.ClaimPaymentMaster
                     _loader.Show("Retrive Report Data, Please Wait");
                     _data = await _query.GetProviderPayerRemitsReceived();
                     StateHasChanged();
-                    await JSRuntime.InvokeAsync<object>("InitRowGroupDataTable", ElmId, SourceColumn, _data?.Any() == true, _cts.Token);
+                    await JSRuntime.InvokeAsync<object>("InitRowGroupDataTable", _cts.Token, ElmId, SourceColumn, _data?.Any() == true);
                     _loader.Hide();
                 }
             }
@@ -84,7 +84,7 @@ namespace ReportBuilderTool.Pages.ClaimPaymentMaster
                 }
                 if (Result)
                 {
-                    await JSRuntime.InvokeVoidAsync("DownloadFile", "ExportedTableContent.csv", _cts.Token);
+                    await JSRuntime.InvokeVoidAsync("DownloadFile", _cts.Token, "ExportedTableContent.csv");
                 }
                 else
                 {

@@ -214,12 +214,12 @@ namespace ReportBuilderTool.Pages.LogReports
         protected override void BuildRenderTree(RenderTreeBuilder builder)
         {
             builder.OpenComponent<DataTableGeneric<FileLogDataTable>>(0);
-            builder.AddAttribute(1, "GetDataToDownload", new Func<int, int, Task<FileLogDataTable[]>>(ListFileLogsToDownload));
-            builder.AddAttribute(2, "Title", "Incoming Files Reporting");
-            builder.AddAttribute(3, "DataTable", _transLogsTable);
-            builder.AddAttribute(4, "TotalCount", _latestCount);
-            builder.AddAttribute(5, "DefaultSortCol", string.IsNullOrEmpty(DataTableGeneric.CurrentSortCol) ? "ProcessDate" : DataTableGeneric.CurrentSortCol);
-            builder.AddAttribute(6, "OnChange", EventCallback.Factory.Create(this, ListInComingFiles));
+            builder.AddAttribute(1, "downloadFuncAsync", new Func<int, int, Task<FileLogDataTable[]>>(ListFileLogsToDownload));
+            builder.AddAttribute(2, "TableName", "Incoming Files Reporting");
+            builder.AddAttribute(3, "TableRec", _transLogsTable);
+            builder.AddAttribute(4, "TotalRecords", _latestCount);
+            builder.AddAttribute(5, "CurrentSortCol", string.IsNullOrEmpty(DataTableGeneric.CurrentSortCol) ? "ProcessDate" : DataTableGeneric.CurrentSortCol);
+            builder.AddAttribute(6, "NewListing", EventCallback.Factory.Create(this, ListInComingFiles));
             builder.AddComponentReferenceCapture(7, value => DataTableGeneric = (DataTableGeneric<FileLogDataTable>)value);
             builder.CloseComponent();
         }

@@ -27,7 +27,7 @@ using System.Linq.Expressions;
 
 namespace ReportBuilderTool.Pages.LogReports
 {
-    public partial class StatisticsLoggers : OwningComponentBase
+    public partial class LogReports : OwningComponentBase
     {
         public CalendarHeatmap calendarRef = new();
         private List<object> exceptiondata = new List<object>();

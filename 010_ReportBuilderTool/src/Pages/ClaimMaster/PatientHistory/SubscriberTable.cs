@@ -154,12 +154,12 @@ namespace ReportBuilderTool.Pages.ClaimMaster.PatientHistory
         protected override void BuildRenderTree(RenderTreeBuilder __builder)
         {
             __builder.OpenComponent<DataTableGeneric<SubcriberTableModel>>(0);
-            __builder.AddAttribute(1, "DownloadRows", new Func<int, int, Task<SubcriberTableModel[]>>(ListSubscribersToDownload));
-            __builder.AddAttribute(2, "ReportTitle", "Subscribers Report");
-            __builder.AddAttribute(3, "TableView", _dataTableView);
-            __builder.AddAttribute(4, "TotalCount", _latestCount);
-            __builder.AddAttribute(5, "DefaultSortColumn", string.IsNullOrEmpty(DataTableGeneric.CurrentSortCol) ? "SubscriberId" : DataTableGeneric.CurrentSortCol);
-            __builder.AddAttribute(6, "OnRefresh", EventCallback.Factory.Create(this, ListSubscribers));
+            __builder.AddAttribute(1, "downloadFuncAsync", new Func<int, int, Task<SubcriberTableModel[]>>(ListSubscribersToDownload));
+            __builder.AddAttribute(2, "TableName", "Subscribers Report");
+            __builder.AddAttribute(3, "TableRec", _dataTableView);
+            __builder.AddAttribute(4, "TotalRecords", _latestCount);
+            __builder.AddAttribute(5, "CurrentSortCol", string.IsNullOrEmpty(DataTableGeneric.CurrentSortCol) ? "SubscriberId" : DataTableGeneric.CurrentSortCol);
+            __builder.AddAttribute(6, "NewListing", EventCallback.Factory.Create(this, ListSubscribers));
             __builder.AddComponentReferenceCapture(7, __value => DataTableGeneric = (DataTableGeneric<SubcriberTableModel>)__value);
             __builder.CloseComponent();
         }

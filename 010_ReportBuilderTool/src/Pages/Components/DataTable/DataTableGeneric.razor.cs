@@ -246,7 +246,7 @@ namespace ReportBuilderTool.Pages.Components.DataTable
                 }
                 else if (res)
                 {
-                    await _jsRuntime.InvokeVoidAsync("DownloadFile", "ExportedTableContent.csv", _cts.Token);
+                    await _jsRuntime.InvokeVoidAsync("DownloadFile", _cts.Token, "ExportedTableContent.csv");
                 }
                 else
                     _popupService.Show(PopupStateType.error, "Something went wrong while trying to download data");

@@ -229,7 +229,7 @@ namespace ReportBuilderTool.Pages.Components.DataTable
             dotNetReference = DotNetObjectReference.Create(this);
             // The token from _cts lets Dispose cancel a script call that is still pending.
             await _jsRuntime.InvokeVoidAsync(
-                "GroupTableCallBackInvoke", dotNetReference, _cts.Token);
+                "GroupTableCallBackInvoke", _cts.Token, dotNetReference);
         }
 
         /// <summary>

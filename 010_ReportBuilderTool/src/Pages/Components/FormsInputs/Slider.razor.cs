@@ -64,9 +64,9 @@ namespace ReportBuilderTool.Pages.Components.FormsInputs
                 {
                     var objRef = DotNetObjectReference.Create(this);
                     if (!ValueBased)
-                        await _jSRuntime.InvokeAsync<object>("init_RangeSlider", _elmId, From, 110, objRef, _cts.Token);
+                        await _jSRuntime.InvokeAsync<object>("init_RangeSlider", _cts.Token, _elmId, From, 110, objRef);
                     else
-                        await _jSRuntime.InvokeAsync<object>("init_ValueSlider", _elmId, Values, From, To, hideFromTo, objRef, _cts.Token);
+                        await _jSRuntime.InvokeAsync<object>("init_ValueSlider", _cts.Token, _elmId, Values, From, To, hideFromTo, objRef);
                 }
             }
             catch (Exception ex)
@@ -105,7 +105,7 @@ namespace ReportBuilderTool.Pages.Components.FormsInputs
 
         public async Task Update()
         {
-            await _jSRuntime.InvokeAsync<object>("update_ValueSlider", _elmId, Values, From, To, _cts.Token);
+            await _jSRuntime.InvokeAsync<object>("update_ValueSlider", _cts.Token, _elmId, Values, From, To);
 
         }
     }
