@@ -1,7 +1,8 @@
 using HIPAADashboardLicensingStd.Data;
 using HIPAADashboardLicensingStd.Services;
 
-namespace HIPAADashboardLicensingStd
+// 010 imports this namespace with a capital B; Data and Services keep the other spelling.
+namespace HIPAADashBoardLicensingStd
 {
     public class DashboardLicense
     {

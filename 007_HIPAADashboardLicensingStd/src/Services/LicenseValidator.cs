@@ -118,7 +118,7 @@ namespace HIPAADashboardLicensingStd.Services
         public int Duration { get; private set; }
         public QlmLicense QlmLicense { get { return license; } }
         public bool DefaultTrialKey => ComputerKey == _details.TrialKey;
-        public int DaysWithoutValidation { get; private set; }
+        public int DaysWithoutValidation => LastValidation == null ? 0 : (DateTime.Now.Date - DateTime.Parse(LastValidation, EngCulture)).Days;
         public string LastValidation { get; private set; }
         public bool KeyIsRevoked { get; private set; }
 
@@ -224,6 +224,7 @@ namespace HIPAADashboardLicensingStd.Services
         {
             LicenseValidatedOnServer = true;
             LicenseValid = true;
+            LastValidation = DateTime.Now.ToString("d", EngCulture);
         }
 
         internal void DeleteAllKeys()
