@@ -443,7 +443,7 @@ namespace CALMEZO.UI
         /// </summary>
         private async void exportDataToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (dbinfo.EngineType == DbEngine.ODBCDriver)
+            if (dbinfo.EngineType == DbEngine.MYSQL)
             {
                 comboBox1.Items.Clear();
                 comboBox1.Items.AddRange(DatabaseConfigurationService.GetODBCDrivers());
