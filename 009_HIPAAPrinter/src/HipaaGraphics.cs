@@ -2,7 +2,7 @@ using System;
 using SixLabors.ImageSharp;
 using SixLabors.ImageSharp.Processing;
 using SixLabors.ImageSharp.Drawing.Processing;
-using StringFormat = System.Drawing.StringFormat;
+using StringFormat = HIPAAPrinter.StringFormat;
 using StringAlignment = System.Drawing.StringAlignment;
 using SixLabors.Fonts;
 using SixLabors.ImageSharp.Drawing;
@@ -16,6 +16,7 @@ namespace HIPAAPrinter
     {
         public SixLabors.ImageSharp.Image<Rgba32> _gr;
         public float _addToX;
+        private float _scaleX = 1F, _scaleY = 1F;
         public List<Action<IImageProcessingContext>> Mutations;
 
         public const float POINTS_IN_MM = 10;
@@ -42,6 +43,15 @@ namespace HIPAAPrinter
             {
                 x => x.BackgroundColor(Color.White).Brightness(2)
             };
+            if (_scaleX != 1F || _scaleY != 1F)
+            {
+                // as GDI's ScaleTransform: the whole drawing (form and data) shrinks, the page keeps its size
+                using (var page = _gr.Clone(x => x.Resize(Convert.ToInt32(_gr.Width * _scaleX), Convert.ToInt32(_gr.Height * _scaleY))))
+                {
+                    _gr.Mutate(x => x.Fill(new SolidBrush(Color.White), new RectangleF(0, 0, _gr.Width, _gr.Height)).DrawImage(page, new Point(0, 0), 1F));
+                }
+                _scaleX = _scaleY = 1F;
+            }
         }
         public float AddToX
         {
@@ -87,7 +97,7 @@ namespace HIPAAPrinter
             float y = 0;
 
             if (s == null || s.Trim().Length == 0) return;
-            FontRectangle textSize = TextMeasurer.Measure(s, new RendererOptions(font));
+            FontRectangle textSize = TextMeasurer.MeasureSize(s, new TextOptions(font));
 
             RectangleF layoutRect = new RectangleF(MmToPointF(layoutRectangle.X), MmToPointF(layoutRectangle.Y), MmToPointF(layoutRectangle.Width), MmToPointF(layoutRectangle.Height));
 
@@ -134,7 +144,8 @@ namespace HIPAAPrinter
         }
         public void ScaleTransform(float sx, float sy)
         {
-            Mutations.Add(x => x.Resize(Convert.ToInt32(_gr.Width * sx), Convert.ToInt32(_gr.Height * sy)));
+            _scaleX = sx;
+            _scaleY = sy;
         }
 
         public void Dispose()
@@ -148,12 +159,12 @@ namespace HIPAAPrinter
     {
         public HipaaGraphics oPrinter;
 
-        public static FontFamily Arial = SystemFonts.Find("Arial");
-        public static FontFamily ArialNarrow = SystemFonts.Find("Arial");
-        public static FontFamily Castellar = SystemFonts.Find("Arial");
-        public static FontFamily Times = SystemFonts.Find("Arial");
-        public static FontFamily CourierNew = SystemFonts.Find("Arial");
-        public static FontFamily Helvetica = SystemFonts.Find("Arial");
+        public static FontFamily Arial = FindFont("Arial");
+        public static FontFamily ArialNarrow = FindFont("Arial");
+        public static FontFamily Castellar = FindFont("Arial");
+        public static FontFamily Times = FindFont("Arial");
+        public static FontFamily CourierNew = FindFont("Arial");
+        public static FontFamily Helvetica = FindFont("Arial");
 
         public Pen DrawPen;
         public IBrush PaintBrush;
@@ -206,6 +217,17 @@ namespace HIPAAPrinter
             PrintForms.DrawPenWidth = DrawPenWidth;
             Initialize();
             InitializePrinter(gr, printColor);
+        }
+
+        /// <summary>
+        /// The installed family of that name, else Liberation Sans (Debian's fonts-liberation, with Arial's
+        /// metrics), else the first installed family.
+        /// </summary>
+        public static FontFamily FindFont(string name)
+        {
+            if (SystemFonts.TryGet(name, out FontFamily family) || SystemFonts.TryGet("Liberation Sans", out family)) return family;
+            foreach (FontFamily installed in SystemFonts.Families) return installed;
+            throw new FontFamilyNotFoundException(name);
         }
 
         public static float CountTextPos(string labelText, float startPos)

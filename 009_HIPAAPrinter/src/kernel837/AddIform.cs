@@ -20,7 +20,12 @@ namespace HIPAAPrinter.kernel837
         public Font HeaderFont;
         public Font LabelFont;
         public Font DataFont;
-        public string[] FieldsToPrint;
+        // the sections to print; every section unless the caller narrows them (005 read the list from the registry)
+        public string[] FieldsToPrint = { "EDI_Envelope", "2000A", "2000B", "2000C", "2010AB", "2010AC", "2010BB", "2010BC", "2010BD",
+            "2310A", "2310B", "2310C", "2310D", "2310E", "2310EE", "2310F", "L2300", "L2400", "L2410", "L2420", "L2440", "LIN 2410",
+            "PS1", "PWK", "PWK 2400", "K3 2300", "K3 2400", "NTE 2300", "NTE 2400", "CN1", "CN1 2400", "CR1", "CR1 2400", "CR2", "CR2 2400",
+            "CR3", "CR5", "CR6", "CR7", "CRC", "CRC 2400", "DN2", "HCP", "HCP 2400", "HSD", "HSD 2400", "MEA", "QTY", "QTY 2400",
+            "HI*BE", "HI*BF", "HI*BG", "HI*BH", "HI*BI", "HI*BN", "HI*BP", "HI*BQ/BO", "HI*DR", "HI*TC" };
         public int _startSegment;
         public bool NoPayToProviderInBox33CMS;
         public int LineCount;
@@ -44,9 +49,9 @@ namespace HIPAAPrinter.kernel837
 
         public void Initialize()
         {
-            HeaderFont = PrintForms.Arial.CreateFont(16.8f, FontStyle.Bold);
-            LabelFont = PrintForms.Arial.CreateFont(11.9f, FontStyle.Regular);
-            DataFont = PrintForms.Arial.CreateFont(11.9f, FontStyle.Bold);
+            HeaderFont = PrintForms.Arial.CreateFont(12 * 3.6f, FontStyle.Bold);
+            LabelFont = PrintForms.Arial.CreateFont(8.5f * 3.6f, FontStyle.Regular);
+            DataFont = PrintForms.Arial.CreateFont(8.5f * 3.6f, FontStyle.Bold);
         }
 
         public new void Dispose()
@@ -840,7 +845,7 @@ namespace HIPAAPrinter.kernel837
         {
             if (PageNumber > 1) { return; }
 
-            Font HeaderFont = PrintForms.Arial.CreateFont(8 * 2, FontStyle.Bold);
+            Font HeaderFont = PrintForms.Arial.CreateFont(16 * 3.6f, FontStyle.Bold);
             oPrinter.DrawString(@"Additional Claim Information in the 837 Record", HeaderFont, PaintBrush, 45, 6);
             oPrinter.DrawLine(DrawPen, 10, 13, 200, 13);
         }

@@ -54,10 +54,10 @@ namespace HIPAAPrinter.kernel837
         }
         public void Initialize()
         {
-            HeaderFont = PrintForms.Arial.CreateFont(12, FontStyle.Bold);
-            LabelFont = PrintForms.Arial.CreateFont(8.6f, FontStyle.Regular);
-            SubHeaderFont = PrintForms.Arial.CreateFont(10.5f, FontStyle.Bold);
-            DataFont = PrintForms.Arial.CreateFont(8.6f, FontStyle.Bold);
+            HeaderFont = PrintForms.Arial.CreateFont(12 * 3.6f, FontStyle.Bold);
+            LabelFont = PrintForms.Arial.CreateFont(8.6f * 3.6f, FontStyle.Regular);
+            SubHeaderFont = PrintForms.Arial.CreateFont(10.5f * 3.6f, FontStyle.Bold);
+            DataFont = PrintForms.Arial.CreateFont(8.6f * 3.6f, FontStyle.Bold);
             functionsLineCOBinfo = new int[7];
             InitializeLocalVars();
         }
@@ -1149,7 +1149,7 @@ namespace HIPAAPrinter.kernel837
 
                 if (!string.IsNullOrEmpty(sText)) x += 5;
             }
-            System.Drawing.StringFormat sf = new System.Drawing.StringFormat()
+            StringFormat sf = new StringFormat()
             {
                 Alignment = System.Drawing.StringAlignment.Far,
             };

@@ -42,7 +42,7 @@ namespace HIPAAPrinter.kernel837
 			YTopMark = mImageHeight;
 
 			SixLabors.Fonts.Font nFont;
-			nFont = Arial.CreateFont(8, SixLabors.Fonts.FontStyle.Bold);
+			nFont = Arial.CreateFont(8 * 3.6f, SixLabors.Fonts.FontStyle.Bold);
 
 			oPrinter.DrawString("Patient's Weight: ", LabelFont,
 				PaintBrush, (float)8, (float)mImageHeight);

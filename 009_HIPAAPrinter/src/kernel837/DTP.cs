@@ -1,4 +1,3 @@
-using HIPAAClaimMasterBase;
 using System;
 using DynamicArrayNamespace;
 using HIPAAUtilities;

@@ -1,7 +1,6 @@
 using System;
 using DynamicArrayNamespace;
 using HIPAAUtilities;
-using HIPAAClaimMasterBase;
 
 namespace HIPAAPrinter.kernel837
 {

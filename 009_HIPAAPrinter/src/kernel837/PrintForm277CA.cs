@@ -203,6 +203,11 @@ namespace HIPAAPrinter.kernel837
       EndPrint();
     }
 
+    public void SetGraphics(System.Drawing.Graphics gr)
+    {
+      //Not used by this class
+    }
+
     public void PrintPage(object sender, PrintPageEventArgs e)
     {
       SetGraphics(e.Graphics);

@@ -7,7 +7,7 @@ using SixLabors.ImageSharp.PixelFormats;
 using SixLabors.ImageSharp.Processing;
 
 using SixLabors.Fonts;
-using DynamicArray;
+using DynamicArrayNamespace;
 using HIPAAUtilities;
 using CodeSets;
 
@@ -549,7 +549,7 @@ namespace HIPAAPrinter.kernel837
             return result;
         }
 
-        public static SixLabors.Fonts.FontFamily Arial = SixLabors.Fonts.SystemFonts.Find("Arial");
+        public static SixLabors.Fonts.FontFamily Arial = PrintForms.FindFont("Arial");
     }
 
     public class REF : AddISegmentWithLines

@@ -8,7 +8,6 @@ using SixLabors.ImageSharp.Formats.Jpeg;
 
 using DynamicArrayNamespace;
 using HIPAAUtilities;
-using PrintingUtilities;
 
 namespace HIPAAPrinter.kernel837
 {

@@ -61,8 +61,8 @@ namespace HIPAAPrinter.kernelCS
             {
                 this.Initialize();
 
-                this.PaintHeader(this._record, this._shortFileName);
-                this.PaintIndex();
+                this.PaintHeader(this._record, this._shortFileName, false, false);
+                this.PaintIndex(false, false);
 
                 this.PaintPayerAndReceiver(this._record);
                 this.PaintProvider(this._record);

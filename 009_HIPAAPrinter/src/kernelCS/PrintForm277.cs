@@ -74,6 +74,15 @@ namespace HIPAAPrinter.kernelCS
             return;
         }
 
+        public override void SetGraphics(PdfSharp.Drawing.XGraphics gr)
+        {
+            //Not used by this class
+        }
+        public override void SetGraphics(System.Drawing.Graphics gr)
+        {
+            //Not used by this class
+        }
+
         private bool Print_ClaimResponse()
         {
             try

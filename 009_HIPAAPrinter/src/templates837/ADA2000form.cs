@@ -5,9 +5,7 @@ using SixLabors.ImageSharp;
 using SixLabors.ImageSharp.PixelFormats;
 using SixLabors.ImageSharp.Drawing;
 using System;
-using ImageHandling;
 using HIPAAUtilities;
-using Errors;
 
 namespace HIPAAPrinter.templates837
 {
@@ -329,8 +327,8 @@ namespace HIPAAPrinter.templates837
             SixLabors.Fonts.Font totFont;
             int count;
             int idx, idx2, i;
-            totFont = PrintForms.Arial.CreateFont(10f, FontStyle.Bold);
-            amtFont = PrintForms.Arial.CreateFont(11f, FontStyle.Bold);
+            totFont = PrintForms.Arial.CreateFont(10f * fontSize, FontStyle.Bold);
+            amtFont = PrintForms.Arial.CreateFont(11f * fontSize, FontStyle.Bold);
 
             //ROW 1-Carrier ID Type
             ItemValue = ClaimItem.SubValue(279, 1, 3).StringValue;
@@ -649,7 +647,7 @@ namespace HIPAAPrinter.templates837
             da = DataFont;
             if (ItemValue.Length > 5)
             {
-                da = SixLabors.Fonts.FontFamilyCollectionExtensions.CreateFont(PrintForms.Arial, 8.5f, FontStyle.Bold);
+                da = PrintForms.Arial.CreateFont(8.5f * fontSize, FontStyle.Bold);
                 xpos = 74; ypos = 135.5f;
             }
             else
@@ -794,7 +792,7 @@ namespace HIPAAPrinter.templates837
                 ItemValue = ClaimItem.SubValue(136, idx, 1).StringValue + ": " + ClaimItem.SubValue(136, idx, 2).StringValue;
                 if (ItemValue.Length > 60)
                 {
-                    da = SixLabors.Fonts.FontFamilyCollectionExtensions.CreateFont(PrintForms.Arial, 7f, FontStyle.Bold);
+                    da = PrintForms.Arial.CreateFont(7f * fontSize, FontStyle.Bold);
                 }
                 else
                 {

@@ -12,7 +12,6 @@ using SixLabors.ImageSharp.PixelFormats;
 using SixLabors.ImageSharp.Drawing.Processing;
 using DynamicArrayNamespace;
 using HIPAAUtilities;
-using HIPAAClaimMasterBase;
 using Console = System.Diagnostics.Debug;
 using SixLabors.Fonts;
 

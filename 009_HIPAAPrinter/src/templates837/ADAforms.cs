@@ -309,7 +309,7 @@ namespace HIPAAPrinter.templates837
             string stCOB = ClaimItem.Value(2, 4).StringValue;
             if (stCOB.Contains("5010") && (stCOB.Contains("298") || stCOB.Contains("299") || stCOB.Contains("300")))
             {
-                oPrinter.DrawString("Post Adjudicated Claim", PrintForms.Arial.CreateFont(13F, SixLabors.Fonts.FontStyle.Bold), PrintForms.BlackBrush, 80, 4);
+                oPrinter.DrawString("Post Adjudicated Claim", PrintForms.Arial.CreateFont(13F * 3.4F, SixLabors.Fonts.FontStyle.Bold), PrintForms.BlackBrush, 80, 4);
             }
 
             oPrinter.DrawString(ClaimItem.Value(1, 1).StringValue, DataFont, PrintForms.BlackBrush, 135, 9.5F);

@@ -11,7 +11,7 @@ using SixLabors.ImageSharp.Drawing.Processing;
 using SixLabors.ImageSharp.PixelFormats;
 using SixLabors.ImageSharp.Processing;
 using StringAlignment = System.Drawing.StringAlignment;
-using StringFormat = System.Drawing.StringFormat;
+using StringFormat = HIPAAPrinter.StringFormat;
 
 namespace HIPAAPrinter.templates837
 {
@@ -509,7 +509,7 @@ namespace HIPAAPrinter.templates837
             var version = ClaimItem.Value(2, 4).StringValue;
             if ((version.Contains("5010")) && (version.Contains("298") || version.Contains("299") || version.Contains("300")))
             {
-                DrawString("Post Adjudicated Claim", PrintForms.Arial.CreateFont(13, FontStyle.Bold), 30f, 5f, 0);
+                DrawString("Post Adjudicated Claim", PrintForms.Arial.CreateFont(13 * 3.6f, FontStyle.Bold), 30f, 5f, 0);
             }
 
             var medClaim = new Claim(ClaimItem);
@@ -540,12 +540,12 @@ namespace HIPAAPrinter.templates837
             FillBoxes25_33(ClaimItem, medClaim, posRendering);
             if (ClaimItem.Field(12).StringValue == "T")
             {
-                DrawString("TEST CLAIM", PrintForms.Arial.CreateFont(14, FontStyle.Bold), 30f, 63f, 0f);
+                DrawString("TEST CLAIM", PrintForms.Arial.CreateFont(14 * 3.6f, FontStyle.Bold), 30f, 63f, 0f);
             }
 
             var s = ClaimItem.Value(112, 3).StringValue;
             s = s + "-" + DictionariesMethods.RefLookUpInDict(Dictionaries.FilingCode, s);
-            DrawString(s, PrintForms.Arial.CreateFont(8, FontStyle.Bold), 60f, 64f, 0f);
+            DrawString(s, PrintForms.Arial.CreateFont(8 * 3.6f, FontStyle.Bold), 60f, 64f, 0f);
             PrintPageNumber(28, 16, null);
         }
 

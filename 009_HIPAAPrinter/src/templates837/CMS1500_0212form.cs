@@ -11,7 +11,6 @@ using DynamicArrayNamespace;
 using HIPAAPrinter.kernel837;
 using SixLabors.Fonts;
 using static SixLabors.Fonts.SystemFonts;
-using HIPAAClaimMasterBase;
 using Font = SixLabors.Fonts.Font;
 using FontStyle = SixLabors.Fonts.FontStyle;
 using Pen = SixLabors.ImageSharp.Drawing.Processing.Pen;
@@ -488,7 +487,7 @@ namespace HIPAAPrinter.templates837
 
 		public override void WriteHeader(DynamicArray ClaimItem)
 		{
-			float sccale = 1.4f;
+			float sccale = 3.6f;
 			string Version = ClaimItem.Value(2, 4).StringValue;
 			if (Version.Contains("5010") && (Version.Contains("298") || Version.Contains("299") || Version.Contains("300")))
 			{
@@ -528,7 +527,7 @@ namespace HIPAAPrinter.templates837
 
 			if (ClaimItem.Field(12).StringValue == "T")
 			{
-				DrawString("TEST CLAIM", PrintForms.Arial.CreateFont(19.6f, FontStyle.Bold), 30f, 63f, 0f);
+				DrawString("TEST CLAIM", PrintForms.Arial.CreateFont(14f * sccale, FontStyle.Bold), 30f, 63f, 0f);
 			}
 
 			string billInfo = ClaimItem.Value(112, 3).StringValue;
@@ -817,7 +816,7 @@ namespace HIPAAPrinter.templates837
 			// SHOW PICKUP/DROPOFF LOCATIONS IF SHOW LOCATION IN 32
 			if (ShowLoctionInBox32CMS)
 			{
-				Font boldFont = PrintForms.Arial.CreateFont(8f, FontStyle.Bold);
+				Font boldFont = PrintForms.Arial.CreateFont(8f * 3.6f, FontStyle.Bold);
 				float posy = 58.2f;
 				int wid = 34;
 				int posx = 22;
@@ -1474,7 +1473,7 @@ namespace HIPAAPrinter.templates837
 			if (name.Length > 31 || address.Length > 31)
 			{
 				useSmallFont = true;
-				Font provFont = PrintForms.Arial.CreateFont(8f, FontStyle.Bold);
+				Font provFont = PrintForms.Arial.CreateFont(8f * 3.6f, FontStyle.Bold);
 				string[] W = StringFunc.Split(name, 34);
 				if (W.Length >= 1)
 				{

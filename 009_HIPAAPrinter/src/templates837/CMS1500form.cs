@@ -312,15 +312,15 @@ namespace HIPAAPrinter.templates837
         {
             long iAmt = 0;
             double dAmt;
-            SixLabors.Fonts.Font mySmallFont = PrintForms.Arial.CreateFont(8, FontStyle.Bold);
-            SixLabors.Fonts.Font mySmallFont2 = PrintForms.Arial.CreateFont(6, FontStyle.Regular);
+            SixLabors.Fonts.Font mySmallFont = PrintForms.Arial.CreateFont(8 * 3.6f, FontStyle.Bold);
+            SixLabors.Fonts.Font mySmallFont2 = PrintForms.Arial.CreateFont(6 * 3.6f, FontStyle.Regular);
 
             if (ClaimItem.Value(2, 4).StringValue.Contains("5010")) 
             {
                 if (ClaimItem.Value(2, 4).StringValue.Contains("298") || ClaimItem.Value(2, 4).StringValue.Contains("299") ||
                     ClaimItem.Value(2, 4).StringValue.Contains("300"))
                 {
-                    oPrinter.DrawString("Post Adjudicated Claim", PrintForms.Arial.CreateFont(13, FontStyle.Bold), PrintForms.BlackBrush, 90, 22);
+                    oPrinter.DrawString("Post Adjudicated Claim", PrintForms.Arial.CreateFont(13 * 3.6f, FontStyle.Bold), PrintForms.BlackBrush, 90, 22);
                 }
             }
 
@@ -926,7 +926,7 @@ namespace HIPAAPrinter.templates837
                             oPrinter.DrawString(strText, DataFont, PrintForms.BlackBrush, new RectangleF(177, 224, 21, 8), formatNum);
                         else
                         {
-                            using (System.Drawing.StringFormat oForm = new System.Drawing.StringFormat(formatNum))
+                            using (StringFormat oForm = new StringFormat(formatNum))
                             {
                                 oForm.Alignment = System.Drawing.StringAlignment.Near;
                                 oPrinter.DrawString(strText, DataFont, PrintForms.BlackBrush, new RectangleF(177, 224, 21, 8), oForm);
@@ -1049,7 +1049,7 @@ namespace HIPAAPrinter.templates837
                 var strAddress = ClaimItem.SubValue(222, 1, iLoc).StringValue.Replace(Unidata.TM, " ");
                 if (((strText.Length > 31)|(strAddress.Length > 31))|(shortFormat))
                 {
-                    SixLabors.Fonts.Font smallFont = PrintForms.Arial.CreateFont(8, FontStyle.Bold);
+                    SixLabors.Fonts.Font smallFont = PrintForms.Arial.CreateFont(8 * 3.6f, FontStyle.Bold);
                     var strArray = StringFunc.Split(strText, 34);
                     if (strArray.Length > 0)
                         oPrinter.DrawString(strArray[0], smallFont, PrintForms.BlackBrush, 62, 234.5f);
@@ -1097,7 +1097,7 @@ namespace HIPAAPrinter.templates837
             }
             else if(ShowLoctionInBox32CMS)
             {
-                SixLabors.Fonts.Font smallFont = PrintForms.Arial.CreateFont(8, FontStyle.Bold);
+                SixLabors.Fonts.Font smallFont = PrintForms.Arial.CreateFont(8 * 3.6f, FontStyle.Bold);
                 var yLoc = 232.5f;
                 var maxLength = 34;
                 var startXpos = 62;
@@ -1139,7 +1139,7 @@ namespace HIPAAPrinter.templates837
             //Print if Test Claim
             if ((ClaimItem.Field(12).StringValue == "T"))
             {
-                SixLabors.Fonts.Font testFont = PrintForms.Arial.CreateFont(14, FontStyle.Bold);
+                SixLabors.Fonts.Font testFont = PrintForms.Arial.CreateFont(14 * 3.6f, FontStyle.Bold);
                 oPrinter.DrawString("TEST CLAIM", testFont, PrintForms.BlackBrush, 90, 260);
             }
 
@@ -1156,7 +1156,7 @@ namespace HIPAAPrinter.templates837
             if (name.Length > 31 | address.Length > 31)
             {
                 useSmallFont = true;
-                SixLabors.Fonts.Font smallFont = PrintForms.Arial.CreateFont(8, FontStyle.Bold);
+                SixLabors.Fonts.Font smallFont = PrintForms.Arial.CreateFont(8 * 3.6f, FontStyle.Bold);
                 var strArray = StringFunc.Split(name, 34);
                 if (strArray.Length > 0)
                     oPrinter.DrawString(strArray[0], smallFont, PrintForms.BlackBrush, posX, 234.5f);
@@ -1281,7 +1281,7 @@ namespace HIPAAPrinter.templates837
             if (double.TryParse(sText, out double dText))
             {
                 RectangleF chrgPosition = new RectangleF(125, fTop, 24, 5);
-                System.Drawing.StringFormat toRight = new System.Drawing.StringFormat(formatNum) { LineAlignment = System.Drawing.StringAlignment.Near };
+                StringFormat toRight = new StringFormat(formatNum) { LineAlignment = System.Drawing.StringAlignment.Near };
                 oPrinter.DrawString(dText.ToString("C2"), useFont, PrintForms.BlackBrush, chrgPosition, toRight);
             }
             //24G Days

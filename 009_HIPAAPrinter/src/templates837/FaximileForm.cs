@@ -99,11 +99,11 @@ namespace HIPAAPrinter.templates837
 		{
 			DrawString(text, _dataFont, xCell, yCell);
 		}
-		public void DrawString(string text, RectangleF rect, System.Drawing.StringFormat textPos)
+		public void DrawString(string text, RectangleF rect, StringFormat textPos)
 		{
 			DrawString(text, _dataFont, rect, textPos);
 		}
-		public void DrawString(string text, Font font, RectangleF rect, System.Drawing.StringFormat textPos)
+		public void DrawString(string text, Font font, RectangleF rect, StringFormat textPos)
 		{
 			oPrinter.DrawString(text, font, BlackBrush, GetRect(rect), textPos);
 		}

@@ -11,7 +11,6 @@ using SixLabors.Fonts;
 using SharpPoint = SixLabors.ImageSharp.PointF;
 using SharpRectangle = SixLabors.ImageSharp.Rectangle;
 using SharpSize = SixLabors.ImageSharp.Size;
-using HIPAAUtilities.CombinedData;
 
 namespace HIPAAPrinter.templates837
 {
@@ -316,8 +315,8 @@ namespace HIPAAPrinter.templates837
         public override void WriteHeader(DynamicArray ClaimItem)
         {
 
-            Font SmlFont = PrintForms.Arial.CreateFont(8, FontStyle.Bold);
-            Font IndicatorFont = PrintForms.Arial.CreateFont(9, FontStyle.Bold);
+            Font SmlFont = PrintForms.Arial.CreateFont(8 * 4.2f, FontStyle.Bold);
+            Font IndicatorFont = PrintForms.Arial.CreateFont(9 * 4.2f, FontStyle.Bold);
 
             var claim = new Claim(ClaimItem);
             claim.Calculate();
@@ -927,7 +926,7 @@ namespace HIPAAPrinter.templates837
                 }
                 else
                 {
-                    using (var leftFormat = new System.Drawing.StringFormat(formatNum))
+                    using (var leftFormat = new StringFormat(formatNum))
                     {
                         leftFormat.Alignment = System.Drawing.StringAlignment.Near;
                         oPrinter.DrawString(name, DataFont, PrintForms.BlackBrush, new RectangleF(177, 224, 21, 8), leftFormat);
@@ -1126,7 +1125,7 @@ namespace HIPAAPrinter.templates837
 
             if (ClaimItem.Field(12).StringValue == "T")
             {
-                oPrinter.DrawString("TEST CLAIM", PrintForms.Arial.CreateFont(14, FontStyle.Bold), PrintForms.BlackBrush, 90, 260);
+                oPrinter.DrawString("TEST CLAIM", PrintForms.Arial.CreateFont(14 * 4.2f, FontStyle.Bold), PrintForms.BlackBrush, 90, 260);
             }
 
             name = ClaimItem.Value(112, 3).StringValue;

@@ -373,7 +373,7 @@ namespace HIPAAPrinter.templates837
 
       InfoBox(0f, 41f, 23f, 1f, " 50 PAYER NAME");
       InfoBox(23f, 41f, 15f, 1f, " 51 HEALTH PLAN ID");
-      Font font = PrintForms.ArialNarrow.CreateFont(4.5f, FontStyle.Regular);
+      Font font = PrintForms.ArialNarrow.CreateFont(4.5f * 3.4f, FontStyle.Regular);
       InfoBox(38f, 41f, 2f, 1f, "52 REL.", "  INFO", pFont: font);
       InfoBox(40f, 41f, 1f, 1f);
       InfoBox(41f, 41f, 2f, 1f, "53 ASG.", "  BEN", pFont: font);
@@ -1081,7 +1081,7 @@ namespace HIPAAPrinter.templates837
       //PostAdjudication Indicator
       string tFHeader = ClaimItem.Value(2, 4).StringValue;
       if (tFHeader.Contains("5010") && (tFHeader.Contains("298") || tFHeader.Contains("299") || tFHeader.Contains("300")))
-        DrawString("Post Adjudicated Claim", PrintForms.Arial.CreateFont(13, FontStyle.Bold), 26f, 64f, 0.0f);
+        DrawString("Post Adjudicated Claim", PrintForms.Arial.CreateFont(13 * 3.4f, FontStyle.Bold), 26f, 64f, 0.0f);
 
     }
 

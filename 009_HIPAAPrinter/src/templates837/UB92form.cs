@@ -17,12 +17,12 @@ namespace HIPAAPrinter.templates837
 
         public void Initialize()
         {
-            LabelFont = this.PrintForms.Arial.CreateFont(25.2f);
-            LabelFont2 = this.PrintForms.Arial.CreateFont(21.6f);
-            LabelFont3 = this.PrintForms.Arial.CreateFont(21.6f, FontStyle.Bold);
-            LabelFont4 = this.PrintForms.Arial.CreateFont(39.6f, FontStyle.BoldItalic);
-            LabelFont5 = this.PrintForms.Arial.CreateFont(23.4f);
-            HeaderFont = this.PrintForms.Arial.CreateFont(19.6f, FontStyle.Bold);
+            LabelFont = PrintForms.Arial.CreateFont(25.2f);
+            LabelFont2 = PrintForms.Arial.CreateFont(21.6f);
+            LabelFont3 = PrintForms.Arial.CreateFont(21.6f, FontStyle.Bold);
+            LabelFont4 = PrintForms.Arial.CreateFont(39.6f, FontStyle.BoldItalic);
+            LabelFont5 = PrintForms.Arial.CreateFont(23.4f);
+            HeaderFont = PrintForms.Arial.CreateFont(14 * 3.6f, FontStyle.Bold);
             _dashedPen = Pens.Dash(Color.Red, 1);
             nLinesPerPage = 23;
         }    
@@ -361,7 +361,7 @@ namespace HIPAAPrinter.templates837
         /// <param name="ClaimItem"></param>
         public override void WriteHeader(DynamicArray ClaimItem)
         {
-            Font dcFont = this.PrintForms.Arial.CreateFont(34.8f, FontStyle.Bold);
+            Font dcFont = PrintForms.Arial.CreateFont(34.8f, FontStyle.Bold);
             Font amtsFont = PrintForms.Arial.CreateFont(32, FontStyle.Bold);
             Font idFont;
             string sDC = ""; int ifld; int iAmt;
@@ -646,7 +646,7 @@ namespace HIPAAPrinter.templates837
                 oPrinter.DrawString(ClaimItem.Value(65, i + 1).StringValue, dcFont, PrintForms.BlackBrush, 79, y);
                 y = 124;
                 sDC = ClaimItem.Value(52, i + 1).StringValue;
-                Font groupFont = sDC.Length < 17 ? dcFont : PrintForms.Arial.CreateFont(6.5f, FontStyle.Bold);
+                Font groupFont = sDC.Length < 17 ? dcFont : PrintForms.Arial.CreateFont(6.5f * 3.6f, FontStyle.Bold);
                 oPrinter.DrawString(sDC, groupFont, PrintForms.BlackBrush, y, 189.5f + i * 4);
                 oPrinter.DrawString(ClaimItem.Value(51, i + 1).StringValue, dcFont, PrintForms.BlackBrush, 160.5f, 189.5f + i * 4);
                 y = 8f;
@@ -794,7 +794,7 @@ namespace HIPAAPrinter.templates837
             oPrinter.DrawString(ClaimItem.Oconv("D4/", 3, 1), dcFont, PrintForms.BlackBrush, 185, 253.5f);
             if (ClaimItem.Field(12).StringValue == "T")
             {
-                oPrinter.DrawString("TEST CLAIM", this.PrintForms.Arial.CreateFont(14, FontStyle.Bold), PrintForms.BlackBrush, 94, 260);
+                oPrinter.DrawString("TEST CLAIM", PrintForms.Arial.CreateFont(14 * 3.6f, FontStyle.Bold), PrintForms.BlackBrush, 94, 260);
             }
             //Page Number            
             PrintPageNumber(84f, 2f, dcFont);

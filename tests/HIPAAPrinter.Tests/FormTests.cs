@@ -1,0 +1,167 @@
+using System;
+using DynamicArrayNamespace;
+using HIPAAPrinter.kernel837;
+using HIPAAPrinter.kernelCS;
+using HIPAAPrinter.templates837;
+using SixLabors.Fonts;
+using SixLabors.ImageSharp;
+using SixLabors.ImageSharp.PixelFormats;
+using Xunit;
+
+namespace HIPAAPrinter.Tests
+{
+    /// <summary>
+    /// Each form and document is drawn twice, from a claim without and with one item of data; the pixels
+    /// that differ must lie in the box that item belongs to, and the page keeps its size.
+    /// </summary>
+    public class FormTests
+    {
+        private static HIPPAForms NewForm(string type, Image<Rgba32> page) => type switch
+        {
+            "cms1500" => new CMS1500form(page, PrintColor.Red, false, false, false, false, false, false, false, false, false),
+            "cms1500_0212" => new CMS1500_0212form(page, false, PrintColor.Red, false, false, true, false, false, false, false, false),
+            "cms1500_0212fax" => new CMS1500_0212FaxForm(page, false, PrintColor.Red, false, false, false, false, false, false, false, false),
+            "hcfa1500" => new HCFA1500form(page, PrintColor.Red, false, false),
+            "ub04" => new UB04FaxForm(page, PrintColor.Red, false, false, false, false),
+            "ub92" => new UB92form(page, PrintColor.Red),
+            "ada2000" => new ADA2000form(page, PrintColor.Red),
+            "ada2004" => new ADA2004form(page, PrintColor.Red),
+            "ada2006" => new ADA2006form(page, PrintColor.Red),
+            _ => new ADA2012form(page, PrintColor.Red),
+        };
+
+        private static Image<Rgba32> DrawForm(string type, float scale, string patientLastName)
+        {
+            var claim = new DynamicArray();
+            claim.Value(90, 1).StringValue = patientLastName;
+            claim.Value(91, 1).StringValue = patientLastName == "" ? "" : "JOHN";
+            var page = Pages.Blank();
+            HIPPAForms form = NewForm(type, page);
+            form.PrepareToPrintForm(claim);
+            form.PaintForm(false, scale);
+            form.WriteHeader(claim);
+            form.oPrinter.DoMutations();
+            return page;
+        }
+
+        // box of the patient's (ADA: subscriber's) name, in mm: CMS/HCFA box 2, UB-04 8b, UB-92 12, ADA 8 and 20
+        [Theory]
+        [InlineData("cms1500", 1f, 8, 41, 76, 49)]
+        [InlineData("cms1500_0212", 1f, 0, 0, 0, 0)]
+        [InlineData("cms1500_0212fax", 1f, 0, 0, 0, 0)]
+        [InlineData("hcfa1500", 1f, 8, 41, 76, 49)]
+        [InlineData("ub04", 0.95f, 0, 0, 0, 0)]
+        [InlineData("ub92", 1f, 7, 22, 82, 29)]
+        [InlineData("ada2000", 1f, 16, 40, 81, 47)]
+        [InlineData("ada2004", 1f, 110.8f, 80.5f, 207, 101)]
+        [InlineData("ada2006", 1f, 110.8f, 80.5f, 207, 101)]
+        [InlineData("ada2012", 1f, 110.8f, 80.5f, 207, 101)]
+        public void ClaimForm_PrintsThePatientNameInItsBox(string type, float scale, float x1, float y1, float x2, float y2)
+        {
+            using var without = DrawForm(type, scale, "");
+            using var with = DrawForm(type, scale, "DOE");
+
+            if (x2 == 0) // grid forms: the box from the form's own cells (CMS-1500 02/12 box 2, UB-04 8b)
+            {
+                var grid = (FaximileForm)NewForm(type, Pages.Blank());
+                var box = type == "ub04" ? grid.GetRect(new RectangleF(1, 6, 29, 1)) : grid.GetRect(new RectangleF(0, 10, 29, 2));
+                (x1, y1, x2, y2) = (box.Left, box.Top, box.Right, box.Bottom);
+            }
+            Assert.Equal((Pages.Width, Pages.Height), (with.Width, with.Height));
+            Rectangle ink = Pages.Difference(without, with);
+            Assert.True(Pages.Inside(ink, x1, y1, x2, y2, scale), $"{type}: name drawn at {ink}");
+        }
+
+        [Fact]
+        public void AdditionalInformationPage_PrintsK3DataInTheSegmentBoxes()
+        {
+            Image<Rgba32> Draw(string k3)
+            {
+                var claim = new DynamicArray();
+                claim.Field(130).StringValue = "P";
+                claim.Field(160).StringValue = k3;
+                var form = new AddIform(new string[17], new string[9], new string[7], false, PrintColor.Red) { ClaimType = "P" };
+                var page = Pages.Blank();
+                form.SetGraphics(page, PrintColor.Red);
+                Assert.True(form.CheckForPage2Content(claim));
+                form.PrepareToPrintForm();
+                Assert.True(form.PrintForm());
+                form.oPrinter.DoMutations();
+                return page;
+            }
+
+            using var without = Draw("");
+            using var with = Draw("K3 FREE FORM DATA");
+
+            Assert.True(Pages.Inside(Pages.Difference(without, with), 4.8f, 13, 200.2f, 255));   // the segment boxes span 5..200 mm
+        }
+
+        [Fact]
+        public void CobPage_PrintsTheOtherPayersGroupNameInItsField()
+        {
+            Image<Rgba32> Draw(string groupName)
+            {
+                var claim = new DynamicArray();
+                claim.Value(50, 1).StringValue = "P";
+                claim.Value(50, 2).StringValue = "S";
+                claim.Value(52, 2).StringValue = groupName;
+                var form = new COBform(PrintColor.Red);
+                var page = Pages.Blank();
+                form.SetGraphics(page, PrintColor.Red);
+                Assert.True(form.PrintForm(claim));
+                form.oPrinter.DoMutations();
+                return page;
+            }
+
+            using var without = Draw("");
+            using var with = Draw("GROUP 77");
+
+            // after "Group Name:" (70 mm), before "Filing Code:" (130 mm), in print-size letters (not GDI's point size)
+            Rectangle ink = Pages.Difference(without, with);
+            Assert.True(Pages.Inside(ink, 91, 10, 130, 40) && ink.Height > 15, ink.ToString());
+        }
+
+        private static readonly Font Header = PrintForms.Arial.CreateFont(12 * 3.6f, FontStyle.Bold),
+            Label = PrintForms.Arial.CreateFont(8 * 3.6f), Data = PrintForms.Arial.CreateFont(8 * 3.6f, FontStyle.Bold),
+            Title = PrintForms.Arial.CreateFont(16 * 3.6f, FontStyle.Bold);
+
+        [Theory]
+        [InlineData("276")]
+        [InlineData("277")]
+        [InlineData("277CA")]
+        public void ClaimStatusDocument_PrintsThePayerNameBesideItsLabel(string type)
+        {
+            Image<Rgba32> Draw(string payer)
+            {
+                var record = new DynamicArray();
+                record.Value(20, 2).StringValue = payer;
+                var page = Pages.Blank();
+                if (type == "277CA")
+                {
+                    var ca = new PrintForm277CA("", PrintColor.Black, Header, Label, Data, Title);
+                    ca.SetGraphics(page, PrintColor.Black);
+                    ca.SetRecord(record, 1);
+                    ca.BeginPrint();
+                    Assert.True(ca.PrintPage());
+                    ca.oPrinter.DoMutations();
+                    return page;
+                }
+                PrintFormCS doc = type == "276"
+                    ? new PrintForm276(PrintColor.Black, Header, Label, Data, Title)
+                    : new PrintForm277(PrintColor.Black, Header, Label, Data, Title);
+                doc.SetGraphics(page, PrintColor.Black);
+                doc.SetRecord(record, 1);
+                doc.BeginPrint();
+                Assert.True(doc.PrintPage());
+                doc.oPrinter.DoMutations();
+                return page;
+            }
+
+            using var without = Draw("");
+            using var with = Draw("ACME HEALTH PLAN");
+
+            // after "Payer:" (23 mm), before the next column (110 mm)
+            Assert.True(Pages.Inside(Pages.Difference(without, with), 23, 15, 110, 60), type);
+        }
+    }
+}
