@@ -105,6 +105,22 @@ namespace CodeSets
 			OpenConnection(true, true);
 		}
 
+		/// <summary>
+		/// Claim entry's form: the type column is used for DIAGNOSIS only (ICD9/ICD10 by type).
+		/// </summary>
+		public Codeset(string tableName, string menuName, LogUtil log)
+			: this(tableName, menuName, log, tableName == "DIAGNOSIS")
+		{
+		}
+
+		/// <summary>
+		/// Claim entry's form with its own column names; the type column is not used in lookups.
+		/// </summary>
+		public Codeset(string tableName, string menuName, string keyField, string typeField, string descriptionField, LogUtil log)
+			: this(tableName, menuName, keyField, typeField, descriptionField, log, false)
+		{
+		}
+
 		public bool CodesetTableNotFound { get; private set; }
 
 		public bool ConnectionIsFailed { get; private set; }

@@ -90,7 +90,6 @@ namespace CodeSets
         /// </summary>
         private void InitializeInternal()
         {
-            Text = _codeSet.MenuName;
             if (_codeSet == null)
             {
                 btnLoadTxt.Visible = false;
@@ -98,6 +97,7 @@ namespace CodeSets
                 btnCreateTable.Visible = false;
                 return;
             }
+            Text = _codeSet.MenuName;
 
             // Placed at the positional panel's location and width so that both loaders appear in
             // the same area; it starts hidden until BtnLoadXlsx_Click shows it.
@@ -628,15 +628,18 @@ namespace CodeSets
                                 var codeTable = _codeSet.TypeFieldIsUsed ? $"{code}-{codeType}" : code;
                                 if (existingCodesList.Contains(codeTable))
                                 {
-                                    // OK skips the line and goes on; Cancel ends the load. A skip
-                                    // jumps to the next line before prevCode and the buffers are
-                                    // reset.
+                                    // OK skips the line and goes on (its text is dropped with it);
+                                    // Cancel ends the load.
                                     if (
                                     HIPAAMessageBox.ShowConfirmation(
                                         "Table already contains code " + code + ". Code will be skipped." +
                                         Environment.NewLine + "Cancel - stop the process", "Code already exists",
                                         MessageBoxButtons.OKCancel) != DialogResult.Cancel)
-                                            continue;
+                                    {
+                                        codeDesc = "";
+                                        codeShortDesc = "";
+                                        continue;
+                                    }
                                     break;
                                 }
                                 // A false result from the Codeset stops the load; the rows saved

@@ -118,8 +118,8 @@ namespace CodeSets
 				// the short description is used only when a SHORT_DESC column exists.
 				bool typeIsUsed = _codesetTable.Columns.Contains("TYPE");
 				bool shortDescriptionIsUsed = _codesetTable.Columns.Contains("SHORT_DESC");
-				int codeLength = _codesetTable.Columns["Code"].MaxLength;
-				int descriptionLength = _codesetTable.Columns["Description"].MaxLength;
+				int codeLength = _codesetTable.Columns[_dict.CodeField].MaxLength;
+				int descriptionLength = _codesetTable.Columns[_dict.DescriptionField].MaxLength;
 				int shortDescriptionLength = 0;
 				if(shortDescriptionIsUsed)
 					shortDescriptionLength = _codesetTable.Columns["SHORT_DESC"].MaxLength;

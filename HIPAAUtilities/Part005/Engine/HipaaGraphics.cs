@@ -1,0 +1,147 @@
+using System;
+using System.Drawing;
+using PdfSharp.Drawing;
+
+namespace HIPAAUtilities
+{
+    /// <summary>
+    /// The surface a form draws on: a System.Drawing Graphics (screen, printer, TIFF page) or a
+    /// PDFsharp XGraphics (PDF page). Coordinates are in millimetres (PrintForms sets the Graphics
+    /// page unit; on a PDF page they are turned into points here, font sizes staying in points).
+    /// AddToX shifts every x coordinate.
+    /// </summary>
+    public partial class HipaaGraphics
+    {
+        private const float PointsInMm = 72f / 25.4f;
+        private readonly Graphics _gr;
+        private readonly XGraphics _xgr;
+        private readonly float _unit = 1f;
+
+        public HipaaGraphics(Graphics gr)
+        {
+            _gr = gr;
+        }
+
+        public HipaaGraphics(XGraphics gr)
+        {
+            FontResolver.Install();
+            _xgr = gr;
+            _unit = PointsInMm;
+        }
+
+        public float AddToX { get; set; }
+
+        public GraphicsUnit PageUnit
+        {
+            set
+            {
+                if (_gr != null)
+                    _gr.PageUnit = value;
+            }
+        }
+
+        private double X(float x) => (x + AddToX) * _unit;
+        private double Y(float y) => y * _unit;
+
+        public void DrawString(string s, Font font, Brush brush, float x, float y)
+        {
+            if (string.IsNullOrEmpty(s))
+                return;
+            if (_gr != null)
+                _gr.DrawString(s, font, brush, x + AddToX, y);
+            else
+                _xgr.DrawString(s, ToXFont(font), ToXBrush(brush), X(x), Y(y), XStringFormats.TopLeft);
+        }
+
+        /// <summary>Text in a box, aligned as format says.</summary>
+        public void DrawString(string s, Font font, Brush brush, RectangleF box, StringFormat format)
+        {
+            if (string.IsNullOrEmpty(s))
+                return;
+            if (_gr != null)
+            {
+                box.X += AddToX;
+                _gr.DrawString(s, font, brush, box, format);
+            }
+            else
+            {
+                var xformat = new XStringFormat
+                {
+                    Alignment = format.Alignment == StringAlignment.Far ? XStringAlignment.Far
+                        : format.Alignment == StringAlignment.Center ? XStringAlignment.Center : XStringAlignment.Near,
+                    LineAlignment = format.LineAlignment == StringAlignment.Far ? XLineAlignment.Far
+                        : format.LineAlignment == StringAlignment.Center ? XLineAlignment.Center : XLineAlignment.Near
+                };
+                _xgr.DrawString(s, ToXFont(font), ToXBrush(brush), new XRect(X(box.X), Y(box.Y), box.Width * _unit, box.Height * _unit), xformat);
+            }
+        }
+
+        public void DrawRectangle(Pen pen, float x, float y, float width, float height)
+        {
+            if (_gr != null)
+                _gr.DrawRectangle(pen, x + AddToX, y, width, height);
+            else
+                _xgr.DrawRectangle(ToXPen(pen), X(x), Y(y), width * _unit, height * _unit);
+        }
+
+        public void DrawLine(Pen pen, float x1, float y1, float x2, float y2)
+        {
+            if (_gr != null)
+                _gr.DrawLine(pen, x1 + AddToX, y1, x2 + AddToX, y2);
+            else
+                _xgr.DrawLine(ToXPen(pen), X(x1), Y(y1), X(x2), Y(y2));
+        }
+
+        public void FillRectangle(Brush brush, float x, float y, float width, float height)
+        {
+            if (_gr != null)
+                _gr.FillRectangle(brush, x + AddToX, y, width, height);
+            else
+                _xgr.DrawRectangle(ToXBrush(brush), X(x), Y(y), width * _unit, height * _unit);
+        }
+
+        public void DrawImage(Image image, float x, float y, float width, float height)
+        {
+            if (_gr != null)
+                _gr.DrawImage(image, x + AddToX, y, width, height);
+            else
+                using (var stream = new System.IO.MemoryStream())
+                {
+                    image.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+                    stream.Position = 0;
+                    using (var ximage = XImage.FromStream(stream))
+                        _xgr.DrawImage(ximage, X(x), Y(y), width * _unit, height * _unit);
+                }
+        }
+
+        public void ScaleTransform(float sx, float sy)
+        {
+            if (_gr != null)
+                _gr.ScaleTransform(sx, sy);
+            else
+                _xgr.ScaleTransform(sx, sy);
+        }
+
+        /// <summary>
+        /// The colour moved towards white: each channel below lightness is raised to it (or, with
+        /// full, the colour is mixed half and half with the lightness grey).
+        /// </summary>
+        public static Color GetLightColor(Color color, int lightness, bool full = false)
+        {
+            int Light(int c) => full ? (c + lightness) / 2 : Math.Max(c, lightness);
+            return Color.FromArgb(color.A, Light(color.R), Light(color.G), Light(color.B));
+        }
+
+        private static XFont ToXFont(Font font)
+        {
+            var style = (font.Bold ? XFontStyle.Bold : 0) | (font.Italic ? XFontStyle.Italic : 0);
+            return new XFont(font.FontFamily.Name, font.SizeInPoints, style);
+        }
+
+        private static XBrush ToXBrush(Brush brush) =>
+            new XSolidBrush(XColor.FromArgb((brush as SolidBrush)?.Color.ToArgb() ?? Color.Black.ToArgb()));
+
+        private XPen ToXPen(Pen pen) =>
+            new XPen(XColor.FromArgb(pen.Color.ToArgb()), Math.Max(pen.Width * _unit, 0.1));
+    }
+}

@@ -1,0 +1,43 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace HIPAAUtilities
+{
+    public static partial class DictionariesMethods
+    {
+        /// <summary>
+        /// Fills the combo with "CODE - Description" items: the space-separated allowed codes that
+        /// the dictionary holds, or every entry when no codes are given.
+        /// </summary>
+        public static void FillComboBox(ComboBox combo, Dictionary<string, string> dict, string allowedCodes)
+        {
+            combo.Items.Clear();
+            combo.Items.AddRange(Items(dict, allowedCodes));
+        }
+
+        /// <summary>Adds the same items to a grid column.</summary>
+        public static void FillComboBoxColumn(DataGridViewComboBoxColumn column, Dictionary<string, string> dict, string allowedCodes)
+        {
+            column.Items.AddRange(Items(dict, allowedCodes));
+        }
+
+        private static object[] Items(Dictionary<string, string> dict, string allowedCodes)
+        {
+            var items = new List<object>();
+            if (dict == null)
+                return items.ToArray();
+            if (string.IsNullOrWhiteSpace(allowedCodes))
+            {
+                foreach (var pair in dict)
+                    items.Add(pair.Key + " - " + pair.Value);
+            }
+            else
+            {
+                foreach (var code in allowedCodes.Split(new[] { ' ' }, System.StringSplitOptions.RemoveEmptyEntries))
+                    if (dict.TryGetValue(code, out var description))
+                        items.Add(code + " - " + description);
+            }
+            return items.ToArray();
+        }
+    }
+}

@@ -1,0 +1,7 @@
+CREATE TABLE {TABLE} (
+    CODE varchar2(20) NOT NULL,
+    DESCRIPTION varchar2(1000),
+    SHORT_DESC varchar2(100),
+    TYPE varchar2(10) NOT NULL,
+    CONSTRAINT PK_{TABLE} PRIMARY KEY (CODE, TYPE)
+);

@@ -1,0 +1,49 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using HIPAAEntryUtils;
+using Xunit;
+using Seg = HIPAAEntryUtils.CntrlRefGrid.RefSegment;
+
+public class CntrlRefGridTests
+{
+    static readonly Dictionary<string, string> RefCodes = new Dictionary<string, string>
+    {
+        { "0B", "State License Number" }, { "1G", "Provider UPIN Number" }, { "EI", "Employer's Identification Number" },
+        { "G2", "Provider Commercial Number" }
+    };
+
+    static CntrlRefGrid Grid(bool showState, int max)
+    {
+        var grid = new CntrlRefGrid(RefCodes, showState, max);
+        // Mono: changing a combo column's items while the grid keeps an editing combo with no
+        // selection throws (ArgumentNullException in SyncItems), so that combo is let go first.
+        var dgv = grid.Controls.Find("dgvREF", true).OfType<DataGridView>().Single();
+        typeof(DataGridView).GetProperty("EditingControlInternal", BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(dgv, null);
+        grid.FillREFQual("0B 1G G2");
+        return grid;
+    }
+
+    [Fact]
+    public void SegmentsLoadAndReadBackWithState()
+    {
+        var grid = Grid(true, 5);
+        grid.LoadREF(new List<Seg> { new Seg("0B", "LIC123", "NY"), new Seg("G2", "777") });
+
+        var refs = grid.GetREF();
+        Assert.Equal(new[] { ("0B", "LIC123", "NY"), ("G2", "777", "") }, refs.Select(r => (r.REF01, r.REF02, r.REF03)));
+    }
+
+    [Fact]
+    public void LoadKeepsOnlyAllowedQualifiersUpToTheCap()
+    {
+        var grid = Grid(true, 2);
+        // EI is in the dictionary but not allowed here; the cap counts kept rows only.
+        grid.LoadREF(new List<Seg> { new Seg("EI", "123456789"), new Seg("1G", "A1"), new Seg("XX", "B"), new Seg("G2", "C3"), new Seg("0B", "D4", "NY") });
+        Assert.Equal(new[] { "1G", "G2" }, grid.GetREF().Select(r => r.REF01));
+
+        grid.Clear();
+        Assert.Empty(grid.GetREF());
+    }
+}
