@@ -13,7 +13,7 @@ namespace ReportBuilderTool.Data.InternalObjects
                 .Split("~",System.StringSplitOptions.RemoveEmptyEntries).
                 Select(l => new SegmentLine
                 {
-                    Tokens =  l.Split("*", System.StringSplitOptions.RemoveEmptyEntries)
+                    Tokens =  l.Split("*")
                     .Select((v, i) => new Token
                     {
                         TokenStr = v,

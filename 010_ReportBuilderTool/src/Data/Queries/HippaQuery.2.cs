@@ -19,6 +19,8 @@ namespace ReportBuilderTool.Data.Queries
         var nowYear = DateTime.Now.Year;
         var nowMonth = DateTime.Now.Month;
         var lastMonth = nowMonth == 1 ? 12 : nowMonth - 1;
+        var lastMonthYear = nowMonth == 1 ? nowYear - 1 : nowYear;
+        var daysSinceMonday = ((int)DateTime.Now.DayOfWeek + 6) % 7;
 
         var receiveGuid = string.Empty;
         switch (product)
@@ -39,23 +41,23 @@ namespace ReportBuilderTool.Data.Queries
 
         var thisDaySend = GetSendLogPeriodCount(DateTime.Now, DateTime.Now);
         var previousDaySend = GetSendLogPeriodCount(DateTime.Now.AddDays(-1), DateTime.Now.AddDays(-1));
-        var thisWeekSend = GetSendLogPeriodCount(DateTime.Now.Date.AddDays(((int)DateTime.Now.DayOfWeek - 1) * -1), DateTime.Now);
-        var lastWeekSend = GetSendLogPeriodCount(DateTime.Now.Date.AddDays(((int)DateTime.Now.DayOfWeek + 6) * -1), DateTime.Now.Date.AddDays((int)DateTime.Now.DayOfWeek * -1));
+        var thisWeekSend = GetSendLogPeriodCount(DateTime.Now.Date.AddDays(-daysSinceMonday), DateTime.Now);
+        var lastWeekSend = GetSendLogPeriodCount(DateTime.Now.Date.AddDays(-(daysSinceMonday + 7)), DateTime.Now.Date.AddDays(-(daysSinceMonday + 1)));
         var thisMonthSend = GetSendLogPeriodCount(new DateTime(nowYear, nowMonth, 1), DateTime.Now);
-        var lastMonthSend = GetSendLogPeriodCount(new DateTime(nowYear, lastMonth, 1), new DateTime(nowYear, lastMonth, DateTime.DaysInMonth(nowYear, lastMonth)));
+        var lastMonthSend = GetSendLogPeriodCount(new DateTime(lastMonthYear, lastMonth, 1), new DateTime(lastMonthYear, lastMonth, DateTime.DaysInMonth(lastMonthYear, lastMonth)));
 
         var thisMonthSendError = GetSendLogPeriodCount(new DateTime(nowYear, nowMonth, 1), DateTime.Now, true);
-        var lastMonthSendError = GetSendLogPeriodCount(new DateTime(nowYear, lastMonth, 1), new DateTime(nowYear, lastMonth, DateTime.DaysInMonth(nowYear, lastMonth)), true);
+        var lastMonthSendError = GetSendLogPeriodCount(new DateTime(lastMonthYear, lastMonth, 1), new DateTime(lastMonthYear, lastMonth, DateTime.DaysInMonth(lastMonthYear, lastMonth)), true);
 
         var thisDayTrans = GetTransLogPeriodCount(DateTime.Now, DateTime.Now);
         var previousDayTrans = GetTransLogPeriodCount(DateTime.Now.AddDays(-1), DateTime.Now.AddDays(-1));
-        var thisWeekTrans = GetTransLogPeriodCount(DateTime.Now.Date.AddDays(((int)DateTime.Now.DayOfWeek - 1) * -1), DateTime.Now);
-        var lastWeekTrans = GetTransLogPeriodCount(DateTime.Now.Date.AddDays(((int)DateTime.Now.DayOfWeek + 6) * -1), DateTime.Now.Date.AddDays((int)DateTime.Now.DayOfWeek * -1));
+        var thisWeekTrans = GetTransLogPeriodCount(DateTime.Now.Date.AddDays(-daysSinceMonday), DateTime.Now);
+        var lastWeekTrans = GetTransLogPeriodCount(DateTime.Now.Date.AddDays(-(daysSinceMonday + 7)), DateTime.Now.Date.AddDays(-(daysSinceMonday + 1)));
         var thisMonthTrans = GetTransLogPeriodCount(new DateTime(nowYear, nowMonth, 1), DateTime.Now);
-        var lastMonthTrans = GetTransLogPeriodCount(new DateTime(nowYear, lastMonth, 1), new DateTime(nowYear, lastMonth, DateTime.DaysInMonth(nowYear, lastMonth)));
+        var lastMonthTrans = GetTransLogPeriodCount(new DateTime(lastMonthYear, lastMonth, 1), new DateTime(lastMonthYear, lastMonth, DateTime.DaysInMonth(lastMonthYear, lastMonth)));
 
         var thisMonthTransError = GetTransLogPeriodCount(new DateTime(nowYear, nowMonth, 1), DateTime.Now, true);
-        var lastMonthTransError = GetTransLogPeriodCount(new DateTime(nowYear, lastMonth, 1), new DateTime(nowYear, lastMonth, DateTime.DaysInMonth(nowYear, lastMonth)), true);
+        var lastMonthTransError = GetTransLogPeriodCount(new DateTime(lastMonthYear, lastMonth, 1), new DateTime(lastMonthYear, lastMonth, DateTime.DaysInMonth(lastMonthYear, lastMonth)), true);
 
         var indexCounters = new List<ChartObject<string, List<ChartObject<IndexCountAndRef, decimal?>>>>();
         indexCounters.Add(new ChartObject<string, List<ChartObject<IndexCountAndRef, decimal?>>>

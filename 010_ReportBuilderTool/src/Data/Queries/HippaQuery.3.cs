@@ -135,7 +135,7 @@ namespace ReportBuilderTool.Data.Queries
                 {
                     SubscriberId = c.SubscriberId,
                     PatientRelationship = c.PatientRelationship,
-                    DOB = c.PatientRelationship != "18" ? c.PatientDob : (DateTime?) c.SubscriberDob,
+                    DOB = c.PatientRelationship != "18" ? c.PatientDob : ToDate(c.SubscriberDob),
                     ServiceDate = c.ClaimType == ClaimTypeEnum.Institutional.GetEnumDescription() || c.ClaimType == ClaimTypeEnum.Dental.GetEnumDescription() ? c.ServiceDateFrom : c.EdiClaimDetails.FirstOrDefault(cd => cd.ServiceDateFrom.HasValue).ServiceDateFrom
                 }).ToList();
                 var patients = claimObject.GroupByMany(c => c.SubscriberId, c => c.PatientRelationship, c => c.DOB);

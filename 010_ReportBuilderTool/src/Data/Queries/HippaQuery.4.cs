@@ -28,7 +28,7 @@ namespace ReportBuilderTool.Data.Queries
                         ? c.PatientSex ?? GenderEnum.Unknown.GetEnumDescription()
                         : c.SubscriberSex ?? GenderEnum.Unknown.GetEnumDescription(),
 
-                    DOB = c.PatientRelationship != "18" ? c.PatientDob : (DateTime?)c.SubscriberDob,
+                    DOB = c.PatientRelationship != "18" ? c.PatientDob : ToDate(c.SubscriberDob),
                 }).ToList(); 
 
                 // Before Select Method Could Not Use Linq.Dynamic.Core propertie
@@ -62,7 +62,7 @@ namespace ReportBuilderTool.Data.Queries
                 {
                     SubscriberId = c.SubscriberId,
                     PatientRelationship = c.PatientRelationship,
-                    DOB = c.PatientRelationship != "18" ? c.PatientDob : (DateTime?)c.SubscriberDob,
+                    DOB = c.PatientRelationship != "18" ? c.PatientDob : ToDate(c.SubscriberDob),
                     ZipCode = c.PatientRelationship != "18" ? c.PatientZip : c.SubscriberZip,
                     State = c.PatientRelationship != "18" ? c.PatientState : c.SubscriberState,
                     City = c.PatientRelationship != "18" ? c.PatientCity : c.SubscriberCity

@@ -11,7 +11,6 @@ using Microsoft.Extensions.Configuration;
 using Newtonsoft.Json;
 using ReportBuilderTool.Data.Database.Objects;
 using ReportBuilderTool.Data.Models;
-using ReportBuilderTool.Data.Models.ClaimStatusOptions;
 using ReportBuilderTool.Data.Models.CPM;
 using ReportBuilderTool.Data.Models.IxreNix;
 using ReportBuilderTool.Data.ViewModels;
@@ -21,7 +20,6 @@ using ReportBuilderTool.Services.Enums;
 using ReportBuilderTool.Services.GenericServices;
 using Serilog;
 using System.Reflection;
-using AuthenticationType = ReportBuilderTool.Data.ViewModels.ClaimStatusModels.AuthenticationType;
 
 namespace ReportBuilderTool.Data.Queries
 {
@@ -91,7 +89,7 @@ namespace ReportBuilderTool.Data.Queries
             }
         }
 
-        public (DateTime, TimeSpan, int) GetLatestClaimPaymentLoadDateTime()
+        public (DateTime dt, TimeSpan ts, int userId) GetLatestClaimPaymentLoadDateTime()
         {
             try
             {
@@ -236,7 +234,7 @@ namespace ReportBuilderTool.Data.Queries
                 SendState = (Data.Enums.RequestStatus?)c.SendState,
                 TraceNumber = c.TraceNumber,
                 TradingPartnerId = c.TradingPartnerId,
-                TradingPartnerIdqual = c.TradingPartnerId,
+                TradingPartnerIdqual = c.TradingPartnerIdqual,
                 TransactionId = c.TransactionId,
                 Version = c.Version
             }

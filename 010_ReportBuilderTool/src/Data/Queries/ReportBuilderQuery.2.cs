@@ -11,7 +11,6 @@ using ReportBuilderTool.Data.Database.Objects;
 using ReportBuilderTool.Data.Models;
 using Microsoft.Extensions.Configuration;
 using ReportBuilderTool.Data.Helpers;
-using ReportBuilderTool.Data.Models.Ambulance;
 using ReportBuilderTool.Data.ViewModels;
 using ReportBuilderTool.Services.Enums;
 

@@ -8,7 +8,6 @@ using LinqKit;
 using Microsoft.EntityFrameworkCore;
 using ReportBuilderTool.Data.Database;
 using ReportBuilderTool.Data.Database.Objects;
-using ReportBuilderTool.Data.Database.StoreProc;
 using ReportBuilderTool.Data.Enums;
 using ReportBuilderTool.Data.ViewModels;
 using ReportBuilderTool.Services.Enums;

@@ -7,7 +7,6 @@ using Microsoft.AspNetCore.Components.Web;
 using Microsoft.AspNetCore.Identity;
 using Microsoft.Extensions.DependencyInjection;
 using ReportBuilderTool.Data.Models;
-using ReportBuilderTool.Security;
 using ReportBuilderTool.Services.Enums;
 using ReportBuilderTool.Services.GenericServices;
 using System;

@@ -16,8 +16,6 @@ using ReportBuilderTool.Data.ViewModels;
 using ReportBuilderTool.Data.Enums;
 using ReportBuilderTool.Services.GenericServices;
 using ReportBuilderTool.Services.Enums;
-using ReportBuilderTool.Services.PageStateServices;
-using IxreNixComponents.Dashboard;
 
 namespace ReportBuilderTool.Pages.Auth
 {

@@ -19,7 +19,6 @@ using ReportBuilderTool.Data.Queries;
 using ReportBuilderTool.Data.ViewModels;
 using ReportBuilderTool.Pages.Components;
 using ReportBuilderTool.Pages.Components.Charts;
-using ReportBuilderTool.Pages.DashBoard;
 using ReportBuilderTool.Services;
 using ReportBuilderTool.Services.Caching;
 using ReportBuilderTool.Services.Enums;

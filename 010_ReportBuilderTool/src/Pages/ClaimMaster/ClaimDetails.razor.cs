@@ -32,7 +32,6 @@ namespace ReportBuilderTool.Pages.ClaimMaster
     using System.Threading;
     using System.Threading.Tasks;
     using Data.ViewModels;
-    using Services.ClaimStatus;
 
     /// <summary>
     /// The {claimNo} segment of the address is bound to the ClaimNo parameter. The same value is

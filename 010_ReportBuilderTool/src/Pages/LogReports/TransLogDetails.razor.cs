@@ -10,7 +10,6 @@ using ReportBuilderTool.Shared;
 using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Components.Forms;
-using ReportBuilderTool.Pages.Components.MasterPages;
 using System.Reflection;
 
 namespace ReportBuilderTool.Pages.LogReports

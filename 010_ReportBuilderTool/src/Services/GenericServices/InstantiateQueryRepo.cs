@@ -17,12 +17,12 @@ namespace ReportBuilderTool.Services.GenericServices
     public static class InstantiateQueryRepo
     {
         public static List<ApplicationSettings> ServersSettings { get; private set; } = OptionReader.GetOptions<List<ApplicationSettings>>(nameof(ServersSettings));
-        public static ReportBuilderQuery GetReportBuilderQuery(Microsoft.AspNetCore.Identity.UserManager<AppUser> userManager, IServiceProvider serviceProvider)
+        public static ReportBuilderQuery GetReportBuilderQuery(Microsoft.AspNetCore.Identity.UserManager<AppUser> userManager, IServiceProvider serviceProvider = null)
         {
             try
             {
                 var productConnectionString = new DbConfigurationHandler().GetDatabaseConfiguration(Product.ReportBuilder).connectionString;
-                var optionsBuilder = new Microsoft.EntityFrameworkCore.DbContextOptionsBuilder<ReportBuilderDbContext>().UseSqlServer(productConnectionString);
+                var optionsBuilder = new DbContextFactory().CreateDbContext(new Microsoft.EntityFrameworkCore.DbContextOptionsBuilder<ReportBuilderDbContext>(), Product.ReportBuilder);
            
                 var dbContext = new ReportBuilderDbContext(optionsBuilder.Options);
                 USMapper uSMapper = serviceProvider?.GetService<USMapper>();

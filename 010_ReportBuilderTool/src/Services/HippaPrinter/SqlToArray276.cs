@@ -21,7 +21,7 @@ using Serilog;
 
 namespace ReportBuilderTool.Services.HippaPrinter
 {
-    internal class SqlToArray276 : HIPAAPrinter.SqlToArrayCS
+    internal class SqlToArray276 : SqlToArrayCS
     {
         /// <summary>
         /// Replaced by a new table on every FindClaims or RequestItemFromSQL call, so callers see

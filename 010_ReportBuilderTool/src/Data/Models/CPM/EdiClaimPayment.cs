@@ -5,7 +5,7 @@ namespace ReportBuilderTool.Data.Models.CPM
 {
     using System.ComponentModel.DataAnnotations.Schema;
 
-    [Table("EDI_PaidClaims")]
+    [Table("EDI_ClaimPayment")]
     public class EdiClaimPayment
     {
         public long Id { get; set; }

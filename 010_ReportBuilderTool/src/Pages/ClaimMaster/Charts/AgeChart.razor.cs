@@ -7,7 +7,6 @@ using ReportBuilderTool.Pages.Components;
 using ReportBuilderTool.Pages.Components.Charts;
 using ReportBuilderTool.Pages.Components.Charts.ECharts;
 using ReportBuilderTool.Pages.Components.Charts.Morris;
-using ReportBuilderTool.Pages.Components.Modals;
 using ReportBuilderTool.Services.Enums;
 using System.Collections.Generic;
 using System.Linq;

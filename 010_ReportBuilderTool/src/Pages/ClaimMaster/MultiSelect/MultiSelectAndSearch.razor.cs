@@ -1,6 +1,5 @@
 using ReportBuilderTool.Services.GenericServices;
 using ReportBuilderTool.Services.Enums;
-using ReportBuilderTool.Services.LookUp.ICDServices;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using ReportBuilderTool.Helpers;

@@ -1,6 +1,5 @@
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
-using ReportBuilderTool.Services.LookUp.ICDServices;
 using ReportBuilderTool.Services.Enums;
 using ReportBuilderTool.Services.GenericServices;
 using System;

@@ -9,7 +9,6 @@ using PdfSharp.Drawing;
 using PdfSharp.Pdf;
 using ReportBuilderTool.Data.Database;
 using ReportBuilderTool.Data.Database.Objects;
-using ReportBuilderTool.Data.Database.Structure;
 using ReportBuilderTool.Data.ViewModels;
 using ReportBuilderTool.Helpers;
 using ReportBuilderTool.Pages.Components;
@@ -19,7 +18,6 @@ using ReportBuilderTool.Pages.ClaimMaster.Charts;
 using ReportBuilderTool.Services.Enums;
 using ReportBuilderTool.Services.GenericServices;
 using ReportBuilderTool.Data.Enums;
-using ReportBuilderTool.Interfaces;
 using Microsoft.Extensions.DependencyInjection;
 using ReportBuilderTool.Data.Queries;
 

@@ -12,11 +12,6 @@ using ReportBuilderTool.Pages.Components;
 using ReportBuilderTool.Pages.Components.DataTable;
 using ReportBuilderTool.Services.Enums;
 using ReportBuilderTool.Services.GenericServices;
-using ReportBuilderTool.Services.ModelsForExcel;
-using ReportBuilderTool.Data.ViewModels.CollectionsModel;
-using ReportBuilderTool.Services.CollectionsWebRequest;
-using ReportBuilderTool.Data.ViewModels.PatientHistory;
-using ReportBuilderTool.Pages.Components.ListingSPage;
 
 namespace ReportBuilderTool.Pages.ClaimMaster.PatientHistory
 {

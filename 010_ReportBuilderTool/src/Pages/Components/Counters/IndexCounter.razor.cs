@@ -7,7 +7,6 @@ using ReportBuilderTool.Data.Database.Objects;
 using ReportBuilderTool.Data.Enums;
 using ReportBuilderTool.Data.Models;
 using ReportBuilderTool.Data.Queries;
-using ReportBuilderTool.Data.Repository;
 using ReportBuilderTool.Data.ViewModels;
 using ReportBuilderTool.Services.Enums;
 using ReportBuilderTool.Services.GenericServices;

@@ -1,9 +1,5 @@
-using ReportBuilderTool.Authorization.Models;
-using ReportBuilderTool.Reporting;
-using ReportBuilderTool.Reporting.Reports;
 using System.Collections;
 using System.Collections.Generic;
-using ReportBuilderTool.Data.Async;
 
 namespace ReportBuilderTool.Pages.Components.Testing
 {
