@@ -11,7 +11,7 @@ namespace Ediware
     /// (ISA, GS, ST, SE, GE; index n holds element n, index 0 the segment ID) and passes every
     /// segment in file order to Parser_OnSegmentReadArray.
     /// </summary>
-    public abstract class EDIProcessor
+    public abstract class EDIProcessor : IDisposable
     {
         protected X12Parser parser;
         protected LogUtil log;
@@ -105,6 +105,14 @@ namespace Ediware
 
         protected virtual void Parser_OnSegmentReadArray(object sender, SegmentReadArrayEventArgs e)
         {
+        }
+
+        /// <summary>Drops the parser and its segment handler.</summary>
+        public void Dispose()
+        {
+            if (parser != null)
+                parser.OnSegmentReadArray -= Parser_SegmentRead;
+            parser = null;
         }
 
         protected virtual void OnMaxClaimQuantityExceeded(EventArgs e)

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 using HIPAAUtilities;
 
-namespace HIPAAClaimMaster
+namespace HIPAAClaimMaster.Classes
 {
     /// <summary>
     /// Base for drawing a claim form on a grid of cells; subclasses set _cellWidth, _cellHeight and

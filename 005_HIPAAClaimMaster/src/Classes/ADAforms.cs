@@ -469,7 +469,7 @@ namespace HIPAAClaimMaster.Classes
                     // column. The search stops at the first match.
                     for (p1 = 0; p1 <= 1; p1++)
                     {
-                        if (IsNumeric(sDate))
+                        if (StringFunc.IsNumeric(sDate))
                         {
                             Int64 iteeth = Convert.ToInt64(sDate);
                             // Numeric ids outside 1 to 32 are skipped. Because the check sits
@@ -820,7 +820,7 @@ namespace HIPAAClaimMaster.Classes
             // receives the value from 124 and its format qualifier from 123.
             if (ClaimItem.Field(122).Locate("452", out p2, "AL"))
             {
-                oPrinter.DrawString(DateFormat(ClaimItem.Value(124, p2).StringValue, ClaimItem.Value(123, p2).StringValue), DataFont, Brushes.Black, 176, 195);
+                oPrinter.DrawString(StringFunc.DateFormat(ClaimItem.Value(124, p2).StringValue, ClaimItem.Value(123, p2).StringValue), DataFont, Brushes.Black, 176, 195);
             }
 
             oPrinter.DrawString(ClaimItem.Value(161, 2).StringValue, DataFont, Brushes.Black, 116, 203.5f);
@@ -846,7 +846,7 @@ namespace HIPAAClaimMaster.Classes
 
             if (ClaimItem.Field(122).Locate("439", out p2, "AL"))
             {
-                oPrinter.DrawString(DateFormat(ClaimItem.Value(124, p2).StringValue, ClaimItem.Value(123, p2).StringValue), DataFont, Brushes.Black, 145, 215.3f);
+                oPrinter.DrawString(StringFunc.DateFormat(ClaimItem.Value(124, p2).StringValue, ClaimItem.Value(123, p2).StringValue), DataFont, Brushes.Black, 145, 215.3f);
             }
 
             oPrinter.DrawString(ClaimItem.Value(118, 4).StringValue, DataFont, Brushes.Black, 198, 215.3f);
@@ -940,7 +940,7 @@ namespace HIPAAClaimMaster.Classes
                 ClaimItem.Value(306, detailNumber).Locate("452", out i1, "AL") ||
                 ClaimItem.Value(306, detailNumber).Locate("446", out i1, "AL"))
             {
-                sTemp = Range(DateFormat(ClaimItem.SubValue(308, detailNumber, i1).StringValue, ClaimItem.SubValue(307, detailNumber, i1).StringValue), 1, "-");
+                sTemp = StringFunc.Range(StringFunc.DateFormat(ClaimItem.SubValue(308, detailNumber, i1).StringValue, ClaimItem.SubValue(307, detailNumber, i1).StringValue), 1, "-");
                 if (!String.IsNullOrEmpty(sTemp))
                 {
                     oPrinter.DrawString(sTemp, DataFont2, Brushes.Black, nLabelX, nMYY);
@@ -948,7 +948,7 @@ namespace HIPAAClaimMaster.Classes
             }
             else if (ClaimItem.Field(122).Locate("472", out i1, "AL") || ClaimItem.Field(122).Locate("452", out i1, "AL") || ClaimItem.Field(122).Locate("435", out i1, "AL"))
             {
-                sTemp = DateFormat(ClaimItem.Value(124, i1).StringValue, ClaimItem.Value(123, i1).StringValue);
+                sTemp = StringFunc.DateFormat(ClaimItem.Value(124, i1).StringValue, ClaimItem.Value(123, i1).StringValue);
                 if (!String.IsNullOrEmpty(sTemp))
                 {
                     oPrinter.DrawString(sTemp, DataFont2, Brushes.Black, nLabelX, nMYY);

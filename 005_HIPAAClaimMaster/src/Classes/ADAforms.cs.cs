@@ -215,7 +215,7 @@ namespace HIPAAClaimMaster.Classes
                 oPrinter.DrawRectangle(DrawPen, 190, 116.5f + (i * 4), 17, 4);
                 
             }
-            MainBox(13, 160.5f, 207.0f, 180f);
+            MainBox(13, 160.5f, 207.0f, 180f, "");
             
 
             InfoBox(13, 160.5f, 95, 164f, "33. Missing Teeth Information (Place an 'X' on each missing tooth)");

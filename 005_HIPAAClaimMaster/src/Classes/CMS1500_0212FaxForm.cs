@@ -11,7 +11,7 @@ using HIPAAClaimMaster.Properties;
 using HIPAAClaimMaster;
 using CALMEZO.Core.Application;
 using HipaaCustomControls;
-using static HIPAAClaimMaster.Handlers837;
+using static HIPAAClaimMaster.Classes.Handlers837;
 using static HIPAAUtilities.StringFunc;
 
 namespace HIPAAClaimMaster.Classes
@@ -918,13 +918,13 @@ namespace HIPAAClaimMaster.Classes
                 DateTime dt;
                 // The disability entry carries a date range. Range part 1 fills FROM and part 2
                 // fills TO.
-                if (DateTime.TryParse(Range(strDate, 1), out dt))
+                if (DateTime.TryParse(StringFunc.Range(strDate, 1), out dt))
                 {
                     DrawString(dt.ToString("MM"), 53.0F, 33.0F);
                     DrawString(dt.ToString("dd"), 56.0F, 33.0F);
                     DrawString(dt.ToString(useYYYY ? "yyyy" : "yy"), 59.0F, 33.0F);
                 }
-                if (DateTime.TryParse(Range(strDate, 2), out dt))
+                if (DateTime.TryParse(StringFunc.Range(strDate, 2), out dt))
                 {
                     DrawString(dt.ToString("MM"), 67.0F, 33.0F);
                     DrawString(dt.ToString("dd"), 70.0F, 33.0F);
@@ -1578,7 +1578,7 @@ namespace HIPAAClaimMaster.Classes
 
                 if (!string.IsNullOrEmpty(ClaimItem.TextValue(353, detailNumber, 1, 2).StringValue))
                 {
-                    strNDC = ClaimItem.TextValue(353, detailNumber, 1, 3).StringValue + " " + NumberFormat(ClaimItem.TextValue(353, detailNumber, 1, 2).StringValue);
+                    strNDC = ClaimItem.TextValue(353, detailNumber, 1, 3).StringValue + " " + StringFunc.NumberFormat(ClaimItem.TextValue(353, detailNumber, 1, 2).StringValue);
                     var rr = new RectangleF(30, yPosNo + 0.1F, 3.0F, 1F);
                     DrawString(strNDC.Length > 12 ? strNDC.Substring(0, 12) : strNDC, rr, this.formatNum);
                 }

@@ -256,7 +256,7 @@ namespace HIPAAClaimMaster.Classes
         /// </summary>
         /// <param name="claim">EDI file claim item</param>
         /// <param name="ack">277CA claim item</param>
-        public string AddClaimInformation(DynamicArrayNamespace.DynamicArray claim, DynamicArrayNamespace.DynamicArray ack)
+        public string AddClaimInformation(DynamicArrayNamespace.DynamicArray claim, DynamicArrayNamespace.DynamicArray ack = null)
         {
             if (_noEdiRequired) { return string.Empty; }
 
@@ -346,7 +346,7 @@ namespace HIPAAClaimMaster.Classes
             int i_Count = _itemAck.Field(4).count;
             for (int i = 1; i <= i_Count; i++)
             {
-                if (!string.IsNullOrEmpty(_itemAck.Value(4, i).StringValue.Trim(SVM[0])))
+                if (!string.IsNullOrEmpty(_itemAck.Value(4, i).StringValue.Trim(Unidata.SVM[0])))
                 {
                     _currentTS.Append(SVC_277(i));
                     _currentTS.Append(STC_277_Line(i));
@@ -1243,8 +1243,8 @@ namespace HIPAAClaimMaster.Classes
             {
                 if (_itemClaim.Field(122).Locate("434", out int pos, "AL"))
                 {
-                    dateFrom = Field(_itemClaim.Value(124, pos).StringValue, "-", 1);
-                    dateTo = Field(_itemClaim.Value(124, pos).StringValue, "-", 2);
+                    dateFrom = Unidata.Field(_itemClaim.Value(124, pos).StringValue, "-", 1);
+                    dateTo = Unidata.Field(_itemClaim.Value(124, pos).StringValue, "-", 2);
                     return;
                 }
             }
@@ -1252,8 +1252,8 @@ namespace HIPAAClaimMaster.Classes
             {
                 if (_itemClaim.Field(122).Locate("472", out int pos, "AL"))
                 {
-                    dateFrom = Field(_itemClaim.Value(124, pos).StringValue, "-", 1);
-                    dateTo = Field(_itemClaim.Value(124, pos).StringValue, "-", 2);
+                    dateFrom = Unidata.Field(_itemClaim.Value(124, pos).StringValue, "-", 1);
+                    dateTo = Unidata.Field(_itemClaim.Value(124, pos).StringValue, "-", 2);
                     return;
                 }
 
@@ -1266,7 +1266,7 @@ namespace HIPAAClaimMaster.Classes
                 {
                     if (_itemClaim.Value(306, j).Locate("472", out pos, "AL"))
                     {
-                        string s_date = Field(_itemClaim.SubValue(308, j, pos).StringValue, "-", 1);
+                        string s_date = Unidata.Field(_itemClaim.SubValue(308, j, pos).StringValue, "-", 1);
                         string s_dateFormat = StringFunc.DateFormat(s_date, "D8");
                         if (!string.IsNullOrEmpty(s_dateFormat) && DateTime.TryParse(s_dateFormat, out DateTime dtTemp) && dtTemp < dtCompFrom)
                         {
@@ -1274,7 +1274,7 @@ namespace HIPAAClaimMaster.Classes
                             dateFrom = s_date;
                         }
 
-                        s_date = Field(_itemClaim.SubValue(308, j, pos).StringValue, "-", 2);
+                        s_date = Unidata.Field(_itemClaim.SubValue(308, j, pos).StringValue, "-", 2);
                         s_dateFormat = StringFunc.DateFormat(s_date, "D8");
                         if (!string.IsNullOrEmpty(s_dateFormat) && DateTime.TryParse(s_dateFormat, out DateTime dtTemp1) && dtTemp1 > dtCompTo)
                         {

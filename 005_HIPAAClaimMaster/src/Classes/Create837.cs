@@ -18,7 +18,7 @@ using FrmProcessResults = HIPAAUtilities.FrmProcessResults;
 
 namespace HIPAAClaimMaster.Classes
 {
-    public class Create837 : CreateFiles.CreateEDI
+    public class Create837 : HIPAAUtilities.CreateFiles.CreateEDI
     {
         #region Members
 

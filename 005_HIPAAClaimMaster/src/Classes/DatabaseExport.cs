@@ -57,7 +57,7 @@ namespace HIPAAClaimMaster.Classes
         public DatabaseExport()
         {
             _reg = RegistryWrapper.GetRegistryWrapper();
-            _log = Log.GetLog();
+            _log = Classes.Log.GetLog();
             this.HeaderTable = "";
             this.DetailTable = "";
 
@@ -522,7 +522,7 @@ namespace HIPAAClaimMaster.Classes
                 string locationStatement = NumberOfClaims == 1
                     ? "\t" + NumberOfClaims + " claim was exported to a database."
                     : "\t" + NumberOfClaims + " claims were exported to a database.";
-                Log.GetLog().LogEvent(locationStatement);
+                Classes.Log.GetLog().LogEvent(locationStatement);
 
                 if (tableClaims != null) tableClaims.Dispose();
                 if (tableLines != null) tableLines.Dispose();

@@ -53,8 +53,7 @@ namespace HIPAAClaimMaster.Classes
             
             
             _format = format;
-            Type t = Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046"));
-            _xla = (Application)Activator.CreateInstance(t);            
+            _xla = new Application();
 
             _xla.SheetsInNewWorkbook = _isMultipleSheet ? 2 : 1;
             _workbooks = _xla.Workbooks;
@@ -158,6 +157,13 @@ namespace HIPAAClaimMaster.Classes
             }
         }
 
+        // The workbook objects are COM objects only when Excel itself is driven.
+        private static void ReleaseComObject(object o)
+        {
+            if (System.Runtime.InteropServices.Marshal.IsComObject(o))
+                System.Runtime.InteropServices.Marshal.ReleaseComObject(o);
+        }
+
         //Override methods from base class
         public override void WriteLine(DynamicArray memberItem, int row, string transactionType)
         {
@@ -230,7 +236,7 @@ namespace HIPAAClaimMaster.Classes
                 objFont.Name = "Arial";
                 objFont.Size = 10;
                 objRange.VerticalAlignment = XlVAlign.xlVAlignTop;
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(objFont);
+                ReleaseComObject(objFont);
 
                 Range rangeHeader = _xls.Rows["1:2", Type.Missing];
                 rangeHeader.Font.Bold = true;
@@ -300,8 +306,8 @@ namespace HIPAAClaimMaster.Classes
                     mergeRange.Value2 = mergeData;
                     _xls.Range[mergeRange, _xls.Cells[2, column - 1]].BorderAround();
                 }
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(rangeHeader);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(objRange);
+                ReleaseComObject(rangeHeader);
+                ReleaseComObject(objRange);
 
                 _currentRow = 2;
                 // The import layout keeps only the field-name row, so the group caption row is
@@ -341,7 +347,7 @@ namespace HIPAAClaimMaster.Classes
                 objFont.Name = "Arial";
                 objFont.Size = 10;
                 objRange.VerticalAlignment = XlVAlign.xlVAlignTop;
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(objFont);
+                ReleaseComObject(objFont);
 
                 Range rangeHeader;
 
@@ -383,7 +389,7 @@ namespace HIPAAClaimMaster.Classes
                         rangeParentId.Value2 = isImportCompatible ? "ClaimID" : "ParentId";
                         Borders borderParent = rangeParentId.Borders;
                         borderParent.Weight = XlBorderWeight.xlHairline;
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(borderParent);
+                        ReleaseComObject(borderParent);
                     }
 
                     string[] fieldsValid = fieldValid.Value(i, 1).StringValue
@@ -407,7 +413,7 @@ namespace HIPAAClaimMaster.Classes
                         
                         Borders border = rangeTableHeader.Borders;
                         border.Weight = XlBorderWeight.xlHairline;
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(border);
+                        ReleaseComObject(border);
 
                         _dictTableFields.Add(fieldsValid[1], column);
 
@@ -455,7 +461,7 @@ namespace HIPAAClaimMaster.Classes
             {
                 _countNoOfClaim++;
                 _claimDetailsDatarows++;
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(objRange);
+                ReleaseComObject(objRange);
             }
         }
 
@@ -550,24 +556,24 @@ namespace HIPAAClaimMaster.Classes
                 if (_xlb != null)
                 {
                     _xlb.Close(false, Type.Missing, Type.Missing);
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(_xlb);
+                    ReleaseComObject(_xlb);
                     _xlb = null;
                 }
                 if (_xls != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(_xls);
+                    ReleaseComObject(_xls);
                     _xls = null;
                 }
                 if (_workbooks != null)
                 {
                     _workbooks.Close();
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(_workbooks);
+                    ReleaseComObject(_workbooks);
                     _workbooks = null;
                 }
                 if (_xla != null)
                 {
                     _xla.Quit();
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(_xla);
+                    ReleaseComObject(_xla);
                     _xla = null;
                 }
                 GC.Collect();
@@ -590,8 +596,7 @@ namespace HIPAAClaimMaster.Classes
 
             try
             {
-                Type t = Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046"));
-                _xla = (Application)Activator.CreateInstance(t);
+                _xla = new Application();
                
                 _workbooks = _xla.Workbooks;
                 _xlb = _workbooks.Open(excelFileName,
@@ -608,22 +613,22 @@ namespace HIPAAClaimMaster.Classes
             {
                 if (_xlb != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(_xlb);
+                    ReleaseComObject(_xlb);
                     _xlb = null;
                 }
                 if (_workbooks != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(_workbooks);
+                    ReleaseComObject(_workbooks);
                     _workbooks = null;
                 }
                 if (_xls != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(_xls);
+                    ReleaseComObject(_xls);
                     _xls = null;
                 }
                 if (_xla != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(_xla);
+                    ReleaseComObject(_xla);
                     _xla = null;
                 }
 

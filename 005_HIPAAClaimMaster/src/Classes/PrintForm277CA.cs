@@ -37,7 +37,7 @@ internal class PrintForm277CA : PrintForms, IPrintForm
     protected int _currentPosition = 1;
 
     public PrintForm277CA(string shortFileName)
-        : base((HIPAAUtilities.RegistryUtil)RegistryWrapper.GetRegistryWrapper(), HIPAAUtilities.Log.GetLog())
+        : base((HIPAAUtilities.RegistryUtil)RegistryWrapper.GetRegistryWrapper(), Log.GetLog())
     {
         _shortFileName = shortFileName;
     }

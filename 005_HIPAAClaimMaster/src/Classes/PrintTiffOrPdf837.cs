@@ -396,7 +396,7 @@ namespace HIPAAClaimMaster.Classes
                 {
                     if (!mDict.ContainsKey(variants.Value(i, 1).StringValue))
                         mDict.Add(variants.Value(i, 1).StringValue,
-                            variants.Value(i, 2).StringValue.Field(" ", 1));
+                            Unidata.Field(variants.Value(i, 2).StringValue, " ", 1));
                 }
                 else
                 {

@@ -8,13 +8,11 @@ using HIPAAUtilities;
 using HIPAAUtilities.CodeSets;
 using HIPAAUtilities.Data;
 using System.Windows.Forms;
-using static HIPAAClaimMaster.MiscClass;
 
 namespace HIPAAClaimMaster.Classes
 {
     public abstract partial class Spreadsheet837
     {
-        protected abstract void WriteInHeaderCell(string columnName, string value);
 
         /// <summary>
         /// Every call writes the column; a claim without a matching qualifier gets an empty string.

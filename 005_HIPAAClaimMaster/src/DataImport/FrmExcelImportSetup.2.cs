@@ -7,7 +7,6 @@ using HIPAAClaimMaster.Claims.EDI_Exchange;
 using System.Data.SqlClient;
 using HIPAAUtilities.General;
 using DocumentFormat.OpenXml;
-using Staff = EDI_Exchange.Staff;
 using HIPAAsuiteTroubleshooter;
 using DocumentFormat.OpenXml.Spreadsheet;
 using CALMEZO.Core;

@@ -617,9 +617,9 @@ namespace HIPAAClaimMaster.DataImport
         {
             try
             {
-                // Only nodes whose Tag text equals DefaultValue open the floating window, which
+                // Only nodes whose Tag text equals DEFAULT_KEY_VALUE open the floating window, which
                 // appears at the cursor with the node's text.
-                if (e.Node != null && e.Node.Tag != null && Convert.ToString(e.Node.Tag) == DefaultValue)
+                if (e.Node != null && e.Node.Tag != null && Convert.ToString(e.Node.Tag) == DEFAULT_KEY_VALUE)
                 {
                     frmFloatingBase frmFloatingBase = new frmFloatingBase(Cursor.Position.X, Cursor.Position.Y, e.Node.Text);
                     frmFloatingBase.ShowDialog(this);
@@ -635,9 +635,9 @@ namespace HIPAAClaimMaster.DataImport
         {
             try
             {
-                // Same rule as for the header tree: a node tagged with DefaultValue shows its text
+                // Same rule as for the header tree: a node tagged with DEFAULT_KEY_VALUE shows its text
                 // in a floating window at the cursor position.
-                if (e.Node != null && e.Node.Tag != null && Convert.ToString(e.Node.Tag) == DefaultValue)
+                if (e.Node != null && e.Node.Tag != null && Convert.ToString(e.Node.Tag) == DEFAULT_KEY_VALUE)
                 {
                     frmFloatingBase frmFloatingBase = new frmFloatingBase(Cursor.Position.X, Cursor.Position.Y, e.Node.Text);
                     frmFloatingBase.ShowDialog(this);

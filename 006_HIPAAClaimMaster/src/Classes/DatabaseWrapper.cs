@@ -140,7 +140,7 @@ namespace HIPAAClaimMaster.Classes
 
         public override bool OpenDataConnection(bool closeConnection = false)
         {
-            return OpenDataConnectionWithOracle(Log.GetLog(), closeConnection);
+            return OpenDataConnectionWithOracle(Classes.Log.GetLog(), closeConnection);
         }
 
         /// <summary>
@@ -187,7 +187,7 @@ namespace HIPAAClaimMaster.Classes
             }
             catch (Exception ex)
             {
-                Log.GetLog().ErrorMessage(ex);
+                Classes.Log.GetLog().ErrorMessage(ex);
             }
         }
 
@@ -349,7 +349,7 @@ namespace HIPAAClaimMaster.Classes
             }
             catch (Exception ex)
             {
-                Log.GetLog().ErrorMessage("Error in CodeLookup :" + Environment.NewLine + ex.Message, "Error");
+                Classes.Log.GetLog().ErrorMessage("Error in CodeLookup :" + Environment.NewLine + ex.Message, "Error");
                 // On any error the shared connection is dropped, then lookup is disabled; the
                 // order matters because closing resets canCodeLookup to true.
                 CloseCodeLookupConnection();

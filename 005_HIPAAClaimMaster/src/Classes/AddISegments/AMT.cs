@@ -1,9 +1,9 @@
 using System;
-using static DynamicArrayNamespace;
+using DynamicArrayNamespace;
 using System.Drawing;
 using static HIPAAUtilities.DictionariesMethods;
 using static HIPAAUtilities.StringFunc;
-using static HIPAAClaimMaster.AddISegment;
+using static HIPAAClaimMaster.Classes.AddISegments.AddISegment;
 
 namespace HIPAAClaimMaster.Classes.AddISegments
 {
@@ -64,7 +64,7 @@ namespace HIPAAClaimMaster.Classes.AddISegments
                     oPrinter.DrawString(RefLookUpInDict(Dictionaries.AmountQualifierCode, Claim.Value(132, i).StringValue), LabelFont, PaintBrush, 8 + ((count + 1) % 2 * 100), mImageHeight);
 
                     // MR2 is applied through Oconv before currency formatting of field 133.
-                    oPrinter.DrawString(FormatC(Claim.Oconv("MR2", [133, i])), DataFont, Brushes.Black, 65 + ((count + 1) % 2 * 100), mImageHeight);
+                    oPrinter.DrawString(HIPAAUtilities.StringFunc.FormatC(Claim.Oconv("MR2", [133, i])), DataFont, Brushes.Black, 65 + ((count + 1) % 2 * 100), mImageHeight);
                     if ((count + 1) % 2 == 1)
                     {
                         mImageHeight += 5;
@@ -127,7 +127,7 @@ namespace HIPAAClaimMaster.Classes.AddISegments
 
                         oPrinter.DrawString(RefLookUpInDict(Dictionaries.AmountQualifierCode, Claim.SubValue(309, LineCount, i).StringValue), LabelFont, PaintBrush, 21 + ((count + 1) % 2 * 90), mImageHeight);
 
-                        oPrinter.DrawString(FormatC(Claim.Oconv("MR2", [310, LineCount, i])), DataFont, Brushes.Black, 76 + ((count + 1) % 2 * 90), mImageHeight);
+                        oPrinter.DrawString(HIPAAUtilities.StringFunc.FormatC(Claim.Oconv("MR2", [310, LineCount, i])), DataFont, Brushes.Black, 76 + ((count + 1) % 2 * 90), mImageHeight);
                         if ((count + 1) % 2 == 1)
                         {
                             mImageHeight += 5;

@@ -1,9 +1,9 @@
 using System;
-using static DynamicArrayNamespace;
+using DynamicArrayNamespace;
 using System.Drawing;
 using static HIPAAUtilities.DictionariesMethods;
 using static HIPAAUtilities.StringFunc;
-using static HIPAAClaimMaster.AddISegment;
+using static HIPAAClaimMaster.Classes.AddISegments.AddISegment;
 
 namespace HIPAAClaimMaster.Classes.AddISegments
 {
@@ -96,7 +96,7 @@ namespace HIPAAClaimMaster.Classes.AddISegments
                 // (col + 1) % 2 is 0 for odd col (left column) and 1 for even col (right column),
                 // which shifts the cell 100 units right.
                 oPrinter.DrawString(RefLookUpInDict(Dictionaries.DTPCode, tempArray.Value(1, i1).StringValue), LabelFont, PaintBrush, 8 + ((col + 1) % 2 * 100), mImageHeight);
-                oPrinter.DrawString(DateFormat(tempArray.Value(3, i1).StringValue, tempArray.Value(2, i1).StringValue), DataFont, Brushes.Black, 65 + ((col + 1) % 2 * 100), mImageHeight);
+                oPrinter.DrawString(HIPAAUtilities.StringFunc.DateFormat(tempArray.Value(3, i1).StringValue, tempArray.Value(2, i1).StringValue), DataFont, Brushes.Black, 65 + ((col + 1) % 2 * 100), mImageHeight);
                 // The row advances only after a right-column entry, so two entries share each row.
                 if ((col + 1) % 2 == 1)
                 {
@@ -183,7 +183,7 @@ namespace HIPAAClaimMaster.Classes.AddISegments
                             }
 
                             oPrinter.DrawString(RefLookUpInDict(Dictionaries.DTPCode, tempArray.SubValue(1, lineCount, i1).StringValue), LabelFont, PaintBrush, 21 + ((col + 1) % 2 * 90), mImageHeight);
-                            oPrinter.DrawString(DateFormat(tempArray.SubValue(3, lineCount, i1).StringValue, tempArray.SubValue(2, lineCount, i1).StringValue), DataFont, Brushes.Black, 76 + ((col + 1) % 2 * 90), mImageHeight);
+                            oPrinter.DrawString(HIPAAUtilities.StringFunc.DateFormat(tempArray.SubValue(3, lineCount, i1).StringValue, tempArray.SubValue(2, lineCount, i1).StringValue), DataFont, Brushes.Black, 76 + ((col + 1) % 2 * 90), mImageHeight);
                             if ((col + 1) % 2 == 1)
                             {
                                 mImageHeight += 5;

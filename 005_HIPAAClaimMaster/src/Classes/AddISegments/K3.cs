@@ -1,6 +1,6 @@
-using static DynamicArrayNamespace;
+using DynamicArrayNamespace;
 using System.Drawing;
-using static HIPAAClaimMaster.AddISegment;
+using static HIPAAClaimMaster.Classes.AddISegments.AddISegment;
 
 namespace HIPAAClaimMaster.Classes.AddISegments
 {

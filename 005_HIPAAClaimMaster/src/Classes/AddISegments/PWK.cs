@@ -1,7 +1,7 @@
-using static DynamicArrayNamespace;
+using DynamicArrayNamespace;
 using System.Drawing;
 using static HIPAAUtilities.DictionariesMethods;
-using static HIPAAClaimMaster.AddISegment;
+using static HIPAAClaimMaster.Classes.AddISegments.AddISegment;
 
 namespace HIPAAClaimMaster.Classes.AddISegments
 {

@@ -1,0 +1,41 @@
+using System.Collections.Generic;
+using System.IO;
+using HIPAAClaimMaster.Classes;
+using HIPAAUtilities.Print;
+using PdfSharp.Drawing;
+using PdfSharp.Pdf;
+using Xunit;
+
+namespace HIPAAClaimMaster.Tests
+{
+    public class Ack277Tests
+    {
+        [Fact]
+        public void ReadsAndPrintsA277CA()
+        {
+            var path = Edi837.Write(Path.Combine(Path.GetTempPath(), "hcm-tests", "277"), "ack.277",
+                Edi837.Text("005010X214", Edi837.ClaimAcknowledgment, null, "277", "HN"));
+            var hndl = new Handler277CA();
+            var statuses = new List<string>();
+            hndl.StatusIsReady += (s, e) => statuses.Add(hndl.gitemCSI.StringValue);
+            hndl.Parse(path);
+            Assert.NotEmpty(statuses);
+            Assert.Contains(statuses, s => s.Contains("CLAIM001"));
+
+            var form = new PrintForm277CA("ack.277");
+            form.SetRecordSet(hndl.colCSI);
+            IPrintForm print = form;
+            print.BeginPrint();
+            var doc = new PdfDocument();
+            bool done = false;
+            for (int page = 0; page < 20 && !done; page++)
+            {
+                print.SetGraphics(XGraphics.FromPdfPage(doc.AddPage()));
+                done = print.PrintPage();
+            }
+            print.EndPrint();
+            Assert.True(done);
+            Assert.True(doc.PageCount >= 1);
+        }
+    }
+}

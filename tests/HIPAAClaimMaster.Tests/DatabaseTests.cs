@@ -1,0 +1,107 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Xml.Serialization;
+using DynamicArrayNamespace;
+using EDI_Exchange.Classes;
+using HIPAAClaimMaster.Classes;
+using MySqlConnector;
+using Xunit;
+
+namespace HIPAAClaimMaster.Tests
+{
+    public class DatabaseTests : System.IDisposable
+    {
+        public void Dispose() => Edi837.Restore();
+
+        private const string Connection = "Server=127.0.0.1;Port=3306;Database=hipaa_test;User ID=hipaa;Password=hipaa";
+
+        private static DynamicArray Fields(params string[] fields)
+        {
+            var list = new DynamicArray();
+            for (int i = 0; i < fields.Length; i++)
+                list.Value(i + 1, 1).StringValue = fields[i];
+            return list;
+        }
+
+        private static object Scalar(string sql)
+        {
+            using (var db = new MySqlConnection(Connection))
+            {
+                db.Open();
+                using (var cmd = new MySqlCommand(sql, db))
+                    return cmd.ExecuteScalar();
+            }
+        }
+
+        /// <summary>Stores the professional claim in fresh tables; returns its ID.</summary>
+        private static string ExportSample()
+        {
+            Scalar("DROP TABLE IF EXISTS hcm_claims");
+            Scalar("DROP TABLE IF EXISTS hcm_claim_lines");
+            Scalar("CREATE TABLE hcm_claims (ID INT AUTO_INCREMENT PRIMARY KEY, ClaimNo VARCHAR(40), Filename VARCHAR(100), PatientLast VARCHAR(60), ClaimType VARCHAR(2), ClaimAction VARCHAR(5))");
+            Scalar("CREATE TABLE hcm_claim_lines (ID INT AUTO_INCREMENT PRIMARY KEY, ClaimID INT, ProcedureCode VARCHAR(20))");
+            var reg = RegistryWrapper.GetRegistryWrapper();
+            foreach (var (key, value) in new[] { ("Type", "MySQL"), ("DSN", "127.0.0.1"), ("Port", "3306"), ("Database", "hipaa_test"),
+                         ("Username", "hipaa"), ("Password", "hipaa"), ("PasswordEncrypted", "False"), ("DSNT", ""),
+                         ("ClaimHeader", "hcm_claims"), ("ClaimDetail", "hcm_claim_lines") })
+                Edi837.Set(reg, key, value);
+            Edi837.Set(reg, "ClaimFields", Fields("Claim\\ClaimNo", "Claim\\Filename", "Claim\\PatientLast", "Claim\\ClaimType").StringValue);
+            Edi837.Set(reg, "ClaimDetailFields", Fields("Line\\ClaimID", "Line\\ProcedureCode").StringValue);
+            var claim = ParserTests.Parse(Edi837.Text("005010X222A1", Edi837.Professional), "db.837")[0];
+
+            var export = new DatabaseExport();
+            Assert.True(export.WriteSQLClaimRecord(claim, "1", "P"));
+            export.Finish();
+
+            return Scalar("SELECT ID FROM hcm_claims WHERE ClaimNo = 'CLAIM001'").ToString();
+        }
+
+        [Fact]
+        public void ExportsTheClaimToMariaDbAndReadsItBack()
+        {
+            var id = ExportSample();
+            Assert.Equal("DOE", Scalar("SELECT PatientLast FROM hcm_claims WHERE ID = " + id));
+            Assert.Equal(2L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM hcm_claim_lines WHERE ClaimID = " + id)));
+
+            var stored = Commands837.GetClaimFromDb(id, "P");
+            Assert.Equal("CLAIM001", stored.Field(110).StringValue);
+            Assert.Equal("P", stored.Field(130).StringValue);
+            Assert.Equal("2", stored.Field(131).StringValue);
+        }
+
+        private static void Save<T>(string folder, string file, List<T> items)
+        {
+            using (var stream = File.Create(Path.Combine(folder, file)))
+                new XmlSerializer(typeof(List<T>)).Serialize(stream, items);
+        }
+
+        [Fact]
+        public void Creates837FromAQuery()
+        {
+            ExportSample();
+            var folder = Path.Combine(Path.GetTempPath(), "hcm-tests", "exchange");
+            Directory.CreateDirectory(folder);
+            Edi837.Set(EDI_Exchange.Classes.Registry.GetRegistryWrapper(), "DataFolder", folder);
+            Save(folder, "Companies.xml", new List<CompanySetup> { new CompanySetup { ID = "C1", Name = "ACME BILLING", EDINO = "SUBMITTERID", EDIVersion = "5010", FileID = "F1" } });
+            var tp = new TradingPartnerUtility { TradingPartnerId = "TP01", Name = "ACME PAYER" };
+            tp.EdiIdentification.EDINo = "RECEIVERID";
+            tp.EdiIdentification.ReceiverAppCode = "RECEIVERCODE";
+            Save(folder, "TradingPartners.xml", new List<TradingPartnerUtility> { tp });
+            var reg = RegistryWrapper.GetRegistryWrapper();
+            Edi837.Set(reg, "ISA", Fields("ISA", "00", "          ", "00", "          ", "ZZ", "SUBMITTERID    ", "ZZ", "RECEIVERID     ", "240101", "1200", "^", "00501", "000000001", "0", "T", ":").StringValue);
+            Edi837.Set(reg, "GS", Fields("GS", "HC", "SENDERCODE", "RECEIVERCODE", "20240101", "1200", "1", "X", "005010X222A1").StringValue);
+            Edi837.Set(reg, "BHT", Fields("BHT", "0019", "00 Original", "REF", "20240101", "1200", "CH Chargeable").StringValue);
+            var output = Path.Combine(folder, "out.837").Replace('/', '\\');
+            foreach (var old in Directory.GetFiles(folder, "out*"))
+                File.Delete(old);
+
+            Create837.CreateFile(true, "SELECT ID FROM hcm_claims", output, "TP01", false);
+
+            var text = File.ReadAllText(Directory.GetFiles(folder, "out*").Single());
+            Assert.StartsWith("ISA*", text);
+            Assert.Contains("CLM*CLAIM001*", text);
+            Assert.Contains("~IEA*1*", text);
+        }
+    }
+}
