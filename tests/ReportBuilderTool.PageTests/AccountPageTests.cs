@@ -1,0 +1,75 @@
+using System;
+using System.Security.Claims;
+using System.Text;
+using System.Threading.Tasks;
+using Microsoft.AspNetCore.WebUtilities;
+using Bunit;
+using Microsoft.AspNetCore.Http;
+using Microsoft.AspNetCore.Identity;
+using Microsoft.Extensions.DependencyInjection;
+using ReportBuilderTool.Data.Database.Objects;
+using ReportBuilderTool.Data.Models;
+using ReportBuilderTool.Pages.Auth;
+using ReportBuilderTool.Pages.Notification;
+using Xunit;
+
+namespace ReportBuilderTool.PageTests
+{
+    // Pages of the logged-in user: his notifications and a user's profile.
+    public class AccountPageTests : PageTestBase
+    {
+        [Fact]
+        public void NotificationsListTheUsersOwnNotifications()
+        {
+            ReportBuilder.RecentNotifications.Add(new RecentNotification
+            {
+                UserId = "u1", EventOwner = "Claim Master", Messag = "Incoming file remit835.txt has errors",
+                EventLink = "/CM/filelog/T1", EventTime = DateTime.Now.AddMinutes(-5)
+            });
+            ReportBuilder.RecentNotifications.Add(new RecentNotification
+            {
+                UserId = "u2", EventOwner = "Claim Master", Messag = "someone else's", EventTime = DateTime.Now
+            });
+            ReportBuilder.SaveChanges();
+            Services.GetRequiredService<IHttpContextAccessor>().HttpContext = new DefaultHttpContext
+            {
+                User = new ClaimsPrincipal(new ClaimsIdentity(new[] { new Claim(ClaimTypes.NameIdentifier, "u1") }, "test"))
+            };
+
+            var page = Open<Notifications>("/notifications");
+
+            page.WaitForAssertion(() => Assert.Contains("remit835.txt has errors", page.Markup));
+            Assert.DoesNotContain("someone else's", page.Markup);
+        }
+
+        [Fact]
+        public async Task ConfirmEmailConfirmsTheUsersAddress()
+        {
+            var users = Services.GetRequiredService<UserManager<AppUser>>();
+            var user = new AppUser { UserName = "bob@example.com", Email = "bob@example.com", CreatedOn = DateTime.Now };
+            Assert.True((await users.CreateAsync(user, "Secret#123")).Succeeded);
+            var code = WebEncoders.Base64UrlEncode(Encoding.UTF8.GetBytes(await users.GenerateEmailConfirmationTokenAsync(user)));
+
+            var page = Open<ConfirmEmail>($"/confirmemail/{user.Id}/{code}", p => p.Add(x => x.Id, user.Id).Add(x => x.Code, code));
+
+            page.WaitForAssertion(() => Assert.Contains("Thank you for confirming your email.", page.Markup));
+            ReportBuilder.ChangeTracker.Clear();
+            Assert.True((await users.FindByIdAsync(user.Id)).EmailConfirmed);
+        }
+
+        [Fact]
+        public async Task UserProfileShowsTheUserAndHisPermissions()
+        {
+            var users = Services.GetRequiredService<UserManager<AppUser>>();
+            var user = new AppUser { UserName = "ann@example.com", Email = "ann@example.com", FName = "Ann", LName = "Smith", CreatedOn = DateTime.Now };
+            Assert.True((await users.CreateAsync(user, "Secret#123")).Succeeded);
+            await users.AddClaimAsync(user, new Claim("EditSettings", "True"));
+
+            var page = Open<UserProfile>("/user/" + user.Id, p => p.Add(x => x.Id, user.Id));
+
+            page.WaitForAssertion(() => Assert.Contains("Ann", page.Markup));
+            Assert.Contains("ann@example.com", page.Markup);
+            Assert.Contains("EditSettings: True", page.Markup);
+        }
+    }
+}
