@@ -14,14 +14,14 @@ passed=0; failed=0
 for proj in tests/*/*.csproj; do
   dir=$(dirname "$proj"); name=$(basename "$proj" .csproj)
   if grep -q '<TargetFramework>net48<' "$proj"; then
-    out=$(xvfb-run -a mono "$runner" "$dir/bin/Debug/net48/$name.dll" -noshadow 2>&1); rc=$?
+    out=$(timeout 1260 xvfb-run -a timeout 1200 mono "$runner" "$dir/bin/Debug/net48/$name.dll" -noshadow 2>&1); rc=$?
     echo "$out"
     line=$(echo "$out" | grep -E "Total: [0-9]+" | tail -1)
     t=$(echo "$line" | sed -E 's/.*Total: ([0-9]+).*/\1/'); f=$(echo "$line" | sed -E 's/.*Failed: ([0-9]+).*/\1/')
     e=$(echo "$line" | sed -E 's/.*Errors: ([0-9]+).*/\1/'); s=$(echo "$line" | sed -E 's/.*Skipped: ([0-9]+).*/\1/')
     [ -z "$line" ] && { t=0; f=1; e=0; s=0; }
   else
-    out=$(dotnet test "$proj" --no-build -nologo 2>&1); rc=$?
+    out=$(timeout 1200 dotnet test "$proj" --no-build -nologo 2>&1); rc=$?
     echo "$out"
     line=$(echo "$out" | grep -E "(Passed|Failed)!? +- Failed: " | tail -1)
     f=$(echo "$line" | sed -E 's/.*Failed: +([0-9]+).*/\1/'); p=$(echo "$line" | sed -E 's/.*Passed: +([0-9]+).*/\1/')
