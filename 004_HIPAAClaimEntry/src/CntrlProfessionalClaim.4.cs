@@ -286,7 +286,7 @@ namespace HIPAAClaimEntry
             var xCertC = ItemClaim.SubValue(141, X, 2).StringValue;
             xLvItem.Tag = X;
             xLvItem.SubItems.Add(xCertC);
-            xLvItem.SubItems.Add(GetDescription(cmbCRC03, ItemClaim.SubValue(141, X, 3).StringValue));
+            xLvItem.SubItems.Add(ClaimEntryUtils.GetDescription(cmbCRC03, ItemClaim.SubValue(141, X, 3).StringValue));
             
             for (var xIdx = 4; xIdx <= 7; xIdx++)
                 if (ItemClaim.SubValue(141, X, xIdx).StringValue != "")
@@ -294,7 +294,7 @@ namespace HIPAAClaimEntry
                     xLvItem = lstAmbulanceCert.Items.Add("");
                     xLvItem.Tag = X;
                     xLvItem.SubItems.Add(xCertC);
-                    xLvItem.SubItems.Add(GetDescription(cmbCRC04, ItemClaim.SubValue(141, X, xIdx).StringValue));
+                    xLvItem.SubItems.Add(ClaimEntryUtils.GetDescription(cmbCRC04, ItemClaim.SubValue(141, X, xIdx).StringValue));
                     xLvItem.SubItems.Add(X.ToString());
                 }
         }
@@ -306,14 +306,14 @@ namespace HIPAAClaimEntry
             xLvItem.Tag = X;
             var xReloc = ItemClaim.SubValue(141, X, 2).StringValue;
             xLvItem.SubItems.Add(xReloc);
-            xLvItem.SubItems.Add(GetDescription(cmbCRCP_3, ItemClaim.SubValue(141, X, 3).StringValue));
+            xLvItem.SubItems.Add(ClaimEntryUtils.GetDescription(cmbCRCP_3, ItemClaim.SubValue(141, X, 3).StringValue));
             for (var xIdx = 4; xIdx <= 7; xIdx++)
                 if (ItemClaim.SubValue(141, X, xIdx).StringValue != "")
                 {
                     xLvItem = lstPatCondition.Items.Add("");
                     xLvItem.Tag = X;
                     xLvItem.SubItems.Add(xReloc);
-                    xLvItem.SubItems.Add(GetDescription(cmbCRCP_3, ItemClaim.SubValue(141, X, xIdx).StringValue));
+                    xLvItem.SubItems.Add(ClaimEntryUtils.GetDescription(cmbCRCP_3, ItemClaim.SubValue(141, X, xIdx).StringValue));
                 }
         }
 
@@ -485,8 +485,8 @@ namespace HIPAAClaimEntry
             lstPWK.Items.Clear();
             for (var xIdx = 1; xIdx <= ItemClaim.Field(128).count; xIdx++)
             {
-                var xLvItem = lstPWK.Items.Add(GetDescription(cmbPWKReport, ItemClaim.SubValue(128, xIdx, 1).StringValue));
-                xLvItem.SubItems.Add(GetDescription(cmbPWKTrans, ItemClaim.SubValue(128, xIdx, 2).StringValue));
+                var xLvItem = lstPWK.Items.Add(ClaimEntryUtils.GetDescription(cmbPWKReport, ItemClaim.SubValue(128, xIdx, 1).StringValue));
+                xLvItem.SubItems.Add(ClaimEntryUtils.GetDescription(cmbPWKTrans, ItemClaim.SubValue(128, xIdx, 2).StringValue));
                 xLvItem.SubItems.Add(ItemClaim.SubValue(128, xIdx, 6).StringValue);
             }
             // Adding is disabled at ten entries; LstPWK_DoubleClick re-enables the button for
@@ -605,7 +605,7 @@ namespace HIPAAClaimEntry
         {
             // Field delimiter characters in the text boxes would break the stored segment, so they
             // are rejected before anything else.
-            if (CheckDelimitersInTxt(grpContactInformation, true)) return false;
+            if (ClaimEntryUtils.CheckDelimitersInTxt(grpContactInformation, true)) return false;
 
             EntryCtrlUtil.TrimSpacesInTextBoxes(grpContactInformation);
 

@@ -524,7 +524,7 @@ namespace HIPAAClaimEntry
 		private bool SavePage(TabPage page)
 		{
 			if (EntryCtrlUtil.ControlIsCleared(grpLineDetails)) return true;
-			if (page == _SSTab2_TabPage0) return SaveLineDetails();
+			if (page == _SSTab2_TabPage0) return SaveLineDetails(true);
 			if (page == _SSTab2_TabPage3)
 			{
 				bool success = SaveCR1();

@@ -214,6 +214,7 @@ namespace HIPAAClaimEntry
             SaveClaimDelegate exportClaimDelegate, bool ediExchangeIsLicensed)
             : this(dbSettings, viewClaimDelegate, exportClaimDelegate, ediExchangeIsLicensed)
         {
+            ClaimEntry.gstrEditClaimID = "";
             new ClaimEntry(claim, "");
             Text = "Edit " + ClaimEntry.ClaimType + " Claim : " + ClaimEntry.gstrEditClaimID;
             // Selecting index 1 fires the Selecting and Selected events while the Providers page

@@ -116,7 +116,7 @@ namespace HIPAAClaimEntry
                 // A missing name stops the save before any value is written to the row.
                 if (FindErrors()) return;
                 SaveForm();
-                _helper.SaveLine(SqlPatient.SequenceName, 
+                _helper.SaveLine(SqlPayer.SequenceName, 
                                  tsbNewPayer, btnSavePayer, _log);
             }
             catch (Exception exc)

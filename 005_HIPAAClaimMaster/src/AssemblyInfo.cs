@@ -6,7 +6,7 @@ using System.Resources;
 [assembly: AssemblyDescription("Create Healthcare Claims for EDI")]
 [assembly: AssemblyConfiguration("")]
 [assembly: AssemblyCompany("Example Software Inc")]
-[assembly: AssemblyProduct("HIPAAEDIXClaimMaster")]
+[assembly: AssemblyProduct("HIPAA Claim Master")]
 [assembly: AssemblyCopyright("Copyright 2009 Example Software Inc.  All rights reserved.")]
 [assembly: AssemblyTrademark("")]
 [assembly: AssemblyCulture("")] //Language

@@ -12,6 +12,7 @@ using HIPAAUtilities;
 using HIPAAClaimMaster.Classes;
 using HIPAABase.Messages;
 using HIPAAUtilities.Database;
+using HIPAAUtilities.ImportData;
 
 namespace HIPAAClaimMaster
 {

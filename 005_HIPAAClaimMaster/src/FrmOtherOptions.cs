@@ -6,7 +6,7 @@
  * held by reg, while the loop 2000C patient ID option lives in the EDI_Exchange store. Save may
  * ask for confirmation and then closes the dialog, and Cancel closes it without writing anything.
  */
-using HIPAABase.HelpBase;
+using HIPAABase;
 using HIPAABase.Messages;
 using HIPAAClaimMaster.Classes;
 using System;

@@ -230,7 +230,7 @@ namespace HIPAAClaimMaster
             // Applies the logging choices to the running log straight away, not only to the
             // registry.
             var myLog = Log.GetLog();
-            LogUtil.WriteLog = chkLog.Checked;
+            myLog.WriteLog = chkLog.Checked;
             myLog.WithoutMessage = chkRecordsOnlyInLog.Checked;
 
             _reg["NeverCheckForUpdate"] = chkNoUpdate.Checked;

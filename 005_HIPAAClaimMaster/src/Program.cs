@@ -275,13 +275,13 @@ namespace HIPAAClaimMaster
                         //Example: "EDI_Exchange SetCompany COMP2"
                         args = args[0].Split(' ');
                         // The company ID must sit in the same argument as the keyword, split on
-                        // single spaces; a separate second argument is never read.
+                        // single spaces, as its last word; a separate second argument is never read.
                         if (args.Length < 2) {
                             log.ErrorMessage("Not enough parameters in command. Aborting at " + DateTime.Now.ToString());
                             return;
                         }
-                        log.LogEvent("Set default company with ID " + args[1]);
-                        CompanySetup.SetID((RegistryUtil)EDI_Exchange.Classes.Registry.GetRegistryWrapper(), (LogUtil)Log.GetLog(), args[1]);
+                        log.LogEvent("Set default company with ID " + args[args.Length - 1]);
+                        CompanySetup.SetID((RegistryUtil)EDI_Exchange.Classes.Registry.GetRegistryWrapper(), (LogUtil)Log.GetLog(), args[args.Length - 1]);
                         log.LogEvent("");
                     }
                     else if (args[0].Trim() == "277") {
@@ -316,8 +316,8 @@ namespace HIPAAClaimMaster
                             string groupID = args.Length > 4 ? args[4].Trim() : "";
 
                             // Example: option QES with five arguments passes true as the first
-                            // flag and true as the last.
-                            Create837.CreateFile(args.Length <= 5 || args[5].ToUpper() != "T", partnerID, sqlDirector, groupID, args[1].ToLower().Contains("s"));
+                            // flag and true as the last; the group ID goes in as the file name.
+                            Create837.CreateFile(args.Length <= 5 || args[5].ToUpper() != "T", sqlDirector, groupID, partnerID, args[1].ToLower().Contains("s"));
                         } else if (option2.Contains("p") || option2.Contains("t") || option2.Contains("f")) {
                             // args[2] is the image file name, args[3] the query and args[4] an
                             // optional printer name.
@@ -436,7 +436,7 @@ namespace HIPAAClaimMaster
                                 // instead of a file path.
                                 if (option2.Contains("E")) {
                                     cmd.NeedToExportToExcel = true;
-                                    if (Convert.ToString(args[4]).Trim().ToUpper() == "Q") {
+                                    if (args.Length > 4 && Convert.ToString(args[4]).Trim().ToUpper() == "Q") {
                                         qryResultsAsMain = true;
                                     }
                                 }

@@ -3,7 +3,6 @@
 using HIPAAClaimMaster;
 using HIPAABase;
 using HIPAAUtilities;
-using DynamicArray;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using HIPAAUtilities;
 using HIPAAUtilities.Database;
 using HIPAAUtilities.Configuration;
-using HIPAAUtilities.Log;
 
 using System.Data.OleDb;
 using System.Data.Odbc;

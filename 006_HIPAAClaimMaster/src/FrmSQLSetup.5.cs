@@ -831,7 +831,7 @@ namespace HIPAAClaimMaster
 				SSTab1.SelectedIndex = 0;
 				var tables = new List<DbTable>
 				{
-					new DbTable("EDI_Claims","EDI_Claims","Claim Header","ClaimHeader","ClaimHeaderFields"),
+					new DbTable("EDI_Claims","EDI_Claims","Claim Header","ClaimHeader","ClaimFields"),
 					new DbTable("EDI_ClaimDetail","EDI_ClaimDetail","Claim Detail","ClaimDetail","ClaimDetailFields")
 				};
 

@@ -118,7 +118,9 @@ namespace HIPAAEntryUtils
         public void FillREFQual(string allowedCodes)
         {
             // Existing choices are removed first, so repeated calls replace the list rather than
-            // extend it.
+            // extend it. Mono's combo cell looks up the editing control's selected item when the items
+            // change, and throws while nothing is selected: give it an empty choice first.
+            DictionariesMethods.SelectEmptyInEditingCombo(dgvREF);
             dgvColIdQual.Items.Clear();
             DictionariesMethods.FillComboBoxColumn(dgvColIdQual, _refDictionary, allowedCodes);
         }

@@ -18,7 +18,21 @@ namespace HIPAAUtilities
         /// <summary>Adds the same items to a grid column.</summary>
         public static void FillComboBoxColumn(DataGridViewComboBoxColumn column, Dictionary<string, string> dict, string allowedCodes)
         {
+            SelectEmptyInEditingCombo(column.DataGridView);
             column.Items.AddRange(Items(dict, allowedCodes));
+        }
+
+        /// <summary>
+        /// Mono's DataGridViewComboBoxCell looks up the editing combo's selected item whenever the column's
+        /// items change and throws while nothing is selected; an empty choice selected there avoids it.
+        /// </summary>
+        public static void SelectEmptyInEditingCombo(DataGridView grid)
+        {
+            if (grid?.EditingControl is ComboBox ec && ec.SelectedItem == null)
+            {
+                ec.Items.Add("");
+                ec.SelectedIndex = ec.Items.Count - 1;
+            }
         }
 
         private static object[] Items(Dictionary<string, string> dict, string allowedCodes)

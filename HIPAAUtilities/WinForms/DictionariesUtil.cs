@@ -39,7 +39,7 @@ namespace HIPAAUtilities
             filePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),
                 "HIPAASuite", Application.ProductName, "Configuration", fileName);
             if (!File.Exists(filePath))
-                filePath = Path.Combine(Application.StartupPath, "Configuration", fileName);
+                filePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Configuration", fileName);
             foundFile = File.Exists(filePath);
             if (!foundFile)
             {

@@ -90,7 +90,7 @@ namespace HIPAAClaimEntry.Classes
         /// In 5010 the only qualifier is XX, so the combo is hidden and the ID label reads "NPI:".
         /// Otherwise the user picks from three qualifiers.
         /// </summary>
-        public static void SetIDQual(Label lblIDQual, Label lblID, ComboBox cmbIDQualifier, Label lblStar)
+        public static void SetIDQual(Label lblIDQual, Label lblID, ComboBox cmbIDQualifier, Label lblStar = null)
         {
             cmbIDQualifier.Items.Clear();
             cmbIDQualifier.Items.AddRange(GetIDQualValues());

@@ -77,7 +77,7 @@ namespace HIPAAClaimEntry.Classes
             }
         }
 
-        public DynamicArray LoadSubscriber(string entityID, string entityName, int index)
+        public DynamicArray LoadSubscriber(string entityID, string entityName, int index = 1)
         {
             try
             {
@@ -383,11 +383,11 @@ namespace HIPAAClaimEntry.Classes
             }
             WriteInCell(row, "PatientAddress1", request.Value(96, 1).StringValue);
             WriteInCell(row, "PatientAddress2", request.Value(96, 2).StringValue);
-            // City, state and zip are written from whole fields 97 to 99. The load side, however,
-            // fills them per value or subvalue, so multi-part zip data is saved as one string.
-            WriteInCell(row, "PatientCity", request.Field(97).StringValue);
-            WriteInCell(row, "PatientState", request.Field(98).StringValue);
-            WriteInCell(row, "PatientZip", request.Field(99).StringValue);
+            WriteInCell(row, "PatientCity", request.Value(97, 1).StringValue);
+            WriteInCell(row, "PatientState", request.Value(98, 1).StringValue);
+            WriteInCell(row, "PatientZip", request.SubValue(99, 1, 1).StringValue);
+            WriteInCell(row, "PatientCountry", request.SubValue(99, 1, 2).StringValue);
+            WriteInCell(row, "PatientSubdivision", request.SubValue(99, 1, 3).StringValue);
 			WriteInCell(row, "MemberSex", request.Value(103, 1).StringValue);
 			WriteInCell(row, "PatientBirthDate", request.Oconv("D4/", new[] { 102, 1 }));
 

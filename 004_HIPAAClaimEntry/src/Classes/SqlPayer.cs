@@ -38,7 +38,7 @@ namespace HIPAAClaimEntry.Classes
             return value == null ? null : value.Replace("'", "''");
         }
 
-        public DynamicArray LoadPayer(string entityID, string entityName, int index)
+        public DynamicArray LoadPayer(string entityID, string entityName, int index = 1)
         {
             try
             {

@@ -153,7 +153,7 @@ namespace HIPAAClaimEntry.ProviderControls
         {
             // Delimiters are rejected before trimming and before the required-field tests, so
             // those tests see the trimmed text.
-            if (CheckDelimitersInTxt(grpName, showMessageWithWarning))
+            if (ClaimEntryUtils.CheckDelimitersInTxt(grpName, showMessageWithWarning))
                 return false;
 
             EntryCtrlUtil.TrimSpacesInTextBoxes(grpName);

@@ -14,7 +14,7 @@ namespace ReportBuilderTool.Data.Queries
         public List<SendLog> GetSendLogs() => SendLogDbContext.AsNoTracking().ToList();
 
         public List<SendLog> GetSendLogs(int skip, int rowCount, string orderByName, bool descending, string searchKey, string searchValue, Type searchColType, string extraSortName, Product product) =>
-            TablePaging.Page(SendLogDbContext.AsNoTracking(), skip, rowCount, orderByName, descending, searchKey, searchValue, searchColType, extraSortName).Item1.ToList();
+            TablePaging.Page(SendLogDbContext.AsNoTracking().Include(t => t.TradingPartnerDetails), skip, rowCount, orderByName, descending, searchKey, searchValue, searchColType, extraSortName).Item1.ToList();
 
         public int? GetSendLogsCount(string searchKey, string searchValue, Type searchColType, Product product) =>
             TablePaging.Search(SendLogDbContext.AsNoTracking(), searchKey, searchValue, searchColType).Count();
@@ -22,7 +22,7 @@ namespace ReportBuilderTool.Data.Queries
         public List<TransLog> GetTransLogs() => TransLogDbContext.AsNoTracking().ToList();
 
         public List<TransLog> GetTransLogs(int skip, int rowCount, string orderByName, bool descending, string searchKey, string searchValue, Type searchColType, string extraSortName, Product product) =>
-            TablePaging.Page(TransLogDbContext.AsNoTracking(), skip, rowCount, orderByName, descending, searchKey, searchValue, searchColType, extraSortName).Item1.ToList();
+            TablePaging.Page(TransLogDbContext.AsNoTracking().Include(t => t.TradingPartnerDetails), skip, rowCount, orderByName, descending, searchKey, searchValue, searchColType, extraSortName).Item1.ToList();
 
         public int? GetTransLogsCount(string searchKey, string searchValue, Type searchColType, Product product) =>
             TablePaging.Search(TransLogDbContext.AsNoTracking(), searchKey, searchValue, searchColType).Count();

@@ -1,0 +1,170 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DynamicArrayNamespace;
+using HIPAAClaimEntry.Classes;
+using Xunit;
+
+namespace HIPAAClaimEntry.Tests
+{
+    [Collection("ClaimEntry")]
+    public class ClaimEntryTests
+    {
+        /// <summary>A complete 5010 claim of the given type ("P", "I" or "D") with one line.</summary>
+        private static DynamicArray Claim(string type)
+        {
+            var c = new DynamicArray();
+            c.Value(1, 1).StringValue = "MANUAL";
+            c.Value(1, 2).StringValue = "ZZ";
+            c.Field(130).StringValue = type;
+            c.Field(18).StringValue = "GOOD CLINIC";
+            c.Field(22).StringValue = "XX";
+            c.Field(23).StringValue = "1234567893";
+            c.Value(24, 1).StringValue = "1 MAIN ST";
+            c.Field(25).StringValue = "ALBANY";
+            c.Field(26).StringValue = "NY";
+            c.Value(27, 1).StringValue = "12207";
+            c.Value(28, 1).StringValue = "EI";
+            c.Value(29, 1).StringValue = "141234567";
+            c.Value(50, 1).StringValue = "P";
+            c.Value(54, 1).StringValue = "18";
+            c.Value(60, 1).StringValue = "DOE";
+            c.Value(61, 1).StringValue = "JOHN";
+            c.Value(65, 1).StringValue = "S100";
+            c.Value(70, 1).StringValue = "7000";
+            c.Value(71, 1).StringValue = "M";
+            c.Value(80, 1).StringValue = "ACME HEALTH";
+            c.Value(81, 1).StringValue = "PI";
+            c.Value(82, 1).StringValue = "P77";
+            c.SubValue(83, 1, 1).StringValue = "9 PARK AVE";
+            c.Value(84, 1).StringValue = "ALBANY";
+            c.Value(85, 1).StringValue = "NY";
+            c.Value(86, 1).StringValue = "12207";
+            c.Value(53, 1).StringValue = "CI";
+            c.Value(64, 1).StringValue = "MI";
+            c.SubValue(66, 1, 1).StringValue = "5 ELM ST";
+            c.Value(67, 1).StringValue = "ALBANY";
+            c.Value(68, 1).StringValue = "NY";
+            c.SubValue(69, 1, 1).StringValue = "12207";
+            c.Iconv("125.00", "MR2", 111);
+            c.Field(110).StringValue = "ACC1";
+            c.Value(112, 1).StringValue = type == "I" ? "13" : "11";
+            c.Value(112, 3).StringValue = "1";
+            c.Field(113).StringValue = "Y";
+            c.Field(114).StringValue = "A";
+            c.Value(115, 1).StringValue = "Y";
+            c.Value(116, 1).StringValue = "Y";
+            if (type == "I")
+            {
+                c.Value(122, 1).StringValue = "434";
+                c.Value(123, 1).StringValue = "RD8";
+                c.Value(124, 1).StringValue = "20261201-20261202";
+                c.Field(127).StringValue = "01";
+            }
+            c.Value(290, 1).StringValue = "1";
+            c.Value(297, 1).StringValue = type == "I" ? "0450" : "99213";
+            c.Iconv("125.00", "MR2", 299, 1);
+            return c;
+        }
+
+        /// <summary>
+        /// Opens the claim for editing, walks through every page (each page is filled from the
+        /// claim and checked when it is left), goes back to the providers and saves.
+        /// </summary>
+        private static (List<string> dialogs, DynamicArray saved, string title) Save(DynamicArray claim)
+        {
+            TestSupport.Prepare();
+            DynamicArray saved = null;
+            FrmClaimEntry.SaveClaimDelegate save = (DynamicArray item, ref string id, string connection, bool check, bool warnings) =>
+            {
+                saved = item;
+                id = "7";
+                return true;
+            };
+            using (var form = new FrmClaimEntry(claim, TestSupport.Settings, item => { }, save, false))
+            {
+                var dialogs = TestSupport.AnswerDialogs(DialogResult.OK, () =>
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    foreach (TabPage page in form.tabControlMain.TabPages)
+                    {
+                        form.tabControlMain.SelectedTab = page;
+                        Application.DoEvents();
+                    }
+                    form.tabControlMain.SelectedIndex = 1;
+                    form.btnSave.PerformClick();
+                    Application.DoEvents();
+                });
+                return (dialogs, saved, form.Text);
+            }
+        }
+
+        [Theory]
+        [InlineData("P", "Professional")]
+        [InlineData("I", "Institutional")]
+        [InlineData("D", "Dental")]
+        public void EditedClaimOfEachTypeIsSavedThroughTheCallback(string type, string typeName)
+        {
+            var (dialogs, saved, title) = Save(Claim(type));
+
+            Assert.Empty(dialogs);
+            Assert.NotNull(saved);
+            Assert.Equal("Edit " + typeName + " Claim : 7", title);
+            // The submitter (NM1*41) and receiver (NM1*40) are built from the billing provider and the payer.
+            Assert.Equal("41", saved.SubValue(2, 1, 2).StringValue);
+            Assert.Equal("1234567893", saved.SubValue(2, 1, 10).StringValue);
+            Assert.Equal("P77", saved.SubValue(2, 3, 10).StringValue);
+            Assert.Equal("1", saved.Field(131).StringValue);
+            // An institutional claim gets the total line (revenue code 0001).
+            Assert.Equal(type == "I" ? "0001" : "", saved.Value(297, 2).StringValue);
+        }
+
+        [Theory]
+        [InlineData(28, "Tax ID")]
+        [InlineData(290, "No Claim Lines have been entered")]
+        [InlineData(65, "Subscriber Information incomplete")]
+        public void ClaimMissingRequiredDataIsNotSaved(int field, string message)
+        {
+            var claim = Claim("P");
+            claim.Field(field).StringValue = "";
+
+            var (dialogs, saved, _) = Save(claim);
+
+            Assert.Null(saved);
+            Assert.Contains(dialogs, d => d.Contains(message));
+        }
+
+        [Fact]
+        public void EditingAClaimDoesNotKeepTheIdOfAClaimEditedBefore()
+        {
+            TestSupport.Prepare();
+            ClaimEntry.gstrEditClaimID = "OLD-5";
+            using (var form = new FrmClaimEntry(Claim("D"), TestSupport.Settings, null, null, false))
+            {
+                Assert.Equal("", ClaimEntry.gstrEditClaimID);
+                Assert.Equal("Edit Dental Claim : ", form.Text);
+            }
+        }
+
+        [Fact]
+        public void CodeSetEditorSavesTheFileAndRefillsTheOpenList()
+        {
+            TestSupport.Prepare();
+            new DictionariesEntry();
+            using (var editor = new FrmDictionaries())
+            {
+                editor.Show();
+                TestSupport.Field<ComboBox>(editor, "cmbCodeSet").SelectedItem = "PlaceOfService";
+                var grid = TestSupport.Field<DataGridView>(editor, "gridCodes");
+                var office = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[0].Value) == "11");
+                office.Cells[1].Value = "Office (edited)";
+                TestSupport.Field<Button>(editor, "btnSave").PerformClick();
+            }
+
+            Assert.Equal("Office (edited)", DictionariesEntry.PlaceOfService["11"]);
+            Assert.Contains("Office (edited)", System.IO.File.ReadAllText(HIPAAUtilities.DictionariesUtil.filePath));
+        }
+    }
+}

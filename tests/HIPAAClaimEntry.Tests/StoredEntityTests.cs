@@ -1,0 +1,93 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DynamicArrayNamespace;
+using HIPAAClaimEntry.Classes;
+using HIPAAUtilities;
+using HIPAAUtilities.Database;
+using Xunit;
+
+namespace HIPAAClaimEntry.Tests
+{
+    [Collection("ClaimEntry")]
+    public class StoredEntityTests
+    {
+        private static DynamicArray Payer(string id, string name)
+        {
+            var p = new DynamicArray();
+            p.Value(80, 1).StringValue = name;
+            p.Value(81, 1).StringValue = "PI";
+            p.Value(82, 1).StringValue = id;
+            p.SubValue(83, 1, 1).StringValue = "9 PARK AVE";
+            p.Value(84, 1).StringValue = "ALBANY";
+            p.Value(85, 1).StringValue = "NY";
+            p.Value(86, 1).StringValue = "12207";
+            p.SubValue(87, 1, 1).StringValue = "NF";
+            p.SubValue(88, 1, 1).StringValue = "12345";
+            return p;
+        }
+
+        [Fact]
+        public void StoredPayerIsLoadedBackAndUpdatedOnlyWhenTheUserAgrees()
+        {
+            TestSupport.Prepare();
+            var payers = new SqlPayer(new DatabaseUtil(TestSupport.Settings));
+
+            Assert.True(payers.SavePayer(Payer("P900", "FIRST NAME"), 1));
+            DynamicArray loaded = payers.LoadPayer("P900", "");
+            Assert.Equal("FIRST NAME", loaded.Value(80, 1).StringValue);
+            Assert.Equal("NF", loaded.SubValue(87, 1, 1).StringValue);
+            Assert.Equal("12345", loaded.SubValue(88, 1, 1).StringValue);
+
+            bool declined = true;
+            TestSupport.AnswerDialogs(DialogResult.No, () => declined = payers.SavePayer(Payer("P900", "SECOND NAME"), 1));
+            Assert.False(declined);
+            Assert.Equal("FIRST NAME", payers.LoadPayer("P900", "").Value(80, 1).StringValue);
+
+            TestSupport.AnswerDialogs(DialogResult.Yes, () => payers.SavePayer(Payer("P900", "SECOND NAME"), 1));
+            Assert.Equal("SECOND NAME", payers.LoadPayer("", "SECOND NAME").Value(80, 1).StringValue);
+            Assert.Equal(1L, Convert.ToInt64(TestSupport.Scalar("SELECT COUNT(*) FROM StoredPayer WHERE PayerID='P900'")));
+        }
+
+        [Fact]
+        public void PayerAddedInTheStoredPayersFormTakesItsIdFromThePayerSequence()
+        {
+            TestSupport.Prepare();
+            TestSupport.Scalar("SELECT SETVAL(StoredPatient_seq, 5000)");
+            long next = Convert.ToInt64(TestSupport.Scalar("SELECT NEXTVAL(StoredPayer_seq)")) + 1;
+            using (var form = new FrmSQLPayers(new DatabaseUtil(TestSupport.Settings), new LogUtil(null, null)))
+            {
+                var dialogs = TestSupport.AnswerDialogs(DialogResult.OK, () =>
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    TestSupport.Field<ToolStripButton>(form, "tsbNewPayer").PerformClick();
+                    TestSupport.Field<TextBox>(form, "txtLastName").Text = "FORM PAYER";
+                    TestSupport.Field<TextBox>(form, "txtID").Text = "P901";
+                    TestSupport.Field<Button>(form, "btnSavePayer").PerformClick();
+                });
+                Assert.Empty(dialogs);
+            }
+            Assert.Equal(next, Convert.ToInt64(TestSupport.Scalar("SELECT ID FROM StoredPayer WHERE PayerID='P901'")));
+        }
+
+        [Fact]
+        public void DependentIsStoredWithZipCountryAndSubdivisionApart()
+        {
+            TestSupport.Prepare();
+            var dependent = new DynamicArray();
+            dependent.Value(65, 1).StringValue = "S200";
+            dependent.Value(90, 1).StringValue = "ROE";
+            dependent.Value(91, 1).StringValue = "ANN";
+            dependent.Value(97, 1).StringValue = "TORONTO";
+            dependent.SubValue(99, 1, 1).StringValue = "M5V2T6";
+            dependent.SubValue(99, 1, 2).StringValue = "CA";
+            dependent.SubValue(99, 1, 3).StringValue = "ON";
+
+            Assert.True(new SqlPatient(new DatabaseUtil(TestSupport.Settings)).SaveDependent(dependent));
+
+            Assert.Equal("M5V2T6|CA|ON", TestSupport.Scalar(
+                "SELECT CONCAT_WS('|', PatientZip, PatientCountry, PatientSubdivision) FROM StoredPatient WHERE PolicyHolderID='S200'"));
+        }
+    }
+}
