@@ -6,6 +6,7 @@ set -u
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
 bash scripts/start-db.sh || { echo "MariaDB did not start"; exit 1; }
+bash scripts/start-printer.sh || echo "No CUPS printer: printing under Mono will fail"
 status=0
 dotnet build HIPAASuite.sln -nologo -v q -clp:ErrorsOnly || exit 1
 packages=$(dotnet nuget locals global-packages -l | sed 's/^[^:]*: *//')

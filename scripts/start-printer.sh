@@ -1,0 +1,11 @@
+#!/usr/bin/env bash
+# Mono prints through CUPS. Starts cupsd (when it is not running) with a default printer "PDF" that writes
+# PDF files (cups-pdf), so that ClaimMaster's screen output, print preview and printing have a printer.
+if ! lpstat -r >/dev/null 2>&1; then
+  cupsd || true
+  for i in $(seq 1 20); do lpstat -r >/dev/null 2>&1 && break; sleep 0.5; done
+fi
+if ! lpstat -p PDF >/dev/null 2>&1; then
+  lpadmin -p PDF -v cups-pdf:/ -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd -E 2>/dev/null && lpadmin -d PDF
+fi
+lpstat -p PDF >/dev/null 2>&1
