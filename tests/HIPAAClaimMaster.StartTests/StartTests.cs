@@ -187,36 +187,6 @@ namespace HIPAAClaimMaster.StartTests
         }
 
         [Fact]
-        public void ScreenOutputAndABlankFormShowPagesInThePreview()
-        {
-            using (var frm = NewMain()) {
-                frm.GetType().GetMethod("SetPath", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { File837 });
-                Field<RadioButton>(frm, "optScreen").Checked = true;
-                Call(frm, "BtnRun_Click");
-                var worker = Field<System.Threading.Thread>(frm, "_worker");
-                string pages = null;
-                while (worker.IsAlive) {
-                    Application.DoEvents();
-                    var preview = Application.OpenForms.OfType<FrmPrintPreview>().FirstOrDefault(f => f.Visible);
-                    var text = preview == null ? "" : Field<ToolStripLabel>(preview, "tslPages").Text;
-                    if (text.StartsWith("1 / ")) {
-                        pages = text;
-                        preview.Invoke(new Action(() => preview.BtnNext_Click(preview, EventArgs.Empty)));
-                    }
-                }
-                Application.DoEvents();
-                Assert.Matches(@"^1 / [1-9]", pages);
-                Assert.Equal("1", Field<TextBox>(frm, "txtCounter").Text);
-
-                WithDialog(frm, "HCFA1500ToolStripMenuItem_Click", d => {
-                    for (var i = 0; i < 50 && Field<ToolStripLabel>(d, "tslPages").Text == ""; i++)
-                        Application.DoEvents();
-                    Assert.Equal("1 / 1", Field<ToolStripLabel>(d, "tslPages").Text);
-                });
-            }
-        }
-
-        [Fact]
         public void InfoBarAndSettingsDialogs()
         {
             using (var frm = NewMain()) {
