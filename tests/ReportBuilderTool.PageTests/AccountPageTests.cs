@@ -67,9 +67,9 @@ namespace ReportBuilderTool.PageTests
 
             var page = Open<UserProfile>("/user/" + user.Id, p => p.Add(x => x.Id, user.Id));
 
-            page.WaitForAssertion(() => Assert.Contains("Ann", page.Markup));
+            page.WaitForAssertion(() => Assert.Contains("EditSettings: True", page.Markup));
+            Assert.Contains("Ann", page.Markup);
             Assert.Contains("ann@example.com", page.Markup);
-            Assert.Contains("EditSettings: True", page.Markup);
         }
     }
 }
