@@ -20,27 +20,4 @@ namespace HIPAAUtilities.Print
         void EndPrint();
         event EventHandler<RecordPrintedEventArgs> RecordIsPrinted;
     }
-
-    public partial class RecordPrintedEventArgs : EventArgs
-    {
-        public RecordPrintedEventArgs(DynamicArray record)
-        {
-            Record = record;
-        }
-
-        public DynamicArray Record { get; }
-    }
-
-    /// <summary>One block of a form; Print returns false when the block did not fit on the page.</summary>
-    public partial class PrintSegment
-    {
-        private readonly Func<DynamicArray, bool> _print;
-
-        public PrintSegment(Func<DynamicArray, bool> print)
-        {
-            _print = print;
-        }
-
-        public bool Print(DynamicArray record) => _print(record);
-    }
 }

@@ -1,6 +1,4 @@
-// HIPAAPrinter (009, net10.0) needs these through the netstandard2.0 build; net48 gets the same classes from
-// Part005/Engine/PrintInterfaces.cs, so this copy stays out of that target.
-#if !NETFRAMEWORK
+// The printing pieces both drawing layers share: 005's GDI forms (net48) and 009's ImageSharp forms (netstandard2.0).
 using System;
 using DynamicArrayNamespace;
 
@@ -29,4 +27,3 @@ namespace HIPAAUtilities.Print
         public bool Print(DynamicArray record) => _print(record);
     }
 }
-#endif
