@@ -53,6 +53,9 @@ namespace ReportBuilderTool.Data.ViewModels
                 ? "<span class='badge badge-success'>Succeeded</span>"
                 : $"<span class='badge badge-danger' title='{System.Net.WebUtility.HtmlEncode($"{errorCode} {errorMessage}")}'>Error</span>";
 
+        public static string StatusText(string errorCode, string errorMessage) =>
+            string.IsNullOrEmpty(errorCode) && string.IsNullOrEmpty(errorMessage) ? "Succeeded" : $"Error {errorCode} {errorMessage}".Trim();
+
         public static string DateTimeText(DateTime? date, TimeSpan? time) =>
             date == null ? "" : (date.Value.Date + (time ?? TimeSpan.Zero)).ToString("g");
     }
@@ -91,7 +94,7 @@ namespace ReportBuilderTool.Data.ViewModels
             SendMethod = sendMethod;
             FilePath = filePath;
             ResponseFileName = responseFileName;
-            Status = string.IsNullOrEmpty(errorCode) && string.IsNullOrEmpty(errorMessage) ? "Succeeded" : $"Error {errorCode} {errorMessage}".Trim();
+            Status = RowMarkup.StatusText(errorCode, errorMessage);
             Actions = RowMarkup.Status(errorCode, errorMessage);
         }
 
@@ -105,7 +108,7 @@ namespace ReportBuilderTool.Data.ViewModels
             SendMethod = s.Sendmethod;
             FilePath = s.Filepath;
             ResponseFileName = s.ResponseFilename;
-            Status = string.IsNullOrEmpty(s.ErrorCode) && string.IsNullOrEmpty(s.ErrorMessage) ? "Succeeded" : $"Error {s.ErrorCode} {s.ErrorMessage}".Trim();
+            Status = RowMarkup.StatusText(s.ErrorCode, s.ErrorMessage);
             return this;
         }
     }
@@ -153,7 +156,7 @@ namespace ReportBuilderTool.Data.ViewModels
             FilePath = filePath;
             ResponseFile = responseFile;
             AcknowledgementFile = acknowledgementFile;
-            Status = string.IsNullOrEmpty(errorCode) && string.IsNullOrEmpty(errorMessage) ? "Succeeded" : $"Error {errorCode} {errorMessage}".Trim();
+            Status = RowMarkup.StatusText(errorCode, errorMessage);
             Actions = RowMarkup.Status(errorCode, errorMessage);
         }
 
@@ -171,7 +174,7 @@ namespace ReportBuilderTool.Data.ViewModels
             FilePath = f.FilePath;
             ResponseFile = f.ResponseFile;
             AcknowledgementFile = f.AcknowledgementFile;
-            Status = string.IsNullOrEmpty(f.ErrorCode) && string.IsNullOrEmpty(f.ErrorMessage) ? "Succeeded" : $"Error {f.ErrorCode} {f.ErrorMessage}".Trim();
+            Status = RowMarkup.StatusText(f.ErrorCode, f.ErrorMessage);
             return this;
         }
     }
