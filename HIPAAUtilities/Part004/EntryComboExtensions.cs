@@ -13,11 +13,7 @@ namespace HIPAAUtilities
         public static string GetCode(this ComboBox combo) => StringFunc.GetCode(combo);
 
         /// <summary>Selects the item with the code; returns its index, -1 when there is none.</summary>
-        public static int FindIndex(this ComboBox combo, string code)
-        {
-            StringFunc.FindIndex(combo, code);
-            return combo.SelectedIndex;
-        }
+        public static int FindIndex(this ComboBox combo, string code) => StringFunc.FindIndex(combo, code);
 
         public static void FillComboBox(this ComboBox combo, Dictionary<string, string> dict, string allowedCodes = null) =>
             DictionariesMethods.FillComboBox(combo, dict, allowedCodes);
