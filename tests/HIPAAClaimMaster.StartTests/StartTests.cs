@@ -18,10 +18,10 @@ namespace HIPAAClaimMaster.StartTests
     /// </summary>
     public class StartTests
     {
-        private static readonly RegistryWrapper Reg = RegistryWrapper.GetRegistryWrapper();
+        internal static readonly RegistryWrapper Reg = RegistryWrapper.GetRegistryWrapper();
         private static readonly LogUtil Log;
-        private static readonly string Dir = Path.Combine(Path.GetTempPath(), "hcm-start-tests");
-        private static readonly string File837 = Path.Combine(Dir, "claim.837");
+        internal static readonly string Dir = Path.Combine(Path.GetTempPath(), "hcm-start-tests");
+        internal static readonly string File837 = Path.Combine(Dir, "claim.837");
 
         static StartTests()
         {
@@ -36,7 +36,7 @@ namespace HIPAAClaimMaster.StartTests
         }
 
         /// <summary>Runs one command line through WorkWithCommandLine and returns what it logged.</summary>
-        private static string Run(bool firstInstance, params string[] args)
+        internal static string Run(bool firstInstance, params string[] args)
         {
             var before = File.Exists(Log.LogFileName) ? File.ReadAllText(Log.LogFileName).Length : 0;
             typeof(Program).GetMethod("WorkWithCommandLine", BindingFlags.NonPublic | BindingFlags.Static)
@@ -44,9 +44,9 @@ namespace HIPAAClaimMaster.StartTests
             return File.ReadAllText(Log.LogFileName).Substring(before);
         }
 
-        private static string Run(params string[] args) => Run(true, args);
+        internal static string Run(params string[] args) => Run(true, args);
 
-        private static string NewDir(string name)
+        internal static string NewDir(string name)
         {
             var dir = Path.Combine(Dir, name);
             if (Directory.Exists(dir))
@@ -56,7 +56,7 @@ namespace HIPAAClaimMaster.StartTests
         }
 
         /// <summary>The spreadsheet export into a fresh folder: header and line fields, xlsx.</summary>
-        private static string SheetDir()
+        internal static string SheetDir()
         {
             var dir = NewDir("sheet");
             var header = new DynamicArray();
@@ -127,7 +127,7 @@ namespace HIPAAClaimMaster.StartTests
 
         // ---- window jobs through Frm837Main's handlers (under Xvfb) ----
 
-        private static Frm837Main NewMain()
+        internal static Frm837Main NewMain()
         {
             var frm = new Frm837Main();
             frm.Show();
@@ -135,14 +135,14 @@ namespace HIPAAClaimMaster.StartTests
             return frm;
         }
 
-        private static void Call(Form frm, string handler) =>
+        internal static void Call(Form frm, string handler) =>
             frm.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { frm, EventArgs.Empty });
 
-        private static T Field<T>(Form frm, string name) =>
+        internal static T Field<T>(Form frm, string name) =>
             (T)frm.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
 
         /// <summary>Calls a handler that opens a modal window; act gets the window, which is then closed.</summary>
-        private static void WithDialog(Form owner, string handler, Action<Form> act)
+        internal static void WithDialog(Form owner, string handler, Action<Form> act)
         {
             Form seen = null;
             Exception failure = null;
