@@ -29,6 +29,8 @@ namespace Blazored.Typeahead
         [Parameter] public RenderFragment<TValue> SelectedTemplate { get; set; }
         [Parameter] public RenderFragment<TItem> ResultTemplate { get; set; }
         [Parameter] public RenderFragment<string> NotFoundTemplate { get; set; }
+        // Other attributes (e.g. onchange) go to the text box.
+        [Parameter(CaptureUnmatchedValues = true)] public Dictionary<string, object> AdditionalAttributes { get; set; }
 
         private string _text = "";
         private bool _showResults;

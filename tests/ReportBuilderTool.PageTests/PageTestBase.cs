@@ -40,6 +40,8 @@ namespace ReportBuilderTool.PageTests
             CreateTables(ReportBuilder);
 
             JSInterop.Mode = JSRuntimeMode.Loose;
+            // the classes' databases are made side by side: a page's first query may take seconds
+            DefaultWaitTimeout = TimeSpan.FromSeconds(10);
             var reportBuilderQuery = new ReportBuilderQuery(ReportBuilder, null);
             Services.AddSingleton(Product);
             Services.AddSingleton(ReportBuilder);

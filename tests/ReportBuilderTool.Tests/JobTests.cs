@@ -145,11 +145,11 @@ namespace ReportBuilderTool.Tests
             using (var context = RbContext())
             {
                 context.ClaimsView.AddRange(
-                    new ClaimsView { ClaimNo = "C1", ClaimType = "Professional", Gender = "F", AgeAtServiceDate = 30, PrincipalProcedure = "99213" },
-                    new ClaimsView { ClaimNo = "C2", ClaimType = "Professional", Gender = "M", AgeAtServiceDate = 30, PrincipalProcedure = "99213" },
-                    new ClaimsView { ClaimNo = "C3", ClaimType = "Professional", Gender = "F", AgeAtServiceDate = 70, PrincipalProcedure = "99213" },
-                    new ClaimsView { ClaimNo = "C4", ClaimType = "Institutional", Gender = "F", AgeAtServiceDate = 30, PrincipalProcedure = "99213" },
-                    new ClaimsView { ClaimNo = "C5", ClaimType = "Professional", Gender = "F", AgeAtServiceDate = 31, PrincipalProcedure = "0001", OtherProcedure = "99213" });
+                    new ClaimsView { ClaimNo = "C1", ClaimType = "P", Gender = "F", AgeAtServiceDate = 30, PrincipalProcedure = "99213" },
+                    new ClaimsView { ClaimNo = "C2", ClaimType = "P", Gender = "M", AgeAtServiceDate = 30, PrincipalProcedure = "99213" },
+                    new ClaimsView { ClaimNo = "C3", ClaimType = "P", Gender = "F", AgeAtServiceDate = 70, PrincipalProcedure = "99213" },
+                    new ClaimsView { ClaimNo = "C4", ClaimType = "I", Gender = "F", AgeAtServiceDate = 30, PrincipalProcedure = "99213" },
+                    new ClaimsView { ClaimNo = "C5", ClaimType = "P", Gender = "F", AgeAtServiceDate = 31, PrincipalProcedure = "0001", OtherProcedure = "99213" });
                 context.SaveChanges();
             }
 

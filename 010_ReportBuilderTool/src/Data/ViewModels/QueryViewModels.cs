@@ -82,15 +82,15 @@ namespace ReportBuilderTool.Data.ViewModels
         public List<string> DiagnoseCodes { get; set; }
         public bool PrincipleDiagcOnly { get; set; }
         public List<string> RevenueCodes { get; set; }
-        public List<int> Ages { get; set; }
-        public List<(int lower, int upper)> AgesRange { get; set; }
-        public List<GenderEnum?> Genders { get; set; }
+        public List<int> Ages { get; set; } = new();
+        public List<(int lower, int upper)> AgesRange { get; set; } = new();
+        public List<GenderEnum?> Genders { get; set; } = new();
         public List<string> ZipCodes { get; set; }
         public IList<string> ZipDropdown { get; set; }
         public IList<string> CityDropdown { get; set; }
         public IList<string> StatesDropdown { get; set; }
-        public List<DateTime> Dates { get; set; }
-        public List<(DateTime from, DateTime to)> DatesRange { get; set; }
+        public List<DateTime> Dates { get; set; } = new();
+        public List<(DateTime from, DateTime to)> DatesRange { get; set; } = new();
     }
 }
 

@@ -66,7 +66,7 @@ namespace ReportBuilderTool.Pages.SetupWizard
         
         [Parameter]
         [DefaultValue(true)]
-        public bool AddTable { set; get; }
+        public bool AddTable { set; get; } = true;
         
         [Parameter]
         [DefaultValue(true)]
@@ -100,7 +100,7 @@ namespace ReportBuilderTool.Pages.SetupWizard
                     try
                     {
                         var conString                       = _applicationSettings.DatabaseInformationRecord.ConnectionString();
-                        await using var connection          = new SqlConnection(conString);
+                        await using System.Data.Common.DbConnection connection = _applicationSettings.DatabaseInformationRecord.DbEngine == DbEngine.MySQL ? new MySqlConnection(conString) : new SqlConnection(conString);
                         await connection.OpenAsync();
                         await connection.CloseAsync();
                         _createReportDb                     = false;
@@ -295,7 +295,7 @@ namespace ReportBuilderTool.Pages.SetupWizard
                return;
            }
 
-           using var con                = new SqlConnection(productAppSetting.DatabaseInformationRecord.ConnectionString());
+           using System.Data.Common.DbConnection con = info.DbEngine == DbEngine.MySQL ? new MySqlConnection(info.ConnectionString()) : new SqlConnection(info.ConnectionString());
            con.Open();
            var tables                   = con.GetSchema("Tables");
            var schemaList               = new List<TableSchema>();

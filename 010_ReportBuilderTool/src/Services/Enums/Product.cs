@@ -31,9 +31,9 @@ namespace ReportBuilderTool.Services.Enums
 
     public enum ClaimTypeEnum
     {
-        [Description("Professional")] Professional,
-        [Description("Institutional")] Institutional,
-        [Description("Dental")] Dental
+        [Description("P")] Professional,
+        [Description("I")] Institutional,
+        [Description("D")] Dental
     }
 
     public enum FormsType { cms1500, cms1500_0212, hcfa1500, ub04, ub92, ada2000, ada2004, ada2006, ada2012 }

@@ -13,7 +13,7 @@ namespace ReportBuilderTool.Services.Caching
 namespace ReportBuilderTool.Data.Enums
 {
     // What a look-up popup searches, and whether by code or by description.
-    public enum Lookup { empty, Patient, Procedure, Diagnosis, Revenue, Code, Desc }
+    public enum Lookup { Patient, empty, Procedure, Diagnosis, Revenue, Code, Desc }
 
     // Span units of the date-span picker: day, week, month, quarter, year.
     public enum DateSpanType { D, W, M, Q, Y }

@@ -1,0 +1,117 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Security.Claims;
+using System.Threading.Tasks;
+using Bunit;
+using Microsoft.AspNetCore.Http;
+using Microsoft.AspNetCore.Identity;
+using Microsoft.Extensions.DependencyInjection;
+using ReportBuilderTool.Data.Models;
+using ReportBuilderTool.Data.Queries;
+using ReportBuilderTool.Pages.Auth;
+using Xunit;
+
+namespace ReportBuilderTool.PageTests
+{
+    // User accounts: register, forgot password (mailed to the pickup folder), the users list and a user's permissions.
+    public class AccountAdminPageTests : PageTestBase
+    {
+        public AccountAdminPageTests()
+        {
+            // the account pages reach users through the query with the user manager, and sign-in for the permission switches
+            Services.AddScoped<IReportBuilderQuery>(sp => new ReportBuilderQuery(ReportBuilder, sp.GetRequiredService<UserManager<AppUser>>(), null));
+            Services.AddAuthentication();
+            new IdentityBuilder(typeof(AppUser), Services).AddSignInManager();
+        }
+
+        private UserManager<AppUser> Users => Services.GetRequiredService<UserManager<AppUser>>();
+
+        private async Task<AppUser> AddUser(string email, params string[] permissions)
+        {
+            var user = new AppUser { UserName = email, Email = email, CreatedOn = DateTime.Now };
+            Assert.True((await Users.CreateAsync(user, "Secret#123")).Succeeded);
+            foreach (var permission in permissions)
+                await Users.AddClaimAsync(user, new Claim(permission, "True"));
+            return user;
+        }
+
+        private async Task<string> ClaimValue(string email, string type)
+        {
+            ReportBuilder.ChangeTracker.Clear();
+            var claims = await Users.GetClaimsAsync(await Users.FindByEmailAsync(email));
+            return claims.Single(c => c.Type == type).Value;
+        }
+
+        [Fact]
+        public async Task RegisterCreatesTheUserWithThePermissionsSwitchedOn()
+        {
+            await AddUser("admin@example.com", "UserRegister");
+            var page = Open<CreateUser>("/register");
+
+            page.Find("input[type=email]").Change("new@example.com");
+            page.Find("input[placeholder='Enter a password']").Input("Secret#123");
+            page.Find("input[placeholder='Enter password again']").Input("Secret#123");
+            page.FindAll("label.user-cliams").Single(l => l.TextContent.Contains("Edit Settings")).QuerySelector("input").Change(true);
+            await page.Find("form").SubmitAsync();
+
+            Assert.Equal("True", await ClaimValue("new@example.com", "EditSettings"));
+            Assert.Equal("False", await ClaimValue("new@example.com", "UserRegister"));
+        }
+
+        [Fact]
+        public async Task ForgotPasswordMailsANewPasswordThatSignsIn()
+        {
+            var user = await AddUser("forgetful@example.com");
+            var page = Open<ForgetPassword>("/forgetpassword");
+
+            page.Find("input[placeholder=Email]").Change("forgetful@example.com");
+            await page.Find("button").ClickAsync(new());
+
+            page.WaitForAssertion(() => Assert.Contains("Email has been sent to reset your password", page.Markup));
+            var mail = Directory.GetFiles("MailOutbox", "*.eml").Single(f => File.ReadAllText(f).Contains("forgetful@example.com"));
+            var text = File.ReadAllText(mail);
+            File.Delete(mail);
+            var password = text.Substring(text.IndexOf("New password: ") + 14).Split('\r', '\n')[0].Trim();
+            ReportBuilder.ChangeTracker.Clear();
+            Assert.True(await Users.CheckPasswordAsync(await Users.FindByIdAsync(user.Id), password));
+        }
+
+        [Fact]
+        public async Task UsersListShowsEachUserWithHisPermissions()
+        {
+            var admin = await AddUser("admin@example.com", "EditSettings");
+            await AddUser("clerk@example.com");
+            Services.GetRequiredService<IHttpContextAccessor>().HttpContext = new DefaultHttpContext
+            {
+                User = new ClaimsPrincipal(new ClaimsIdentity(new[] { new Claim(ClaimTypes.NameIdentifier, admin.Id) }, "test"))
+            };
+
+            var page = Open<ViewUsers>("/users");
+
+            // the cards come first, each user's permissions and the signed-in user after them
+            page.WaitForAssertion(() =>
+            {
+                var card = page.FindAll(".profile-card").Single(c => c.TextContent.Contains("admin@example.com")).TextContent;
+                Assert.Contains("EditSettings", card);
+                Assert.DoesNotContain("Delete User", card);
+            });
+            Assert.Contains("Delete User", page.FindAll(".profile-card").Single(c => c.TextContent.Contains("clerk@example.com")).TextContent);
+        }
+
+        [Fact]
+        public async Task PermissionsOfAUserAreSaved()
+        {
+            var user = await AddUser("clerk@example.com", "TradingPartnersView");
+            var page = Open<UserClaims>("/userclaims", p => p.Add(x => x.UserId, user.Id).Add(x => x.EditOrAdd, true).Add(x => x.InternalSubmit, true));
+
+            page.WaitForAssertion(() => Assert.NotEmpty(page.FindAll("label.user-cliams")));
+            page.FindAll("label.user-cliams").Single(l => l.TextContent.Contains("Edit Trading Partners")).QuerySelector("input").Change(true);
+            await page.FindAll("button").Single(b => b.TextContent == "Save Changes").ClickAsync(new());
+
+            Assert.Equal("True", await ClaimValue("clerk@example.com", "TradingPartnersEdit"));
+            Assert.Equal("True", await ClaimValue("clerk@example.com", "TradingPartnersView"));
+            Assert.Equal("False", await ClaimValue("clerk@example.com", "EditSettings"));
+        }
+    }
+}
