@@ -513,13 +513,17 @@ namespace HIPAAClaimMaster
 
         #region Claim Entry/Edit
 
+        private bool ClaimEntryIsLicensed()
+        {
+            if (!License.ClaimEntryIsLicensed)
+                HIPAAMessageBox.ShowWarning("License for Claim Entry is not valid!", "Claim Entry");
+            return License.ClaimEntryIsLicensed;
+        }
+
         private void OpenClaimEntry(ClaimTypes type)
         {
-            if (!License.ClaimEntryIsLicensed) {
-                HIPAAMessageBox.ShowWarning("License for Claim Entry is not valid!", "Claim Entry");
-                return;
-            }
-            new FrmClaimEntry(type, DatabaseSettings.GetCommonDatabaseSettings(""), Commands837.PrintClaim, Commands837.SaveClaim, License.EdiExchangeIsLicensed) { MdiParent = this }.Show();
+            if (ClaimEntryIsLicensed())
+                new FrmClaimEntry(type, DatabaseSettings.GetCommonDatabaseSettings(""), Commands837.PrintClaim, Commands837.SaveClaim, License.EdiExchangeIsLicensed) { MdiParent = this }.Show();
         }
 
         private void ProfessionalClaimToolStripMenuItem_Click(object sender, EventArgs e) => OpenClaimEntry(ClaimTypes.Professional);
@@ -534,7 +538,12 @@ namespace HIPAAClaimMaster
                 frm.ShowDialog(this);
         }
 
-        private void CodeTable(string tableName) => ShowClaimEntryForm("FrmProviderCodes", tableName);
+        /// <summary>FrmProviderCodes shows the table of the code file DictionariesEntry finds (as FrmSQLPayers makes one first).</summary>
+        private void CodeTable(string tableName)
+        {
+            new DictionariesEntry();
+            ShowClaimEntryForm("FrmProviderCodes", tableName);
+        }
 
         private void TsmAdjustmentReason_Click(object sender, EventArgs e) => CodeTable("AdjustmentReason");
         private void AdmissionTypeToolStripMenuItem_Click(object sender, EventArgs e) => CodeTable("AdmissionType");
@@ -626,16 +635,20 @@ namespace HIPAAClaimMaster
         /// <summary>The exported claims; a double-click opens one in claim entry.</summary>
         private void ExportedDataToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var db = new DatabaseWrapper();
-            var frm = ShowTable("Claims in Database", "SELECT * FROM " + db.HeaderTable);
+            var frm = ShowTable("Claims in Database", "SELECT * FROM " + _reg.RegistryValue("ClaimHeader"));
             if (frm == null)
                 return;
             frm.Grid.CellDoubleClick += (s, a) => {
                 if (a.RowIndex < 0)
                     return;
-                var claim = Commands837.GetClaimFromDb(Convert.ToString(frm.Grid.Rows[a.RowIndex].Cells[0].Value), "P");
-                if (claim != null)
-                    new FrmClaimEntry(claim, DatabaseSettings.GetCommonDatabaseSettings(""), Commands837.PrintClaim, Commands837.SaveClaim, License.EdiExchangeIsLicensed) { MdiParent = this }.Show();
+                var id = Convert.ToString(frm.Grid.Rows[a.RowIndex].Cells[0].Value);
+                var claim = Commands837.GetClaimFromDb(id, "P");
+                if (claim == null || !ClaimEntryIsLicensed())
+                    return;
+                // Opened with its ID, so that saving updates this record.
+                var entry = new FrmClaimEntry(DatabaseSettings.GetCommonDatabaseSettings(""), Commands837.PrintClaim, Commands837.SaveClaim, License.EdiExchangeIsLicensed) { MdiParent = this };
+                entry.SetClaimFromDB(claim, id, "P");
+                entry.Show();
             };
         }
 
@@ -685,7 +698,7 @@ namespace HIPAAClaimMaster
             EditSettings("277CA Setup", "CategoryDefault", "StatusDefault", "chbxSplitClaimIfFileNameChanged", "chbxPopulateEmptyClaimsWithDefaults");
 
         private void cAClaimStatusToolStripMenuItem_Click(object sender, EventArgs e) =>
-            ShowTable("277CA Claim Status", "SELECT * FROM " + new DatabaseWrapper().HeaderTable);
+            ShowTable("277CA Claim Status", "SELECT * FROM " + _reg.RegistryValue("ClaimHeader"));
 
         #endregion
 
@@ -801,8 +814,11 @@ namespace HIPAAClaimMaster
                 if (dlg.ShowDialog(this) != DialogResult.OK)
                     return;
                 var file = dlg.FileName;
-                bool singleSheet = _reg.BooleanValue("InSingleSheet"), compliance = chkCompliance.Checked;
-                RunJob(null, () => new Import837().ImportData(file, singleSheet, true, compliance, true, true, out _));
+                bool singleSheet = Convert.ToString(_reg["InSingleSheet"]) != "M", compliance = chkCompliance.Checked;
+                RunJob(null, () => {
+                    if (!new Import837().ImportData(file, singleSheet, true, compliance, true, true, out var error))
+                        Log.GetLog().ErrorMessage(error, "Spreadsheet Import");
+                });
             }
         }
 

@@ -270,6 +270,8 @@ namespace HIPAAClaimMaster
                 cmd.Connection = db.CurrentConnection;
                 DbDataReader rdr = cmd.ExecuteReader();
 
+                cboCodeField.Items.Clear();
+                cboCodeDescription.Items.Clear();
                 for (int i = 0; i < rdr.FieldCount; i++)
                 {
                     cboCodeField.Items.Add(rdr.GetName(i));

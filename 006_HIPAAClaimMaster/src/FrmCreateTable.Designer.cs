@@ -29,6 +29,7 @@ namespace HIPAAClaimMaster
                     break;
                 case "T":
                     optTest.Checked = true;
+                    SelectServerType();
                     break;
             }
         }

@@ -78,7 +78,7 @@ namespace HIPAAUtilities
         public void LoadScript(bool useDatabase, string database)
         {
             var suffix = _isSqlServer() ? SQLServerSuffix : _isOracle() ? "Oracle" : _isDb2() ? "DB2" : "MySQL";
-            var text = ReadScript(_scriptName + suffix) ?? ReadScript(CodeTableScript + suffix);
+            var text = _scriptFromFields?.Invoke(suffix) ?? ReadScript(_scriptName + suffix) ?? ReadScript(CodeTableScript + suffix);
             if (text == null)
             {
                 txtScript.Text = "";
@@ -125,10 +125,11 @@ namespace HIPAAUtilities
         /// <summary>Runs the statements shown on the database of the settings; the error text, or null when it worked.</summary>
         public string RunScript()
         {
-            var db = new DatabaseUtil(_settings, true, false, false);
+            var settings = _settings ?? DatabaseSettings.GetCommonDatabaseSettings(""); // none set: the program's own database
+            var db = new DatabaseUtil(settings, true, false, false);
             try
             {
-                db.OpenSQLConnection(_settings);
+                db.OpenSQLConnection(settings);
                 foreach (var statement in Statements(txtScript.Text))
                     db.ExecuteCommand(statement, false);
                 return null;

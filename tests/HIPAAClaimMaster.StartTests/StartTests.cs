@@ -19,7 +19,7 @@ namespace HIPAAClaimMaster.StartTests
     public class StartTests
     {
         internal static readonly RegistryWrapper Reg = RegistryWrapper.GetRegistryWrapper();
-        private static readonly LogUtil Log;
+        internal static readonly LogUtil Log;
         internal static readonly string Dir = Path.Combine(Path.GetTempPath(), "hcm-start-tests");
         internal static readonly string File837 = Path.Combine(Dir, "claim.837");
 

@@ -48,7 +48,7 @@ namespace HIPAAUtilities
             if (string.IsNullOrEmpty(s))
                 return;
             if (_gr != null)
-                _gr.DrawString(s, font, brush, x + AddToX, y);
+                DrawText(s, font, brush, new RectangleF(x + AddToX, y, 0, 0), null);
             else
                 _xgr.DrawString(s, ToXFont(font), ToXBrush(brush), X(x), Y(y), XStringFormats.TopLeft);
         }
@@ -61,7 +61,7 @@ namespace HIPAAUtilities
             if (_gr != null)
             {
                 box.X += AddToX;
-                _gr.DrawString(s, font, brush, box, format);
+                DrawText(s, font, brush, box, format);
             }
             else
             {
@@ -74,6 +74,24 @@ namespace HIPAAUtilities
                 };
                 _xgr.DrawString(s, ToXFont(font), ToXBrush(brush), new XRect(X(box.X), Y(box.Y), box.Width * _unit, box.Height * _unit), xformat);
             }
+        }
+
+        /// <summary>
+        /// Text on a pixel page at the place the millimetre page gives: libgdiplus (Mono) puts text
+        /// at pixel coordinates whatever the page unit, while lines and font sizes follow it. A box
+        /// without size draws at its corner.
+        /// </summary>
+        private void DrawText(string s, Font font, Brush brush, RectangleF box, StringFormat format)
+        {
+            var unit = _gr.PageUnit;
+            if (unit == GraphicsUnit.Millimeter)
+                box = new RectangleF(box.X * _gr.DpiX / 25.4f, box.Y * _gr.DpiY / 25.4f, box.Width * _gr.DpiX / 25.4f, box.Height * _gr.DpiY / 25.4f);
+            _gr.PageUnit = GraphicsUnit.Pixel;
+            if (format == null)
+                _gr.DrawString(s, font, brush, box.Location);
+            else
+                _gr.DrawString(s, font, brush, box, format);
+            _gr.PageUnit = unit;
         }
 
         public void DrawRectangle(Pen pen, float x, float y, float width, float height)

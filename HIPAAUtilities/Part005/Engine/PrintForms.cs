@@ -14,7 +14,8 @@ namespace HIPAAUtilities
         public Pen DrawPen;
         public Brush PaintBrush;
         public int MaxPage { get; set; }
-        public int PageNumber { get; set; }
+        /// <summary>The page being drawn, from 1 (PrintVariant837 sets it back to 1 after the last page).</summary>
+        public int PageNumber { get; set; } = 1;
         protected RegistryUtil reg;
         protected LogUtil log;
         /// <summary>A y position the forms keep while drawing.</summary>
