@@ -99,8 +99,7 @@ namespace ReportBuilderTool.Pages.SetupWizard
 
                     try
                     {
-                        var conString                       = _applicationSettings.DatabaseInformationRecord.ConnectionString();
-                        await using System.Data.Common.DbConnection connection = _applicationSettings.DatabaseInformationRecord.DbEngine == DbEngine.MySQL ? new MySqlConnection(conString) : new SqlConnection(conString);
+                        await using var connection          = _applicationSettings.DatabaseInformationRecord.Connection();
                         await connection.OpenAsync();
                         await connection.CloseAsync();
                         _createReportDb                     = false;
@@ -295,7 +294,7 @@ namespace ReportBuilderTool.Pages.SetupWizard
                return;
            }
 
-           using System.Data.Common.DbConnection con = info.DbEngine == DbEngine.MySQL ? new MySqlConnection(info.ConnectionString()) : new SqlConnection(info.ConnectionString());
+           using var con                = info.Connection();
            con.Open();
            var tables                   = con.GetSchema("Tables");
            var schemaList               = new List<TableSchema>();

@@ -38,5 +38,11 @@ namespace ReportBuilderTool.Data.Database.Objects
                 ? $"Server={server};Database={record.DatabaseName};Integrated Security=True;TrustServerCertificate=True;"
                 : $"Server={server};Database={record.DatabaseName};User Id={record.Username};Password={record.Password};TrustServerCertificate=True;";
         }
+
+        /// <summary>A connection (not yet open) through the client of the record's engine.</summary>
+        public static System.Data.Common.DbConnection Connection(this DatabaseInformationRecord record) =>
+            record.DbEngine == DbEngine.MySQL
+                ? new MySql.Data.MySqlClient.MySqlConnection(record.ConnectionString())
+                : new Microsoft.Data.SqlClient.SqlConnection(record.ConnectionString());
     }
 }
