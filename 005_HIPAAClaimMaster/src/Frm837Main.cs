@@ -704,9 +704,24 @@ namespace HIPAAClaimMaster
 
         #region Dashboard
 
-        /// <summary>The dashboard is 010's web program, installed beside this one.</summary>
-        private void openDashboardToolStripMenuItem_Click(object sender, EventArgs e) =>
-            OpenFile(Path.Combine(Application.StartupPath, "Dashboard", "ReportBuilderTool.exe"));
+        /// <summary>The dashboard is 010's web program, running at the address the DashboardAddress setting names (its licence check is its own).</summary>
+        private void openDashboardToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            var url = _reg.RegistryValue("DashboardAddress");
+            try {
+                var uri = new Uri(url);
+                using (var client = new System.Net.Sockets.TcpClient())
+                    client.Connect(uri.Host, uri.Port);
+            } catch (Exception) {
+                HIPAAMessageBox.ShowWarning("The dashboard is not running at " + url + ". Start it: cd 010_ReportBuilderTool && dotnet run --urls " + url, "Dashboard");
+                return;
+            }
+            try {
+                Process.Start(url);
+            } catch (Exception ex) {
+                HIPAAMessageBox.ShowInformation("Open " + url + " in a browser; it can't be opened here: " + ex.Message, "Dashboard");
+            }
+        }
 
         /// <summary>Creates the dashboard's views over the claim database (SQL Server).</summary>
         private void dashboardSetupToolStripMenuItem_Click(object sender, EventArgs e)

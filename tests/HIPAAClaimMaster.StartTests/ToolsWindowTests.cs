@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -116,7 +118,15 @@ namespace HIPAAClaimMaster.StartTests
         {
             Sql("CREATE TABLE IF NOT EXISTS ClaimsTracker (ID INT)");
             using (var frm = NewMain()) {
-                Assert.EndsWith("ReportBuilderTool.exe is not installed.", Answer(frm, "openDashboardToolStripMenuItem_Click").Single());
+                // The dashboard at the address the setting names: running (no browser opens URLs here), then stopped.
+                var web = new TcpListener(IPAddress.Loopback, 0);
+                web.Start();
+                var url = "http://127.0.0.1:" + ((IPEndPoint)web.LocalEndpoint).Port;
+                Reg["DashboardAddress"] = url;
+                Assert.StartsWith("Open " + url + " in a browser; it can't be opened here: ", Answer(frm, "openDashboardToolStripMenuItem_Click").Single());
+                web.Stop();
+                Assert.Equal("The dashboard is not running at " + url + ". Start it: cd 010_ReportBuilderTool && dotnet run --urls " + url, Answer(frm, "openDashboardToolStripMenuItem_Click").Single());
+                Reg["DashboardAddress"] = null;
 
                 // Setup and the admin check (control panel, remove tables) connect through SqlClient: no view
                 // is made, no dashboard tool opens and no table is dropped.

@@ -208,6 +208,7 @@ namespace HIPAAClaimMaster.Classes
             AddItem("InProviderSheet", "Excel", null);
             AddItem("IsImportCompatible", "Excel", null);
             AddItem("DashboardSetupFinished", "Dashboard", null);
+            AddItem("DashboardAddress", "Dashboard", "http://127.0.0.1:5010");
 
         }
 
