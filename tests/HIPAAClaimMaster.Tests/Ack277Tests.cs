@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
+using EDI_Exchange.Classes;
 using HIPAAClaimMaster.Classes;
 using HIPAAUtilities.Print;
 using PdfSharp.Drawing;
@@ -8,8 +10,24 @@ using Xunit;
 
 namespace HIPAAClaimMaster.Tests
 {
-    public class Ack277Tests
+    public class Ack277Tests : System.IDisposable
     {
+        public void Dispose() => Edi837.Restore();
+
+        [Fact]
+        public void Starting277CANotesItsFileInTheTransLog()
+        {
+            DatabaseTests.ExportSample();
+            DatabaseTests.Exchange();
+            DatabaseTests.Scalar("DROP TABLE IF EXISTS TRANS_LOG");
+            DatabaseTests.Scalar("CREATE TABLE TRANS_LOG (ID VARCHAR(100), CA275FileName VARCHAR(100))");
+            DatabaseTests.Scalar("INSERT INTO TRANS_LOG (ID) VALUES ('TP01*claims.837')");
+            // Behind InitializeManual's licence line: the 277CA is started for a received file.
+            var ca = new Create277CA { _tradingPartner = new TradingPartnerUtility { TradingPartnerId = "TP01" } };
+            Assert.True((bool)typeof(Create277CA).GetMethod("Start277CA", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ca, new object[] { "claims.837" }));
+            Assert.Equal("claims.837", DatabaseTests.Scalar("SELECT CA275FileName FROM TRANS_LOG"));
+        }
+
         [Fact]
         public void ReadsAndPrintsA277CA()
         {

@@ -24,7 +24,7 @@ namespace HIPAAClaimMaster.Tests
             return list;
         }
 
-        private static object Scalar(string sql)
+        internal static object Scalar(string sql)
         {
             using (var db = new MySqlConnection(Connection))
             {
@@ -35,7 +35,7 @@ namespace HIPAAClaimMaster.Tests
         }
 
         /// <summary>Stores the professional claim in fresh tables; returns its ID.</summary>
-        private static string ExportSample()
+        internal static string ExportSample()
         {
             Scalar("DROP TABLE IF EXISTS hcm_claims");
             Scalar("DROP TABLE IF EXISTS hcm_claim_lines");
@@ -76,14 +76,21 @@ namespace HIPAAClaimMaster.Tests
                 new XmlSerializer(typeof(List<T>)).Serialize(stream, items);
         }
 
-        [Fact]
-        public void Creates837FromAQuery()
+        /// <summary>The exchange's data folder with a company set up.</summary>
+        internal static string Exchange()
         {
-            ExportSample();
             var folder = Path.Combine(Path.GetTempPath(), "hcm-tests", "exchange");
             Directory.CreateDirectory(folder);
             Edi837.Set(EDI_Exchange.Classes.Registry.GetRegistryWrapper(), "DataFolder", folder);
             Save(folder, "Companies.xml", new List<CompanySetup> { new CompanySetup { ID = "C1", Name = "ACME BILLING", EDINO = "SUBMITTERID", EDIVersion = "5010", FileID = "F1" } });
+            return folder;
+        }
+
+        [Fact]
+        public void Creates837FromAQuery()
+        {
+            ExportSample();
+            var folder = Exchange();
             var tp = new TradingPartnerUtility { TradingPartnerId = "TP01", Name = "ACME PAYER" };
             tp.EdiIdentification.EDINo = "RECEIVERID";
             tp.EdiIdentification.ReceiverAppCode = "RECEIVERCODE";

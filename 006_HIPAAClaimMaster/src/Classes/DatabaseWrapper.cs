@@ -138,8 +138,10 @@ namespace HIPAAClaimMaster.Classes
             base.OpenSQLConnection(DbSettings);
         }
 
+        /// <summary>A wrapper not opened before connects with the program's production settings.</summary>
         public override bool OpenDataConnection(bool closeConnection = false)
         {
+            DbSettings = DbSettings ?? GetProductionDbSettins();
             return OpenDataConnectionWithOracle(Classes.Log.GetLog(), closeConnection);
         }
 
