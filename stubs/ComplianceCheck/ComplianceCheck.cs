@@ -1,10 +1,13 @@
 // Stand-in for the X12 compliance validator (a separate product): it checks only the envelope -
 // ISA/IEA, GS/GE and ST/SE pairing, the counts IEA01, GE01 and SE01, and the matching control
-// numbers - and reports through the log and the result flags the callers read.
+// numbers - and reports each error in the program's log and through the result flags the callers
+// read. On the command line it writes the 999 acknowledgment of the checked file and hands a clean
+// file to the transport.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using HIPAAUtilities;
 
 namespace EDI_Exchange.Classes
 {
@@ -28,6 +31,26 @@ namespace EDI_Exchange.Classes
         public static bool StopProcess { get; set; }
 
         private string _transactionType = "";
+
+        /// <summary>A transaction set or functional group of the checked text; Error when a check failed in it.</summary>
+        private sealed class Part
+        {
+            public string[] Header;
+            public bool Error;
+            public readonly List<Part> Sets = new List<Part>();
+        }
+
+        private string[] _isa;
+        private char _elementSeparator, _terminator;
+        private readonly List<Part> _groups = new List<Part>();
+        private Part _group, _set;
+
+        /// <summary>The running program's log, with its switches Log and RecordsOnlyInLog.</summary>
+        private readonly LogUtil _log = new LogUtil(null, null)
+        {
+            WriteLog = RegistryUtil.GetRegistryWrapper()?.BooleanValue("Log") ?? true,
+            WithoutMessage = RegistryUtil.GetRegistryWrapper()?.BooleanValue("RecordsOnlyInLog") ?? false
+        };
 
         public ComplianceCheck() : this(false)
         {
@@ -66,6 +89,9 @@ namespace EDI_Exchange.Classes
         {
             Errors.Clear();
             ParseErrorsFound = false;
+            _isa = null;
+            _groups.Clear();
+            _group = _set = null;
             int start = text.IndexOf("ISA", StringComparison.Ordinal);
             if (start < 0 || text.Length < start + 106)
             {
@@ -73,7 +99,7 @@ namespace EDI_Exchange.Classes
                 Report("ISA segment not found", 0, offsets);
                 return false;
             }
-            char elementSeparator = text[start + 3], terminator = text[start + 105];
+            char elementSeparator = _elementSeparator = text[start + 3], terminator = _terminator = text[start + 105];
             var segments = text.Substring(start).Split(terminator).Select(s => s.Trim('\r', '\n')).Where(s => s.Trim() != "")
                 .Select(s => s.Split(elementSeparator)).ToList();
 
@@ -88,6 +114,7 @@ namespace EDI_Exchange.Classes
                     case "ISA":
                         if (isa != null) Report("ISA inside an open interchange", number, offsets);
                         isa = seg; groups = 0;
+                        _isa = _isa ?? seg;
                         break;
                     case "IEA":
                         if (isa == null) { Report("IEA without ISA", number, offsets); break; }
@@ -99,25 +126,28 @@ namespace EDI_Exchange.Classes
                         if (isa == null) Report("GS outside an interchange", number, offsets);
                         if (gs != null) Report("GS inside an open functional group", number, offsets);
                         gs = seg; sets = 0; groups++;
+                        _groups.Add(_group = new Part { Header = seg });
                         break;
                     case "GE":
                         if (gs == null) { Report("GE without GS", number, offsets); break; }
                         if (Element(seg, 1) != sets.ToString()) Report("GE01 is " + Element(seg, 1) + ", the group has " + sets + " transaction set(s)", number, offsets);
                         if (Element(seg, 2) != Element(gs, 6)) Report("GE02 " + Element(seg, 2) + " does not match GS06 " + Element(gs, 6), number, offsets);
-                        gs = null;
+                        gs = null; _group = null;
                         break;
                     case "ST":
                         if (gs == null) Report("ST outside a functional group", number, offsets);
                         if (st != null) Report("ST inside an open transaction set", number, offsets);
-                        if (_transactionType != "" && Element(seg, 1) != _transactionType) Report("ST01 is " + Element(seg, 1) + " instead of " + _transactionType, number, offsets);
                         st = seg; stStart = i; sets++;
+                        _set = new Part { Header = seg };
+                        _group?.Sets.Add(_set);
+                        if (_transactionType != "" && Element(seg, 1) != _transactionType) Report("ST01 is " + Element(seg, 1) + " instead of " + _transactionType, number, offsets);
                         break;
                     case "SE":
                         if (st == null) { Report("SE without ST", number, offsets); break; }
                         int count = i - stStart + 1;
                         if (Element(seg, 1) != count.ToString()) Report("SE01 is " + Element(seg, 1) + ", the transaction set has " + count + " segments", number, offsets);
                         if (Element(seg, 2) != Element(st, 2)) Report("SE02 " + Element(seg, 2) + " does not match ST02 " + Element(st, 2), number, offsets);
-                        st = null;
+                        st = null; _set = null;
                         break;
                     default:
                         if (st == null) Report("Segment " + seg[0] + " outside a transaction set", number, offsets);
@@ -142,18 +172,87 @@ namespace EDI_Exchange.Classes
             var text = "Compliance error at segment " + line + ": " + message;
             Errors.Add(text);
             ParseErrorsFound = true;
+            _log.LogEvent("\t" + text);
+            var part = _set ?? _group;
+            if (part != null)
+                part.Error = true;
         }
 
         /// <summary>
-        /// Checks a file from the command line; a file with errors is moved to the Suspense folder.
-        /// No 999 is generated and nothing is sent by this stand-in.
+        /// Checks a file from the command line and logs the result. With generate999 the 999 goes
+        /// to the outbox of the file's sender (ISA06); a file with errors is moved to the Suspense
+        /// folder, a clean one is sent, with sendTo3rdParty, to its receiver (ISA08).
         /// </summary>
         public bool JustCheckFileCMD(string fileName, bool generate999, bool sendTo3rdParty)
         {
-            if (ProcessFile(fileName))
+            var clean = ProcessFile(fileName);
+            _log.LogEvent("\t" + (clean ? "No compliance errors found" : Errors.Count + " compliance error(s) found"));
+            if (generate999 && _isa != null)
+                _log.LogEvent("\t999 written to " + Write999(fileName));
+            if (!clean)
+            {
+                MoveToSuspenseDir(fileName, "EDI");
+                _log.LogEvent("\tFile moved to the Suspense folder");
+                return false;
+            }
+            if (!sendTo3rdParty)
                 return true;
-            MoveToSuspenseDir(fileName, "EDI");
-            return false;
+            var receiver = Element(_isa, 8);
+            var tp = Sql.ReadTradingPartnerUtilitySQLObject(receiver);
+            if (tp == null)
+            {
+                _log.ErrorMessage("Trading Partner with the ID '" + receiver + "' is not set up; the file is not sent.");
+                return false;
+            }
+            var message = "";
+            if (!SendFile.SendFileResponse(tp, "EDI", fileName, ref message))
+            {
+                _log.ErrorMessage(message);
+                return false;
+            }
+            _log.LogEvent("\t" + message);
+            return true;
+        }
+
+        /// <summary>
+        /// The 999 of the last check: one transaction set per functional group, each set accepted
+        /// (IK5*A) or rejected (IK5*R*5, segments in error), the group accepted, partly accepted or
+        /// rejected (AK9). Sender and receiver are those of the checked file swapped.
+        /// </summary>
+        private string Write999(string fileName)
+        {
+            var e = _elementSeparator.ToString();
+            var now = DateTime.Now;
+            var isa = (string[])_isa.Clone();
+            isa[5] = _isa[7]; isa[6] = _isa[8]; isa[7] = _isa[5]; isa[8] = _isa[6];
+            isa[9] = now.ToString("yyMMdd"); isa[10] = now.ToString("HHmm"); isa[14] = "0";
+            var first = _groups.FirstOrDefault()?.Header ?? new string[0];
+            var segments = new List<string> { string.Join(e, isa),
+                string.Join(e, "GS", "FA", Element(first, 3), Element(first, 2), now.ToString("yyyyMMdd"), now.ToString("HHmm"), "1", "X", "005010X231A1") };
+            for (int g = 0; g < _groups.Count; g++)
+            {
+                var group = _groups[g];
+                var control = (g + 1).ToString("0000");
+                int start = segments.Count;
+                segments.Add(string.Join(e, "ST", "999", control, "005010X231A1"));
+                segments.Add(string.Join(e, "AK1", Element(group.Header, 1), Element(group.Header, 6), Element(group.Header, 8)));
+                foreach (var set in group.Sets)
+                {
+                    segments.Add(string.Join(e, new[] { "AK2", Element(set.Header, 1), Element(set.Header, 2), Element(set.Header, 3) }.Where(x => x != "")));
+                    segments.Add(set.Error ? string.Join(e, "IK5", "R", "5") : string.Join(e, "IK5", "A"));
+                }
+                int accepted = group.Sets.Count(s => !s.Error);
+                var status = group.Error || accepted == 0 ? "R" : accepted < group.Sets.Count ? "P" : "A";
+                segments.Add(string.Join(e, "AK9", status, group.Sets.Count, group.Sets.Count, accepted));
+                segments.Add(string.Join(e, "SE", segments.Count - start + 1, control));
+            }
+            segments.Add(string.Join(e, "GE", _groups.Count, "1"));
+            segments.Add(string.Join(e, "IEA", "1", Element(_isa, 13)));
+
+            var sender = Element(_isa, 6);
+            var path = Path.Combine(FileNames.DefaultOutbox.GetOutboxDirForTP(sender, "999", Sql.ReadTradingPartnerUtilitySQLObject(sender), ""), Path.GetFileNameWithoutExtension(fileName) + ".999");
+            File.WriteAllText(path, string.Join(_terminator.ToString(), segments) + _terminator);
+            return path;
         }
 
         /// <summary>Moves a file that failed the check into the exchange's Suspense folder.</summary>

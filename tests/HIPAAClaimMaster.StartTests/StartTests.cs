@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Serialization;
 using DynamicArrayNamespace;
+using EDI_Exchange.Classes;
 using HIPAABase.License;
 using HIPAAClaimMaster.Classes;
 using HIPAAUtilities;
@@ -95,9 +98,26 @@ namespace HIPAAClaimMaster.StartTests
         public void AutoprocessAndComplianceCheckOfAFile()
         {
             Assert.Contains("Processing started", Run("auto", File837));
-            var log = Run(Dir, "CheckAndSend", "n", "n");
-            Assert.Contains("Processing " + Directory.GetFiles(Dir).Length + " Files.", log);
-            Assert.Contains("Processing: " + File837, log);
+            var ediReg = EDI_Exchange.Classes.Registry.GetRegistryWrapper();
+            var folder = ediReg["DataFolder"];
+            var dir = NewDir("check");
+            var exchange = Directory.CreateDirectory(Path.Combine(dir, "exchange")).FullName;
+            ediReg["DataFolder"] = exchange;
+            File.Copy(File837, Path.Combine(dir, "good.837"));
+            File.WriteAllText(Path.Combine(dir, "bad.837"), File.ReadAllText(File837).Replace("SE*26", "SE*9"));
+            using (var stream = File.Create(Path.Combine(exchange, "TradingPartners.xml")))
+                new XmlSerializer(typeof(List<TradingPartnerUtility>)).Serialize(stream, new List<TradingPartnerUtility> { new TradingPartnerUtility { TradingPartnerId = "RECEIVERID" } });
+            try {
+                var log = Run(dir, "CheckAndSend", "y", "y");
+                Assert.Contains("Processing 2 Files.", log);
+                Assert.Contains("SE01 is 9, the transaction set has 26 segments", log);
+                var acks = Path.Combine(exchange, "Outbox", "SUBMITTERID");
+                Assert.Contains("AK2*837*0001*005010X222A1~IK5*A~AK9*A*1*1*1~", File.ReadAllText(Path.Combine(acks, "good.999")));
+                Assert.Contains("IK5*R*5~AK9*R*1*1*0~", File.ReadAllText(Path.Combine(acks, "bad.999")));
+                Assert.True(File.Exists(Path.Combine(exchange, "Sent", "RECEIVERID", "good.837")));
+            } finally {
+                ediReg["DataFolder"] = folder;
+            }
         }
 
         [Fact]
