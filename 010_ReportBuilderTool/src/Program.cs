@@ -104,7 +104,7 @@ namespace ReportBuilderTool
             AddWritableOptions<ClaimStatusOptions>(services, configuration, "ClaimStatusOptions");
         }
 
-        private static void AddWritableOptions<T>(IServiceCollection services, IConfiguration configuration, string section) where T : class, new()
+        public static void AddWritableOptions<T>(IServiceCollection services, IConfiguration configuration, string section) where T : class, new()
         {
             services.Configure<T>(configuration.GetSection(section));
             services.AddTransient<IWritableOptions<T>>(sp => new WritableOptions<T>(sp.GetRequiredService<IOptionsMonitor<T>>(), section, "appsettings.json"));

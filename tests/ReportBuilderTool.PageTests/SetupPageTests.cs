@@ -6,8 +6,7 @@ using System.Text.Json.Nodes;
 using System.Threading.Tasks;
 using Bunit;
 using Microsoft.EntityFrameworkCore;
-using Microsoft.Extensions.DependencyInjection;
-using Microsoft.Extensions.Options;
+using Microsoft.Extensions.Configuration;
 using ReportBuilderTool.Data.Database.Objects;
 using ReportBuilderTool.Pages.SetupWizard;
 using ReportBuilderTool.Services;
@@ -24,20 +23,19 @@ namespace ReportBuilderTool.PageTests
     [Collection(nameof(SetupPageTests))]
     public class SetupPageTests : PageTestBase
     {
-        private readonly string _serversFile = Path.Combine(Path.GetTempPath(), $"rbt_servers_{Guid.NewGuid():N}.json");
+        private readonly string _appSettings = File.ReadAllText("appsettings.json");
 
         public SetupPageTests()
         {
             LicenseValidation.Validate(false);
-            Services.AddTransient<IWritableOptions<List<ApplicationSettings>>>(sp =>
-                new WritableOptions<List<ApplicationSettings>>(sp.GetRequiredService<IOptionsMonitor<List<ApplicationSettings>>>(), "ServersSettings", _serversFile));
+            Program.AddWritableOptions<List<ApplicationSettings>>(Services, new ConfigurationBuilder().Build(), "ServersSettings");
         }
 
         private string ProductDb => Product.Database.GetDbConnection().Database;
         private string BuilderDb => ReportBuilder.Database.GetDbConnection().Database;
 
         [Fact]
-        public void SettingsTabSavesAChangeAndShowsItAgain() => KeepingAppSettings(() =>
+        public void SettingsTabSavesAChangeAndShowsItAgain()
         {
             var page = Open<Settings>("/settings");
             page.Find("#tab_content3 .panel_toolbox a").Click();
@@ -47,10 +45,10 @@ namespace ReportBuilderTool.PageTests
             Assert.Contains("billing@example.com", File.ReadAllText("appsettings.json"));
             var again = Open<Settings>("/settings");
             Assert.NotEmpty(again.FindAll("#tab_content3 input[value='billing@example.com']"));
-        });
+        }
 
         [Fact]
-        public void ServerSetupListsTheServersAndTheDatabasesOfTheOneClicked() => KeepingAppSettings(() =>
+        public void ServerSetupListsTheServersAndTheDatabasesOfTheOneClicked()
         {
             var root = JsonNode.Parse(File.ReadAllText("appsettings.json"));
             root["ServersSettings"].AsArray().Single(s => (string)s["ProductKey"] == "Claim Master")["DatabaseInformationRecord"]["DatabaseName"] = ProductDb;
@@ -61,19 +59,6 @@ namespace ReportBuilderTool.PageTests
             page.FindAll("tr.server-row").Single(r => r.TextContent.Contains("Claim Master")).Click();
 
             page.WaitForAssertion(() => Assert.NotEmpty(page.FindAll($"#db-name option[value='{BuilderDb}']")));
-        });
-
-        private static void KeepingAppSettings(Action test)
-        {
-            var settings = File.ReadAllText("appsettings.json");
-            try
-            {
-                test();
-            }
-            finally
-            {
-                File.WriteAllText("appsettings.json", settings);
-            }
         }
 
         [Fact]
@@ -106,12 +91,15 @@ namespace ReportBuilderTool.PageTests
             var saved = ReportBuilder.ApplicationSettings.Include(s => s.DatabaseInformationRecord).ToList();
             Assert.Equal(BuilderDb, saved.Single(s => s.ProductKey == "Report Builder").DatabaseInformationRecord.DatabaseName);
             Assert.Equal(ProductDb, saved.Single(s => s.ProductKey == "Claim Master").DatabaseInformationRecord.DatabaseName);
-            Assert.Contains(ProductDb, File.ReadAllText(_serversFile));
+            // written to appsettings.json (its servers read first), the engine named as the file holds it
+            var servers = JsonNode.Parse(File.ReadAllText("appsettings.json"))["ServersSettings"].AsArray();
+            Assert.Equal("MySQL", (string)servers.Single(s => (string)s["DatabaseInformationRecord"]["DatabaseName"] == ProductDb)["DatabaseInformationRecord"]["DbEngine"]);
         }
 
+        // the tests write the app's appsettings.json: each leaves it as it found it
         protected override void Dispose(bool disposing)
         {
-            File.Delete(_serversFile);
+            File.WriteAllText("appsettings.json", _appSettings);
             base.Dispose(disposing);
         }
     }
