@@ -15,6 +15,7 @@ using ReportBuilderTool.Data.Database.Objects;
 using ReportBuilderTool.Data.Models;
 using ReportBuilderTool.Data.Queries;
 using ReportBuilderTool.Data.Setup;
+using ReportBuilderTool.Data.ViewModels;
 using ReportBuilderTool.Services;
 using ReportBuilderTool.Services.Enums;
 using ReportBuilderTool.Services.GenericServices;
@@ -44,6 +45,9 @@ namespace ReportBuilderTool
             AddServices(builder.Services, builder.Configuration);
 
             var app = builder.Build();
+            // a dashboard whose database is set up gets it, and its first user, before anyone logs in
+            if (ApplicationSetupServices.ApplicationInitialized())
+                InstantiateQueryRepo.GetReportBuilderQuery(null)?.UpdateDb();
             if (!app.Environment.IsDevelopment())
                 app.UseExceptionHandler("/Error");
             app.UseStaticFiles();
@@ -84,6 +88,7 @@ namespace ReportBuilderTool
                 .AddEntityFrameworkStores<ReportBuilderDbContext>()
                 .AddDefaultTokenProviders();
             services.ConfigureApplicationCookie(o => o.LoginPath = "/login");
+            AddPolicies(services);
 
             services.AddSingleton<DbContextFactory>();
             services.AddSingleton(new USMapper());
@@ -103,6 +108,17 @@ namespace ReportBuilderTool
             AddWritableOptions<List<ApplicationSettings>>(services, configuration, "ServersSettings");
             AddWritableOptions<ClaimStatusOptions>(services, configuration, "ClaimStatusOptions");
         }
+
+        // The pages' policies: each permission a user can be given is met by his claim of that name holding "True"; the
+        // register form's permission switches need the right to change permissions, the users' menu (delete, password
+        // reset) the right of either entry.
+        public static void AddPolicies(IServiceCollection services) => services.AddAuthorizationCore(o =>
+        {
+            foreach (var permission in AccountSettingsModel.GetAccountClaims())
+                o.AddPolicy(permission.SettingName, p => p.RequireClaim(permission.SettingName, "True"));
+            o.AddPolicy("ClaimPrivilege", o.GetPolicy("UsersPrivilege"));
+            o.AddPolicy("ViewDropDownMenu", p => p.RequireAssertion(c => c.User.HasClaim("UsersPrivilege", "True") || c.User.HasClaim("UsersPasswordReset", "True")));
+        });
 
         public static void AddWritableOptions<T>(IServiceCollection services, IConfiguration configuration, string section) where T : class, new()
         {

@@ -46,7 +46,12 @@ namespace ReportBuilderTool.PageTests
         [Fact]
         public async Task RegisterCreatesTheUserWithThePermissionsSwitchedOn()
         {
-            await AddUser("admin@example.com", "UserRegister");
+            // a new dashboard database comes with the administrator of appsettings.json, signed in here
+            ReportBuilder.Database.EnsureDeleted();
+            Assert.True(new ReportBuilderQuery(ReportBuilder, null).UpdateDb());
+            var admin = await Users.FindByNameAsync("admin@localhost");
+            Assert.True(await Users.CheckPasswordAsync(admin, "Admin#2024"));
+            Auth.TriggerAuthenticationStateChanged(admin.UserName, claims: await Users.GetClaimsAsync(admin));
             var page = Open<CreateUser>("/register");
 
             page.Find("input[type=email]").Change("new@example.com");
@@ -57,6 +62,9 @@ namespace ReportBuilderTool.PageTests
 
             Assert.Equal("True", await ClaimValue("new@example.com", "EditSettings"));
             Assert.Equal("False", await ClaimValue("new@example.com", "UserRegister"));
+            // without that permission the new user may not register users
+            Auth.TriggerAuthenticationStateChanged("new@example.com", claims: await Users.GetClaimsAsync(await Users.FindByEmailAsync("new@example.com")));
+            Assert.Empty(Open<CreateUser>("/register").FindAll("form"));
         }
 
         [Fact]

@@ -1,6 +1,11 @@
 using System;
+using System.Linq;
+using System.Security.Claims;
 using Bunit;
+using Bunit.TestDoubles;
 using Microsoft.AspNetCore.Components;
+using Microsoft.AspNetCore.Authorization;
+using Microsoft.AspNetCore.Components.Authorization;
 using Microsoft.AspNetCore.DataProtection;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Identity;
@@ -8,6 +13,7 @@ using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Storage;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.DependencyInjection.Extensions;
 using ReportBuilderTool.Data;
 using ReportBuilderTool.Data.Models;
 using ReportBuilderTool.Data.Queries;
@@ -22,14 +28,11 @@ namespace ReportBuilderTool.PageTests
     // Report Builder database that each test class creates in MariaDB (127.0.0.1, user hipaa).
     public abstract class PageTestBase : BunitContext
     {
-        private static readonly string[] Policies =
-        {
-            "EditSettings", "TradingPartnersView", "TradingPartnersEdit", "ViewTablesLogs", "UserRegister",
-            "UsersPrivilege", "UsersPasswordReset", "ClaimPrivilege", "ViewDropDownMenu"
-        };
-
         protected readonly HipaaSuiteDbContext Product;
         protected readonly ReportBuilderDbContext ReportBuilder;
+        // the signed-in user: tester@example.com with every permission
+        protected readonly BunitAuthenticationStateProvider Auth = new("tester@example.com",
+            claims: AccountSettingsModel.GetAccountClaims().Select(p => new Claim(p.SettingName, "True")));
 
         protected PageTestBase()
         {
@@ -55,9 +58,11 @@ namespace ReportBuilderTool.PageTests
             Services.AddScoped<PopUpService>();
             Services.AddScoped<PopUpMessageService>();
             Services.AddSingleton<IHttpContextAccessor, HttpContextAccessor>();
-            var auth = AddAuthorization();
-            auth.SetAuthorized("tester@example.com");
-            auth.SetPolicies(Policies);
+            Services.AddCascadingAuthenticationState();
+            Services.AddSingleton<AuthenticationStateProvider>(Auth);
+            // the program's authorization in place of bUnit's placeholder
+            Services.RemoveAll<IAuthorizationService>();
+            Program.AddPolicies(Services);
         }
 
         // The product tables are wide (the 276/277 header alone has 100+ text columns): MariaDB creates them only

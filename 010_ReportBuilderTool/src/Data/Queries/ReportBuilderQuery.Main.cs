@@ -11,6 +11,7 @@ using ReportBuilderTool.Data.Models;
 using ReportBuilderTool.Data.ViewModels;
 using ReportBuilderTool.Services.Enums;
 using ReportBuilderTool.Services.Mappper;
+using ReportBuilderTool.Services.SettingsOption;
 using Serilog;
 using ApplicationSettings = ReportBuilderTool.Data.Database.Objects.ApplicationSettings;
 
@@ -179,12 +180,14 @@ namespace ReportBuilderTool.Data.Queries
 
         #region setup
 
-        // Creates the dashboard's database and tables when they don't exist yet.
+        // Creates the dashboard's database and tables when they don't exist yet; a new database gets its first user,
+        // the administrator that appsettings.json names, with every permission.
         public bool UpdateDb()
         {
             try
             {
-                _context.Database.EnsureCreated();
+                if (_context.Database.EnsureCreated())
+                    AddAdministrator();
                 return true;
             }
             catch (Exception e)
@@ -192,6 +195,17 @@ namespace ReportBuilderTool.Data.Queries
                 Log.Logger.Error(e, "Error Generated From Service: {exFrom}. Could Not Update Database", typeof(ReportBuilderQuery).ToString());
                 return false;
             }
+        }
+
+        private void AddAdministrator()
+        {
+            var admin = OptionReader.GetOptions<RegisterModel>("Administrator");
+            var user = new AppUser { UserName = admin.Email, NormalizedUserName = admin.Email.ToUpperInvariant(), Email = admin.Email,
+                                     NormalizedEmail = admin.Email.ToUpperInvariant(), EmailConfirmed = true, SecurityStamp = Guid.NewGuid().ToString(), CreatedOn = DateTime.Now };
+            user.PasswordHash = new PasswordHasher<AppUser>().HashPassword(user, admin.Password);
+            _context.Users.Add(user);
+            _context.UserClaims.AddRange(AccountSettingsModel.GetAccountClaims().Select(p => new IdentityUserClaim<string> { UserId = user.Id, ClaimType = p.SettingName, ClaimValue = "True" }));
+            _context.SaveChanges();
         }
 
         // The servers of the setup wizard, kept in the dashboard's database too.
