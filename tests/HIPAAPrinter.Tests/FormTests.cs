@@ -163,5 +163,33 @@ namespace HIPAAPrinter.Tests
             // after "Payer:" (23 mm), before the next column (110 mm)
             Assert.True(Pages.Inside(Pages.Difference(without, with), 23, 15, 110, 60), type);
         }
+
+        // the provider's ID (NM1) and the claim's REF labels come from the code tables, each before its value
+        [Theory]
+        [InlineData("XX", 30, 8, 30, 9)]
+        [InlineData("1K", 38, 1, 39, 1)]
+        public void ClaimStatusResponse_PrintsTheCodesLabelBeforeItsValue(string code, int codeField, int codeValue, int field, int value)
+        {
+            Image<Rgba32> Draw(string c, string v)
+            {
+                var record = new DynamicArray();
+                record.Value(codeField, codeValue).StringValue = c;
+                record.Value(field, value).StringValue = v;
+                var doc = new PrintForm277(PrintColor.Black, Header, Label, Data, Title);
+                var page = Pages.Blank();
+                doc.SetGraphics(page, PrintColor.Black);
+                doc.SetRecord(record, 1);
+                doc.BeginPrint();
+                Assert.True(doc.PrintPage());
+                doc.oPrinter.DoMutations();
+                return page;
+            }
+
+            using var unknown = Draw("ZZ", "");
+            using var label = Draw(code, "");
+            using var both = Draw(code, "1234567890");
+            Rectangle labelInk = Pages.Difference(unknown, label), valueInk = Pages.Difference(label, both);
+            Assert.True(!labelInk.IsEmpty && labelInk.Right < valueInk.Left, $"label {labelInk}, value {valueInk}");
+        }
     }
 }
