@@ -16,8 +16,6 @@ namespace ReportBuilderTool.Data.Helpers
         {
             var columns = table.GetProperties().Where(p => !p.GetGetMethod().IsVirtual)
                                .ToDictionary(p => p.Name, p => p.Name, StringComparer.OrdinalIgnoreCase);
-            // the status code of the first STC composite
-            columns["Status"] = "AddStatusCategory1";
             return columns;
         }
     }
