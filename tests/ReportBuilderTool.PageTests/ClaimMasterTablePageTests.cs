@@ -55,11 +55,16 @@ namespace ReportBuilderTool.PageTests
         [Fact]
         public void PatientHistoryShowsTheSubscribersFamilyAndClaims()
         {
+            Exception error = null;   // what ends the circuit in the server
+            Renderer.UnhandledSynchronizationException += (_, e) => error = (Exception)e.ExceptionObject;
             var page = Open<ReportBuilderTool.Pages.ClaimMaster.PatientHistory.PatientHistory>("/CM/patienthistory/S77", p => p.Add(x => x.Id, "S77"));
             page.WaitForAssertion(() => Assert.Contains("Jane", page.Markup));
             Assert.Contains("Subscriber", page.Markup);
             Assert.Contains("Dependent", page.Markup);
             Assert.Contains("C100", page.Markup);
+            // the claims calendar of the subscriber, drawn once the chart is on the page
+            page.WaitForAssertion(() => Assert.Contains(JSInterop.Invocations["DrawChart"], i => System.Text.Json.JsonSerializer.Serialize(i.Arguments[1]).Contains("\"2026-01-05\",1")));
+            Assert.Null(error);
         }
 
         [Fact]

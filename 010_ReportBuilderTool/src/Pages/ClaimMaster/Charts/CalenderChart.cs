@@ -15,7 +15,8 @@ namespace ReportBuilderTool.Pages.ClaimMaster.Charts
 
         protected override string Title => "Claims Calendar";
 
-        public async void InitCalenderChart(bool resetValue = false) => await UpdateChart();
+        // An instance the page has not rendered yet (no JS runtime) draws when it is rendered.
+        public async void InitCalenderChart(bool resetValue = false) { if (JSRuntime != null) await UpdateChart(); }
 
         protected override object BuildOption()
         {
