@@ -4,12 +4,14 @@ using System.Linq;
 using System.Threading;
 using Bunit;
 using Microsoft.AspNetCore.Components;
+using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Options;
 using ReportBuilderTool.Data.Models;
 using ReportBuilderTool.Data.Models.IxreNix;
 using ReportBuilderTool.Pages.ClaimStatus;
 using ReportBuilderTool.Services;
+using ReportBuilderTool.Services.GenericServices;
 using Xunit;
 
 namespace ReportBuilderTool.PageTests
@@ -33,12 +35,19 @@ namespace ReportBuilderTool.PageTests
             Services.Configure<ClaimStatusOptions>(o => o.ClaimStatusCheckerDirectory = dir);
             Services.AddTransient<IWritableOptions<ClaimStatusOptions>>(sp =>
                 new WritableOptions<ClaimStatusOptions>(sp.GetRequiredService<IOptionsMonitor<ClaimStatusOptions>>(), "ClaimStatusOptions", Path.Combine(dir, "settings.json")));
+            // the printer reads the claim from the Claim Master database the settings name: this test's database
+            var cm = InstantiateQueryRepo.ServersSettings.Single(s => s.ProductKey == "Claim Master").DatabaseInformationRecord;
+            var database = cm.DatabaseName;
+            cm.DatabaseName = Product.Database.GetDbConnection().Database;
             try
             {
                 var page = Open<SendClaimStatusRequest>("/CS/sendclaimstatusrequest/C200", p => p.Add(x => x.ClaimNo, "C200"));
                 page.WaitForAssertion(() => Assert.Contains("Acme Clearing", page.Markup));
                 Assert.Contains("claims837.txt", page.Markup);
                 Assert.Contains("Blue Payer", page.Find("#PayerTable").TextContent);
+
+                page.Find("td button.btn-link").Click();
+                page.WaitForAssertion(() => Assert.Equal($"print/{claim.Id}Print.pdf", page.Find("embed").GetAttribute("src")), TimeSpan.FromSeconds(30));
 
                 page.FindAll("button").Single(b => b.TextContent == "Send Request").Click();
 
@@ -51,6 +60,7 @@ namespace ReportBuilderTool.PageTests
             }
             finally
             {
+                cm.DatabaseName = database;
                 Directory.Delete(dir, true);
             }
         }

@@ -332,6 +332,9 @@ namespace ReportBuilderTool.Pages.ClaimStatus
             builder.AddAttribute(21, "NewRecord", PopupRef.NewRecord);
             builder.AddComponentReferenceCapture(22, value => PopupRef = (AddPayerPartnerPopUp)value);
             builder.CloseComponent();
+            builder.OpenComponent<FormPrinter>(23);
+            builder.AddComponentReferenceCapture(24, value => FormPrinterRef = (FormPrinter)value);
+            builder.CloseComponent();
 
             RenderClaimsPanel(builder, 30);
             RenderPayersPanel(builder, 200);
