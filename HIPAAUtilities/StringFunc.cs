@@ -107,12 +107,15 @@ namespace HIPAAUtilities
         /// <summary>
         /// Fills the mask: each '@' takes the next character of the text, e.g. "1234567890" with
         /// "(@@@) @@@-@@@@" gives "(123) 456-7890". A text that does not fill the mask exactly
-        /// is returned as it is.
+        /// is returned as it is. A leading '!' fills the places from the left, spaces after a
+        /// shorter text ("AB" with "!@@@@" gives "AB  ").
         /// </summary>
         public static string Format(string text, string mask)
         {
             if (string.IsNullOrEmpty(text) || string.IsNullOrEmpty(mask))
                 return text ?? "";
+            if (mask[0] == '!')
+                return Format(text.PadRight(mask.Count(c => c == '@')), mask.Substring(1));
             if (mask.Count(c => c == '@') != text.Length)
                 return text;
             var sb = new StringBuilder();

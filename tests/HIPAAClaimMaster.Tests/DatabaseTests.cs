@@ -84,7 +84,8 @@ namespace HIPAAClaimMaster.Tests
             Directory.CreateDirectory(folder);
             Edi837.Set(EDI_Exchange.Classes.Registry.GetRegistryWrapper(), "DataFolder", folder);
             Save(folder, "Companies.xml", new List<CompanySetup> { new CompanySetup { ID = "C1", Name = "ACME BILLING", EDINO = "SUBMITTERID", EDIVersion = "5010", FileID = "F1" } });
-            var tp = new TradingPartnerUtility { TradingPartnerId = "TP01", Name = "ACME PAYER" };
+            var tp = new TradingPartnerUtility { TradingPartnerId = "RECEIVERID", Name = "ACME PAYER" };
+            tp.Folders.OutFolder = folder;
             tp.EdiIdentification.EDINo = "RECEIVERID";
             tp.EdiIdentification.ReceiverAppCode = "RECEIVERCODE";
             Save(folder, "TradingPartners.xml", new List<TradingPartnerUtility> { tp });
@@ -92,14 +93,15 @@ namespace HIPAAClaimMaster.Tests
             Edi837.Set(reg, "ISA", Fields("ISA", "00", "          ", "00", "          ", "ZZ", "SUBMITTERID    ", "ZZ", "RECEIVERID     ", "240101", "1200", "^", "00501", "000000001", "0", "T", ":").StringValue);
             Edi837.Set(reg, "GS", Fields("GS", "HC", "SENDERCODE", "RECEIVERCODE", "20240101", "1200", "1", "X", "005010X222A1").StringValue);
             Edi837.Set(reg, "BHT", Fields("BHT", "0019", "00 Original", "REF", "20240101", "1200", "CH Chargeable").StringValue);
-            var output = Path.Combine(folder, "out.837").Replace('/', '\\');
             foreach (var old in Directory.GetFiles(folder, "out*"))
                 File.Delete(old);
 
-            Create837.CreateFile(true, "SELECT ID FROM hcm_claims", output, "TP01", false);
+            // No partner given: the partner is looked up by the ISA receiver ID and the named file goes to its out folder.
+            Create837.CreateFile(true, "SELECT ID FROM hcm_claims", "out", "", false);
 
             var text = File.ReadAllText(Directory.GetFiles(folder, "out*").Single());
             Assert.StartsWith("ISA*", text);
+            Assert.DoesNotContain("!", text);
             Assert.Contains("CLM*CLAIM001*", text);
             Assert.Contains("~IEA*1*", text);
         }
