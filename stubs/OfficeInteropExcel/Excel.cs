@@ -218,9 +218,12 @@ namespace Microsoft.Office.Interop.Excel
             set
             {
                 int row = FromRow + Convert.ToInt32(index1) - 1, col = FromColumn + Convert.ToInt32(index2) - 1;
-                _sheet.Cells[row, col].Value = value is Range r ? r.Value2 : (object)value;
+                _sheet.Cells[row, col].Value = Entered(value is Range r ? r.Value2 : (object)value);
             }
         }
+
+        /// <summary>As Excel: a leading apostrophe marks the entry as text and is not stored.</summary>
+        private static object Entered(object value) => value is string s && s.StartsWith("'") ? s.Substring(1) : value;
 
         public int Row => FromRow;
         public int Column => FromColumn;
@@ -230,7 +233,7 @@ namespace Microsoft.Office.Interop.Excel
         public dynamic Value2
         {
             get => _sheet.Cells[FromRow, FromColumn].Value;
-            set => _sheet.Cells[FromRow, FromColumn].Value = (object)value;
+            set => _sheet.Cells[FromRow, FromColumn].Value = Entered((object)value);
         }
 
         public string NumberFormat

@@ -118,10 +118,11 @@ namespace HIPAAClaimMaster.Tests
                 Assert.Contains("CLAIM001", cells);
                 Assert.Contains("DOE", cells);
                 Assert.Contains("99213", cells);
+                Assert.DoesNotContain(cells, c => c.StartsWith("'"));
             }
 
             var csv = File.ReadAllText(Export("csv"));
-            Assert.Contains("CLAIM001", csv);
+            Assert.Contains("1,CLAIM001,DOE,", csv);
             Assert.Contains("85025", csv);
 
             using (var zip = ZipFile.OpenRead(Export("ods")))

@@ -122,10 +122,10 @@ namespace HIPAAClaimMaster.Classes
             {
                 DynamicArray headerFields = RegistryWrapper.GetRegistryWrapper().GetFieldInArray("ExcelHeaderFields");
                 _dictHeaderFields = new Dictionary<string, int>();
-                this._dictHeaderFields.Add("Id", 1);
+                this._dictHeaderFields.Add("ID", 1);
                 lstHeaderRow.Add(new CsvMappingClass
                 {
-                    key = "Id",
+                    key = "ID",
                     Value = string.Empty
                 });
                 // The "Id" column is always written, even when no header fields are configured.
