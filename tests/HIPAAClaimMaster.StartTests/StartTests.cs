@@ -87,8 +87,13 @@ namespace HIPAAClaimMaster.StartTests
         public void SpreadsheetExportFromTheCommandLine()
         {
             var dir = SheetDir();
-            Run(File837, "E");
-            Assert.Contains("CLAIM001", File.ReadAllText(Directory.GetFiles(dir).Single()));
+            // Searched for the second of two claims: the one found fills the sheet from its first row.
+            var two = Path.Combine(NewDir("two"), "two.837");
+            File.WriteAllText(two, File.ReadAllText(File837).Replace("SE*26*", "CLM*CLAIM002*70***11:B:1*Y*A*Y*Y~LX*1~SV1*HC:99212*70*UN*1***1~SE*29*"));
+            Assert.Contains("1 claim was found", Run(two, "SE", "", "ClaimNo=CLAIM002"));
+            var csv = File.ReadAllText(Directory.GetFiles(dir).Single());
+            Assert.Contains("1,CLAIM002,", csv);
+            Assert.DoesNotContain("CLAIM001", csv);
         }
 
         [Fact]

@@ -833,7 +833,7 @@ namespace HIPAAClaimMaster.Classes
                 bool show = NeedToShowOnScreen;
                 if (NeedToShowOnScreen || NeedToCreateImage || NeedToCreatePdf || NeedToCreateTiff || NeedToPrintForm || NeedToExportToExcel)
                 {
-                    _prnt.ClaimNumber = _hndl.ClaimCounter;
+                    _prnt.ClaimNumber = _hndl.ValidClaimsCount;
                     _prnt.IndependantLabFlag = _hndl.IndependantLabFlag;
                     var create = _prnt.Print(_hndl.ItemClaim, _hndl.IsaArray, _hndl.GsArray, _hndl.BhtArray);
 
