@@ -39,15 +39,15 @@ namespace HIPAAClaimMaster.Tests
         {
             Scalar("DROP TABLE IF EXISTS hcm_claims");
             Scalar("DROP TABLE IF EXISTS hcm_claim_lines");
-            Scalar("CREATE TABLE hcm_claims (ID INT AUTO_INCREMENT PRIMARY KEY, ClaimNo VARCHAR(40), Filename VARCHAR(100), PatientLast VARCHAR(60), ClaimType VARCHAR(2), ClaimAction VARCHAR(5))");
-            Scalar("CREATE TABLE hcm_claim_lines (ID INT AUTO_INCREMENT PRIMARY KEY, ClaimID INT, ProcedureCode VARCHAR(20))");
+            Scalar("CREATE TABLE hcm_claims (ID INT AUTO_INCREMENT PRIMARY KEY, ClaimNo VARCHAR(40), Filename VARCHAR(100), PatientLast VARCHAR(60), ClaimType VARCHAR(2), ClaimAction VARCHAR(5), PrincipalDiagnosis VARCHAR(20), Diag2 VARCHAR(20))");
+            Scalar("CREATE TABLE hcm_claim_lines (ID INT AUTO_INCREMENT PRIMARY KEY, ClaimID INT, ProcedureCode VARCHAR(20), ServiceDateFrom DATE)");
             var reg = RegistryWrapper.GetRegistryWrapper();
             foreach (var (key, value) in new[] { ("Type", "MySQL"), ("DSN", "127.0.0.1"), ("Port", "3306"), ("Database", "hipaa_test"),
                          ("Username", "hipaa"), ("Password", "hipaa"), ("PasswordEncrypted", "False"), ("DSNT", ""),
                          ("ClaimHeader", "hcm_claims"), ("ClaimDetail", "hcm_claim_lines") })
                 Edi837.Set(reg, key, value);
-            Edi837.Set(reg, "ClaimFields", Fields("Claim\\ClaimNo", "Claim\\Filename", "Claim\\PatientLast", "Claim\\ClaimType").StringValue);
-            Edi837.Set(reg, "ClaimDetailFields", Fields("Line\\ClaimID", "Line\\ProcedureCode").StringValue);
+            Edi837.Set(reg, "ClaimFields", Fields("Claim\\ClaimNo", "Claim\\Filename", "Claim\\PatientLast", "Claim\\ClaimType", "Claim\\PrincipalDiagnosis", "Claim\\Diag2").StringValue);
+            Edi837.Set(reg, "ClaimDetailFields", Fields("Line\\ClaimID", "Line\\ProcedureCode", "Line\\ServiceDateFrom").StringValue);
             var claim = ParserTests.Parse(Edi837.Text("005010X222A1", Edi837.Professional), "db.837")[0];
 
             var export = new DatabaseExport();
@@ -68,6 +68,11 @@ namespace HIPAAClaimMaster.Tests
             Assert.Equal("CLAIM001", stored.Field(110).StringValue);
             Assert.Equal("P", stored.Field(130).StringValue);
             Assert.Equal("2", stored.Field(131).StringValue);
+            // What prints and re-creates the claim: line numbers, diagnoses, line service dates.
+            Assert.Equal("2", stored.Value(290, 2).StringValue);
+            Assert.Equal("J18.9", stored.Value(180, 1).StringValue);
+            Assert.Equal("ABF", stored.SubValue(184, 1, 3).StringValue);
+            Assert.Equal("20231215", stored.SubValue(308, 2, 1).StringValue);
         }
 
         private static void Save<T>(string folder, string file, List<T> items)
@@ -83,8 +88,9 @@ namespace HIPAAClaimMaster.Tests
             var folder = Path.Combine(Path.GetTempPath(), "hcm-tests", "exchange");
             Directory.CreateDirectory(folder);
             Edi837.Set(EDI_Exchange.Classes.Registry.GetRegistryWrapper(), "DataFolder", folder);
+            Edi837.Set(EDI_Exchange.Classes.Registry.GetRegistryWrapper(), "EdiExchangeIsUsed", "True");
             Save(folder, "Companies.xml", new List<CompanySetup> { new CompanySetup { ID = "C1", Name = "ACME BILLING", EDINO = "SUBMITTERID", EDIVersion = "5010", FileID = "F1" } });
-            var tp = new TradingPartnerUtility { TradingPartnerId = "TP01", Name = "ACME PAYER" };
+            var tp = new TradingPartnerUtility { TradingPartnerId = "RECEIVERID", Name = "ACME PAYER" };
             tp.EdiIdentification.EDINo = "RECEIVERID";
             tp.EdiIdentification.ReceiverAppCode = "RECEIVERCODE";
             Save(folder, "TradingPartners.xml", new List<TradingPartnerUtility> { tp });
@@ -96,11 +102,14 @@ namespace HIPAAClaimMaster.Tests
             foreach (var old in Directory.GetFiles(folder, "out*"))
                 File.Delete(old);
 
-            Create837.CreateFile(true, "SELECT ID FROM hcm_claims", output, "TP01", false);
+            Create837.CreateFile(true, "SELECT ID FROM hcm_claims", output, "RECEIVERID", false);
 
             var text = File.ReadAllText(Directory.GetFiles(folder, "out*").Single());
             Assert.StartsWith("ISA*", text);
             Assert.Contains("CLM*CLAIM001*", text);
+            Assert.Contains("HI*ABK:J189*ABF:R05~", text);
+            Assert.Contains("LX*2~SV1*85025", text);
+            Assert.Contains("DTP*472*D8*20231215~", text);
             Assert.Contains("~IEA*1*", text);
         }
     }

@@ -308,6 +308,7 @@ namespace HIPAAUtilities
             ("OtherInsuredDOB", "D4/", new[] { 70, 2 }),
             ("OtherInsured2DOB", "D4/", new[] { 70, 3 }),
             ("Amount", "MR2", new[] { 111 }),
+            ("PrincipalDiagnosis", ":", new[] { 180 }),
         };
 
         public static readonly (string Column, string Conversion, int[] Position)[] Detail =

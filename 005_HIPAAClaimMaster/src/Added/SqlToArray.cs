@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
+using System.Linq;
 using DynamicArrayNamespace;
 using HIPAAClaimMaster.Classes;
 using HIPAAUtilities.CreateFiles;
@@ -94,11 +95,22 @@ namespace HIPAAUtilities
             foreach (var map in ClaimColumnMap.Header)
                 Put(claim, row, _db.mDictHeader, map.Column, map.Conversion, map.Position, 0);
             Put(claim, row, _db.mDictHeader, "ClaimType", "", new[] { 130 }, 0);
+            for (int i = 2; i <= 25; i++)
+                Put(claim, row, _db.mDictHeader, "Diag" + i, ":", new[] { 184, i - 1 }, 0);
 
             var lines = Rows(_db.DetailTable, DetailColumn("ClaimID"), id);
             for (int x = 1; x <= lines.Rows.Count; x++)
+            {
                 foreach (var map in ClaimColumnMap.Detail)
                     Put(claim, lines.Rows[x - 1], _db.mDictDetail, map.Column, map.Conversion, map.Position, x);
+                // DatabaseExport numbers the lines from 1 and keeps DTP*472 (D8 or RD8) as the line's service dates.
+                claim.Value(290, x).StringValue = x.ToString();
+                var dates = new[] { "ServiceDateFrom", "ServiceDateTo" }.Select(c => Text(lines.Rows[x - 1], _db.mDictDetail, c))
+                    .Where(d => d.Length > 0).Select(d => DynamicArray.OconvStr(DynamicArray.IconvStr(d, "D"), "D8")).ToArray();
+                if (dates.Length > 0)
+                    foreach (var (field, value) in new[] { (306, "472"), (307, dates.Length == 1 ? "D8" : "RD8"), (308, string.Join("-", dates)) })
+                        claim.SubValue(field, x, 1).StringValue = value;
+            }
             claim.Field(131).StringValue = lines.Rows.Count.ToString();
 
             if (readAck)
@@ -146,21 +158,32 @@ namespace HIPAAUtilities
             cmd.Parameters.Add(p);
         }
 
-        /// <summary>Copies one column into the claim: at the position, with line x in place of 0 in a detail position.</summary>
-        private static void Put(DynamicArray claim, DataRow row, Dictionary<string, string> columns, string field,
-            string conversion, int[] position, int x)
+        /// <summary>The column's text ("" when absent or null); dates as MM/dd/yyyy.</summary>
+        private static string Text(DataRow row, Dictionary<string, string> columns, string field)
         {
             var column = columns != null && columns.TryGetValue(field, out var c) ? c : field;
             if (!row.Table.Columns.Contains(column) || row[column] == DBNull.Value)
-                return;
-            var value = row[column] is DateTime date ? date.ToString("MM/dd/yyyy") : Convert.ToString(row[column], StringFunc.EngCulture);
+                return "";
+            return row[column] is DateTime date ? date.ToString("MM/dd/yyyy") : Convert.ToString(row[column], StringFunc.EngCulture);
+        }
+
+        /// <summary>
+        /// Copies one column into the claim: at the position, with line x in place of 0 in a detail position.
+        /// Conversion ":" puts the parts DatabaseExport joined with ':' one level below the position.
+        /// </summary>
+        private static void Put(DynamicArray claim, DataRow row, Dictionary<string, string> columns, string field,
+            string conversion, int[] position, int x)
+        {
+            var value = Text(row, columns, field);
             if (value.Length == 0)
                 return;
             var pos = (int[])position.Clone();
             for (int i = 0; i < pos.Length; i++)
                 if (pos[i] == 0)
                     pos[i] = x;
-            if (conversion.Length > 0)
+            if (conversion == ":")
+                claim[pos].StringValue = value.Replace(':', pos.Length == 1 ? DynamicArray.VM : DynamicArray.SVM);
+            else if (conversion.Length > 0)
                 claim.Iconv(value, conversion, pos);
             else
                 claim[pos].StringValue = value;
