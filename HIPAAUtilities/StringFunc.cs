@@ -106,13 +106,19 @@ namespace HIPAAUtilities
 
         /// <summary>
         /// Fills the mask: each '@' takes the next character of the text, e.g. "1234567890" with
-        /// "(@@@) @@@-@@@@" gives "(123) 456-7890". A text that does not fill the mask exactly
-        /// is returned as it is.
+        /// "(@@@) @@@-@@@@" gives "(123) 456-7890". A '!' is no character: it makes the text fill
+        /// the places from the left, the places it leaves being spaces ("AB" with "!@@@@" gives "AB  ").
+        /// A text that does not fill the mask exactly is returned as it is.
         /// </summary>
         public static string Format(string text, string mask)
         {
             if (string.IsNullOrEmpty(text) || string.IsNullOrEmpty(mask))
                 return text ?? "";
+            if (mask.IndexOf('!') >= 0)
+            {
+                mask = mask.Replace("!", "");
+                text = text.PadRight(mask.Count(c => c == '@'));
+            }
             if (mask.Count(c => c == '@') != text.Length)
                 return text;
             var sb = new StringBuilder();

@@ -48,6 +48,7 @@ public class DynamicArrayTests
         Assert.Equal("13:45", "1345".DateFormat("TM"));
         Assert.Equal("bad", StringFunc.DateFormat("bad", "D8"));
         Assert.Equal("(212) 555-0100", "2125550100".Phone());
+        Assert.Equal("AB  ", StringFunc.Format("AB", "!@@@@"));
         Assert.Equal("$1,234.50", "1234.5".FormatC());
         Assert.Equal(new[] { "aaa bbb", "ccc" }, StringFunc.Split("aaa bbb ccc", 8));
     }
