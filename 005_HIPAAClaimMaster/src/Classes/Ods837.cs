@@ -64,7 +64,7 @@ namespace HIPAAClaimMaster.Classes
 
             // initialize the dictionary
             _dictHeaderFields = new Dictionary<string, int>();
-            _dictHeaderFields.Add("Id", 0); // first field is Id - fake column
+            _dictHeaderFields.Add("ID", 0); // first field is Id - fake column
             _tableFields = new List<Field>();
             _headerValues = new List<RowValue>();
             _subheaderValues = new List<RowValue>();
