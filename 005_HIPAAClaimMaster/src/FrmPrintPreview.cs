@@ -84,6 +84,8 @@ namespace HIPAAClaimMaster
 				value.PrintPage += Value_PrintPage;
 				value.EndPrint += Value_EndPrint;
 				cntrlPrintPreview.Document = value;
+				// Mono's preview control draws a new document only after InvalidatePreview.
+				cntrlPrintPreview.InvalidatePreview();
 				cntrlPrintPreview.StartPage = 0;
 			}
         }

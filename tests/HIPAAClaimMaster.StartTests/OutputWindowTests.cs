@@ -11,6 +11,9 @@ using DynamicArrayNamespace;
 using HIPAAClaimMaster.Classes;
 using HIPAAUtilities;
 using MySqlConnector;
+using PdfSharp.Pdf.Content;
+using PdfSharp.Pdf.Content.Objects;
+using PdfSharp.Pdf.IO;
 using Xunit;
 using static HIPAAClaimMaster.StartTests.StartTests;
 
@@ -158,17 +161,29 @@ namespace HIPAAClaimMaster.StartTests
             return false;
         }
 
+        private static byte[] Png(Bitmap page)
+        {
+            using (var stream = new MemoryStream()) {
+                page.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+                return stream.ToArray();
+            }
+        }
+
         [Fact]
         public void ScreenOutputNextClaimAndDocumentInfo()
         {
             using (var frm = NewMain()) {
-                SetPath(frm, File837);
-                Bitmap page = null;
+                // Two claims, each shown in turn.
+                var two = Path.Combine(NewDir("two"), "two.837");
+                File.WriteAllText(two, File.ReadAllText(File837).Replace("SE*26*", "CLM*CLAIM002*75***11:B:1*Y*A*Y*Y~HI*ABK:R0602~LX*1~SV1*HC:99214*75*UN*1***1~DTP*472*D8*20231218~SE*31*"));
+                SetPath(frm, two);
+                var pages = new System.Collections.Generic.List<Bitmap>();
                 // The page as the preview shows it (Mono's PrintPreviewControl keeps it in page_infos).
-                Assert.Equal("1 / 1;", RunWith(frm, "optScreen", p => page = new Bitmap(((PreviewPageInfo[])typeof(PrintPreviewControl)
-                    .GetField("page_infos", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Field<PrintPreviewControl>(p, "cntrlPrintPreview")))[0].Image)));
-                Assert.True(DataInLowerHalf(page));
-                Assert.Equal("1", Field<TextBox>(frm, "txtCounter").Text);
+                Assert.Equal("1 / 1;1 / 1;", RunWith(frm, "optScreen", p => pages.Add(new Bitmap(((PreviewPageInfo[])typeof(PrintPreviewControl)
+                    .GetField("page_infos", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Field<PrintPreviewControl>(p, "cntrlPrintPreview")))[0].Image))));
+                Assert.True(DataInLowerHalf(pages[0]));
+                Assert.NotEqual(Png(pages[0]), Png(pages[1]));
+                Assert.Equal("2", Field<TextBox>(frm, "txtCounter").Text);
                 Assert.True(Field<RadioButton>(frm, "optProfessional").Checked);
                 Assert.Equal("1 / 1", PreviewPages(frm, "DocumentInfoToolStripMenuItem_Click"));
             }
@@ -191,6 +206,9 @@ namespace HIPAAClaimMaster.StartTests
                 Assert.Equal("1 / 1;", RunWith(frm, "optScreen"));
             }
         }
+
+        private static string Text(CObject content) => content is CString s ? s.Value
+            : content is COperator op ? Text(op.Operands) : content is CSequence seq ? string.Concat(seq.OfType<CObject>().Select(Text)) : "";
 
         private static int CompletedPrintJobs()
         {
@@ -215,6 +233,10 @@ namespace HIPAAClaimMaster.StartTests
                 SetPath(frm, File837);
                 Assert.Contains("1 claim was printed.", Logged(() => RunWith(frm, "optPrinter")));
                 PumpUntil(() => CompletedPrintJobs() > jobs);
+                // The service line of box 24 (low on the form) is on the printed page cups-pdf wrote.
+                var printed = new DirectoryInfo(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF")).GetFiles("*.pdf").OrderBy(f => f.LastWriteTime).Last();
+                using (var pdf = PdfReader.Open(printed.FullName, PdfDocumentOpenMode.Import))
+                    Assert.Contains("99213", Text(ContentReader.ReadContent(pdf.Pages[0])));
             }
         }
 

@@ -6,6 +6,8 @@ using System.Linq;
 using DynamicArrayNamespace;
 using HIPAAClaimMaster.Classes;
 using OfficeOpenXml;
+using PdfSharp.Pdf.Content;
+using PdfSharp.Pdf.Content.Objects;
 using PdfSharp.Pdf.IO;
 using Xunit;
 
@@ -47,7 +49,18 @@ namespace HIPAAClaimMaster.Tests
             PrintImage(Claim("005010X222A1", Edi837.Professional), false, true, pdfDir);
             var pdf = Directory.GetFiles(pdfDir, "*.pdf", SearchOption.AllDirectories).Single();
             using (var doc = PdfReader.Open(pdf, PdfDocumentOpenMode.Import))
-                Assert.True(doc.PageCount >= 1);
+            {
+                // The shaded rows of box 24 are filled in the form's light shade, not black.
+                string color = null;
+                var fills = new System.Collections.Generic.List<string>();
+                foreach (var op in ContentReader.ReadContent(doc.Pages[0]).OfType<COperator>())
+                    if (op.OpCode.Name == "rg")
+                        color = string.Join(" ", op.Operands.OfType<CObject>());
+                    else if (op.OpCode.Name == "f")
+                        fills.Add(color);
+                Assert.NotEmpty(fills);
+                Assert.DoesNotContain("0 0 0", fills);
+            }
 
             var tiffDir = NewDir("tiff");
             PrintImage(Claim("005010X224A2", Edi837.Dental), true, false, tiffDir);

@@ -77,20 +77,25 @@ namespace HIPAAUtilities
         }
 
         /// <summary>
-        /// Text on a pixel page at the place the millimetre page gives: libgdiplus (Mono) puts text
-        /// at pixel coordinates whatever the page unit, while lines and font sizes follow it. A box
+        /// Text at the place the millimetre page gives: libgdiplus (Mono) puts text at device
+        /// coordinates whatever the page unit, while lines follow it, and sizes fonts as on a 96 dpi
+        /// screen. The device unit is the pixel, on a printer's page (PostScript, which libgdiplus
+        /// gives no visible clip) the point, where fonts are brought back to their size. A box
         /// without size draws at its corner.
         /// </summary>
         private void DrawText(string s, Font font, Brush brush, RectangleF box, StringFormat format)
         {
             var unit = _gr.PageUnit;
+            var printer = _gr.IsVisibleClipEmpty;
+            float dpiX = printer ? 72 : _gr.DpiX, dpiY = printer ? 72 : _gr.DpiY;
             if (unit == GraphicsUnit.Millimeter)
-                box = new RectangleF(box.X * _gr.DpiX / 25.4f, box.Y * _gr.DpiY / 25.4f, box.Width * _gr.DpiX / 25.4f, box.Height * _gr.DpiY / 25.4f);
-            _gr.PageUnit = GraphicsUnit.Pixel;
-            if (format == null)
-                _gr.DrawString(s, font, brush, box.Location);
-            else
-                _gr.DrawString(s, font, brush, box, format);
+                box = new RectangleF(box.X * dpiX / 25.4f, box.Y * dpiY / 25.4f, box.Width * dpiX / 25.4f, box.Height * dpiY / 25.4f);
+            _gr.PageUnit = printer ? GraphicsUnit.Point : GraphicsUnit.Pixel;
+            using (var printFont = printer ? new Font(font.FontFamily, font.SizeInPoints * 72 / 96, font.Style) : null)
+                if (format == null)
+                    _gr.DrawString(s, printFont ?? font, brush, box.Location);
+                else
+                    _gr.DrawString(s, printFont ?? font, brush, box, format);
             _gr.PageUnit = unit;
         }
 
@@ -156,8 +161,14 @@ namespace HIPAAUtilities
             return new XFont(font.FontFamily.Name, font.SizeInPoints, style);
         }
 
-        private static XBrush ToXBrush(Brush brush) =>
-            new XSolidBrush(XColor.FromArgb((brush as SolidBrush)?.Color.ToArgb() ?? Color.Black.ToArgb()));
+        /// <summary>A solid brush in its colour; a hatch (the forms' shading) in the mix of its two colours.</summary>
+        private static XBrush ToXBrush(Brush brush)
+        {
+            var hatch = brush as System.Drawing.Drawing2D.HatchBrush;
+            int Mix(Func<Color, int> part) => (part(hatch.ForegroundColor) + part(hatch.BackgroundColor)) / 2;
+            var color = hatch != null ? Color.FromArgb(Mix(c => c.A), Mix(c => c.R), Mix(c => c.G), Mix(c => c.B)) : (brush as SolidBrush)?.Color ?? Color.Black;
+            return new XSolidBrush(XColor.FromArgb(color.ToArgb()));
+        }
 
         private XPen ToXPen(Pen pen) =>
             new XPen(XColor.FromArgb(pen.Color.ToArgb()), Math.Max(pen.Width * _unit, 0.1));
