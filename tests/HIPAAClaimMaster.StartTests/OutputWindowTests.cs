@@ -85,8 +85,10 @@ namespace HIPAAClaimMaster.StartTests
                         pages += label + ";";
                         if (seen != null)
                             preview.Invoke(new Action(() => seen(preview)));
+                        var shown = preview.Document;
                         Call(frm, "TsbNext_Click");
-                        PumpUntil(() => !preview.Visible, 10);
+                        // The next claim may show in the same preview before it is seen hidden.
+                        PumpUntil(() => !preview.Visible || preview.Document != shown, 10);
                     }
                     return Field<Thread>(frm, "_worker") == null;
                 });
