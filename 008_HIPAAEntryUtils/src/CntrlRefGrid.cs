@@ -119,7 +119,7 @@ namespace HIPAAEntryUtils
         {
             // Existing choices are removed first, so repeated calls replace the list rather than
             // extend it. Mono's combo cell looks up the editing control's selected item when the items
-            // change, and throws while nothing is selected: give it an empty choice first.
+            // change, and throws while nothing is selected: give it the cell's own value first.
             DictionariesMethods.SelectEmptyInEditingCombo(dgvREF);
             dgvColIdQual.Items.Clear();
             DictionariesMethods.FillComboBoxColumn(dgvColIdQual, _refDictionary, allowedCodes);
@@ -175,6 +175,9 @@ namespace HIPAAEntryUtils
                         dgvREF.Rows.RemoveAt(index);
                     }
                 }
+                // The editing combo shows the loaded value: Mono keeps the one it showed before and
+                // would commit that on the next click.
+                dgvREF.RefreshEdit();
             }
             catch (Exception ex)
             {

@@ -24,13 +24,14 @@ namespace HIPAAUtilities
 
         /// <summary>
         /// Mono's DataGridViewComboBoxCell looks up the editing combo's selected item whenever the column's
-        /// items change and throws while nothing is selected; an empty choice selected there avoids it.
+        /// items change and throws while nothing is selected; the current cell's own value ("" without one)
+        /// selected there avoids it, and is what the edit commits back to the cell.
         /// </summary>
         public static void SelectEmptyInEditingCombo(DataGridView grid)
         {
             if (grid?.EditingControl is ComboBox ec && ec.SelectedItem == null)
             {
-                ec.Items.Add("");
+                ec.Items.Add(grid.CurrentCell?.Value ?? "");
                 ec.SelectedIndex = ec.Items.Count - 1;
             }
         }

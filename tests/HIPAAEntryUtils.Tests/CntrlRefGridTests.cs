@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using HIPAAEntryUtils;
 using Xunit;
@@ -17,10 +16,6 @@ public class CntrlRefGridTests
     static CntrlRefGrid Grid(bool showState, int max)
     {
         var grid = new CntrlRefGrid(RefCodes, showState, max);
-        // Mono: changing a combo column's items while the grid keeps an editing combo with no
-        // selection throws (ArgumentNullException in SyncItems), so that combo is let go first.
-        var dgv = grid.Controls.Find("dgvREF", true).OfType<DataGridView>().Single();
-        typeof(DataGridView).GetProperty("EditingControlInternal", BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(dgv, null);
         grid.FillREFQual("0B 1G G2");
         return grid;
     }
@@ -29,10 +24,20 @@ public class CntrlRefGridTests
     public void SegmentsLoadAndReadBackWithState()
     {
         var grid = Grid(true, 5);
-        grid.LoadREF(new List<Seg> { new Seg("0B", "LIC123", "NY"), new Seg("G2", "777") });
+        var dgv = grid.Controls.Find("dgvREF", true).OfType<DataGridView>().Single();
+        using (var form = new Form { Controls = { grid } })
+        {
+            // Shown as claim entry shows it: each click commits the editing combo, also after a load
+            // and after the qualifiers are filled again (as on a version change).
+            form.Show();
+            grid.LoadREF(new List<Seg> { new Seg("0B", "LIC123", "NY"), new Seg("G2", "777") });
+            dgv.CurrentCell = dgv.Rows[1].Cells[0];
+            grid.FillREFQual("0B 1G G2");
+            dgv.CurrentCell = dgv.Rows[0].Cells[1];
 
-        var refs = grid.GetREF();
-        Assert.Equal(new[] { ("0B", "LIC123", "NY"), ("G2", "777", "") }, refs.Select(r => (r.REF01, r.REF02, r.REF03)));
+            var refs = grid.GetREF();
+            Assert.Equal(new[] { ("0B", "LIC123", "NY"), ("G2", "777", "") }, refs.Select(r => (r.REF01, r.REF02, r.REF03)));
+        }
     }
 
     [Fact]
