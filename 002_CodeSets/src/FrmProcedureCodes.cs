@@ -179,8 +179,12 @@ namespace CodeSets
                 codesetTable = _codeSet.GetDataTable(false);
                 if (codesetTable != null)
                 {
+                    // The grid is bound again: Mono's grid makes its columns only when its own
+                    // DataSource is set (on .NET, turning AutoGenerateColumns on does it).
+                    dgvCodes.DataSource = null;
                     bindingSourceDgv.DataSource = codesetTable;
                     dgvCodes.AutoGenerateColumns = true;
+                    dgvCodes.DataSource = bindingSourceDgv;
                     lblErrors.Visible = false;
                     grpCount.Visible = true;
                     btnLoadXlsx.Visible = true;
