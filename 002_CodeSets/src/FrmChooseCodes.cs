@@ -61,13 +61,11 @@ namespace CodeSets
 				}
 				else
 				{
-					this.dataGridView1.DataSource = _codeTable;
-
 					this.dgcCode.DataPropertyName = "CODE";
 					this.dgcDescription.DataPropertyName = "DESCRIPTION";
 
 					// TYPE is optional in the table; without it the Type column is hidden and Type
-					// is still read from cell 2 on double-click.
+					// is read back empty on double-click.
 					if (this._codeTable.Columns.Contains("TYPE"))
 					{
 						this.dgcType.DataPropertyName = "TYPE";
@@ -76,6 +74,9 @@ namespace CodeSets
 					{
 						this.dgcType.Visible = false;
 					}
+					// Bound after the property names: Mono's grid binds its columns only when the
+					// DataSource is set.
+					this.dataGridView1.DataSource = _codeTable;
 				}
 			}
 			catch (Exception ex)
@@ -94,13 +95,13 @@ namespace CodeSets
 			{
                 if (this.dataGridView1.CurrentRow != null)
                 {
-                    // Cell indexes follow the designer column order Code, Description, Type. A
-                    // null cell value throws and is caught below, so the dialog stays open.
+                    // Cell indexes follow the designer column order Code, Description, Type; the
+                    // unbound Type cell of a table without TYPE gives an empty Type.
                     this.Code = this.dataGridView1.CurrentRow.Cells[0].Value.ToString();
                     this.Description = this.dataGridView1.CurrentRow.Cells[1].Value.ToString();
                     if (!_useDict)
                     {
-                        this.Type = this.dataGridView1.CurrentRow.Cells[2].Value.ToString();
+                        this.Type = Convert.ToString(this.dataGridView1.CurrentRow.Cells[2].Value);
                     }
 
                     DialogResult = DialogResult.OK;

@@ -135,11 +135,11 @@ public class CodeSetsTests
         var revenue = new Codeset("RevenueCodes", "Revenue Codes", Log, false);
         if (revenue.CodesetTableNotFound) CreateTable(revenue);
         var file = Path.Combine(Path.GetTempPath(), "revenue-codes.csv");
-        File.WriteAllLines(file, new[] { "Code;Name;Description", "0450;ER;Emergency room", "0300;LAB;Laboratory", ";x;no code" });
+        File.WriteAllLines(file, new[] { "Code;Name;Description", "0450;ER;ER visit", "0300;LAB;Laboratory", ";x;no code" });
 
         using (var frm = new FrmProcedureCodes(revenue, Log))
         {
-            Call(frm, "FrmProcedureCodes_Load");
+            frm.Show();
             ((TextBox)Field(frm, "txtPathCPT")).Text = file;
             ((TextBox)Field(frm, "txtDelimiter")).Text = ";";
             ((TextBox)Field(frm, "txtCodeField")).Text = "1";
@@ -149,8 +149,34 @@ public class CodeSetsTests
             type.SelectedIndex = type.Items.IndexOf("CPT") >= 0 ? type.Items.IndexOf("CPT") : 0;
             Call(frm, "BtnLoadCPTFile_Click");
             Assert.Equal("2", ((TextBox)Field(frm, "txtRecordsLoaded")).Text);
+            // The grid shows the table's rows and their count; an edit in it is saved.
+            Assert.Equal("2", ((Label)Field(frm, "lblRowCount")).Text);
+            var grid = (DataGridView)Field(frm, "dgvCodes");
+            Assert.Equal("Laboratory", grid.Rows[0].Cells["DESCRIPTION"].Value);
+            grid.Rows[1].Cells["DESCRIPTION"].Value = "Emergency room";
+            Call(frm, "DgvCodes_Validated");
         }
         Assert.Equal("Emergency room", DictionariesWithCodeSets.RefLookUpInDict("0450", revenue));
         Assert.Equal("Laboratory", DictionariesWithCodeSets.RefLookUpInDict("0300", revenue));
+    }
+
+    [Fact]
+    public void ChooserHandsBackTheDoubleClickedCode()
+    {
+        var procedures = new Codeset("ProcedureCodes", "Procedure Codes", Log, false);
+        procedures.SaveCodeToDatabase("99215", "Office visit 40", "", "CPT");
+        var table = procedures.GetDataTable(true); // as claim entry's lines pass it
+        foreach (var type in new[] { "CPT", "" })
+        {
+            if (type == "") table = table.DefaultView.ToTable(false, "CODE", "DESCRIPTION");
+            using (var frm = new FrmChooseCodes(table))
+            {
+                frm.Show();
+                var grid = (DataGridView)Field(frm, "dataGridView1");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "99215").Cells[0];
+                Call(frm, "DataGridView1_DoubleClick");
+                Assert.Equal(("99215", "Office visit 40", type), (frm.Code, frm.Description, frm.Type));
+            }
+        }
     }
 }
