@@ -57,12 +57,12 @@ namespace HIPAAClaimEntry
                     return;
                 }
                 ds.ReadXml(filePath);
-                dataGridView1.DataSource = ds.Tables[strTableName];
                 // The code column binds to the table's "value" field and the description column to
-                // its "description" field.
+                // its "description" field; the table is bound after them, as Mono's grid binds its
+                // columns only when the DataSource is set.
                 dgcCode.DataPropertyName = "value";
                 dgcDescription.DataPropertyName = "description";
-                dataGridView1.DefaultCellStyle = null;
+                dataGridView1.DataSource = ds.Tables[strTableName];
 
                 if (!string.IsNullOrEmpty(SelectedItem))
                 {

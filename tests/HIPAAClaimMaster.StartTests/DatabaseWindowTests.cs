@@ -172,12 +172,19 @@ namespace HIPAAClaimMaster.StartTests
         }
 
         [Fact]
-        public void ClaimEntrySettingsOpenFromTheMenu()
+        public void CodeTablesAndClaimEntrySettingsOpenFromTheMenu()
         {
-            // The code-table dialogs (004's FrmProviderCodes) are left out: they set the grid's DefaultCellStyle to
-            // null, which Mono's DataGridView fails to paint (see the README).
-            using (var frm = NewMain())
+            using (var frm = NewMain()) {
+                DictionariesUtil.filePath = null; // as started: claim entry not opened yet
+                // The place-of-service table of ClaimEntry.xml (its 45 rows).
+                Modal(frm, "PlaceOfServiceCodesToolStripMenuItem_Click", d => {
+                    Assert.Equal("FrmProviderCodes", d.GetType().Name);
+                    var grid = Get<DataGridView>(d, "dataGridView1");
+                    Assert.Equal(45, grid.Rows.Count);
+                    Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells[0].Value == "11" && !string.IsNullOrEmpty(r.Cells[1].Value as string));
+                });
                 Modal(frm, "ClaimEntrySettingsToolStripMenuItem_Click", d => Assert.Equal("FrmClaimEntrySetup", d.GetType().Name));
+            }
         }
 
         [Fact]
