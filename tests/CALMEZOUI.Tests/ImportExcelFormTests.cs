@@ -151,7 +151,9 @@ namespace CALMEZOUI.Tests
         [Fact]
         public void ImportToDatabase_OffersTheOdbcDataSources()
         {
+            // A source as ODBC registers it: its key, and its name in the "ODBC Data Sources" key beside it.
             using (Registry.CurrentUser.CreateSubKey(@"Software\ODBC\ODBC.INI\hipaatest")) { }
+            using (var list = Registry.CurrentUser.CreateSubKey(@"Software\ODBC\ODBC.INI\ODBC Data Sources")) list.SetValue("hipaatest", "MariaDB Unicode");
             try
             {
                 WithForm(form =>
@@ -159,7 +161,7 @@ namespace CALMEZOUI.Tests
                     Click(form, "exportDataToolStripMenuItem_Click");
                     var picker = Get<ComboBox>(form, "comboBox1");
                     Assert.True(Get<GroupBox>(form, "groupBox4").Visible);
-                    Assert.Contains("hipaatest", picker.Items.Cast<string>());
+                    Assert.Equal(new[] { "hipaatest" }, picker.Items.Cast<string>().Where(n => n.Contains("hipaatest") || n.Contains("data sources")));
 
                     Click(form, "Cancel_Click");
                     Assert.False(Get<GroupBox>(form, "groupBox4").Visible);
@@ -168,6 +170,7 @@ namespace CALMEZOUI.Tests
             finally
             {
                 Registry.CurrentUser.DeleteSubKeyTree(@"Software\ODBC\ODBC.INI\hipaatest");
+                Registry.CurrentUser.DeleteSubKeyTree(@"Software\ODBC\ODBC.INI\ODBC Data Sources");
             }
         }
 

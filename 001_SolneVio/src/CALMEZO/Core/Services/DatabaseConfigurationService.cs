@@ -2,7 +2,8 @@
  * Collects the names of ODBC data sources from the registry of both the local machine and the
  * current user. It looks in two places under each hive: the native Software\ODBC\ODBC.INI key and
  * the 32-bit view under Software\WOW6432Node\ODBC\ODBC.INI. Every subkey name of an ODBC.INI key
- * counts as one source name. The combined names are deduplicated and sorted before being returned.
+ * but "ODBC Data Sources" counts as one source name. The combined names are deduplicated and
+ * sorted before being returned.
  */
 using Microsoft.Win32;
 using System.Collections.Generic;
@@ -75,10 +76,12 @@ namespace CALMEZO.Core.Services
                 }
             }
 
+            // The "ODBC Data Sources" key beside the sources lists them and is no source itself.
             // Distinct uses case-sensitive comparison, and OrderBy looks only at the first
             // character; because the sort is stable, found order decides ties, e.g. "Zeta",
             // "Beta2", "Beta1" becomes "Beta2", "Beta1", "Zeta".
-            return odbcDrivers.Distinct().OrderBy(c => c[0]).ToArray();
+            return odbcDrivers.Where(c => !string.Equals(c, "ODBC Data Sources", System.StringComparison.OrdinalIgnoreCase))
+                .Distinct().OrderBy(c => c[0]).ToArray();
         }
     }
 }
