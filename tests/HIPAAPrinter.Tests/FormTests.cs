@@ -146,15 +146,9 @@ namespace HIPAAPrinter.Tests
                     ca.oPrinter.DoMutations();
                     return page;
                 }
-                PrintFormCS doc = type == "276"
+                return Print(type == "276"
                     ? new PrintForm276(PrintColor.Black, Header, Label, Data, Title)
-                    : new PrintForm277(PrintColor.Black, Header, Label, Data, Title);
-                doc.SetGraphics(page, PrintColor.Black);
-                doc.SetRecord(record, 1);
-                doc.BeginPrint();
-                Assert.True(doc.PrintPage());
-                doc.oPrinter.DoMutations();
-                return page;
+                    : new PrintForm277(PrintColor.Black, Header, Label, Data, Title), record);
             }
 
             using var without = Draw("");
@@ -175,14 +169,7 @@ namespace HIPAAPrinter.Tests
                 var record = new DynamicArray();
                 record.Value(codeField, codeValue).StringValue = c;
                 record.Value(field, value).StringValue = v;
-                var doc = new PrintForm277(PrintColor.Black, Header, Label, Data, Title);
-                var page = Pages.Blank();
-                doc.SetGraphics(page, PrintColor.Black);
-                doc.SetRecord(record, 1);
-                doc.BeginPrint();
-                Assert.True(doc.PrintPage());
-                doc.oPrinter.DoMutations();
-                return page;
+                return Print(new PrintForm277(PrintColor.Black, Header, Label, Data, Title), record);
             }
 
             using var unknown = Draw("ZZ", "");
@@ -190,6 +177,17 @@ namespace HIPAAPrinter.Tests
             using var both = Draw(code, "1234567890");
             Rectangle labelInk = Pages.Difference(unknown, label), valueInk = Pages.Difference(label, both);
             Assert.True(!labelInk.IsEmpty && labelInk.Right < valueInk.Left, $"label {labelInk}, value {valueInk}");
+        }
+
+        private static Image<Rgba32> Print(PrintFormCS doc, DynamicArray record)
+        {
+            var page = Pages.Blank();
+            doc.SetGraphics(page, PrintColor.Black);
+            doc.SetRecord(record, 1);
+            doc.BeginPrint();
+            Assert.True(doc.PrintPage());
+            doc.oPrinter.DoMutations();
+            return page;
         }
     }
 }
