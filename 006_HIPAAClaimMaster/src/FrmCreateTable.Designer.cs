@@ -85,7 +85,7 @@ namespace HIPAAClaimMaster
                 optOracle.Checked = true;
             else if (type.Contains("DB2"))
                 optDB2.Checked = true;
-            else if (type.Contains("ODBC"))
+            else if (type.Contains("ODBC") || type.Contains("MySQL"))
                 optMySQL.Checked = true;
             else
                 optSQLServer.Checked = true;

@@ -35,8 +35,8 @@ namespace HIPAAClaimMaster.StartTests
                 + "CREATE TABLE RevenueCodes (CODE VARCHAR(10), DESCRIPTION VARCHAR(255))");
             foreach (var (key, value) in new[] { ("Type", "MySQL"), ("DSN", "127.0.0.1"), ("Port", "3306"), ("Database", Db), ("Username", "hipaa"),
                          ("Password", "hipaa"), ("PasswordEncrypted", "False"), ("DirectConnection", "True"), ("ClaimHeader", "claims"), ("ClaimDetail", "claim_lines"),
-                         ("ClaimFields", Fields("Claim\\ClaimNo", "Claim\\Filename", "Claim\\PatientLast", "Claim\\ClaimType")),
-                         ("ClaimDetailFields", Fields("Line\\ClaimID", "Line\\ProcedureCode")), ("CodeTable", null), ("CodeField", null), ("CodeDescription", null) })
+                         ("ClaimFields", Fields("ClaimData\\ClaimNo", "FileData\\Filename", "Patient\\PatientLast", "ClaimData\\ClaimType")), // the tree's groups
+                         ("ClaimDetailFields", Fields("Service Information\\ClaimID", "Service Information\\ProcedureCode")), ("CodeTable", null), ("CodeField", null), ("CodeDescription", null) })
                 Set(key, value);
             // Claim entry's code file, where an installed program keeps it (ProgramData).
             var config = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "HIPAASuite", Application.ProductName, "Configuration");
@@ -208,18 +208,33 @@ namespace HIPAAClaimMaster.StartTests
         }
 
         [Fact]
-        public void ConnectionAndFieldsShowsAndSavesTheSettings()
+        public void ConnectionAndFieldsSavesTheSettingsThatTheExportUses()
         {
+            Sql("CREATE TABLE claims2 LIKE claims");
+            Set("Tested", null);
+            List<string> said;
             using (var frm = NewMain())
-                Modal(frm, "ConnectionAndFieldsToolStripMenuItem_Click", d => {
+                said = Modal(frm, "ConnectionAndFieldsToolStripMenuItem_Click", d => {
                     var setup = Assert.IsType<FrmSQLSetup>(d);
                     Assert.Equal("MySQL", setup.cboDatabaseType.Text);
                     Assert.Equal("claims", setup.txtHeaderName.Text);
                     setup.txtHeaderName.Text = "claims2";
                     setup.cmdSave.PerformClick();
+                    // The fields checked (from the saved list): tested against the tables, then saved.
+                    setup.cmdTestConnection.PerformClick();
+                    setup.cmdTest.PerformClick();
+                    setup.cmdSaveFields.PerformClick();
                 });
+            Assert.Contains(": Setup checks okay!", said);
             Assert.Equal("claims2", Reg.RegistryValue("ClaimHeader"));
             Assert.Equal("MySQL", Reg.RegistryValue("Type"));
+
+            // The export takes the columns of the fields the dialog saved (with their tree captions).
+            var export = new DatabaseExport();
+            Assert.True(export.WriteSQLClaimRecord(SampleClaim(), "1", "P"));
+            export.Finish();
+            Assert.Equal("DOE", Sql("SELECT PatientLast FROM claims2 WHERE ClaimNo = 'CLAIM001'"));
+            Assert.Equal(2L, Count("claim_lines"));
         }
 
         [Fact]
@@ -256,7 +271,7 @@ namespace HIPAAClaimMaster.StartTests
             using (var frm = NewMain()) {
                 Call(frm, "CreateSQLTablesToolStripMenuItem_Click");
                 var create = frm.MdiChildren.OfType<FrmCreateTable>().Single();
-                create.optMySQL.PerformClick();
+                Assert.True(create.optMySQL.Checked); // the server type "MySQL" that Connection and Fields saves
                 var claims = Get<List<ScriptControl>>(create, "scriptControls")[0];
                 Assert.Contains("ID INT AUTO_INCREMENT PRIMARY KEY," + Environment.NewLine + "    ClaimNo VARCHAR(255) NULL,", claims.Script);
                 Assert.Null(claims.RunScript());

@@ -8,8 +8,8 @@ namespace HIPAAUtilities.Database
     public partial class DatabaseUtil
     {
         /// <summary>
-        /// Fills dict from the field list kept in the setting hive (value 1 "Group\Field", value 2
-        /// the column; the field name itself when no column is given).
+        /// Fills dict from the field list kept in the setting hive (value 1 "Group\Field"): each field
+        /// is stored in the column of its name (value 2 is the tree's caption, not a column).
         /// </summary>
         protected void LoadDictionary(string hive, Dictionary<string, string> dict)
         {
@@ -31,8 +31,7 @@ namespace HIPAAUtilities.Database
                 var path = fields.Value(i, 1).StringValue.Split(new[] { '\\' }, 2);
                 if (path.Length < 2 || dict.ContainsKey(path[1]))
                     continue;
-                var column = fields.Value(i, 2).StringValue;
-                dict.Add(path[1], string.IsNullOrEmpty(column) ? path[1] : column);
+                dict.Add(path[1], path[1]);
             }
         }
 
