@@ -245,7 +245,7 @@ namespace HIPAAClaimMaster
         {
             HipaaHelp.SetHelp();
             new Dictionaries(codeSetsToolStripMenuItem);
-            eDIToolStripMenuItem.DropDownItems.Add("Trading Partners", null, (s, a) => new FrmTradingPartner().ShowDialog(this));
+            eDIToolStripMenuItem.DropDownItems.Add("Trading Partners", null, TradingPartnersToolStripMenuItem_Click);
             eDIToolStripMenuItem.DropDownItems.Add("Process Inbox", null, TsbInbox_Click);
             tsbInbox.Click += TsbInbox_Click;
             tsbGetFiles.Click += (s, a) => HIPAAMessageBox.ShowInformation("Files from trading partners arrive in the inbox: " + EdiExchange.GetInboxDir(), "Get Files");
@@ -431,6 +431,15 @@ namespace HIPAAClaimMaster
                     return;
                 new Create277CAManual(null).Create277CAFromFile(dlg.FileName, Path.GetFileName(dlg.FileName), tp);
             }
+        }
+
+        /// <summary>The partner whose ID is given, set up (a new ID adds one) in the exchange's TradingPartners.xml.</summary>
+        private void TradingPartnersToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (var frm = new FrmFields("Trading Partner", new[] { "Trading partner ID" }))
+                if (frm.ShowDialog(this) == DialogResult.OK && frm.Values[0] != "")
+                    using (var tp = new FrmTradingPartner())
+                        tp.ShowDialog(frm.Values[0]);
         }
 
         private bool AskPartner(out TradingPartnerUtility tp)
@@ -888,7 +897,7 @@ namespace HIPAAClaimMaster
         {
             using (var dlg = new OpenFileDialog { InitialDirectory = Convert.ToString(_reg["ImageOutfileDir"]), Filter = "Images (*.tif;*.tiff;*.pdf)|*.tif;*.tiff;*.pdf" })
                 if (dlg.ShowDialog(this) == DialogResult.OK)
-                    Process.Start(dlg.FileName);
+                    Open(dlg.FileName);
         }
 
         private void ImageFileOptionsToolStripMenuItem_Click(object sender, EventArgs e) =>
@@ -969,9 +978,19 @@ namespace HIPAAClaimMaster
         private static void OpenFile(string file)
         {
             if (File.Exists(file))
-                Process.Start(file);
+                Open(file);
             else
                 HIPAAMessageBox.ShowWarning(file + " is not installed.", "");
+        }
+
+        /// <summary>Opens the file through the platform; where no program opens it (Mono here), says so.</summary>
+        private static void Open(string file)
+        {
+            try {
+                Process.Start(file);
+            } catch (Exception ex) {
+                HIPAAMessageBox.ShowInformation("Open " + file + " with a program that reads it; it can't be opened here: " + ex.Message, "");
+            }
         }
 
         private void AboutToolStripMenuItem_Click(object sender, EventArgs e)

@@ -234,6 +234,15 @@ namespace HIPAAClaimMaster.StartTests
                     });
                     Assert.Contains("WINDOW CO", File.ReadAllText(Path.Combine(dir, "Companies.xml")));
 
+                    // EDI Exchange > Trading Partners: the partner of the ID given, added.
+                    Answer(frm, "TradingPartnersToolStripMenuItem_Click", Ok("TP9"), d => {
+                        d.Controls[0].Controls.OfType<TextBox>().First().Text = "WINDOW PAYER";
+                        d.AcceptButton.PerformClick();
+                    });
+                    var partners = File.ReadAllText(Path.Combine(dir, "TradingPartners.xml"));
+                    Assert.Contains("TP9", partners);
+                    Assert.Contains("WINDOW PAYER", partners);
+
                     Call(frm, "CreateCompanySetupTableToolStripMenuItem_Click");
                     var create = frm.MdiChildren.OfType<FrmCreateTable>().Single();
                     create.optMySQL.PerformClick();
@@ -255,6 +264,10 @@ namespace HIPAAClaimMaster.StartTests
                              ("toolStripMenuItem1_Click", "HIPAAsuiteTroubleshooter.exe") })
                     Assert.EndsWith(file + " is not installed.", Answer(frm, handler).Single());
                 Assert.Equal("The help file is not installed." + Environment.NewLine + "Topic: introduction.htm", Answer(frm, "Frm837Main_HelpRequested").Single());
+                // A file that no program opens here (no desktop opener under Mono).
+                var image = Path.Combine(NewDir("viewer"), "claim.pdf");
+                File.WriteAllText(image, "");
+                Assert.StartsWith("Open " + image + " with a program that reads it; it can't be opened here: ", Answer(frm, "ImageViewerToolStripMenuItem_Click", Choose(image))[1]);
                 Assert.StartsWith("HIPAA Claim Master 5.1.21.1701", Answer(frm, "AboutToolStripMenuItem_Click").Single());
                 Assert.Equal("No update is available.", Answer(frm, "DownloadUpdateToolStripMenuItem_Click").Single());
                 Assert.Contains("Issue report from me@example.com: the form is blank",
