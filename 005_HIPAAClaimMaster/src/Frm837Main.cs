@@ -274,6 +274,9 @@ namespace HIPAAClaimMaster
 
         private void Frm837Main_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // The windows it owns close with it, as on .NET (Mono leaves them open).
+            foreach (var owned in OwnedForms)
+                owned.Close();
             StopJob();
             DatabaseWrapper.CloseCodeLookupConnection();
             Log.GetLog().CloseLogFile();
@@ -523,7 +526,7 @@ namespace HIPAAClaimMaster
         private void OpenClaimEntry(ClaimTypes type)
         {
             if (ClaimEntryIsLicensed())
-                new FrmClaimEntry(type, DatabaseSettings.GetCommonDatabaseSettings(""), Commands837.PrintClaim, Commands837.SaveClaim, License.EdiExchangeIsLicensed) { MdiParent = this }.Show();
+                new FrmClaimEntry(type, DatabaseSettings.GetCommonDatabaseSettings(""), Commands837.PrintClaim, Commands837.SaveClaim, License.EdiExchangeIsLicensed).Show(this);
         }
 
         private void ProfessionalClaimToolStripMenuItem_Click(object sender, EventArgs e) => OpenClaimEntry(ClaimTypes.Professional);
@@ -603,8 +606,8 @@ namespace HIPAAClaimMaster
         private FrmView ShowTable(string title, string query)
         {
             try {
-                var frm = new FrmView(title, OpenDatabase().GetData(query)) { MdiParent = this };
-                frm.Show();
+                var frm = new FrmView(title, OpenDatabase().GetData(query));
+                frm.Show(this);
                 return frm;
             } catch (Exception ex) {
                 Log.GetLog().ErrorMessage(ex);
@@ -646,13 +649,13 @@ namespace HIPAAClaimMaster
                 if (claim == null || !ClaimEntryIsLicensed())
                     return;
                 // Opened with its ID, so that saving updates this record.
-                var entry = new FrmClaimEntry(DatabaseSettings.GetCommonDatabaseSettings(""), Commands837.PrintClaim, Commands837.SaveClaim, License.EdiExchangeIsLicensed) { MdiParent = this };
+                var entry = new FrmClaimEntry(DatabaseSettings.GetCommonDatabaseSettings(""), Commands837.PrintClaim, Commands837.SaveClaim, License.EdiExchangeIsLicensed);
                 entry.SetClaimFromDB(claim, id, "P");
-                entry.Show();
+                entry.Show(this);
             };
         }
 
-        private void CreateSQLTablesToolStripMenuItem_Click(object sender, EventArgs e) => new FrmCreateTable { MdiParent = this }.Show();
+        private void CreateSQLTablesToolStripMenuItem_Click(object sender, EventArgs e) => new FrmCreateTable().Show(this);
 
         private void CodeLookupTableToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -881,7 +884,7 @@ namespace HIPAAClaimMaster
             var lines = File.ReadAllLines(file);
             if (statistics)
                 lines = lines.Where(l => l.IndexOf("claim", StringComparison.OrdinalIgnoreCase) >= 0 && l.Any(char.IsDigit)).ToArray();
-            new FrmView(statistics ? "Statistics" : "Daily Log", string.Join(Environment.NewLine, lines)) { MdiParent = this }.Show();
+            new FrmView(statistics ? "Statistics" : "Daily Log", string.Join(Environment.NewLine, lines)).Show(this);
         }
 
         private void ImageViewerToolStripMenuItem_Click(object sender, EventArgs e)
@@ -958,7 +961,7 @@ namespace HIPAAClaimMaster
                 frm.ShowDialog(this);
         }
 
-        private void CreateCompanySetupTableToolStripMenuItem_Click(object sender, EventArgs e) => new FrmCreateTable { MdiParent = this }.Show();
+        private void CreateCompanySetupTableToolStripMenuItem_Click(object sender, EventArgs e) => new FrmCreateTable().Show(this);
 
         #endregion
 

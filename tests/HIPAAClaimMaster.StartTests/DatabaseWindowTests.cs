@@ -143,15 +143,15 @@ namespace HIPAAClaimMaster.StartTests
             using (var frm = NewMain()) {
                 foreach (var handler in new[] { "ProfessionalClaimToolStripMenuItem_Click", "InstitutionalClaimToolStripMenuItem_Click", "DentalClaimToolStripMenuItem_Click" })
                     Assert.Equal(new[] { "Claim Entry: License for Claim Entry is not valid!" }, Modal(frm, handler));
-                Assert.Empty(frm.MdiChildren);
+                Assert.Empty(frm.OwnedForms);
 
                 // Behind the check: the window OpenClaimEntry makes, with the claim the parser read.
                 Sql(EntitiesScript);
                 FrmClaimEntry entry = null;
                 var said = Modal(() => {
-                    entry = new FrmClaimEntry(SampleClaim(), DatabaseSettings.GetCommonDatabaseSettings(""), Commands837.PrintClaim, Commands837.SaveClaim, false) { MdiParent = frm };
-                    entry.Show();
-                    Application.DoEvents();
+                    entry = new FrmClaimEntry(SampleClaim(), DatabaseSettings.GetCommonDatabaseSettings(""), Commands837.PrintClaim, Commands837.SaveClaim, false);
+                    entry.Show(frm);
+                    Seen(entry);
                     entry.tabControlMain.SelectedIndex = 1;
                     Application.DoEvents();
                     entry.btnSave.PerformClick();
@@ -198,7 +198,7 @@ namespace HIPAAClaimMaster.StartTests
                 Sql("INSERT INTO StoredPatient (ID, PatientLastName) VALUES (1, 'ROE')");
                 Call(frm, "StoredPatientsToolStripMenuItem_Click");
                 Call(frm, "StoredProvidersToolStripMenuItem_Click");
-                var views = frm.MdiChildren.OfType<FrmView>().ToList();
+                var views = frm.OwnedForms.OfType<FrmView>().Select(Seen).ToList();
                 Assert.Equal(new[] { "Stored Patients", "Stored Providers" }, views.Select(v => v.Text));
                 Assert.Equal("ROE", views[0].Grid.Rows[0].Cells["PatientLastName"].Value);
                 Assert.Empty(views[1].Grid.Rows.Cast<DataGridViewRow>());
@@ -232,18 +232,20 @@ namespace HIPAAClaimMaster.StartTests
             using (var frm = NewMain()) {
                 Call(frm, "ExportedDataToolStripMenuItem_Click");
                 Call(frm, "cAClaimStatusToolStripMenuItem_Click");
-                var views = frm.MdiChildren.OfType<FrmView>().ToList();
+                var views = frm.OwnedForms.OfType<FrmView>().Select(Seen).ToList();
                 Assert.Equal(new[] { "Claims in Database", "277CA Claim Status" }, views.Select(v => v.Text));
                 Assert.All(views, v => Assert.Equal("CLAIM001", v.Grid.Rows[0].Cells["ClaimNo"].Value));
 
                 // A double-click edits the claim: claim entry, behind its licence check.
                 Assert.Equal(new[] { "Claim Entry: License for Claim Entry is not valid!" }, Modal(() => typeof(DataGridView)
                     .GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(views[0].Grid, new object[] { new DataGridViewCellEventArgs(0, 0) })));
-                Assert.Empty(frm.MdiChildren.OfType<FrmClaimEntry>());
+                Assert.Empty(frm.OwnedForms.OfType<FrmClaimEntry>());
                 var id = Convert.ToString(views[0].Grid.Rows[0].Cells[0].Value);
                 Modal(() => {
                     using (var entry = new FrmClaimEntry(DatabaseSettings.GetCommonDatabaseSettings(""), Commands837.PrintClaim, Commands837.SaveClaim, false)) {
                         entry.SetClaimFromDB(Commands837.GetClaimFromDb(id, "P"), id, "P");
+                        entry.Show(frm);
+                        Seen(entry);
                         Assert.Equal("Edit Professional Claim : " + id, entry.Text);
                     }
                 });
@@ -255,7 +257,7 @@ namespace HIPAAClaimMaster.StartTests
         {
             using (var frm = NewMain()) {
                 Call(frm, "CreateSQLTablesToolStripMenuItem_Click");
-                var create = frm.MdiChildren.OfType<FrmCreateTable>().Single();
+                var create = Seen(frm.OwnedForms.OfType<FrmCreateTable>().Single());
                 create.optMySQL.PerformClick();
                 var claims = Get<List<ScriptControl>>(create, "scriptControls")[0];
                 Assert.Contains("ID INT AUTO_INCREMENT PRIMARY KEY," + Environment.NewLine + "    ClaimNo VARCHAR(255) NULL,", claims.Script);

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -158,6 +160,31 @@ namespace HIPAAClaimMaster.StartTests
             frm.Show();
             Application.DoEvents();
             return frm;
+        }
+
+        /// <summary>Checks that the window can be seen: the screen inside it changes when it is hidden.</summary>
+        internal static T Seen<T>(T window) where T : Form
+        {
+            var area = Rectangle.Intersect(window.RectangleToScreen(window.ClientRectangle), Screen.PrimaryScreen.Bounds);
+            Func<byte[]> screen = () => {
+                for (var i = 0; i < 5; i++) {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
+                }
+                using (var shot = new Bitmap(area.Width, area.Height))
+                using (var stream = new MemoryStream()) {
+                    using (var g = Graphics.FromImage(shot))
+                        g.CopyFromScreen(area.Location, Point.Empty, area.Size);
+                    shot.Save(stream, ImageFormat.Bmp);
+                    return stream.ToArray();
+                }
+            };
+            var shown = screen();
+            window.Hide();
+            var hidden = screen();
+            window.Show();
+            Assert.False(shown.SequenceEqual(hidden), window.Text + " is not seen");
+            return window;
         }
 
         internal static void Call(Form frm, string handler) =>

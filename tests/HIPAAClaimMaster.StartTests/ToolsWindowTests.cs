@@ -204,7 +204,7 @@ namespace HIPAAClaimMaster.StartTests
                 using (var frm = NewMain()) {
                     Call(frm, "DailyLogsToolStripMenuItem_Click");
                     Call(frm, "StatisticsToolStripMenuItem_Click");
-                    var views = frm.MdiChildren.OfType<FrmView>().ToDictionary(v => v.Text, v => v.Controls[0].Text);
+                    var views = frm.OwnedForms.OfType<FrmView>().Select(Seen).ToDictionary(v => v.Text, v => v.Controls[0].Text);
                     Assert.Contains("window log line", views["Daily Log"]);
                     Assert.Contains("2 claim(s) processed", views["Statistics"]);
                     Assert.DoesNotContain("window log line", views["Statistics"]);
@@ -235,7 +235,7 @@ namespace HIPAAClaimMaster.StartTests
                     Assert.Contains("WINDOW CO", File.ReadAllText(Path.Combine(dir, "Companies.xml")));
 
                     Call(frm, "CreateCompanySetupTableToolStripMenuItem_Click");
-                    var create = frm.MdiChildren.OfType<FrmCreateTable>().Single();
+                    var create = Seen(frm.OwnedForms.OfType<FrmCreateTable>().Single());
                     create.optMySQL.PerformClick();
                     var script = create.Controls.Find("tabControl1", true).OfType<TabControl>().Single().TabPages.Cast<TabPage>()
                         .Single(p => p.Text == "COMPANY_SETUP").Controls.OfType<ScriptControl>().Single().Script;
@@ -268,8 +268,10 @@ namespace HIPAAClaimMaster.StartTests
             foreach (var handler in new[] { "ExitToolStripMenuItem_Click", "btnExit_Click" }) {
                 EdiExchange.StopFlag = Classes.Create837.StopFlag = false;
                 var frm = NewMain();
+                Call(frm, "CreateSQLTablesToolStripMenuItem_Click");
+                var window = frm.OwnedForms.Single();
                 Call(frm, handler);
-                Assert.True(frm.IsDisposed);
+                Assert.True(frm.IsDisposed && window.IsDisposed);
                 Assert.True(EdiExchange.StopFlag && Classes.Create837.StopFlag);
             }
             EdiExchange.StopFlag = Classes.Create837.StopFlag = false;
