@@ -83,7 +83,7 @@ namespace ReportBuilderTool.Tests
         public async Task EdiTraffic_CountsPagesAndIndexCounters()
         {
             var builder = Db.ReportBuilder();
-            using var product = Db.Product(Product.ClaimMaster, "TradingPartner", "SendLog", "TransLog", "TransLogError");
+            using var product = Db.Product(Product.ClaimMaster, "TradingPartner", "SendLog", "TRANS_LOG", "TransLogError");
             product.TradingPartners.Add(new TradingPartner { TradingPartnerId = "TP1", Name = "Partner" });
             product.SendLogs.AddRange(
                 new SendLog { Id = "s1", TradingPartner = "TP1", SentDate = DateTime.Today.AddDays(-1), SentTime = TimeSpan.FromHours(1), Filename = "f1" },

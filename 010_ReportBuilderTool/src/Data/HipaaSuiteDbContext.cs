@@ -35,7 +35,7 @@ namespace ReportBuilderTool.Data
             });
             modelBuilder.Entity<TransLog>(e =>
             {
-                e.ToTable("TransLog");
+                e.ToTable("TRANS_LOG");
                 e.HasOne(s => s.TradingPartnerDetails).WithMany().HasForeignKey(s => s.TradingPartner);
                 e.HasMany(s => s.TransLogErrors).WithOne(t => t.TransLog).HasForeignKey(t => t.TransLogId);
             });
