@@ -43,6 +43,8 @@ namespace ReportBuilderTool
 
         public override async Task SetParametersAsync(ParameterView parameters)
         {
+            // a ParameterView can't be read after an await: read it first
+            parameters.SetParameterProperties(this);
             var UserClaims = Http?.HttpContext?.User;
 
             if (!String.IsNullOrEmpty(UserClaims?.Identity?.Name))
@@ -57,7 +59,7 @@ namespace ReportBuilderTool
                             (nav.Uri.Contains("/EM")) ? Product.EnrollmentMaster : 
                             (nav.Uri.Contains("/CS")) ? Product.ClaimStatus : Product.ReportBuilder;
 
-            await base.SetParametersAsync(parameters);
+            await base.SetParametersAsync(ParameterView.Empty);
         }
 
         protected override void OnInitialized()

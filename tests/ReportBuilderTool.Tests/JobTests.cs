@@ -2,8 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net.Http;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Identity;
+using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Newtonsoft.Json;
@@ -39,6 +42,25 @@ namespace ReportBuilderTool.Tests
             Assert.Null(InstantiateQueryRepo.GetProductQuery(null, Product.ClaimMaster));
             Assert.False(ConcurrentUsersService.ValidToAddUser("user-1"));
             Assert.True(ApplicationSetupServices.ApplicationInitialized());
+        }
+
+        [Fact]
+        public async Task SignedInPageRequest_AnsweredWithTheLicenceWizard()
+        {
+            Db.ReportBuilder();
+            using var app = new WebApplicationFactory<Program>();
+            var client = app.CreateClient();
+            var token = Regex.Match(await client.GetStringAsync("/login"), "name=\"__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]+)\"").Groups[1].Value;
+
+            // the administrator of the new database logs in and is sent on to the home page
+            var page = await client.PostAsync("/login", new FormUrlEncodedContent(new Dictionary<string, string>
+            {
+                ["UserName"] = "admin@localhost", ["Password"] = "Admin#2024", ["__RequestVerificationToken"] = token
+            }));
+
+            Assert.Equal("/", page.RequestMessage.RequestUri.AbsolutePath);
+            Assert.Equal(System.Net.HttpStatusCode.OK, page.StatusCode);
+            Assert.Contains("HIPAA Dashboard License", await page.Content.ReadAsStringAsync());
         }
 
         [Fact]
