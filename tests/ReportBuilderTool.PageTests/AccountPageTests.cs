@@ -4,6 +4,7 @@ using System.Text;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.WebUtilities;
 using Bunit;
+using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Identity;
 using Microsoft.Extensions.DependencyInjection;
@@ -11,6 +12,7 @@ using ReportBuilderTool.Data.Database.Objects;
 using ReportBuilderTool.Data.Models;
 using ReportBuilderTool.Pages.Auth;
 using ReportBuilderTool.Pages.Notification;
+using ReportBuilderTool.Shared;
 using Xunit;
 
 namespace ReportBuilderTool.PageTests
@@ -40,6 +42,15 @@ namespace ReportBuilderTool.PageTests
 
             page.WaitForAssertion(() => Assert.Contains("remit835.txt has errors", page.Markup));
             Assert.DoesNotContain("someone else's", page.Markup);
+        }
+
+        [Fact]
+        public void LogOutPostsToTheLogOutPage()
+        {
+            var action = Render<LoginDisplay>().Find("form").GetAttribute("action");
+
+            // the browser resolves the form's action against the page's base href
+            Assert.Equal("/Identity/Account/LogOut", new Uri(new Uri(Services.GetRequiredService<NavigationManager>().BaseUri), action).AbsolutePath);
         }
 
         [Fact]

@@ -19,7 +19,7 @@ namespace ReportBuilderTool.Shared
                 inner.AddContent(6, "!");
                 inner.CloseElement();
                 inner.AddMarkupContent(7, "\r\n        <span></span>\r\n        ");
-                inner.AddMarkupContent(8, "<form method=\"post\" action=\"~/Identity/Account/LogOut\"><button type=\"submit\" class=\"nav-link btn btn-primary\">Log out</button></form>");
+                inner.AddMarkupContent(8, "<form method=\"post\" action=\"Identity/Account/LogOut\"><button type=\"submit\" class=\"nav-link btn btn-primary\">Log out</button></form>");
             };
             builder.AddAttribute(1, "Authorized", authorized);
 
