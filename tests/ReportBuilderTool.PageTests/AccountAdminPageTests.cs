@@ -83,13 +83,14 @@ namespace ReportBuilderTool.PageTests
             var password = text.Substring(text.IndexOf("New password: ") + 14).Split('\r', '\n')[0].Trim();
             ReportBuilder.ChangeTracker.Clear();
             Assert.True(await Users.CheckPasswordAsync(await Users.FindByIdAsync(user.Id), password));
+            AssertArtInWwwroot(page);
         }
 
         [Fact]
         public async Task UsersListShowsEachUserWithHisPermissions()
         {
             var admin = await AddUser("admin@example.com", "EditSettings");
-            await AddUser("clerk@example.com");
+            await Users.AddClaimAsync(await AddUser("clerk@example.com"), new Claim("EditSettings", "False"));
             Services.GetRequiredService<IHttpContextAccessor>().HttpContext = new DefaultHttpContext
             {
                 User = new ClaimsPrincipal(new ClaimsIdentity(new[] { new Claim(ClaimTypes.NameIdentifier, admin.Id) }, "test"))
@@ -105,6 +106,7 @@ namespace ReportBuilderTool.PageTests
                 Assert.DoesNotContain("Delete User", card);
             });
             Assert.Contains("Delete User", page.FindAll(".profile-card").Single(c => c.TextContent.Contains("clerk@example.com")).TextContent);
+            AssertArtInWwwroot(page);
         }
 
         [Fact]

@@ -65,8 +65,7 @@ namespace ReportBuilderTool.PageTests
             // the claims calendar of the subscriber, drawn once the chart is on the page
             page.WaitForAssertion(() => Assert.Contains(JSInterop.Invocations["DrawChart"], i => System.Text.Json.JsonSerializer.Serialize(i.Arguments[1]).Contains("\"2026-01-05\",1")));
             Assert.Null(error);
-            // the art the page names lies in wwwroot
-            Assert.All(page.FindAll("img").Select(i => i.GetAttribute("src").TrimStart('/')), src => Assert.True(System.IO.File.Exists(System.IO.Path.Combine(AppContext.BaseDirectory, "../../../../../010_ReportBuilderTool/wwwroot", src)), src));
+            AssertArtInWwwroot(page);
         }
 
         [Fact]

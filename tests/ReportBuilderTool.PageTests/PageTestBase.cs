@@ -21,6 +21,7 @@ using ReportBuilderTool.Data.ViewModels;
 using ReportBuilderTool.Services;
 using ReportBuilderTool.Services.GenericServices;
 using ReportBuilderTool.Shared;
+using Xunit;
 
 namespace ReportBuilderTool.PageTests
 {
@@ -93,6 +94,10 @@ namespace ReportBuilderTool.PageTests
                 parameters?.Invoke(p);
             });
         }
+
+        // The art the page names lies in wwwroot (the page's base href is "/").
+        protected static void AssertArtInWwwroot<TPage>(IRenderedComponent<TPage> page) where TPage : IComponent =>
+            Assert.All(page.FindAll("img").Select(i => i.GetAttribute("src").TrimStart('/')), src => Assert.True(System.IO.File.Exists(System.IO.Path.Combine(AppContext.BaseDirectory, "../../../../../010_ReportBuilderTool/wwwroot", src)), src));
 
         protected override void Dispose(bool disposing)
         {
