@@ -23,6 +23,10 @@ using ReportBuilderTool.Services.GenericServices;
 using ReportBuilderTool.Shared;
 using Xunit;
 
+// Page tests point shared settings (the Claim Master entry of InstantiateQueryRepo.ServersSettings) at their own
+// database: the classes run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace ReportBuilderTool.PageTests
 {
     // Renders pages of the dashboard (behind the licence gate, as App hands them out) over a product database and a
