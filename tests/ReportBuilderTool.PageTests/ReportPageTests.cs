@@ -46,9 +46,9 @@ namespace ReportBuilderTool.PageTests
         }
 
         private IEnumerable<string> DrawnCharts() =>
-            JSInterop.Invocations["DrawChart"].ToArray().Select(i => JsonSerializer.Serialize(i.Arguments[1]).Replace(" ", ""));
+            Renderer.Dispatcher.InvokeAsync(() => JSInterop.Invocations["DrawChart"].ToArray()).GetAwaiter().GetResult().Select(i => JsonSerializer.Serialize(i.Arguments[1]).Replace(" ", ""));
 
-        // Charts are drawn after their page rendered: wait until one drawn matches.
+        // Charts are drawn after their page rendered: wait until one drawn matches (read on the renderer's thread, which adds them).
         private bool Drawn(Func<string, bool> match) => SpinWait.SpinUntil(() => DrawnCharts().Any(match), TimeSpan.FromSeconds(30));
 
         [Fact]
