@@ -728,11 +728,7 @@ namespace HIPAAClaimMaster
                 HIPAAMessageBox.ShowWarning("The dashboard is not running at " + url + ". Start it: cd 010_ReportBuilderTool && dotnet run --urls " + url, "Dashboard");
                 return;
             }
-            try {
-                Process.Start(url);
-            } catch (Exception ex) {
-                HIPAAMessageBox.ShowInformation("Open " + url + " in a browser; it can't be opened here: " + ex.Message, "Dashboard");
-            }
+            Open(url, "in a browser", "Dashboard");
         }
 
         /// <summary>Creates the dashboard's views over the claim database (SQL Server).</summary>
@@ -986,13 +982,13 @@ namespace HIPAAClaimMaster
                 HIPAAMessageBox.ShowWarning(file + " is not installed.", "");
         }
 
-        /// <summary>Opens the file through the platform; where no program opens it (Mono here), says so.</summary>
-        private static void Open(string file)
+        /// <summary>Opens the file or address through the platform; where no program opens it (Mono here), says how to open it.</summary>
+        private static void Open(string file, string how = "with a program that reads it", string title = "")
         {
             try {
                 Process.Start(file);
             } catch (Exception ex) {
-                HIPAAMessageBox.ShowInformation("Open " + file + " with a program that reads it; it can't be opened here: " + ex.Message, "");
+                HIPAAMessageBox.ShowInformation("Open " + file + " " + how + "; it can't be opened here: " + ex.Message, title);
             }
         }
 

@@ -135,9 +135,9 @@ namespace HIPAAPrinter.Tests
             {
                 var record = new DynamicArray();
                 record.Value(20, 2).StringValue = payer;
-                var page = Pages.Blank();
                 if (type == "277CA")
                 {
+                    var page = Pages.Blank();
                     var ca = new PrintForm277CA("", PrintColor.Black, Header, Label, Data, Title);
                     ca.SetGraphics(page, PrintColor.Black);
                     ca.SetRecord(record, 1);
