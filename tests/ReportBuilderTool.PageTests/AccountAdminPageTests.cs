@@ -9,6 +9,7 @@ using Microsoft.AspNetCore.Identity;
 using Microsoft.Extensions.DependencyInjection;
 using ReportBuilderTool.Data.Models;
 using ReportBuilderTool.Data.Queries;
+using ReportBuilderTool.Data.ViewModels;
 using ReportBuilderTool.Pages.Auth;
 using Xunit;
 
@@ -110,18 +111,26 @@ namespace ReportBuilderTool.PageTests
         }
 
         [Fact]
-        public async Task PermissionsOfAUserAreSaved()
+        public async Task ProfileSavesTheUsersPermissions()
         {
-            var user = await AddUser("clerk@example.com", "TradingPartnersView");
-            var page = Open<UserClaims>("/userclaims", p => p.Add(x => x.UserId, user.Id).Add(x => x.EditOrAdd, true).Add(x => x.InternalSubmit, true));
+            var user = await AddUser("nora@example.com");
+            var permissions = AccountSettingsModel.GetAccountClaims().Select(p => p.SettingName).ToList();
+            await Users.AddClaimsAsync(user, permissions.Select(p => new Claim(p, "False")));
+            var page = Open<UserProfile>("/user/" + user.Id, p => p.Add(x => x.Id, user.Id));
 
             page.WaitForAssertion(() => Assert.NotEmpty(page.FindAll("label.user-cliams")));
-            page.FindAll("label.user-cliams").Single(l => l.TextContent.Contains("Edit Trading Partners")).QuerySelector("input").Change(true);
+            Assert.Contains("nora@example.com", page.Markup);
+            page.FindAll("label.user-cliams").Single(l => l.TextContent.Contains("View Trading Partners")).QuerySelector("input").Change(true);
             await page.FindAll("button").Single(b => b.TextContent == "Save Changes").ClickAsync(new());
 
-            Assert.Equal("True", await ClaimValue("clerk@example.com", "TradingPartnersEdit"));
-            Assert.Equal("True", await ClaimValue("clerk@example.com", "TradingPartnersView"));
-            Assert.Equal("False", await ClaimValue("clerk@example.com", "EditSettings"));
+            foreach (var permission in permissions)
+                Assert.Equal(permission == "TradingPartnersView" ? "True" : "False", await ClaimValue("nora@example.com", permission));
+            // without the right to change permissions the profile shows them only
+            Auth.TriggerAuthenticationStateChanged("clerk@example.com", claims: new[] { new Claim("UsersPasswordReset", "True") });
+            page = Open<UserProfile>("/user/" + user.Id, p => p.Add(x => x.Id, user.Id));
+            page.WaitForAssertion(() => Assert.Single(page.FindAll("span.fa-check")));
+            Assert.Empty(page.FindAll("input"));
+            Assert.Empty(page.FindAll("button"));
         }
     }
 }

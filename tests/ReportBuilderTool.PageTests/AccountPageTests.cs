@@ -17,7 +17,7 @@ using Xunit;
 
 namespace ReportBuilderTool.PageTests
 {
-    // Pages of the logged-in user: his notifications and a user's profile.
+    // Pages of the logged-in user: his notifications, log out and e-mail confirmation.
     public class AccountPageTests : PageTestBase
     {
         [Fact]
@@ -66,21 +66,6 @@ namespace ReportBuilderTool.PageTests
             page.WaitForAssertion(() => Assert.Contains("Thank you for confirming your email.", page.Markup));
             ReportBuilder.ChangeTracker.Clear();
             Assert.True((await users.FindByIdAsync(user.Id)).EmailConfirmed);
-        }
-
-        [Fact]
-        public async Task UserProfileShowsTheUserAndHisPermissions()
-        {
-            var users = Services.GetRequiredService<UserManager<AppUser>>();
-            var user = new AppUser { UserName = "ann@example.com", Email = "ann@example.com", FName = "Ann", LName = "Smith", CreatedOn = DateTime.Now };
-            Assert.True((await users.CreateAsync(user, "Secret#123")).Succeeded);
-            await users.AddClaimAsync(user, new Claim("EditSettings", "True"));
-
-            var page = Open<UserProfile>("/user/" + user.Id, p => p.Add(x => x.Id, user.Id));
-
-            page.WaitForAssertion(() => Assert.Contains("EditSettings: True", page.Markup));
-            Assert.Contains("Ann", page.Markup);
-            Assert.Contains("ann@example.com", page.Markup);
         }
     }
 }
