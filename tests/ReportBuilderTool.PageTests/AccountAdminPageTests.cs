@@ -127,7 +127,6 @@ namespace ReportBuilderTool.PageTests
                 Assert.Equal(permission == "TradingPartnersView" ? "True" : "False", await ClaimValue("nora@example.com", permission));
             // without the right to change permissions the profile shows them only
             Auth.TriggerAuthenticationStateChanged("clerk@example.com", claims: new[] { new Claim("UsersPasswordReset", "True") });
-            page = Open<UserProfile>("/user/" + user.Id, p => p.Add(x => x.Id, user.Id));
             page.WaitForAssertion(() => Assert.Single(page.FindAll("span.fa-check")));
             Assert.Empty(page.FindAll("input"));
             Assert.Empty(page.FindAll("button"));
