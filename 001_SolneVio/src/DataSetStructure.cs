@@ -29,12 +29,20 @@ namespace SolneVio
             while (result.Count != Tables.Count)
             {
                 List<TableStructure> possibleTables = Tables.Except(result).ToList();
+                int placedBefore = result.Count;
 
                 result.AddRange(possibleTables.Where(t =>
                 t.Relations
                 .Where(r => r.PrimaryTable.TableName == t.TableName)
                 .All(r => result.Any(ll => ll.TableName == r.SecondaryTable.TableName)
                 )));
+
+                if (result.Count == placedBefore)
+                {
+                    // No remaining table can be ordered by its relations; append them as they are.
+                    result.AddRange(possibleTables);
+                    break;
+                }
             }
 
             return result;
