@@ -1,7 +1,7 @@
 /*
  * Writes every DataTable of a DataSet either to its own Excel worksheet or to one section of a
  * text file. In Excel, row 1 holds the column names and data starts at row 2, with 1-based row and
- * column numbers. In the text file, each table begins with a marker line, followed by an unquoted
+ * column numbers. In the text file, each table begins with a marker line, followed by a quoted
  * header line and then fully quoted data lines. CsvHelper.ReadCsvFile reads this text layout back.
  */
 using ClosedXML.Excel;
@@ -60,9 +60,9 @@ namespace SolneVio
                     // write columns
                     for (int i = 0; i < table.Columns.Count; i++)
                     {
-                        // Column names are written without quotes, unlike the data values below
+                        // Column names are quoted the same way as the data values below
                         // them.
-                        writer.Write(table.Columns[i]);
+                        writer.Write($"\"{table.Columns[i].ColumnName.Replace("\"", "\"\"")}\"");
 
                         if (i < table.Columns.Count - 1)
                         {
