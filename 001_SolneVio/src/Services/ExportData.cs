@@ -166,9 +166,11 @@ namespace SolneVio.Services
             var columnNames = new List<string>();
             using (var cmd = CurrentConnection.CreateCommand())
             {
-                // Only columns of tables in the dbo schema are found. For any other table every
+                // On SQL Server only columns of tables in the dbo schema are found. For any other table every
                 // column is removed and the insert cannot be built.
-                cmd.CommandText = @"SELECT COLUMN_NAME FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = @tableName AND TABLE_SCHEMA = 'dbo'";
+                cmd.CommandText = CurrentConnection is OdbcConnection
+                    ? "SELECT COLUMN_NAME FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = ? AND TABLE_SCHEMA = DATABASE()"
+                    : @"SELECT COLUMN_NAME FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = @tableName AND TABLE_SCHEMA = 'dbo'";
                 var param = cmd.CreateParameter();
                 param.ParameterName = "@tableName";
                 param.Value = tableName;
@@ -333,10 +335,27 @@ namespace SolneVio.Services
                 // Lets the reassigned key values be written into identity columns. SQL Server
                 // allows this on only one table per session at a time, so it is switched off again
                 // after the batches. An exception in between leaves it on.
-                using (var commandOn = CurrentConnection.CreateCommand())
+                bool hasIdentity = false;
+                if (!(CurrentConnection is OdbcConnection))
                 {
-                    commandOn.CommandText = "SET IDENTITY_INSERT " + quotedTableName + " ON";
-                    await commandOn.ExecuteNonQueryAsync();
+                    using (var commandCheck = CurrentConnection.CreateCommand())
+                    {
+                        commandCheck.CommandText = "SELECT OBJECTPROPERTY(OBJECT_ID(@name), 'TableHasIdentity')";
+                        var nameParam = commandCheck.CreateParameter();
+                        nameParam.ParameterName = "@name";
+                        nameParam.Value = quotedTableName;
+                        commandCheck.Parameters.Add(nameParam);
+                        var hasIdentityResult = await commandCheck.ExecuteScalarAsync();
+                        hasIdentity = hasIdentityResult != null && hasIdentityResult != DBNull.Value && Convert.ToInt32(hasIdentityResult) == 1;
+                    }
+                }
+                if (hasIdentity)
+                {
+                    using (var commandOn = CurrentConnection.CreateCommand())
+                    {
+                        commandOn.CommandText = "SET IDENTITY_INSERT " + quotedTableName + " ON";
+                        await commandOn.ExecuteNonQueryAsync();
+                    }
                 }
 
                 int totalInserted = 0;
@@ -401,10 +420,13 @@ namespace SolneVio.Services
                         ReportInserted?.Invoke(inserted);
                     }
                 }
-                using (var commandOff = CurrentConnection.CreateCommand())
+                if (hasIdentity)
                 {
-                    commandOff.CommandText = "SET IDENTITY_INSERT " + quotedTableName + " OFF";
-                    await commandOff.ExecuteNonQueryAsync();
+                    using (var commandOff = CurrentConnection.CreateCommand())
+                    {
+                        commandOff.CommandText = "SET IDENTITY_INSERT " + quotedTableName + " OFF";
+                        await commandOff.ExecuteNonQueryAsync();
+                    }
                 }
 
 
