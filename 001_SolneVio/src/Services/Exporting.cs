@@ -11,12 +11,19 @@ namespace SolneVio.Services
         public static async Task<List<string>> ExportAsync(this DataSet dataSet, List<TableStructure> orderedTables, DatabaseInfo databaseInfo, Action<string, int> ReportProgress, Action<List<string>> OnFinish)
         {
             // The steps run in order: open the connection, reassign keys, insert the rows, close.
-            // If any step throws, the connection is left open and OnFinish is never called.
+            // If any step throws, OnFinish is never called; an opened connection is still closed.
             ExportData ed = new ExportData(databaseInfo);
             await ed.OpenDbConnectionAsync();
-            await ed.PrepareTablesForExportingAsync(dataSet, orderedTables);
-            var error = await ed.ExportingTablesAsync(dataSet, orderedTables, ReportProgress);
-            ed.CloseConnection();
+            List<string> error;
+            try
+            {
+                await ed.PrepareTablesForExportingAsync(dataSet, orderedTables);
+                error = await ed.ExportingTablesAsync(dataSet, orderedTables, ReportProgress);
+            }
+            finally
+            {
+                ed.CloseConnection();
+            }
             
             ReportProgress($"Finished uploading process {(error.Any() ? "UnSuccessfully" : "Successfully")}", 100);
             // OnFinish gets one message per table that failed. The list is empty when all tables
