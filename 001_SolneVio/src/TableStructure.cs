@@ -86,7 +86,7 @@ namespace SolneVio
                     var identityColumn = new ColumnStructure
                     {
                         Name = m.Groups[1].Value,
-                        SqlType = SQLType.GetType(m.Groups[2].Value.ToLower(), m?.Groups[5]?.Value?.ToLower()?.Replace(" ", "")?.Split(',')?.ToArray()),
+                        SqlType = SQLType.GetType(m.Groups[2].Value.ToLower(), m?.Groups[3]?.Value?.Trim('(', ')')?.ToLower()?.Replace(" ", "")?.Split(',')?.ToArray()),
                         Nullable = false
                     };
                     table.columnStructures.Add(identityColumn);
