@@ -25,9 +25,9 @@ namespace SolneVio.Types.Double
             Scale = scale;
             try
             {
-                // Example: precision 5, scale 2 gives MinValue -1000 and MaxValue 1000 - 0.01 =
+                // Example: precision 5, scale 2 gives MinValue -999.99 and MaxValue 1000 - 0.01 =
                 // 999.99.
-                MinValue = -1 * (decimal)Math.Pow(10, precision - scale);
+                MinValue = -1 * ((decimal)Math.Pow(10, precision - scale) - (decimal)Math.Pow(10, -1 * scale));
                 MaxValue = (decimal)Math.Pow(10, precision - scale) - (decimal)Math.Pow(10, -1 * scale);
             }
             catch (OverflowException e)
