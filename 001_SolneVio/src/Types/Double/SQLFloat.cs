@@ -38,14 +38,14 @@ namespace SolneVio.Types.Double
                 return (true,null);
             }
 
-            // Text that float.TryParse cannot read is reported as DataStructure rather than
+            // Text that double.TryParse cannot read is reported as DataStructure rather than
             // boundaries.
-            bool success = float.TryParse(value, out float doubleValue);
+            bool success = double.TryParse(value, out double doubleValue);
             if (success)
             {
-                // Any finite parsed float lies within these limits, so the boundaries branch is
+                // Any finite parsed double lies within these limits, so the boundaries branch is
                 // reached only by values outside them.
-                if (!(doubleValue >= float.MinValue && doubleValue <= float.MaxValue))
+                if (!(doubleValue >= double.MinValue && doubleValue <= double.MaxValue))
                 {
                     return (false, ErrorType.boundaries);
                 }
