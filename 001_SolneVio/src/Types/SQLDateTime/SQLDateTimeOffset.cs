@@ -28,9 +28,9 @@ namespace SolneVio.Types.SQLDateTime
 
         public override string FormateInput(DateTime date)
         {
-            // zz writes the local machine's offset, such as +02, not an offset carried by the
+            // zzz writes the local machine's offset, such as +02:00, not an offset carried by the
             // value.
-            return date.ToString("yyyy-MM-dd HH:mm:ss.fffffff zz");
+            return date.ToString("yyyy-MM-dd HH:mm:ss.fffffff zzz");
         }
 
         public static SQLDateTimeOffset Instance {
