@@ -270,7 +270,7 @@ namespace SolneVio
                             var DatetimePart = cellValue.Split(' ');
                             if(DatetimePart.Length > 1)
                             {
-                                row[colIndex] = $"'{DatetimePart[1]}'";
+                                row[colIndex] = DateTime.TryParse(cellValue, out DateTime parsedDate) ? $"'{parsedDate.TimeOfDay}'" : $"'{DatetimePart[1]}'";
                             }
                         }
 
