@@ -204,7 +204,7 @@ namespace CodeSets
 			}
 			catch(Exception ex)
 			{
-				CloseSQLConnection();
+				CloseConnection();
 				_log.ErrorMessage(ex.Message, ex.GetType().ToString());
 			}
 			return false;
@@ -243,7 +243,7 @@ namespace CodeSets
 			}
 			catch(Exception ex)
 			{
-				CloseSQLConnection();
+				CloseConnection();
 				_log.ErrorMessage(ex.Message, ex.GetType().ToString());
 			}
 			return false;
@@ -281,7 +281,7 @@ namespace CodeSets
 			}
 			catch(Exception)
 			{
-				CloseSQLConnection();
+				CloseConnection();
 				value = "Table " + TableName + " not available";
 				return true;
 			}
@@ -322,7 +322,7 @@ namespace CodeSets
 			}
 			catch(Exception)
 			{
-				CloseSQLConnection();
+				CloseConnection();
 				value = "Table " + TableName + " not available";
 				return true;
 			}
@@ -383,7 +383,7 @@ namespace CodeSets
 			catch(Exception ex)
 			{
 				_log.ErrorMessage(ex);
-				CloseSQLConnection();
+				CloseConnection();
 				return null;
 			}
 		}
@@ -433,7 +433,7 @@ namespace CodeSets
 			catch(Exception ex)
 			{
 				_log.ErrorMessage(ex);
-				CloseSQLConnection();
+				CloseConnection();
 				return null;
 			}
 		}
@@ -463,7 +463,7 @@ namespace CodeSets
 			catch(Exception ex)
 			{
 				HIPAAMessageBox.ShowError("Can't save changes in Codeset table." + Environment.NewLine + Environment.NewLine + "Error details:" + Environment.NewLine + ex.Message, "Error");
-				CloseSQLConnection();
+				CloseConnection();
 			}
 		}
 
