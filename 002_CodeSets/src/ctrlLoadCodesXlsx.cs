@@ -79,6 +79,7 @@ namespace CodeSets
 		/// </summary>
 		private void LoadCodes()
 		{
+			XLWorkbook workbook = null;
 			try
 			{
 				if(cmbType.SelectedIndex == -1)
@@ -98,7 +99,6 @@ namespace CodeSets
 					HIPAABase.Messages.HIPAAMessageBox.ShowWarning("Table doesn't exists", "");
 					return;
 				}
-				XLWorkbook workbook;
 				try
 				{
 					workbook = new XLWorkbook(txtPath.Text); //path to excel file
@@ -205,6 +205,10 @@ namespace CodeSets
 			catch(Exception ex)
 			{
 				HIPAABase.Messages.HIPAAMessageBox.ShowError(ex.Message + Environment.NewLine + ex.StackTrace, ex.GetType().ToString());
+			}
+			finally
+			{
+				workbook?.Dispose();
 			}
 		}
 
