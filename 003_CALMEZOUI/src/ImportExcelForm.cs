@@ -235,6 +235,7 @@ namespace CALMEZO.UI
             {
                 excelDgv.Rows.Clear();
                 excelDgv.Columns.Clear();
+                TablesTabControl.SelectedIndex = 0;
                 // Removes from the last tab down to index 1, so the indices still to be removed do
                 // not shift. Tab 0 is kept because it holds the grids.
                 for (int i = TablesTabControl.TabPages.Count - 1; i > 0; i--)
@@ -244,15 +245,10 @@ namespace CALMEZO.UI
 
                 // Supplies each virtual cell straight from currentTable. The bounds check guards
                 // against a repaint that comes in after the table has changed but before RowCount
-                // or the columns have been reset. A handler is attached on every call that has
-                // DisplayFile set.
-                excelDgv.CellValueNeeded += (s, e) =>
-                {
-                    if (currentTable != null && currentTable.Rows.Count > e.RowIndex && currentTable.Columns.Count > e.ColumnIndex)
-                    {
-                        e.Value = currentTable.Rows[e.RowIndex][e.ColumnIndex];
-                    }
-                };
+                // or the columns have been reset. The handler is detached before it is attached, so
+                // only one stays subscribed.
+                excelDgv.CellValueNeeded -= ExcelDgv_CellValueNeeded;
+                excelDgv.CellValueNeeded += ExcelDgv_CellValueNeeded;
                 // Tab 0 is relabeled rather than recreated, so its grids survive. One tab is then
                 // added per remaining table, in DataSet order.
                 TablesTabControl.TabPages[0].Text = ds.Tables[0].TableName;
@@ -266,6 +262,14 @@ namespace CALMEZO.UI
             ErrorsDgv.Columns.Clear();
 
             Run();
+        }
+
+        private void ExcelDgv_CellValueNeeded(object? sender, DataGridViewCellValueEventArgs e)
+        {
+            if (currentTable != null && currentTable.Rows.Count > e.RowIndex && currentTable.Columns.Count > e.ColumnIndex)
+            {
+                e.Value = currentTable.Rows[e.RowIndex][e.ColumnIndex];
+            }
         }
 
         /// <summary>
@@ -411,7 +415,7 @@ namespace CALMEZO.UI
             DisplayFile = true;
             var openFileDialog = new OpenFileDialog
             {
-                Filter = "Excel Files|*.xls;*.xlsx|CSV Files|*.csv"
+                Filter = "Excel Files|*.xlsx|CSV Files|*.csv"
             };
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
@@ -419,7 +423,7 @@ namespace CALMEZO.UI
                 var ext = Path.GetExtension(openFileDialog.FileName).ToLower();
                 using (var fs = File.OpenRead(openFileDialog.FileName))
                 {
-                    if (ext == ".xls" || ext == ".xlsx")
+                    if (ext == ".xlsx")
                     {
                         ds = await ExcelHelper.ReadExcelFileAsync(fs, dsStructure.Tables.Select(t => t.TableName).ToList());
                     }
@@ -676,7 +680,7 @@ namespace CALMEZO.UI
         {
             var openFileDialog = new OpenFileDialog
             {
-                Filter = "Excel Files|*.xls;*.xlsx"
+                Filter = "Excel Files|*.xlsx"
             };
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
@@ -752,14 +756,14 @@ namespace CALMEZO.UI
             DisplayFile = false;
             var openFileDialog = new OpenFileDialog
             {
-                Filter = "Excel Files|*.xls;*.xlsx|CSV Files|*.csv"
+                Filter = "Excel Files|*.xlsx|CSV Files|*.csv"
             };
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 var ext = Path.GetExtension(openFileDialog.FileName).ToLower();
                 using (var fs = File.OpenRead(openFileDialog.FileName))
                 {
-                    if (ext == ".xls" || ext == ".xlsx")
+                    if (ext == ".xlsx")
                     {
                         ds = await ExcelHelper.ReadExcelFileAsync(fs, dsStructure.Tables.Select(t => t.TableName).ToList());
                     }
