@@ -275,18 +275,20 @@ namespace HIPAAClaimEntry.Classes
         {
             Graphics g = e.Graphics;
             var rec = tabControl.GetTabRect(e.Index);
-            // Comparing with == means a tab whose state has extra flags alongside Selected gets
-            // the deselected colour.
-            using (Brush backBrush = new SolidBrush(e.State == DrawItemState.Selected ? colorSelected : colorDeselected))
+            // The Selected flag is tested on its own, so a tab whose state has extra flags
+            // alongside Selected still gets the selected colour.
+            using (Brush backBrush = new SolidBrush((e.State & DrawItemState.Selected) == DrawItemState.Selected ? colorSelected : colorDeselected))
             {
                 g.FillRectangle(backBrush, rec);
             }
-            var sf = new StringFormat {Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center};
-            var foreBrush = new SolidBrush(ClaimEntrySettings.FontColor);
-            var tab = tabControl.TabPages[e.Index];
-            g.DrawString(tab.Text, tabFont, foreBrush, rec, new StringFormat(sf));
-        	tabFont.Dispose();
-            foreBrush.Dispose();
+            using (tabFont)
+            using (var sf = new StringFormat {Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center})
+            using (var sfCopy = new StringFormat(sf))
+            using (var foreBrush = new SolidBrush(ClaimEntrySettings.FontColor))
+            {
+                var tab = tabControl.TabPages[e.Index];
+                g.DrawString(tab.Text, tabFont, foreBrush, rec, sfCopy);
+            }
 
         }
 
