@@ -157,14 +157,19 @@ namespace HIPAAClaimEntry.Classes
                     HIPAAMessageBox.ShowWarning(str);
                     return;
                 }
-                // A duplicate key in the table throws inside the loop, leaving the dictionary
-                // partly filled.
-                dictCommon.Clear();
+                // A duplicate key in the table throws before the dictionary is changed.
+                Dictionary<string, string> dictNew = new Dictionary<string, string>(dictCommon.Comparer);
 
                 for (int i = 0; i < dsCodesets.Tables[strCodeSetName].Rows.Count; i++)
                 {
                     string key = dsCodesets.Tables[strCodeSetName].Rows[i][0].ToString();
-                    dictCommon.Add(key, dsCodesets.Tables[strCodeSetName].Rows[i][1].ToString());
+                    dictNew.Add(key, dsCodesets.Tables[strCodeSetName].Rows[i][1].ToString());
+                }
+
+                dictCommon.Clear();
+                foreach (KeyValuePair<string, string> pair in dictNew)
+                {
+                    dictCommon.Add(pair.Key, pair.Value);
                 }
             }
             catch (Exception ex)
