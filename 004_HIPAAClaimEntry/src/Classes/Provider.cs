@@ -399,17 +399,19 @@ namespace HIPAAClaimEntry.Classes
         {
             try
             {
-                var frm = new FrmProviderCodes("ProviderTaxonomy");
-                // Preselects the current code in the picker. The OK path below writes to txtSpec
-                // without checking it for null.
-                if (txtSpec != null && !String.IsNullOrEmpty(txtSpec.Text))
-                    frm.SelectedItem = txtSpec.Text;
-
-                if (frm.ShowDialog() == DialogResult.OK)
+                using (var frm = new FrmProviderCodes("ProviderTaxonomy"))
                 {
-                    txtSpec.Text = frm.Code;
-                    txtSpecDesc.Visible = true;
-                    txtSpecDesc.Text = frm.Description;
+                    // Preselects the current code in the picker. The OK path below writes to txtSpec
+                    // without checking it for null.
+                    if (txtSpec != null && !String.IsNullOrEmpty(txtSpec.Text))
+                        frm.SelectedItem = txtSpec.Text;
+
+                    if (frm.ShowDialog() == DialogResult.OK)
+                    {
+                        txtSpec.Text = frm.Code;
+                        txtSpecDesc.Visible = true;
+                        txtSpecDesc.Text = frm.Description;
+                    }
                 }
             }
             catch (Exception oEx)
@@ -422,12 +424,14 @@ namespace HIPAAClaimEntry.Classes
         {
             try
             {
-                FrmProviderCodes objFrm = new FrmProviderCodes("ProviderTaxonomy");
-                if (objFrm.ShowDialog() == DialogResult.OK)
+                using (FrmProviderCodes objFrm = new FrmProviderCodes("ProviderTaxonomy"))
                 {
-                    cmbbox.Text = objFrm.Code;
-                    txtSpecDesc.Visible = true;
-                    txtSpecDesc.Text = objFrm.Description;
+                    if (objFrm.ShowDialog() == DialogResult.OK)
+                    {
+                        cmbbox.Text = objFrm.Code;
+                        txtSpecDesc.Visible = true;
+                        txtSpecDesc.Text = objFrm.Description;
+                    }
                 }
             }
             catch (Exception oEx)
