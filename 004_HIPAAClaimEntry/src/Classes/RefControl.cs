@@ -82,9 +82,6 @@ namespace HIPAAClaimEntry.Classes
             new DynamicArrayElement(ClaimEntry.ItemClaim, _fields).StringValue = "";   //Clear REF02
             new DynamicArrayElement(ClaimEntry.ItemClaim, field).StringValue = "";     //Clear PRV04
 
-            // Also blanks both whole fields, not just the element at the path.
-            ClaimEntry.ItemClaim.Field(_fields[0]).StringValue = "";   // REF segment
-            ClaimEntry.ItemClaim.Field(field[0]).StringValue = "";     // PRV segment
             var segment = this._refCntrl.GetREF();         
             
             for (var x = 1; x <= segment.Count; x++)
