@@ -764,16 +764,16 @@ namespace HIPAAClaimEntry.Classes {
         {
             if (this.GetCellValue(row, fieldName, request.SubValue(4, count, 2))) {
                 request.SubValue(4, count, 1).StringValue = qualifier;
-                count = count + 2;
+                count = count + 1;
             }
             return count;
         }
 
         private int GetContactSL(DataRow row, DynamicArray request, int count, string fieldName, string qualifier)
         {
-            if (this.GetCellValue(row, fieldName, request.Value(6, count)))
+            if (this.GetCellValue(row, fieldName, request.Value(6, count + 1)))
             {
-                request.Value(6, count + 1).StringValue = qualifier;
+                request.Value(6, count).StringValue = qualifier;
                 count = count + 2;
             }
             return count;
