@@ -414,9 +414,9 @@ namespace HIPAAClaimEntry
                 HIPAAMessageBox.ShowWarning("Please indicate the Tooth Status", Application.ProductName);
                 return;
             }
-            // The cap of 35 is checked against the list count before the add-or-edit branch. A
-            // full list of 35 therefore refuses even an edit of an existing row.
-            if (lstTooth.Items.Count >= 35)
+            // The cap of 35 is checked against the list count only for new entries. Editing one
+            // of 35 existing rows is still allowed.
+            if (_selectTooIndex == 0 && lstTooth.Items.Count >= 35)
             {
                 HIPAAMessageBox.ShowWarning("The Tooth Status can be reapeted only 35 times", Application.ProductName);
                 return;
@@ -650,23 +650,23 @@ namespace HIPAAClaimEntry
 
             if (cmbCN1_1.SelectedIndex == -1)
                 sValidation = "Contact Type is required" + Environment.NewLine;
-            // The percentages must parse and lie within 0 to 100 inclusive. The messages here are
-            // shown directly; only the Contact Type message is collected into sValidation.
+            // The percentages must parse and lie within 0 to 100 inclusive. Their messages are
+            // collected into sValidation along with the Contact Type message.
             double dResult;
             if (txtCN1_3.Text != "")
             {
                 if (!double.TryParse(txtCN1_3.Text, out dResult))
-                    HIPAAMessageBox.ShowWarning("Contract Percentage must be numeric", Application.ProductName);
+                    sValidation += "Contract Percentage must be numeric" + Environment.NewLine;
                 else if (dResult > 100.0 || dResult < 0.0)
-                    HIPAAMessageBox.ShowWarning("Contract Percentage is invalid", Application.ProductName);
+                    sValidation += "Contract Percentage is invalid" + Environment.NewLine;
             }
 
             if (txtCN1_5.Text != "")
             {
                 if (!double.TryParse(txtCN1_5.Text, out dResult))
-                    HIPAAMessageBox.ShowWarning("Terms Discount Percentage must be numeric", Application.ProductName);
+                    sValidation += "Terms Discount Percentage must be numeric" + Environment.NewLine;
                 else if (dResult > 100.0 || dResult < 0.0)
-                    HIPAAMessageBox.ShowWarning("Terms Discount Percentage is invalid", Application.ProductName);
+                    sValidation += "Terms Discount Percentage is invalid" + Environment.NewLine;
             }
 
             // The return value depends only on sValidation being empty.
