@@ -267,10 +267,14 @@ namespace HIPAAClaimEntry
             chkOther.Checked = ClaimEntry.ItemClaim.Field(118).Locate("OA", out Pos, "AL");
 
             // Patient paid is read from field 133 at the same position where "F5" appears in field
-            // 132. When no "F5" is present, the text box keeps its previous value.
+            // 132. When no "F5" is present, the text box is cleared.
             if (ClaimEntry.ItemClaim.Field(132).Locate("F5", out Pos, "AL"))
             {
                 txtPatientPaid.Text = ClaimEntry.ItemClaim.Oconv("MR2", new[] { 133, Pos });
+            }
+            else
+            {
+                txtPatientPaid.Text = "";
             }
 
             // Tabs after the first stay enabled only while the loaded claim passes a silent
@@ -396,7 +400,8 @@ namespace HIPAAClaimEntry
                 // empty, any stored amount is left unchanged.
                 if (!ClaimEntry.ItemClaim.Field(132).Locate("F5", out Pos, "AL")) Pos = -1;
                 ClaimEntry.ItemClaim.Value(132, Pos).StringValue = "F5";
-                ClaimEntry.ItemClaim.Value(133, Pos).StringValue = txtPatientPaid.Text;
+                ClaimEntry.ItemClaim.Field(132).Locate("F5", out Pos, "AL");
+                ClaimEntry.ItemClaim.Iconv(txtPatientPaid.Text, "MR2", new[] { 133, Pos });
             }
 
             EnableTabs(true);
