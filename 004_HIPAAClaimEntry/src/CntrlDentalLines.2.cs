@@ -292,7 +292,7 @@ namespace HIPAAClaimEntry
 			ClaimEntry.ItemClaim.SubValue(307, SelectIndexLine, selectIndexDTP).Del();
 			ClaimEntry.ItemClaim.SubValue(308, SelectIndexLine, selectIndexDTP).Del();
 			lstDate.SelectedItems[0].Remove();
-			ClearDTPControls();
+			LoadLstViewDTP();
 		}
 
         #endregion
@@ -542,8 +542,8 @@ namespace HIPAAClaimEntry
 
 		/// <summary>
 		/// Fields 3 and 5 are checked as numbers in the range 0 to 100 inclusive: 100 passes and
-		/// 100.5 shows a warning. The result depends on messageT, which is filled only when the
-		/// contract type is missing.
+		/// 100.5 shows a warning and returns false. Otherwise the result depends on messageT,
+		/// which is filled only when the contract type is missing.
 		/// </summary>
 		private bool ValidateCN1()
 		{
@@ -566,10 +566,12 @@ namespace HIPAAClaimEntry
 				if (!double.TryParse(txtCN1_3.Text, out double doubleT))
 				{
 					HIPAAMessageBox.ShowWarning("Contract Percentage must be numeric", Application.ProductName);
+					return false;
 				}
 				else if (doubleT > 100d || doubleT < 0d)
 				{
 					HIPAAMessageBox.ShowWarning("Contract Percentage is invalid", Application.ProductName);
+					return false;
 				}
 			}
 			if (txtCN1_5.Text != "")
@@ -577,10 +579,12 @@ namespace HIPAAClaimEntry
 				if (!double.TryParse(txtCN1_5.Text, out double doubleT))
 				{
 					HIPAAMessageBox.ShowWarning("Terms Discount Percentage must be numeric", Application.ProductName);
+					return false;
 				}
 				else if (doubleT > 100d || doubleT < 0d)
 				{
 					HIPAAMessageBox.ShowWarning("Terms Discount Percentage is invalid", Application.ProductName);
+					return false;
 				}
 			}
 
