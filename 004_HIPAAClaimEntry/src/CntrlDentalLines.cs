@@ -329,6 +329,7 @@ namespace HIPAAClaimEntry
                 LoadLstViewLine();
                 ClearDetails();
                 SelectIndexLine = 0;
+                EnableTabs(false);
             }
             catch (Exception ex)
             {
@@ -401,13 +402,17 @@ namespace HIPAAClaimEntry
 
                 itm.SubItems.Add(Convert.ToString(ClaimEntry.ItemClaim.Value(301, I).StringValue));  //Quantity
 
-                // Searches the line's date qualifiers for 472. Only when it is found does the row
-                // get a service date column, so such rows have one fewer column than the others.
-                // The search reads position i2 rather than I, and its result overwrites i2.
-                if (ClaimEntry.ItemClaim.Value(306, i2).Locate("472", out i2, "AL"))
+                // Searches the line's date qualifiers for 472. When it is found the row shows the
+                // service date; otherwise the column is left empty so later columns stay aligned.
+                // The search reads position I, and its result is stored in i2.
+                if (ClaimEntry.ItemClaim.Value(306, I).Locate("472", out i2, "AL"))
                 {
                     itm.SubItems.Add(StringFunc.DateFormat(ClaimEntry.ItemClaim.SubValue(308, I, i2).StringValue, //Service from date
                                         ClaimEntry.ItemClaim.SubValue(307, I, i2).StringValue));
+                }
+                else
+                {
+                    itm.SubItems.Add("");
                 }
 
                 itm.SubItems.Add(ClaimEntry.ItemClaim.Oconv("MR2", new int[] { 299, I }));  //charge
