@@ -394,7 +394,7 @@ namespace HIPAAClaimEntry
             if (!string.IsNullOrEmpty(txtPriDiagDesc.Text) || !string.IsNullOrEmpty(txtDiagOther.Text) || !string.IsNullOrEmpty(txtDiagDrg.Text) || !string.IsNullOrEmpty(txtAdmDiag.Text) || (lstDiagOther.Items.Count > 0))
             {
                 var result = warnUser
-                  ? HIPAAMessageBox.ShowConfirmation("Changing from " + (rdICD9.Checked ? "ICD-9 to ICD-10." + '\n' : "ICD-10 to ICD-9." + '\n') + "Previously saved Diagnosis Codes will be erased." + " " + '\n' + "Are you sure?", "Code change", MessageBoxButtons.YesNo)
+                  ? HIPAAMessageBox.ShowConfirmation("Changing from " + (rdICD9.Checked ? "ICD-10 to ICD-9." + '\n' : "ICD-9 to ICD-10." + '\n') + "Previously saved Diagnosis Codes will be erased." + " " + '\n' + "Are you sure?", "Code change", MessageBoxButtons.YesNo)
                   : DialogResult.Yes;
 
                 if (result == DialogResult.No)
