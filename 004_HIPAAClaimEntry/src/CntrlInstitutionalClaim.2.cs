@@ -362,9 +362,9 @@ namespace HIPAAClaimEntry
             StringFunc.FindIndex(cmbCLM07, ClaimEntry.ItemClaim.Field(114).StringValue);
             StringFunc.FindIndex(cmbCLM08, ClaimEntry.ItemClaim.Value(115, 1).StringValue);
             StringFunc.FindIndex(cmbCLM09, ClaimEntry.ItemClaim.Value(116, 1).StringValue);
-            // The check box is set only for 5010 claims, so a stored "Y" is dropped when the claim
-            // is the older version.
-            chkCLM18.Checked = ClaimEntry.ItemClaim.Field(120).StringValue == "Y" && ClaimEntry.ClaimIs5010;
+            // The check box carries the stored flag for every version; it is shown only for
+            // older-version claims, the only ones whose file sends it.
+            chkCLM18.Checked = ClaimEntry.ItemClaim.Field(120).StringValue == "Y";
             StringFunc.FindIndex(cmbCLM20, ClaimEntry.ItemClaim.Field(121).StringValue);
             StringFunc.FindIndex(cmbAdmissionType, ClaimEntry.ItemClaim.Field(125).StringValue);
             StringFunc.FindIndex(cmbAdmissionSource, ClaimEntry.ItemClaim.Field(126).StringValue);
