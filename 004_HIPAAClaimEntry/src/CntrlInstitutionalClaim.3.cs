@@ -58,11 +58,9 @@ namespace HIPAAClaimEntry {
             ClaimEntry.ItemClaim.Field(114).StringValue = StringFunc.GetCode(cmbCLM07);
             ClaimEntry.ItemClaim.Value(115, 1).StringValue = StringFunc.GetCode(cmbCLM08);
             ClaimEntry.ItemClaim.Value(116, 1).StringValue = StringFunc.GetCode(cmbCLM09);
-            // The field 120 flag is written only for 5010 claims. For other claims it keeps the
-            // blank set above.
-            if (ClaimEntry.ClaimIs5010) {
-                ClaimEntry.ItemClaim.Field(120).StringValue = chkCLM18.Checked ? "Y" : "N";
-            }
+            // The field 120 flag is written back for every version from the check box, which load
+            // set from it.
+            ClaimEntry.ItemClaim.Field(120).StringValue = chkCLM18.Checked ? "Y" : "N";
             ClaimEntry.ItemClaim.Field(121).StringValue = StringFunc.GetCode(cmbCLM20);
             ClaimEntry.ItemClaim.Field(125).StringValue = StringFunc.GetCode(cmbAdmissionType);
             ClaimEntry.ItemClaim.Field(126).StringValue = StringFunc.GetCode(cmbAdmissionSource);
@@ -87,7 +85,7 @@ namespace HIPAAClaimEntry {
             }
 
             if (txtDischargeHour.Text.Trim(':', ' ') != "") {
-                if (!ClaimEntry.ItemClaim.Field(122).Locate("96", out indexOcValue, "AL")) {
+                if (!ClaimEntry.ItemClaim.Field(122).Locate("096", out indexOcValue, "AL")) {
                     indexOcValue = ClaimEntry.ItemClaim.Field(122).count + 1;
                 }
                 ClaimEntry.ItemClaim.Value(122, indexOcValue).StringValue = "096";
@@ -109,7 +107,7 @@ namespace HIPAAClaimEntry {
             }
 
             if (dpRepricerReceivedDate.Text != "") {
-                if (!ClaimEntry.ItemClaim.Field(122).Locate("50", out indexOcValue, "AL")) {
+                if (!ClaimEntry.ItemClaim.Field(122).Locate("050", out indexOcValue, "AL")) {
                     indexOcValue = ClaimEntry.ItemClaim.Field(122).count + 1;
                 }
                 ClaimEntry.ItemClaim.Value(122, indexOcValue).StringValue = "050";
@@ -193,6 +191,7 @@ namespace HIPAAClaimEntry {
             txtDischargeHour.Text = "";
             dpRepricerReceivedDate.Text = "";
             txtPayerEst.Text = "";
+            txtPatientEst.Text = "";
             txtPatientAmt.Text = "";
             txtCreditAmt.Text = "";
             txtPatientRecord.Text = "";
@@ -296,7 +295,7 @@ namespace HIPAAClaimEntry {
 
             txtPriDiag.Text = Convert.ToString(ClaimEntry.ItemClaim.Value(180, 1).StringValue);
             lblPriDiagDesc.Visible = ClaimEntryUtils.DiagnosisDescription(txtPriDiag, ClaimEntry.ItemClaim.Value(180, 3).StringValue, txtPriDiagDesc);
-            StringFunc.FindIndex(cmbPriDiagIndicator, ClaimEntry.ItemClaim.Value(180, 3).StringValue);
+            StringFunc.FindIndex(cmbPriDiagIndicator, ClaimEntry.ItemClaim.Value(180, 2).StringValue);
 
             txtAdmDiag.Text = ClaimEntry.ItemClaim.SubValue(181, 1, 1).StringValue;
             ClaimEntryUtils.DiagnosisDescription(txtAdmDiag, ClaimEntry.ItemClaim.SubValue(181, 1, 2).StringValue, txtAdmDiagDesc);
@@ -310,7 +309,7 @@ namespace HIPAAClaimEntry {
             }
 
             txtDiagDrg.Text = ClaimEntry.ItemClaim.Field(183).StringValue;
-            ClaimEntryUtils.DiagnosisDescription(txtDiagDrg, "DR", txtDiagDrgCode);
+            ClaimEntryUtils.DiagnosisDescription(txtDiagDrg, "DRG", txtDiagDrgCode);
             // The other-diagnosis group is enabled only when the loaded principal diagnosis passes
             // validation without messages.
             EnableOtherDiag(ValidateDiag(false));
@@ -462,10 +461,11 @@ namespace HIPAAClaimEntry {
                 return;
             _selectIndexRfv = (int)lstReasonForVisit.SelectedItems[0].Tag;
             // The tag is the value position in field 181. Deleting it shifts later reasons down
-            // one slot, but the remaining items keep their old tags until the list is reloaded.
+            // one slot, so the list is reloaded to give the remaining items their new tags.
             ClaimEntry.ItemClaim.Value(181, _selectIndexRfv).Del();
             lstReasonForVisit.SelectedItems[0].Remove();
             ClearReasonForVisitControls();
+            LoadLstReasonForVisit();
         }
 
         private void TxtReasonForVisit_Validating(object sender, System.ComponentModel.CancelEventArgs e) {
@@ -523,9 +523,9 @@ namespace HIPAAClaimEntry {
                     int currentIndex = _selectIndexECode == 0 ? ClaimEntry.ItemClaim.Field(182).count + 1 : _selectIndexECode;
                     ClaimEntry.ItemClaim.SubValue(182, currentIndex, 1).StringValue = txtECode.Text;
                     ClaimEntry.ItemClaim.SubValue(182, currentIndex, 2).StringValue = StringFunc.GetCode(cmbECodeIndicator);
-                    // E-codes are always saved with the old-set qualifier "BN", whichever code set
-                    // is selected.
-                    ClaimEntry.ItemClaim.SubValue(182, currentIndex, 3).StringValue = "BN";
+                    // E-codes are saved with the qualifier of the selected code set, "ABN" or
+                    // "BN".
+                    ClaimEntry.ItemClaim.SubValue(182, currentIndex, 3).StringValue = rdICD10.Checked ? "ABN" : "BN";
                     ClearECodeControls();
                     LoadLstECodes();
                 }
