@@ -177,6 +177,7 @@ namespace HIPAAClaimEntry
                 ClaimEntry.ItemClaim.Value(135, _selectIndexRef).Del();
                 lstREF.SelectedItems[0].Remove();
                 ClearREFControls();
+                LoadLstREF();
 
             }
             catch (Exception ex)
@@ -544,7 +545,7 @@ namespace HIPAAClaimEntry
             if (cmbCertificationType.SelectedIndex != -1)
                 ClaimEntry.ItemClaim.Value(147, 8).StringValue = cmbCertificationType.Text.Substring(0, 1);
 
-            ClaimEntry.ItemClaim.Value(147, 9).StringValue = dpSurgeryDate.Text;
+            ClaimEntry.ItemClaim.Value(147, 9).StringValue = dpSurgeryDate.FormattedText;
             ClaimEntry.ItemClaim.Value(147, 10).StringValue = cmbIDQualifier.GetCode();
             ClaimEntry.ItemClaim.Value(147, 11).StringValue = txtSurgicalProcedureCode.Text;
             ClaimEntry.ItemClaim.Value(147, 12).StringValue = dpPhysicianOrderDate.FormattedText;
