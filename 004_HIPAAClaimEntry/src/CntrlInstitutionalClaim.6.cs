@@ -17,6 +17,7 @@ namespace HIPAAClaimEntry
             _quantityCRCL = 0;
             _quantityCRCM = 0;
             _quantityCRCP = 0;
+            _selectIndexCrcEpsdt = 0;
 
             // Field 141 holds all condition code repeats of every kind side by side; sub-value 1
             // tells them apart, so each list shows only its own code while keeping the real repeat
@@ -107,6 +108,9 @@ namespace HIPAAClaimEntry
             // whole repeat it belongs to.
             int selected = (int)lstCRC.SelectedItems[0].Tag;
             ClaimEntry.ItemClaim.Value(141, selected).Del();
+            if (_selectIndexCrcl > selected) _selectIndexCrcl--;
+            if (_selectIndexCrcp > selected) _selectIndexCrcp--;
+            if (_selectIndexCrcm > selected) _selectIndexCrcm--;
             // Deleting shifts the later repeats down by one, so all three lists are rebuilt to
             // keep every tag in step with the data.
             LoadLstViewCRC();
@@ -119,11 +123,12 @@ namespace HIPAAClaimEntry
                 HIPAAMessageBox.ShowWarning("Please select the Limitation Condition", Application.ProductName);
             else
             {
-                if (!CheckQuantityCRC("75", 3, "Limitations")) return;
+                if (_selectIndexCrcl == 0 && !CheckQuantityCRC("75", 3, "Limitations")) return;
                 // A zero index means a new entry, appended after the last repeat of field 141; a
                 // nonzero index means the entry picked by double-click is overwritten in place.
                 int X = (_selectIndexCrcl == 0 ? ClaimEntry.ItemClaim.Field(141).count + 1 : _selectIndexCrcl);
-                ClaimEntry.ItemClaim.SubValue(141, X, 1).StringValue = "75";
+                // The whole repeat is rewritten, so a code blanked in the edit does not stay stored.
+                ClaimEntry.ItemClaim.Value(141, X).StringValue = "75";
                 ClaimEntry.ItemClaim.SubValue(141, X, 2).StringValue = chkCRC02L.Checked ? "Y" : "N";
                 if (cmbCRC03L.SelectedIndex != -1) ClaimEntry.ItemClaim.SubValue(141, X, 3).StringValue = cmbCRC03L.GetCode();
                 if (cmbCRC04L.SelectedIndex != -1) ClaimEntry.ItemClaim.SubValue(141, X, 4).StringValue = cmbCRC04L.GetCode();
@@ -168,9 +173,9 @@ namespace HIPAAClaimEntry
                 HIPAAMessageBox.ShowWarning("Please select the Permitted Activities Condition", Application.ProductName);
             else
             {
-                if (!CheckQuantityCRC("76", 3, "Permitted Activities")) return;
+                if (_selectIndexCrcp == 0 && !CheckQuantityCRC("76", 3, "Permitted Activities")) return;
                 int X = (_selectIndexCrcp == 0 ? ClaimEntry.ItemClaim.Field(141).count + 1 : _selectIndexCrcp);
-                ClaimEntry.ItemClaim.SubValue(141, X, 1).StringValue = "76";
+                ClaimEntry.ItemClaim.Value(141, X).StringValue = "76";
                 ClaimEntry.ItemClaim.SubValue(141, X, 2).StringValue = chkCRC02P.Checked ? "Y" : "N";
                 if (cmbCRC03P.SelectedIndex != -1) ClaimEntry.ItemClaim.SubValue(141, X, 3).StringValue = cmbCRC03P.GetCode();
                 if (cmbCRC04P.SelectedIndex != -1) ClaimEntry.ItemClaim.SubValue(141, X, 4).StringValue = cmbCRC04P.GetCode();
@@ -213,9 +218,9 @@ namespace HIPAAClaimEntry
             {
                 // Mental status is limited to 2 repeats, while limitations and permitted
                 // activities allow 3.
-                if (!CheckQuantityCRC("77", 2, "Mental Status")) return;
+                if (_selectIndexCrcm == 0 && !CheckQuantityCRC("77", 2, "Mental Status")) return;
                 int X = (_selectIndexCrcm == 0 ? ClaimEntry.ItemClaim.Field(141).count + 1 : _selectIndexCrcm);
-                ClaimEntry.ItemClaim.SubValue(141, X, 1).StringValue = "77";
+                ClaimEntry.ItemClaim.Value(141, X).StringValue = "77";
                 ClaimEntry.ItemClaim.SubValue(141, X, 2).StringValue = chkCRC02M.Checked ? "Y" : "N";
                 if (cmbCRC03M.SelectedIndex != -1) ClaimEntry.ItemClaim.SubValue(141, X, 3).StringValue = cmbCRC03M.GetCode();
                 if (cmbCRC04M.SelectedIndex != -1) ClaimEntry.ItemClaim.SubValue(141, X, 4).StringValue = cmbCRC04M.GetCode();
@@ -363,14 +368,14 @@ namespace HIPAAClaimEntry
             {
                 _selectIndexCrcEpsdt = ClaimEntry.ItemClaim.Field(141).count + 1;
             }
-            ClaimEntry.ItemClaim.SubValue(141, _selectIndexCrcEpsdt, 1).StringValue = "ZZ";
+            ClaimEntry.ItemClaim.Value(141, _selectIndexCrcEpsdt).StringValue = "ZZ";
             ClaimEntry.ItemClaim.SubValue(141, _selectIndexCrcEpsdt, 2).StringValue = chkCRCE02.Checked ? "Y" : "N";
             ClaimEntry.ItemClaim.SubValue(141, _selectIndexCrcEpsdt, 3).StringValue = cmbCRCE03.GetCode();
 
-            // The optional indicators are written only when chosen; a blank choice leaves any
-            // earlier value in the repeat unchanged.
-            if (cmbCRCE04.SelectedIndex > -1) ClaimEntry.ItemClaim.SubValue(141, _selectIndexCrcEpsdt, 4).StringValue = cmbCRCE04.GetCode();
-            if (cmbCRCE05.SelectedIndex > -1) ClaimEntry.ItemClaim.SubValue(141, _selectIndexCrcEpsdt, 5).StringValue = cmbCRCE05.GetCode();
+            // The repeat was rewritten above, so an earlier indicator does not stay; the optional
+            // ones are written only when chosen with a referral.
+            if (chkCRCE02.Checked && cmbCRCE04.SelectedIndex > -1) ClaimEntry.ItemClaim.SubValue(141, _selectIndexCrcEpsdt, 4).StringValue = cmbCRCE04.GetCode();
+            if (chkCRCE02.Checked && cmbCRCE05.SelectedIndex > -1) ClaimEntry.ItemClaim.SubValue(141, _selectIndexCrcEpsdt, 5).StringValue = cmbCRCE05.GetCode();
             return true;
         }
 
@@ -494,12 +499,16 @@ namespace HIPAAClaimEntry
                 selectedIndex = StringFunc.GetComboBoxIndex(ClaimEntry.ItemClaim.SubValue(144, X, 5).StringValue, cmbHSD05);
                 desc = selectedIndex >= 0 ? Unidata.Field(cmbHSD05.Items[selectedIndex].ToString(), "-", 2) : "";
 
-                // The count and the unit description are joined, and the "for" column is added
+                // The count and the unit description are joined, and the "for" text is shown
                 // only when at least one of them is filled in.
                 desc = ClaimEntry.ItemClaim.SubValue(144, X, 6).StringValue + desc;
                 if (desc.Trim() != "")
                 {
                     newItem.SubItems.Add(@"for " + desc);
+                }
+                else
+                {
+                    newItem.SubItems.Add("");
                 }
                 selectedIndex = StringFunc.GetComboBoxIndex(ClaimEntry.ItemClaim.SubValue(144, X, 7).StringValue, cmbHSD07);
                 if (selectedIndex >= 0)
