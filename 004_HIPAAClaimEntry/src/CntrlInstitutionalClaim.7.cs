@@ -212,11 +212,11 @@ namespace HIPAAClaimEntry
             {
                 if (!double.TryParse(txtCN1_3.Text, out temp))
                 {
-                    HIPAAMessageBox.ShowWarning("Contract Percentage must be numeric", Application.ProductName);
+                    sError += "Contract Percentage must be numeric" + Environment.NewLine;
                 }
                 else if (temp > 100 || temp < 0)
                 {
-                    HIPAAMessageBox.ShowWarning("Contract Percentage is invalid", Application.ProductName);
+                    sError += "Contract Percentage is invalid" + Environment.NewLine;
                 }
             }
 
@@ -224,11 +224,11 @@ namespace HIPAAClaimEntry
             {
                 if (!double.TryParse(txtCN1_5.Text, out temp))
                 {
-                    HIPAAMessageBox.ShowWarning("Terms Discount Percentage must be numeric", Application.ProductName);
+                    sError += "Terms Discount Percentage must be numeric" + Environment.NewLine;
                 }
                 else if (temp > 100 || temp < 0)
                 {
-                    HIPAAMessageBox.ShowWarning("Terms Discount Percentage is invalid", Application.ProductName);
+                    sError += "Terms Discount Percentage is invalid" + Environment.NewLine;
                 }
             }
 
