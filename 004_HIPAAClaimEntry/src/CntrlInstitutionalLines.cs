@@ -86,8 +86,8 @@ namespace HIPAAClaimEntry
         {
             cmbSV202_1.Items.Clear();
             cmbSV204.Items.Clear();
-            // TxtSV202_2_Validated selects code-type entries by list position, so reordering or
-            // adding items here changes what it picks.
+            // TxtSV202_2_Validated selects code-type entries by their code, so a code missing
+            // from the list leaves the combo without a selection.
             if (ClaimEntry.ClaimIs5010)
             {
                 cmbSV202_1.Items.Add("AD - Americal Dental Association Codes");
@@ -219,7 +219,9 @@ namespace HIPAAClaimEntry
                 }
 
                 LoadLstViewLine();
-                ClearDetails();
+                ClearFormControls();
+                btnLineDelete.Enabled = true;
+                EnableTabs(false);
                 // After a deletion the form is treated as a new, unsaved line.
                 SelectIndexLine = 0;
             }
@@ -289,7 +291,7 @@ namespace HIPAAClaimEntry
                 }
                 listItem.SubItems.Add(ClaimEntry.ItemClaim.Value(301, i).StringValue);
                 listItem.SubItems.Add(ClaimEntry.ItemClaim.Oconv("MR2", 299, i));
-                listItem.SubItems.Add(ClaimEntry.ItemClaim.Value(303, i).StringValue);
+                listItem.SubItems.Add(ClaimEntry.ItemClaim.Oconv("MR2", 303, i));
                 listItem.SubItems.Add(ClaimEntry.ItemClaim.Oconv("MR2", 302, i));
             }
         }
@@ -674,17 +676,16 @@ namespace HIPAAClaimEntry
                 }
                 else
                 {
-                    // Only the first matching row's type is used, and the combo is set by list
-                    // position; types not listed in the switch leave the current selection
-                    // unchanged.
+                    // Only the first matching row's type is used, and the combo is set by code;
+                    // types not listed in the switch leave the current selection unchanged.
                     switch (types[0])
                     {
-                        case "ADA": cmbSV202_1.SelectedIndex = 0; break;
+                        case "ADA": StringFunc.FindIndex(cmbSV202_1, "AD"); break;
                         case "CPT":
                         case "HCPCS":
                         case "ICD9":
                         case "ICD10":
-                            cmbSV202_1.SelectedIndex = 2;
+                            StringFunc.FindIndex(cmbSV202_1, "HC");
                             break;
                     }
                     ClaimEntryUtils.ProcedureDescription(txtSV202_2, txtSV202_2Desc);
