@@ -351,7 +351,6 @@ namespace HIPAAClaimEntry
                     allowedCodesPayer = ClaimEntry.ClaimIs5010 ? "2U EI FY NF G1 9F T4 G3 F8" : "2U D8 F8 FY NF TJ 9F T4";
                     break;
             }
-            _otherPayerRefLimit = 3;
 
             _refSubCntrl.FillREFQual(allowedCodesSub);
             _refPayerCntrl.FillREFQual(allowedCodesPayer);
@@ -615,9 +614,8 @@ namespace HIPAAClaimEntry
                 SetSelectedIndex(Math.Max(ClaimEntry.ItemClaim.Field(60).count + 1, 2));
             }
 
-            // The stored sequence is only the code letter. This relies on the required-sequence
-            // check having passed, so that the text is not empty.
-            ClaimEntry.ItemClaim.Value(50, _selectedIndex).StringValue = cmbSeq.Text.Substring(0, 1);
+            // The stored sequence is only the code letter. Empty text is stored as "".
+            ClaimEntry.ItemClaim.Value(50, _selectedIndex).StringValue = cmbSeq.Text == "" ? "" : cmbSeq.Text.Substring(0, 1);
             ClaimEntry.ItemClaim.Value(54, _selectedIndex).StringValue = HIPAAUtilities.StringFunc.GetCode(cmbRelationship);
             ClaimEntry.ItemClaim.Value(51, _selectedIndex).StringValue = txtPolicyNumber.Text;
             ClaimEntry.ItemClaim.Value(52, _selectedIndex).StringValue = txtGroupName.Text;
