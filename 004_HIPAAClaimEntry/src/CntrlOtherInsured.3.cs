@@ -364,11 +364,9 @@ namespace HIPAAClaimEntry
 					code = StringFunc.GetComboBoxIndex("D", cmbAmtQual);
 				}
 
-				// A stored code that is not in the combo is skipped. List rows then no longer line
-				// up with slot numbers, and the delete and edit paths, which use row index + 1,
-				// would hit the wrong slot.
-				if (code <= -1) continue;
-				var nextItem = lstAMT.Items.Add(cmbAmtQual.Items[code].ToString());
+				// A stored code that is not in the combo is shown as stored. List rows then still
+				// line up with slot numbers, which the delete and edit paths rely on (row index + 1).
+				var nextItem = lstAMT.Items.Add(code <= -1 ? codeSU01 : cmbAmtQual.Items[code].ToString());
 				nextItem.SubItems.Add(ClaimEntry.ItemClaim.Oconv("MR2", new[] { 285, _selectedIndex, i }));
 				// Display stops at _amtLimit rows even if more slots are stored.
 				if (lstAMT.Items.Count >= _amtLimit) break;
@@ -527,10 +525,11 @@ namespace HIPAAClaimEntry
 			LstCAS.Items.Clear();
 			for (int i = 1; i <= ClaimEntry.ItemClaim.Value(210, _selectedIndex).count; i++)
 			{
-				// If a stored group code is not in cmbAdjGroup, index is -1 and the Items lookup
-				// throws.
-				int index = StringFunc.GetComboBoxIndex(ClaimEntry.ItemClaim.SubValue(210, _selectedIndex, i).StringValue, cmbAdjGroup);
-				var Item = LstCAS.Items.Add(i.ToString(), cmbAdjGroup.Items[index].ToString(), -1);
+				// If a stored group code is not in cmbAdjGroup, index is -1 and the stored code is
+				// shown as is.
+				string groupCode = ClaimEntry.ItemClaim.SubValue(210, _selectedIndex, i).StringValue;
+				int index = StringFunc.GetComboBoxIndex(groupCode, cmbAdjGroup);
+				var Item = LstCAS.Items.Add(i.ToString(), index == -1 ? groupCode : cmbAdjGroup.Items[index].ToString(), -1);
 				Item.SubItems.Add(ClaimEntry.ItemClaim.SubValue(211, _selectedIndex, i).StringValue);
 				Item.SubItems.Add(ClaimEntry.ItemClaim.Oconv("MR2", new[] { 212, _selectedIndex, i }));
 				Item.SubItems.Add(ClaimEntry.ItemClaim.SubValue(213, _selectedIndex, i).StringValue);
