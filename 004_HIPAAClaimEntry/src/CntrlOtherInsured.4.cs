@@ -760,6 +760,7 @@ namespace HIPAAClaimEntry
             {
                 LoadOtherPayer(da, true);
             }
+            _lastPayer = txtPayerLastName.Text;
         }
 
         #endregion
