@@ -250,10 +250,12 @@ namespace HIPAAClaimEntry
             // empty box clears the whole field.
             ClaimEntry.ItemClaim.Field(185).StringValue = !txtProcedureCode.Enabled || txtProcedureCode.Text == "" ? "" : txtProcedureCode.Text.Trim().Replace(".", "") + Unidata.SVM + "BP";
             
-            // The additional code is written only when it is not empty, so emptying the box leaves
-            // any earlier stored value unchanged.
+            // The additional code is written when it is not empty, and emptying the box clears
+            // any earlier stored value.
             if (txtAddProcedureCode.Text != "")
                 ClaimEntry.ItemClaim.Value(187, 1).StringValue = txtAddProcedureCode.Text.Trim().Replace(".", "") + Unidata.SVM + "BO";
+            else
+                ClaimEntry.ItemClaim.Value(187, 1).StringValue = "";
             return true;
         }
 
