@@ -51,12 +51,15 @@ namespace HIPAAClaimEntry
                 // written at position 5.
                 xAwPos = _selectIndexCrcAmb > 0 ? _selectIndexCrcAmb : ItemClaim.Field(141).count + 1;
 
+                // Blanking the whole value first removes the old sub-values when editing.
+                ItemClaim.Value(141, xAwPos).StringValue = "";
+
                 // Sub-value 1 is fixed at "07" because LoadLstViewCRC uses it to place the record
                 // in the ambulance list.
                 ItemClaim.SubValue(141, xAwPos, 1).StringValue = "07";
                 ItemClaim.SubValue(141, xAwPos, 2).StringValue = chkCRC02.Checked ? "Y" : "N";
-                // Empty combos leave their sub-values untouched. When editing, a condition the
-                // user cleared keeps its stored code.
+                // Empty combos leave their sub-values empty. When editing, a condition the user
+                // cleared is removed.
                 if (cmbCRC03.SelectedIndex != -1) ItemClaim.SubValue(141, xAwPos, 3).StringValue = cmbCRC03.GetCode();
                 if (cmbCRC04.SelectedIndex != -1) ItemClaim.SubValue(141, xAwPos, 4).StringValue = cmbCRC04.GetCode();
                 if (cmbCRC05.SelectedIndex != -1) ItemClaim.SubValue(141, xAwPos, 5).StringValue = cmbCRC05.GetCode();
@@ -249,6 +252,8 @@ namespace HIPAAClaimEntry
         {
             lstPatCondition.Items.Clear();
             lstAmbulanceCert.Items.Clear();
+            _crcEPSDTposition = 0;
+            _crcHomeboundPos = 0;
 
             	for (var xIdx = 1; xIdx <= ItemClaim.Field(141).count; xIdx++)
                 {
@@ -362,12 +367,14 @@ namespace HIPAAClaimEntry
             if (_crcEPSDTposition == 0)
                 _crcEPSDTposition = ItemClaim.Field(141).count + 1;
 
-            ItemClaim.SubValue(141, _crcEPSDTposition, 1).StringValue = "ZZ";
+            // The whole record is rewritten, so an earlier indicator does not stay; the optional
+            // ones are written only when chosen with a referral.
+            ItemClaim.Value(141, _crcEPSDTposition).StringValue = "ZZ";
             ItemClaim.SubValue(141, _crcEPSDTposition, 2).StringValue = chkCRCE02.Checked ? "Y" : "N";
             ItemClaim.SubValue(141, _crcEPSDTposition, 3).StringValue = cmbCRCE03.GetCode();
-            if (cmbCRCE04.SelectedIndex > -1) 
+            if (chkCRCE02.Checked && cmbCRCE04.SelectedIndex > -1) 
                 ItemClaim.SubValue(141, _crcEPSDTposition, 4).StringValue = cmbCRCE04.GetCode();
-            if (cmbCRCE05.SelectedIndex > -1)
+            if (chkCRCE02.Checked && cmbCRCE05.SelectedIndex > -1)
                 ItemClaim.SubValue(141, _crcEPSDTposition, 5).StringValue = cmbCRCE05.GetCode();
             return true;
 
@@ -622,24 +629,24 @@ namespace HIPAAClaimEntry
             if (txtCN1_3.Text != "")
             {
                 if (!Double.TryParse(txtCN1_3.Text, out xTst))
-                    HIPAAMessageBox.ShowWarning("Contract Percentage must be numeric", Application.ProductName);
+                    xWork += "Contract Percentage must be numeric" + Environment.NewLine;
                 else
                 {
                     // Percentages must fall from 0 to 100 inclusive, so "100" passes and "100.5"
-                    // is warned about.
+                    // is refused.
                     if (xTst > 100 || xTst < 0)
-                        HIPAAMessageBox.ShowWarning("Contract Percentage is invalid", Application.ProductName);
+                        xWork += "Contract Percentage is invalid" + Environment.NewLine;
                 }
             }
 
             if (txtCN1_5.Text != "")
             {
                 if (!Double.TryParse(txtCN1_5.Text, out xTst))
-                    HIPAAMessageBox.ShowWarning("Terms Discount Percentage must be numeric", Application.ProductName);
+                    xWork += "Terms Discount Percentage must be numeric" + Environment.NewLine;
                 else
                 {
                     if (xTst > 100 || xTst < 0)
-                        HIPAAMessageBox.ShowWarning("Terms Discount Percentage is invalid", Application.ProductName);
+                        xWork += "Terms Discount Percentage is invalid" + Environment.NewLine;
                 }
             }
 
