@@ -241,7 +241,7 @@ namespace HIPAAClaimEntry {
          // Confirmation is asked only when a description is shown or codes are listed; otherwise
          // the suggestions are simply rebuilt.
          if (!string.IsNullOrEmpty(txtDiagDesc.Text) || lstDiag.Items.Count > 0) {
-            DialogResult dr = HIPAABase.Messages.HIPAAMessageBox.ShowConfirmation("Changing from " + (rdICD9.Checked ? "ICD-9 to ICD-10.\n" : "ICD-10 to ICD-9.\n") +
+            DialogResult dr = HIPAABase.Messages.HIPAAMessageBox.ShowConfirmation("Changing from " + (rdICD9.Checked ? "ICD-10 to ICD-9.\n" : "ICD-9 to ICD-10.\n") +
                               "Previously saved Diagnosis Codes will be erased. \nAre you sure?", "Code change", MessageBoxButtons.YesNo);
             if (dr == DialogResult.No) {
                // The handler is detached while both buttons are flipped back, so restoring the
