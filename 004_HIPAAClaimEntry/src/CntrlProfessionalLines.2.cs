@@ -622,6 +622,7 @@ namespace HIPAAClaimEntry
             ItemClaim.SubValue(308, SelectIndexLine, selectIndexDTP).Del();
             lstDate.SelectedItems[0].Remove();
             ClearDTPControls();
+            LoadLstViewDTP();
         }
 
         private void TxtAmtCode_KeyPress(object sender, KeyPressEventArgs e)
