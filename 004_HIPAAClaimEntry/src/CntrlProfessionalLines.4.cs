@@ -62,6 +62,7 @@ namespace HIPAAClaimEntry
 			// LoadCRC_DME and the save.
 			if (!ClaimEntry.ClaimIs5010)
 			{
+				StringFunc.FindIndex(cmbCRCD01, ClaimEntry.ItemClaim.TextValue(LineCrcSegment, SelectIndexLine, selectIndexCRC_DME, 1).StringValue);
 				StringFunc.FindIndex(cmbCRCD05, ClaimEntry.ItemClaim.TextValue(LineCrcSegment, SelectIndexLine, selectIndexCRC_DME, 5).StringValue);
 				StringFunc.FindIndex(cmbCRCD06, ClaimEntry.ItemClaim.TextValue(LineCrcSegment, SelectIndexLine, selectIndexCRC_DME, 6).StringValue);
 				StringFunc.FindIndex(cmbCRCD07, ClaimEntry.ItemClaim.TextValue(LineCrcSegment, SelectIndexLine, selectIndexCRC_DME, 7).StringValue);
@@ -348,7 +349,7 @@ namespace HIPAAClaimEntry
 		/// Looks up the entered code's TYPE in the cached table to set the qualifier combo, then
 		/// fills the description. Quotes are doubled so an apostrophe in the code still gives a
 		/// valid filter. An unknown code clears qualifier and description; a TYPE outside the
-		/// listed cases leaves the qualifier unchanged. Example: TYPE "HCPCS" selects combo item 2.
+		/// listed cases leaves the qualifier unchanged. Example: TYPE "HCPCS" selects the "HC" item.
 		/// </summary>
 		private void TxtSV101_2_Validated(object sender, EventArgs e)
 		{
@@ -367,13 +368,13 @@ namespace HIPAAClaimEntry
 			switch (a[0])
 			{
 				case "ADA":
-					cmbSV101_1.SelectedIndex = 0;
+					StringFunc.FindIndex(cmbSV101_1, "AD");
 					break;
 				case "CPT":
 				case "HCPCS":
 				case "ICD9":
 				case "ICD10":
-					cmbSV101_1.SelectedIndex = 2;
+					StringFunc.FindIndex(cmbSV101_1, "HC");
 					break;
 			}
 			txtSV101_7.Text = (DictionariesWithCodeSets.RefLookUpInDict(txtSV101_2.Text, DictionariesEntry.ProcedureCodes));
@@ -399,13 +400,13 @@ namespace HIPAAClaimEntry
 						switch (f.Type)
 						{
 							case "ADA":
-								cmbSV101_1.SelectedIndex = 0;
+								StringFunc.FindIndex(cmbSV101_1, "AD");
 								break;
 							case "CPT":
 							case "HCPCS":
 							case "ICD9":
 							case "ICD10":
-								cmbSV101_1.SelectedIndex = 2;
+								StringFunc.FindIndex(cmbSV101_1, "HC");
 								break;
 						}
 						txtSV101_7.Text = f.Description;
@@ -565,7 +566,10 @@ namespace HIPAAClaimEntry
 			if (CRC_HIsCleared && (cmbH.SelectedIndex == -1))
 			{
 				if (selectIndexCRC_H > 0)
+				{
 					ClaimEntry.ItemClaim.SubValue(LineCrcSegment, SelectIndexLine, selectIndexCRC_H).Del();
+					selectIndexCRC_H = 0;
+				}
 				return true;
 			}
 			else if (cmbH.SelectedIndex == -1)
@@ -580,9 +584,11 @@ namespace HIPAAClaimEntry
 				{
 					case "Yes":
 						ClaimEntry.ItemClaim.SubValue(LineCrcSegment, SelectIndexLine, selectIndexCRC_H).StringValue = "70" + Ut.TM + "Y65";
+						if (selectIndexCRC_H == -1) selectIndexCRC_H = ClaimEntry.ItemClaim.Value(LineCrcSegment, SelectIndexLine).count;
 						break;
 					case "No":
 						ClaimEntry.ItemClaim.SubValue(LineCrcSegment, SelectIndexLine, selectIndexCRC_H).StringValue = "70" + Ut.TM + "N65";
+						if (selectIndexCRC_H == -1) selectIndexCRC_H = ClaimEntry.ItemClaim.Value(LineCrcSegment, SelectIndexLine).count;
 						break;
 				}
 			}
