@@ -210,6 +210,7 @@ namespace HIPAAClaimEntry
 
             // For example, the four required Professional tabs give 3.
             _lastPageNo = _requiredTabArray.Length - 1;
+            _currentPageNo = 0;
 
             ProviderTabControl.ResumeLayout(false);
             ResumeLayout(false);
@@ -461,7 +462,10 @@ namespace HIPAAClaimEntry
         {
             if (_currentVersion == ClaimEntry.ClaimIs5010 && _currentType == ClaimEntry.ClaimType) return;
 
+            List<TabPage> oldPages = new List<TabPage>();
+            foreach (TabPage p in ProviderTabControl.TabPages) oldPages.Add(p);
             ProviderTabControl.TabPages.Clear();
+            oldPages.ForEach(p => p.Dispose());
             AddTabs();
         }
 
