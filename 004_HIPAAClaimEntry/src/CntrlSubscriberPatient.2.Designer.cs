@@ -1325,7 +1325,7 @@ namespace HIPAAClaimEntry
             this.cmbSubGender.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.cmbSubGender.Size = new System.Drawing.Size(105, 24);
             this.cmbSubGender.TabIndex = 6;
-            this.cmbSubGender.TextUpdate += new System.EventHandler(this.TxtBoxSubscriber_Changed);
+            this.cmbSubGender.TextChanged += new System.EventHandler(this.TxtBoxSubscriber_Changed);
             // 
             // btnInsClear
             // 
