@@ -69,12 +69,7 @@ namespace HIPAAClaimEntry
                 // 2010BA N301
                 txtAdd1.Text = ClaimEntry.ItemClaim.Value( 96 , 1 ).StringValue;
                 // 2010BA N302 Optional Second N301
-                if ( ClaimEntry.ItemClaim.Value( 96 , 2 ).StringValue != "" )
-                {
-                    // Only a non-empty second value of attribute 96 is written, so an empty one
-                    // leaves whatever txtAdd2 already held, for example from an earlier load.
-                    txtAdd2.Text = ClaimEntry.ItemClaim.Value( 96 , 2 ).StringValue;
-                }
+                txtAdd2.Text = ClaimEntry.ItemClaim.Value( 96 , 2 ).StringValue;
                 // City and state are read as whole fields rather than single values, and the state
                 // is matched against the combo's items through StringFunc.FindIndex instead of
                 // being assigned as text.
@@ -156,6 +151,10 @@ namespace HIPAAClaimEntry
                 if ( Patient.Value( 96 , 2 ).StringValue != "" )
                 {
                     txtAdd2.Text = Patient.Value( 96 , 2 ).StringValue;
+                }
+                else
+                {
+                    txtAdd2.Text = string.Empty;
                 }
                 txtCity.Text = Patient.Field( 97 ).StringValue;
                 StringFunc.FindIndex( cmbState, Patient.Field( 98 ).StringValue );
@@ -741,8 +740,8 @@ namespace HIPAAClaimEntry
         }
 
         /// <summary>
-        /// _lastPayer stays empty after this load, so validating the name box afterwards runs a
-        /// name search for the name just filled in.
+        /// _lastPayer is set to the name this load displayed, so validating the name box afterwards
+        /// does not run a name search for the name just filled in.
         /// </summary>
         private void GetPayerByID()
         {
@@ -758,6 +757,8 @@ namespace HIPAAClaimEntry
 
             if ( Payer != null )
                 LoadPayer( Payer );
+
+            _lastPayer = txtPayerLastName.Text;
         }
 
         private void CmbPayerIDQual_TextChanged( object sender , EventArgs e )
