@@ -343,8 +343,11 @@ namespace HIPAAClaimEntry
         /// </summary>
         private void FillTabs()
         {
-            _cntrlProviders = new CntrlProviders();
-            SetControlOnTab(_cntrlProviders, profTabProviders);
+            if (_cntrlProviders == null)
+            {
+                _cntrlProviders = new CntrlProviders();
+                SetControlOnTab(_cntrlProviders, profTabProviders);
+            }
 
             FillTab();
             SetEntities(_cntrlProviders);
@@ -504,11 +507,14 @@ namespace HIPAAClaimEntry
                 // These rectangles are stored in fields because hit-testing and the hover borders
                 // in the mouse handlers depend on where the halves were last drawn.
                 _leftButtonRect = new Rectangle(r.X, r.Y, r.Width/2, r.Height);
-                graph.DrawImage(canGoBack ? Resources.arrow_left : Resources.arrow_left_inactive, _leftButtonRect);
-                graph.DrawRectangle(new Pen(SystemColors.ActiveBorder, 2), _leftButtonRect);
-                _rightButtonRect = new Rectangle(r.X + r.Width/2, r.Y, r.Width/2, r.Height);
-                graph.DrawImage(canGoNext ? Resources.arrow_right : Resources.arrow_right_inactive, _rightButtonRect);
-                graph.DrawRectangle(new Pen(SystemColors.ActiveBorder, 2), _rightButtonRect);
+                using (var borderPen = new Pen(SystemColors.ActiveBorder, 2))
+                {
+                    graph.DrawImage(canGoBack ? Resources.arrow_left : Resources.arrow_left_inactive, _leftButtonRect);
+                    graph.DrawRectangle(borderPen, _leftButtonRect);
+                    _rightButtonRect = new Rectangle(r.X + r.Width/2, r.Y, r.Width/2, r.Height);
+                    graph.DrawImage(canGoNext ? Resources.arrow_right : Resources.arrow_right_inactive, _rightButtonRect);
+                    graph.DrawRectangle(borderPen, _rightButtonRect);
+                }
             }
             else
             {
@@ -540,7 +546,7 @@ namespace HIPAAClaimEntry
                 }
                 else
                 {
-                    if (e.State == DrawItemState.Selected)
+                    if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
                     {
                         foreBrush = new SolidBrush(Color.MidnightBlue);
                         bgBrush = SystemBrushes.Control;
@@ -553,9 +559,13 @@ namespace HIPAAClaimEntry
                 }
 
                 graph.FillRectangle(bgBrush, r);
+                if (ClaimEntrySettings.UseTabColors)
+                {
+                    bgBrush.Dispose();
+                }
 
                 Font drawFont;
-                if (e.State == DrawItemState.Selected)
+                if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
                 {
                     drawFont = new Font("Microsoft Sans Serif", 16, FontStyle.Bold, GraphicsUnit.Pixel);
                 }
@@ -988,6 +998,10 @@ namespace HIPAAClaimEntry
                             }
                         }
                     }
+                    else
+                    {
+                        return;
+                    }
                 }
 
                 // Also reached when there is no save callback, as long as Save_Manual_Claim
@@ -1123,20 +1137,24 @@ namespace HIPAAClaimEntry
                 return;
             }
 
-            if (_rightButtonRect.Contains(e.Location))
+            using (var highlightPen = new Pen(SystemBrushes.Highlight, 2))
+            using (var borderPen = new Pen(SystemBrushes.ActiveBorder, 2))
             {
-                g.DrawRectangle(new Pen(SystemBrushes.Highlight, 2), _rightButtonRect);
-                g.DrawRectangle(new Pen(SystemBrushes.ActiveBorder, 2), _leftButtonRect);
-            }
-            else if (_leftButtonRect.Contains(e.Location))
-            {
-                g.DrawRectangle(new Pen(SystemBrushes.Highlight, 2), _leftButtonRect);
-                g.DrawRectangle(new Pen(SystemBrushes.ActiveBorder, 2), _rightButtonRect);
-            }
-            else
-            {
-                g.DrawRectangle(new Pen(SystemBrushes.ActiveBorder, 2), _rightButtonRect);
-                g.DrawRectangle(new Pen(SystemBrushes.ActiveBorder, 2), _leftButtonRect);
+                if (_rightButtonRect.Contains(e.Location))
+                {
+                    g.DrawRectangle(highlightPen, _rightButtonRect);
+                    g.DrawRectangle(borderPen, _leftButtonRect);
+                }
+                else if (_leftButtonRect.Contains(e.Location))
+                {
+                    g.DrawRectangle(highlightPen, _leftButtonRect);
+                    g.DrawRectangle(borderPen, _rightButtonRect);
+                }
+                else
+                {
+                    g.DrawRectangle(borderPen, _rightButtonRect);
+                    g.DrawRectangle(borderPen, _leftButtonRect);
+                }
             }
 
         }
@@ -1219,8 +1237,10 @@ namespace HIPAAClaimEntry
         {
             try
             {
-                var formDictionaries = new FrmDictionaries();
-                formDictionaries.ShowDialog(this);
+                using (var formDictionaries = new FrmDictionaries())
+                {
+                    formDictionaries.ShowDialog(this);
+                }
                 SetVersionChanges();
             }
             catch (Exception ex)
@@ -1233,8 +1253,10 @@ namespace HIPAAClaimEntry
         {
             try
             {
-                var frmSetup = new FrmClaimEntrySetup();
-                frmSetup.ShowDialog();
+                using (var frmSetup = new FrmClaimEntrySetup())
+                {
+                    frmSetup.ShowDialog();
+                }
                 tabControlMain.Refresh();
                 if (tabControlMain.SelectedTab.Controls.Count > 0)
                 {
