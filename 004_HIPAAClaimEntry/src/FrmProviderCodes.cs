@@ -88,6 +88,9 @@ namespace HIPAAClaimEntry
         {
             // Ignores a double-click when there is no current row, as on an empty grid.
             if (dataGridView1.CurrentRow == null) return;
+            // Ignores a double-click that did not land on a row cell, such as a header or empty area.
+            Point pt = dataGridView1.PointToClient(Control.MousePosition);
+            if (dataGridView1.HitTest(pt.X, pt.Y).Type != DataGridViewHitTestType.Cell) return;
 
             Code = dataGridView1.CurrentRow.Cells[0].Value.ToString();
             Description = dataGridView1.CurrentRow.Cells[1].Value.ToString();
