@@ -50,6 +50,7 @@ namespace HIPAAClaimEntry.LinesControls
                 else
                 {
                     ClearControl();
+                    btnPWKSave.Enabled = false;
                 }
             }
         }
@@ -172,7 +173,7 @@ namespace HIPAAClaimEntry.LinesControls
             ClaimEntry.ItemClaim.SubValue(305, _selectIndexLine, i).StringValue = "";
             ClaimEntry.ItemClaim.TextValue(305, _selectIndexLine, i, 1).StringValue = cmbPWKReport.GetCode();
             ClaimEntry.ItemClaim.TextValue(305, _selectIndexLine, i, 2).StringValue = cmbPWKTrans.GetCode();
-            if (txtPWKControlNo.Text != "")
+            if (txtPWKControlNo.Text.Trim() != "")
             {
                 ClaimEntry.ItemClaim.TextValue(305, _selectIndexLine, i, 5).StringValue = "AC";
                 ClaimEntry.ItemClaim.TextValue(305, _selectIndexLine, i, 6).StringValue = txtPWKControlNo.Text.Trim();
