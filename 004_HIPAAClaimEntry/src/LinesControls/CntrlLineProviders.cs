@@ -40,8 +40,8 @@ namespace HIPAAClaimEntry.LinesControls
         private int _selectIndexRef = 0;
         /// <summary>
         /// Limit on secondary IDs for the chosen provider type, set by FillRefQual.
-        /// BtnRefSave_Click refuses a new entry only when the list already holds more rows than
-        /// this value.
+        /// BtnRefSave_Click refuses a new entry when the list already holds this many rows or
+        /// more.
         /// </summary>
         private int _maxREFCount = 1;
         /// <summary>
@@ -227,8 +227,8 @@ namespace HIPAAClaimEntry.LinesControls
         }
 
         /// <summary>
-        /// Adds a new provider or saves the one being edited. The form is validated, copied into a
-        /// fresh array by SaveName and written to the claim. In 4010 a new provider is first passed
+        /// Adds a new provider or saves the one being edited. The form is validated, copied into the
+        /// working array by SaveName and written to the claim. In 4010 a new provider is first passed
         /// through the one-per-type check. The form is then cleared and the list reloaded. Any
         /// exception is reported and the save is abandoned.
         /// </summary>
@@ -250,7 +250,8 @@ namespace HIPAAClaimEntry.LinesControls
                 if (!ValidateProvider())
                     return;
 
-                _providerArr = new DynamicArray();
+                _providerArr.Field(1).StringValue = "";
+                _providerArr.Field(3).StringValue = "";
 
                 SaveName();
 
@@ -274,13 +275,13 @@ namespace HIPAAClaimEntry.LinesControls
                 // A positive position writes every field at that provider's slot, either the
                 // edited one or the one computed by CheckProviders4010. Values go one delimiter
                 // level down, VM to TM, because each provider lives inside a sub-value of the
-                // claim field. Field 4 also turns its SVM separators into TM.
+                // claim field. Field 4 also turns its SVM separators into STM.
                 if (_selectindexProv > 0)
                 {
                     ClaimEntry.ItemClaim.SubValue(346, _selectIndexLine, _selectindexProv).StringValue = _providerArr.Field(1).StringValue.Replace(Unidata.VM, Unidata.TM);
                     ClaimEntry.ItemClaim.SubValue(347, _selectIndexLine, _selectindexProv).StringValue = _providerArr.Field(2).StringValue.Replace(Unidata.VM, Unidata.TM);
                     ClaimEntry.ItemClaim.SubValue(348, _selectIndexLine, _selectindexProv).StringValue = _providerArr.Field(3).StringValue.Replace(Unidata.VM, Unidata.TM);
-                    ClaimEntry.ItemClaim.SubValue(351, _selectIndexLine, _selectindexProv).StringValue = _providerArr.Field(4).StringValue.Replace(Unidata.SVM, Unidata.TM).Replace(Unidata.VM, Unidata.TM);
+                    ClaimEntry.ItemClaim.SubValue(351, _selectIndexLine, _selectindexProv).StringValue = _providerArr.Field(4).StringValue.Replace(Unidata.SVM, Unidata.STM).Replace(Unidata.VM, Unidata.TM);
                     ClaimEntry.ItemClaim.SubValue(349, _selectIndexLine, _selectindexProv).StringValue = _providerArr.Field(5).StringValue.Replace(Unidata.VM, Unidata.TM);
                     ClaimEntry.ItemClaim.SubValue(350, _selectIndexLine, _selectindexProv).StringValue = _providerArr.Field(6).StringValue.Replace(Unidata.VM, Unidata.TM);
                 }
@@ -293,7 +294,7 @@ namespace HIPAAClaimEntry.LinesControls
                     ClaimEntry.ItemClaim.SubValue(346, _selectIndexLine, ProviderIndex).StringValue = _providerArr.Field(1).StringValue.Replace(Unidata.VM, Unidata.TM);
                     ClaimEntry.ItemClaim.SubValue(347, _selectIndexLine, ProviderIndex).StringValue = _providerArr.Field(2).StringValue.Replace(Unidata.VM, Unidata.TM);
                     ClaimEntry.ItemClaim.SubValue(348, _selectIndexLine, ProviderIndex).StringValue = _providerArr.Field(3).StringValue.Replace(Unidata.VM, Unidata.TM);
-                    ClaimEntry.ItemClaim.SubValue(351, _selectIndexLine, ProviderIndex).StringValue = _providerArr.Field(4).StringValue.Replace(Unidata.SVM, Unidata.TM).Replace(Unidata.VM, Unidata.TM);
+                    ClaimEntry.ItemClaim.SubValue(351, _selectIndexLine, ProviderIndex).StringValue = _providerArr.Field(4).StringValue.Replace(Unidata.SVM, Unidata.STM).Replace(Unidata.VM, Unidata.TM);
                     ClaimEntry.ItemClaim.SubValue(349, _selectIndexLine, ProviderIndex).StringValue = _providerArr.Field(5).StringValue.Replace(Unidata.VM, Unidata.TM);
                     ClaimEntry.ItemClaim.SubValue(350, _selectIndexLine, ProviderIndex).StringValue = _providerArr.Field(6).StringValue.Replace(Unidata.VM, Unidata.TM);
                 }
@@ -506,7 +507,7 @@ namespace HIPAAClaimEntry.LinesControls
                             }
                         }
 
-                        if (arrProviders[_selectindexProv] != "")
+                        if (!string.IsNullOrEmpty(arrProviders[_selectindexProv]))
                         {
                             HIPAAMessageBox.ShowWarning("You already have a provider of type " + cmbProvType.Text + ". Only one instance is allowed", System.Windows.Forms.Application.ProductName);
                             return false;
@@ -1267,7 +1268,7 @@ namespace HIPAAClaimEntry.LinesControls
                 HIPAAMessageBox.ShowWarning("The ID  is required");
                 txtRefID.Focus();
             }
-            else if (lstREF.Items.Count > _maxREFCount && _selectIndexRef == 0)
+            else if (lstREF.Items.Count >= _maxREFCount && _selectIndexRef == 0)
             {
                 HIPAAMessageBox.ShowWarning("You have exceeded the numbers of Secondary Identifications");
             }
