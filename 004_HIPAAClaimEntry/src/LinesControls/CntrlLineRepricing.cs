@@ -140,17 +140,25 @@ namespace HIPAAClaimEntry.LinesControls
       txtHCP05.Text = ClaimEntry.ItemClaim.SubValue(342, this.selectIndexLine, 5).StringValue; 
 
       // Sub-values 6 and 7 are read only for non-dental claims and 8 only for institutional ones,
-      // matching the boxes SetVersionChanges leaves visible; otherwise those boxes keep their
-      // previous text.
+      // matching the boxes SetVersionChanges leaves visible; otherwise those boxes are emptied.
       if (ClaimEntry.ClaimType != ClaimTypes.Dental)
       {
         txtHCP06.Text = ClaimEntry.ItemClaim.SubValue(342, this.selectIndexLine, 6).StringValue;
         txtHCP07.Text = ClaimEntry.ItemClaim.SubValue(342, this.selectIndexLine, 7).StringValue;
       }
+      else
+      {
+        txtHCP06.Text = "";
+        txtHCP07.Text = "";
+      }
 
       if (ClaimEntry.ClaimType == ClaimTypes.Institutional)
       {
         txtHCP08.Text = ClaimEntry.ItemClaim.SubValue(342, this.selectIndexLine, 8).StringValue;
+      }
+      else
+      {
+        txtHCP08.Text = "";
       }
 
       StringFunc.FindIndex(cmbHCP09, ClaimEntry.ItemClaim.SubValue(342, this.selectIndexLine, 9).StringValue); 
