@@ -258,15 +258,15 @@ namespace HIPAAClaimEntry.ProviderControls
 
         /// <summary>
         /// Pick-up is saved first and shows its warning. If it fails, drop-off is not tried.
-        /// Drop-off is saved with no warning, so its validation failure silently keeps the control
-        /// open.
+        /// Drop-off is then saved and also shows its warning, so its validation failure keeps the
+        /// control open with a message.
         /// </summary>
         public bool CanCloseControl()
         {
             if (!SavePickUp(true))
                 return false;
 
-            if (!SaveDropOff(false))
+            if (!SaveDropOff(true))
                 return false;
 
             return true;
