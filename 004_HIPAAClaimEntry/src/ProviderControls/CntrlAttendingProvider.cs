@@ -80,8 +80,8 @@ namespace HIPAAClaimEntry.ProviderControls
 
         /// <summary>
         /// Runs at construction and again from SetVersionChanges. For 5010 the ID type and ID get
-        /// the situational colour and their stars are shown. Otherwise they get the required colour
-        /// and the stars are hidden.
+        /// the situational colour and their stars are hidden. Otherwise they get the required colour
+        /// and the stars are shown.
         /// </summary>
         private void SetVersionChangesInControls()
         {
@@ -97,8 +97,8 @@ namespace HIPAAClaimEntry.ProviderControls
                 cmbIDQual.BackColor = ClaimEntry.ColorRequired;
                 txtIDCode.BackColor = ClaimEntry.ColorRequired;
             }
-            starIDQual.Visible = ClaimEntry.ClaimIs5010;
-            starID.Visible = ClaimEntry.ClaimIs5010;
+            starIDQual.Visible = !ClaimEntry.ClaimIs5010;
+            starID.Visible = !ClaimEntry.ClaimIs5010;
             Provider.SetLengthPRV(txtSpecialty);
             // Space-separated qualifier codes for the reference grid: four for 5010, thirteen for
             // other versions.
