@@ -325,7 +325,8 @@ namespace HIPAAClaimEntry.ProviderControls
 
         private void Control_TextChanged(object sender, EventArgs e)
         {
-            _provider.IsDirty = true;
+            if (_provider != null)
+                _provider.IsDirty = true;
         }
 
         private void TxtZip_Validated(object sender, EventArgs e)
