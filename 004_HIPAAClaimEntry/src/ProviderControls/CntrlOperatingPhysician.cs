@@ -269,7 +269,8 @@ namespace HIPAAClaimEntry.ProviderControls
         private void Control_TextChanged(object sender, EventArgs e)
         {
             // Any edit marks the provider dirty; loading clears the flag again afterwards.
-            _provider.IsDirty = true;
+            if (_provider != null)
+                _provider.IsDirty = true;
         }
 
         protected override void Dispose(bool disposing)
