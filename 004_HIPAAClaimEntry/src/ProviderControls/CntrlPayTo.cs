@@ -228,7 +228,7 @@ namespace HIPAAClaimEntry.ProviderControls
                 for (int i = 34; i <= 46; i++)
                     ClaimEntry.ItemClaim.Value(i, 1).StringValue = "";
                 _payToAddressSaved = true;
-                _planIsDirty = false;
+                _payToAddressIsDirty = false;
                 return true;
             }
             if (!ValidateAddress())
@@ -511,7 +511,7 @@ namespace HIPAAClaimEntry.ProviderControls
         private void BtnClearAddress_Click(object sender, EventArgs e)
         {
             ClearPayToAddress();
-            txtLastName.Focus();
+            txtAdd1Address.Focus();
         }
 
         private void CmbStateAddress_SelectedIndexChanged(object sender, EventArgs e) => payToAddrIsChanged = true;
