@@ -147,10 +147,10 @@ namespace HIPAAClaimEntry.ProviderControls
 		private bool SavePayToProvider()
         {
             // An entirely empty group counts as a successful save: validation is skipped and the
-            // loop blanks values 34 through 45.
+            // loop blanks values 34 through 46.
             if (EntryCtrlUtil.ControlIsCleared(grpName))
             {
-                for (int i = 34; i < 46; i++)
+                for (int i = 34; i <= 46; i++)
                 {
                     ClaimEntry.ItemClaim.Value(i).StringValue = "";
                 }
@@ -203,25 +203,25 @@ namespace HIPAAClaimEntry.ProviderControls
             // An empty ID, or one equal to field 23, means no separate pay-to provider is on
             // record. The boxes are left as they are and the reference grid is cleared and
             // disabled.
-            if (ClaimEntry.ItemClaim.Value(40).StringValue == ClaimEntry.ItemClaim.Field(23).StringValue ||
-                ClaimEntry.ItemClaim.Value(40).StringValue == "")
+            if (ItemClaim.Value(40).StringValue == ItemClaim.Field(23).StringValue ||
+                ItemClaim.Value(40).StringValue == "")
             {
                 EnableRef(false);
                 return;
             }
-            txtLastName.Text = ClaimEntry.ItemClaim.Value(35).StringValue;
-            txtFirstName.Text = ClaimEntry.ItemClaim.Value(36).StringValue;
-            txtMiddle.Text = ClaimEntry.ItemClaim.Value(37).StringValue;
-            txtSuffix.Text = ClaimEntry.ItemClaim.Value(38).StringValue;
+            txtLastName.Text = ItemClaim.Value(35).StringValue;
+            txtFirstName.Text = ItemClaim.Value(36).StringValue;
+            txtMiddle.Text = ItemClaim.Value(37).StringValue;
+            txtSuffix.Text = ItemClaim.Value(38).StringValue;
             // Selects the combo item matching the stored qualifier code; the same lookup is used
             // for the state below.
-            cmbIDQualifier.FindIndex(ClaimEntry.ItemClaim.Value(39).StringValue);
-            txtID.Text = ClaimEntry.ItemClaim.Value(40).StringValue;
-            txtAdd1.Text = ClaimEntry.ItemClaim.SubValue(41, 1, 1).StringValue;
-            txtAdd2.Text = ClaimEntry.ItemClaim.SubValue(41, 1, 2).StringValue;
-            txtCity.Text = ClaimEntry.ItemClaim.Value(42).StringValue;
-            cmbState.FindIndex(ClaimEntry.ItemClaim.Value(43).StringValue);
-            txtZip.Text = ClaimEntry.ItemClaim.Value(44).StringValue;
+            cmbIDQualifier.FindIndex(ItemClaim.Value(39).StringValue);
+            txtID.Text = ItemClaim.Value(40).StringValue;
+            txtAdd1.Text = ItemClaim.SubValue(41, 1, 1).StringValue;
+            txtAdd2.Text = ItemClaim.SubValue(41, 1, 2).StringValue;
+            txtCity.Text = ItemClaim.Value(42).StringValue;
+            cmbState.FindIndex(ItemClaim.Value(43).StringValue);
+            txtZip.Text = ItemClaim.Value(44).StringValue;
 
             // A silent validation decides the grid state, so an incomplete stored provider shows
             // its fields but leaves the grid empty and disabled.
