@@ -169,7 +169,7 @@ namespace HIPAAClaimEntry.ProviderControls
 
             // First Name is not required in 5010
             if (!ClaimEntry.ClaimIs5010 && txtFirstName.Text == "")
-                msg += "The First Name is required";
+                msg += "The First Name is required" + Environment.NewLine;
 
             // An empty result from CheckIDandQual means the ID and qualifier passed.
             msg += Provider.CheckIDandQual(cmbIDQual, txtIDCode, _sqlProviderHelper.Provider != null, "Supervising Provider");
@@ -355,7 +355,8 @@ namespace HIPAAClaimEntry.ProviderControls
         private void Control_TextChanged(object sender, EventArgs e)
         {
             // Wired to every text box and to the combo, so any edit flags the entity as changed.
-            _provider.IsDirty = true;
+            if (_provider != null)
+                _provider.IsDirty = true;
         }
 
         #region Designer
