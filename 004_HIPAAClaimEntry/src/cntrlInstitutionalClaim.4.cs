@@ -131,7 +131,7 @@ namespace HIPAAClaimEntry
 			txtDiagOther.Text = lstDiagOther.SelectedItems[0].SubItems[0].Text;
 			// The qualifier passed here is ABF/BF, while the Validating handler passes ABK/BK.
 			lblDiagOtherDesc.Visible = HIPAAClaimEntry.Classes.ClaimEntryUtils.DiagnosisDescription(txtDiagOther, rdICD10.Checked ? "ABF" : "BF", txtDiagOtherDesc);
-			StringFunc.FindIndex(cmbOtherDiagIndicator, lstDiagOther.SelectedItems[0].SubItems[2].Text);
+			if (lstDiagOther.SelectedItems[0].SubItems.Count > 2) StringFunc.FindIndex(cmbOtherDiagIndicator, lstDiagOther.SelectedItems[0].SubItems[2].Text);
 			// The dot is stripped after the description lookup has used the dotted code. The
 			// Validating handler then re-inserts it, so the stored form stays consistent.
 			txtDiagOther.Text = txtDiagOther.Text.Replace(".", "");
@@ -273,9 +273,10 @@ namespace HIPAAClaimEntry
 
 			HIPAAClaimEntry.Classes.ClaimEntry.ItemClaim.SubValue(185, 1, 2).StringValue = StringFunc.GetCode(cmbPriProQual);
 			HIPAAClaimEntry.Classes.ClaimEntry.ItemClaim.SubValue(185, 1, 1).StringValue = txtPriProCode.Text;
-			// The date is stored as the formatted date plus the "D8" format qualifier, separated
-			// by the subvalue mark. This replaces the whole of field 186.
-			HIPAAClaimEntry.Classes.ClaimEntry.ItemClaim.Field(186).StringValue = dpPriProDate.FormattedText + Unidata.SVM + "D8";
+			// When a date is entered, it is stored as the formatted date plus the "D8" format
+			// qualifier, separated by the subvalue mark; otherwise an empty value is stored. This
+			// replaces the whole of field 186.
+			HIPAAClaimEntry.Classes.ClaimEntry.ItemClaim.Field(186).StringValue = dpPriProDate.Text != "" ? dpPriProDate.FormattedText + Unidata.SVM + "D8" : "";
 
 			// Habilitar campos
 			EnableOtherProcedure(true);
