@@ -31,14 +31,14 @@ namespace HIPAAClaimMaster.Classes
         public override void PaintForm()
         {
             ScaleImage("DentScale", 1.0F);
-            Font HeaderFont = new Font("Arial", 10.0F, FontStyle.Bold);
-            Font HeaderFont1 = new Font("Arial Narrow", 8.0F, FontStyle.Regular);
-            Font MiniLabel = new Font("Arial", 5.5F, FontStyle.Regular);
-            Font SmallLabel = new Font("Arial", 6.0F, FontStyle.Bold);
             // The DentalNoForm setting skips drawing the blank form, presumably for printing onto
             // preprinted stock. ScaleImage still runs first so data placement is unchanged.
             if (Convert.ToBoolean(reg["DentalNoForm"]))
                 return;
+            Font HeaderFont = new Font("Arial", 10.0F, FontStyle.Bold);
+            Font HeaderFont1 = new Font("Arial Narrow", 8.0F, FontStyle.Regular);
+            Font MiniLabel = new Font("Arial", 5.5F, FontStyle.Regular);
+            Font SmallLabel = new Font("Arial", 6.0F, FontStyle.Bold);
             oPrinter.DrawString("Dental Claim Form", HeaderFont, PaintBrush, 11F, 11F);
             oPrinter.DrawString(Convert.ToChar(169).ToString() + "American Dental Association, 1999 version 2000", HeaderFont1, PaintBrush, 11F, 17F);
             oPrinter.DrawString("Sender ID: ", MicroLabel, PaintBrush, 106F, 6F);
@@ -316,6 +316,10 @@ namespace HIPAAClaimMaster.Classes
             InfoBox(118F, 241F, 161F, 249F, "64. City");
             InfoBox(161F, 241F, 174F, 249F, "65. State");
             oPrinter.DrawString("66. Zip Code", LabelFont, PaintBrush, 176F, 241.5F);
+            HeaderFont.Dispose();
+            HeaderFont1.Dispose();
+            MiniLabel.Dispose();
+            SmallLabel.Dispose();
         }
 
         public override void WriteHeader(DynamicArray ClaimItem)
@@ -656,6 +660,8 @@ namespace HIPAAClaimMaster.Classes
             }
 
             oPrinter.DrawString(StringFunc.Zip(svalue), smallfont, Brushes.Black, CheckX, CheckY);
+            if (svalue.Length > 5)
+                smallfont.Dispose();
             CheckY = 135.0F;
             bFound = false;
             for (X = 1; X <= ClaimItem.Field(128).count; X++)
@@ -795,6 +801,8 @@ namespace HIPAAClaimMaster.Classes
                 }
 
                 oPrinter.DrawString(svalue, smallfont, Brushes.Black, 13.5F, 216.5F + X * 3);
+                if (svalue.Length > 60)
+                    smallfont.Dispose();
             }
 
             if (ClaimItem.Field(132).Locate("F5", out X, "AL"))
@@ -849,6 +857,8 @@ namespace HIPAAClaimMaster.Classes
             }
 
             PrintPageNumber(80F, 2F, null);
+            HeaderFont.Dispose();
+            HeaderFont1.Dispose();
         }
 
         public override void ExtractDetail(DynamicArray ClaimItem, int detailNumber)
