@@ -234,7 +234,8 @@ namespace HIPAAClaimMaster.Classes
             this.CheckBox(129f,160.8f,"");
             this.InfoBox(95,164,177,172,"34a. Diagnosis Code(s)");
             this.oPrinter.DrawString("(Primary Diagnosis in \" \")",this.LabelFont,this.PaintBrush,96,169.4F);
-            this.oPrinter.DrawString("A",new Font(this.LabelFont,FontStyle.Bold),this.PaintBrush,116,169.4F);
+            using (Font boldLabelFont = new Font(this.LabelFont,FontStyle.Bold))
+                this.oPrinter.DrawString("A",boldLabelFont,this.PaintBrush,116,169.4F);
             this.oPrinter.DrawString("A",this.LabelFont,this.PaintBrush,126.4F,165.5F);
             this.oPrinter.DrawString("C",this.LabelFont,this.PaintBrush,151F,165.5F);
             this.oPrinter.DrawString("B",this.LabelFont,this.PaintBrush,126.4F,169.4F);
@@ -337,6 +338,8 @@ namespace HIPAAClaimMaster.Classes
             this.InfoBox(158.8F, 254, 207, 258, "");
             this.oPrinter.DrawString("58. Additional",LabelFont,PaintBrush,159.6F,254);
             this.oPrinter.DrawString("Provider ID",LabelFont,PaintBrush,163.5F,256);
+            TheFont.Dispose();
+            Title1.Dispose();
         }
 
 
@@ -355,7 +358,8 @@ namespace HIPAAClaimMaster.Classes
             // The banner goes above the form title at the top of the page.
             if (Handlers837.PostAdjudicatedClaim(ClaimItem.Value(2, 4).StringValue))
             {
-                this.oPrinter.DrawString("Post Adjudicated Claim", new Font("Arial", 13, FontStyle.Bold), Brushes.Black, 80F, 4F);
+                using (Font adjudicatedFont = new Font("Arial", 13, FontStyle.Bold))
+                    this.oPrinter.DrawString("Post Adjudicated Claim", adjudicatedFont, Brushes.Black, 80F, 4F);
             }
 
             this.WriteExtraInfo(ClaimItem);
@@ -472,9 +476,8 @@ namespace HIPAAClaimMaster.Classes
                 }
                 tempGrab = ClaimItem.Value(84, (int)i).StringValue + ", " + ClaimItem.Value(85, (int)i).StringValue + " " + ClaimItem.Value(86, (int)i).StringValue;
                 this.oPrinter.DrawString(tempGrab.Trim(new char[] {' ', ','}), this.DataFont, Brushes.Black, 14.5F, 103 + incIfE);
-                // Value(82, 1) comes from the first entry even though this block prints the second
-                // payer.
-                this.oPrinter.DrawString(ClaimItem.Value(82, 1).StringValue, this.DataFont, Brushes.Black, 40F, 105.5F);
+                // Value(82, i) comes from the second entry, the same payer this block prints.
+                this.oPrinter.DrawString(ClaimItem.Value(82, (int)i).StringValue, this.DataFont, Brushes.Black, 40F, 105.5F);
 
                 // detailed subscriber or primary subscriber information (or patient)
             }
@@ -826,7 +829,7 @@ namespace HIPAAClaimMaster.Classes
 
             // The same creation date, field 3, is reused as the dentist's signature date and
             // printed in US format whatever the culture.
-            if (DateTime.TryParse(ClaimItem.Oconv("D4/", new int[] {3, 1}), out tryDate))
+            if (DateTime.TryParse(ClaimItem.Oconv("D4/", new int[] {3, 1}), StringFunc.EngCulture, System.Globalization.DateTimeStyles.None, out tryDate))
             {
                 this.oPrinter.DrawString(tryDate.ToString("MM/dd/yyyy",StringFunc.EngCulture), this.DataFont, Brushes.Black, 175F, 231);
             }
@@ -996,7 +999,7 @@ namespace HIPAAClaimMaster.Classes
                 , DataFont2, Brushes.Black, 135F, 9.5f);
             string tempDate = ClaimItem.Oconv("D4/", new int[] { 3, 1});
             DateTime tryDate;
-            if (DateTime.TryParse(tempDate, out tryDate))
+            if (DateTime.TryParse(tempDate, StringFunc.EngCulture, System.Globalization.DateTimeStyles.None, out tryDate))
             {
                 oPrinter.DrawString(tryDate.ToString("yyyyMMdd"), DataFont2, Brushes.Black, 135F, 13.5F);
             }
