@@ -3,6 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Collections.Generic;
+using System.Globalization;
 using HIPAAUtilities;
 using HIPAABase;
 using HipaaCustomControls;
@@ -239,7 +240,8 @@ namespace HIPAAClaimMaster.Classes
             InfoBox(95, 164f, 177, 172f, "34a. Diagnosis Code(s)");
             oPrinter.DrawString("(Primary Diagnosis in \" \")", LabelFont, PaintBrush, 96, 169.4f);
 
-            oPrinter.DrawString("A", new Font(LabelFont, FontStyle.Bold), PaintBrush, 116, 169.4f);
+            using (Font boldLabelFont = new Font(LabelFont, FontStyle.Bold))
+                oPrinter.DrawString("A", boldLabelFont, PaintBrush, 116, 169.4f);
             
             oPrinter.DrawString("A", LabelFont, PaintBrush, 126.4f, 165.5f);
             oPrinter.DrawString("C", LabelFont, PaintBrush, 151, 165.5f);
@@ -343,6 +345,8 @@ namespace HIPAAClaimMaster.Classes
             InfoBox(158.8f, 254, 207, 258, "");
             oPrinter.DrawString("58. Additional", LabelFont, PaintBrush, 159.6f, 254);
             oPrinter.DrawString("Provider ID", LabelFont, PaintBrush, 163.5f, 256);
+            ContextFont.Dispose();
+            HeaderTitleFont.Dispose();
         }
 
         /// <summary>
@@ -365,7 +369,8 @@ namespace HIPAAClaimMaster.Classes
             // The post-adjudicated banner prints above the form title and depends only on element
             // 4 of value 2 of the claim.
             if (Handlers837.PostAdjudicatedClaim(ClaimItem.Value(2, 4).StringValue))
-                oPrinter.DrawString("Post Adjudicated Claim", new Font("Arial", 13, FontStyle.Bold), Brushes.Black, 80, 4);
+                using (Font adjudicatedFont = new Font("Arial", 13, FontStyle.Bold))
+                    oPrinter.DrawString("Post Adjudicated Claim", adjudicatedFont, Brushes.Black, 80, 4);
 
             WriteExtraInfo(ClaimItem);
             // Type-of-transaction: "PB" in field 109 checks the predetermination box at x 50; any
@@ -693,9 +698,9 @@ namespace HIPAAClaimMaster.Classes
             //Cript the town's line filling not to write on COMMA on this line
             oPrinter.DrawString(ClaimItem.Value(24, 1).StringValue, DataFont, Brushes.Black, 14.5f, 233);
 
-            // Unlike earlier blocks, j is not reset here, so it can keep the value 4 left over
-            // from the patient address and shift the city line even when this second address line
-            // is empty.
+            // As in earlier blocks, j is reset here, so the city line shifts only when this second
+            // address line is printed.
+            j = 0;
             if (!string.IsNullOrEmpty(ClaimItem.Value(24, 2).StringValue))
             {
                 j = 4;
@@ -786,7 +791,7 @@ namespace HIPAAClaimMaster.Classes
             oPrinter.DrawString(strLine.Trim(new char[] {' ',','}), DataFont, Brushes.Black, 115, 231);            //Town line
 
             // Date of Service
-            if (DateTime.TryParse(ClaimItem.Oconv("D4/", 3, 1), out DateTime pDate))
+            if (DateTime.TryParse(ClaimItem.Oconv("D4/", 3, 1), StringFunc.EngCulture, DateTimeStyles.None, out DateTime pDate))
                 oPrinter.DrawString(pDate.ToString("MM/dd/yyyy", StringFunc.EngCulture), DataFont, Brushes.Black, 175, 231);
 
             float iFPtr = 176;
@@ -899,8 +904,8 @@ namespace HIPAAClaimMaster.Classes
             // drops the line instead of stopping the page.
             try
             {
-                ClaimItem.Value(220, 1).Locate("77", out int lrrck, "AL");
-                oPrinter.DrawString($"{ClaimItem.TextValue(222, 1, lrrck, 1).StringValue}, {ClaimItem.TextValue(223, 1, lrrck, 1)}," +
+                if (ClaimItem.Value(220, 1).Locate("77", out int lrrck, "AL"))
+                    oPrinter.DrawString($"{ClaimItem.TextValue(222, 1, lrrck, 1).StringValue}, {ClaimItem.TextValue(223, 1, lrrck, 1)}," +
                         $" {ClaimItem.TextValue(223, 1, lrrck, 2)}, {ClaimItem.TextValue(223, 1, lrrck, 3)}", DataFont2, Brushes.Black, 114f, 249);  //Service Facility Location
             }
             catch
@@ -919,7 +924,7 @@ namespace HIPAAClaimMaster.Classes
             // PaintADAforms_2012 labels at y 10 to 25, one per row.
             oPrinter.DrawString(ClaimItem.Value(1, 1).StringValue, DataFont2, Brushes.Black, 135, 9.5f);
             string strDT = ClaimItem.Oconv("D4/", 3, 1);
-            if (DateTime.TryParse(strDT, out DateTime dt))
+            if (DateTime.TryParse(strDT, StringFunc.EngCulture, DateTimeStyles.None, out DateTime dt))
                 oPrinter.DrawString(dt.ToString("yyyyMMdd"), DataFont2, Brushes.Black, 135, 13.5f);
             if (ClaimItem.Field(134).Locate("F8", out int icnIndx, "AL"))
                 oPrinter.DrawString(ClaimItem.Value(135, icnIndx).StringValue, DataFont2, Brushes.Black, 135, 17.5f);
