@@ -267,18 +267,25 @@ namespace HIPAAClaimMaster.Classes.AddISegments
 
                         // This is an estimate of the block height, used to decide on a page break
                         // before any drawing. The base is 15, plus 10 for an address, plus 5 for
-                        // each full pair of additional IDs, plus 5 for a specialty. Integer
-                        // division is used, so 3 IDs add 3 / 2 * 5 = 5 and 4 IDs add 10.
+                        // each row of additional IDs, plus 5 for a specialty, plus 5 for each
+                        // contact row. IDs go two per row, so 3 IDs add 10 and 4 IDs add 10.
                         var mFontLocation = 15;
                         if (_hasAddress)
                             if (!string.IsNullOrEmpty(arrProvs.SubValue(11, i, j).StringValue))
                                 mFontLocation = mFontLocation + 10;
                         if (_hasRef)
                             if (arrProvs.SubValue(20, i, j).count > 0)
-                                mFontLocation = mFontLocation + (arrProvs.SubValue(20, i, j).count) / 2 * 5;
+                                mFontLocation = mFontLocation + (arrProvs.SubValue(20, i, j).count + 1) / 2 * 5;
                         if (_hasPrv)
                             if (arrProvs.SubValue(18, i, j).count > 0)
                                 mFontLocation = mFontLocation + 5;
+                        if (_hasPer)
+                        {
+                            if (!string.IsNullOrEmpty(arrProvs.SubValue(22, i, j).StringValue))
+                                mFontLocation = mFontLocation + 5;
+                            if (!string.IsNullOrEmpty(arrProvs.SubValue(23, i, j).StringValue))
+                                mFontLocation = mFontLocation + 5;
+                        }
 
                         // The block would not fit. Return before drawing so the entry is redrawn
                         // whole on the next page, resuming at this i and j.
