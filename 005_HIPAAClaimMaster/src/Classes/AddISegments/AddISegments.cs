@@ -212,10 +212,10 @@ namespace HIPAAClaimMaster.Classes.AddISegments
             // Fewer than 18 entries means there is nothing extra to show.
             if (num < 18) return true;
             if (mImageHeight > 10) mImageHeight += 10;
-            // Worked example: num 25 gives 7 / 4 = 1, plus 5 is 6, and the remainder 3 adds 5 for
-            // 11.
-            int height = (num - 18) / 4 + 5;
-            if ((num - 18) % 4 != 0) height += 5;
+            // Worked example: num 26 gives 9 entries, 9 / 4 = 2 rows of 5, plus 5 is 15, and the
+            // remainder 1 adds 5 for 20.
+            int height = (num - 17) / 4 * 5 + 5;
+            if ((num - 17) % 4 != 0) height += 5;
             if (CheckForNewPage(height)) return false;
             oPrinter.DrawString("Additional Diagnosis Codes", HeaderFont, Brushes.Black, 8, mImageHeight);
             mImageHeight += 5;
@@ -327,10 +327,10 @@ namespace HIPAAClaimMaster.Classes.AddISegments
             // Lists shorter than the first shown index print nothing.
             if (l2 < l) return true;
             if (mImageHeight > 10) mImageHeight += 10;
-            // Worked example: value codes with 20 entries give (20 - 13 - 1) / 4 = 1, plus 5 is 6,
-            // and the remainder 2 adds 5 for 11.
-            int neededHeight = (l2 - l - 1) / mod + 5;
-            if ((l2 - l - 1) % mod != 0) neededHeight += 5;
+            // Worked example: value codes with 21 entries show 21 - 13 + 1 = 9, 9 / 4 = 2 rows of 5,
+            // plus 5 is 15, and the remainder 1 adds 5 for 20.
+            int neededHeight = (l2 - l + 1) / mod * 5 + 5;
+            if ((l2 - l + 1) % mod != 0) neededHeight += 5;
             if (CheckForNewPage(neededHeight)) return false;
 
             oPrinter.DrawString(codeName, HeaderFont, Brushes.Black, 8, mImageHeight);
@@ -407,8 +407,9 @@ namespace HIPAAClaimMaster.Classes.AddISegments
             int ic = Claim.Field(184).count;
             if (ic + Claim.Field(180).count == 0) return true;
             if (mImageHeight > 10) mImageHeight += 10;
-            // A fixed 25 is reserved however many codes follow.
-            if (CheckForNewPage(25)) return false;
+            // Reserves 10 for the header and principal row plus 5 per row of four cells, the first
+            // cell holding the label.
+            if (CheckForNewPage(10 + (ic + 4) / 4 * 5)) return false;
             oPrinter.DrawString("Diagnosis Codes", HeaderFont, Brushes.Black, 8, mImageHeight);
             mImageHeight += 5;
             if (!string.IsNullOrEmpty(Claim.Field(180).StringValue))
@@ -425,12 +426,12 @@ namespace HIPAAClaimMaster.Classes.AddISegments
             for (int i = 1; i <= ic; i++)
             {
                 // i % 4 gives columns 1, 2, 3 for i 1 to 3 and column 0 for i 4, and the row
-                // advances after each multiple of 4.
+                // advances after column 3, so i 4 starts the next row.
                 int j = i % 4;
                 oPrinter.DrawRectangle(DrawPen, 5 + j * 48.75f, mImageHeight, 48.75f, 5);
                 oPrinter.DrawString(Claim.SubValue(184, i, 1).StringValue, DataFont, Brushes.Black, 6 + j * 48.75f, mImageHeight);
                 if (!string.IsNullOrEmpty(Claim.SubValue(184, i, 2).StringValue)) oPrinter.DrawString(Claim.SubValue(184, i, 2).StringValue, DataFont, Brushes.Black, 20 + j * 48.75f, mImageHeight);
-                if (j % 4 == 0) mImageHeight += 5;
+                if (j == 3) mImageHeight += 5;
             }
             return true;
         }
@@ -457,9 +458,9 @@ namespace HIPAAClaimMaster.Classes.AddISegments
                 // (i - 1) % 5 puts index 6 in column 0. Five 39-wide columns span 195.
                 int j = (i - 1) % 5;
                 oPrinter.DrawRectangle(DrawPen, 5 + j * 39, mImageHeight, 39, 5);
-                // Qualifier BO is labelled ICD-9. Any other qualifier is labelled HCFA.
-                if (Claim.SubValue(187, i, 2).StringValue == "BO") oPrinter.DrawString("ICD-9: " + Claim.SubValue(187, i, 1).StringValue, DataFont, Brushes.Black, 5 + j * 39, mImageHeight);
-                else oPrinter.DrawString("HCFA: " + Claim.SubValue(187, i, 1).StringValue, DataFont, Brushes.Black, 5 + j * 39, mImageHeight);
+                // Qualifier BO is labelled HCFA. Any other qualifier is labelled ICD-9.
+                if (Claim.SubValue(187, i, 2).StringValue == "BO") oPrinter.DrawString("HCFA: " + Claim.SubValue(187, i, 1).StringValue, DataFont, Brushes.Black, 5 + j * 39, mImageHeight);
+                else oPrinter.DrawString("ICD-9: " + Claim.SubValue(187, i, 1).StringValue, DataFont, Brushes.Black, 5 + j * 39, mImageHeight);
                 // The date format comes from sub-value 2 of field 188.
                 oPrinter.DrawString(StringFunc.DateFormat(Claim.SubValue(188, i, 1).StringValue, Claim.SubValue(188, i, 2).StringValue), DataFont, Brushes.Black, 27.8f + j * 39, mImageHeight);
                 if (i % 5 == 0) mImageHeight += 5;
@@ -570,9 +571,9 @@ namespace HIPAAClaimMaster.Classes.AddISegments
                 // header.
                 if (!HeaderPrinted && !LineHeaderPrinted)
                 {
-                    if (CheckForNewPage(15 + Claim.Value(288, i).count)) return false;
+                    if (CheckForNewPage(15 + Claim.Value(288, i).count * 5)) return false;
                 }
-                else if (CheckForNewPage(Claim.Value(288, i).count)) return false;
+                else if (CheckForNewPage(Claim.Value(288, i).count * 5)) return false;
                 int oldHeight = mImageHeight;
                 int idx = 0;
                 for (int j = 1; j <= Claim.Value(288, i).count; j++)
@@ -600,7 +601,6 @@ namespace HIPAAClaimMaster.Classes.AddISegments
                         mImageHeight += 5;
                     }
                 }
-                if (idx % 2 == 0 && idx > 0) mImageHeight += 5;
                 // Each line that showed at least one identifier gets a "Line n" cell on the left
                 // and a box around its identifiers.
                 if (mImageHeight > oldHeight || idx > 0)
