@@ -115,7 +115,7 @@ internal class BillingProvider : AddISegment
         {
             // With an "XX" qualifier, EI and SY references are left out; otherwise G2, N5 and 1G
             // are.
-            if (Claim.Field(23).StringValue == "XX")
+            if (Claim.Field(22).StringValue == "XX")
             {
                 for (int refCounter = i; refCounter <= Claim.Field(28).count; refCounter++)
                 {
@@ -133,12 +133,14 @@ internal class BillingProvider : AddISegment
                     oPrinter.DrawString(Claim.Value(29, refCounter).StringValue,
                         DataFont, Brushes.Black, 65 + (((totalNumberOfNF + 1) % 2) * 100),
                         mImageHeight);
-                    if (((totalNumberOfNF + 1) % 2) == 1 &&
-                        totalNumberOfNF < Claim.Field(28).count)
+                    if (((totalNumberOfNF + 1) % 2) == 1)
                     {
                         mImageHeight = mImageHeight + 5;
                     }
                 }
+
+                if (((totalNumberOfNF + 1) % 2) == 0 && totalNumberOfNF > 0)
+                    mImageHeight = mImageHeight + 5;
             }
             else
             {
@@ -227,10 +229,11 @@ internal class BillingProvider : AddISegment
 
         if (mImageHeight > mTopHeight)
         {
-            // The box starts 15 below the saved top, past the 10 gap and the 5-unit header that
-            // PrintHeaderIfNecessary adds.
-            oPrinter!.DrawRectangle(DrawPen, 5F, (mTopHeight + 15), 195F,
-                mImageHeight - mTopHeight - 15);
+            // The box starts below the 5-unit header that PrintHeaderIfNecessary adds, and below
+            // the 10 gap when that gap was added.
+            int boxTop = mTopHeight > 10 ? mTopHeight + 15 : mTopHeight + 5;
+            oPrinter!.DrawRectangle(DrawPen, 5F, boxTop, 195F,
+                mImageHeight - boxTop);
         }
         return true;
     }
