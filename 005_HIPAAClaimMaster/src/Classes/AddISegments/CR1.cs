@@ -78,6 +78,7 @@ namespace HIPAAClaimMaster.Classes.AddISegments
             }
 
             oPrinter.DrawString(TransportType, Boldfont, Brushes.Black, 37, mImageHeight);
+            Boldfont.Dispose();
             mImageHeight += 5;
 
             // The trip description and stretcher purpose rows are optional. Each one adds 5 to the
