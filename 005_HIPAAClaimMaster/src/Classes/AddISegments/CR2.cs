@@ -41,7 +41,7 @@ namespace HIPAAClaimMaster.Classes.AddISegments
 			oPrinter.DrawString("Patient Condition: ", LabelFont, PaintBrush, 8, 15 + mImageHeight);
 			oPrinter.DrawString("Complication Indicator: ", LabelFont, PaintBrush, 110, 15 + mImageHeight);
 
-			oPrinter.DrawString("Description: ", LabelFont, PaintBrush, 8, 20 + mImageHeight);
+			oPrinter.DrawString("Comment: ", LabelFont, PaintBrush, 8, 20 + mImageHeight);
 			oPrinter.DrawString("Description: ", LabelFont, PaintBrush, 8, 25 + mImageHeight);
 			oPrinter.DrawString("X-Ray's available: ", LabelFont, PaintBrush, 150, 15 + mImageHeight);
 			
@@ -88,7 +88,7 @@ namespace HIPAAClaimMaster.Classes.AddISegments
 				{
 					// When space runs out, false is returned and _startPosition still points at
 					// this line, so the line resumes on the next page.
-					if (CheckForNewPage(20))
+					if (CheckForNewPage(25))
 						return false;
 
 					oPrinter.DrawString("Current Treatment Series: ", LabelFont, PaintBrush, 21, mImageHeight);
@@ -193,7 +193,7 @@ namespace HIPAAClaimMaster.Classes.AddISegments
 			oPrinter.DrawString(Type, DataFont, Brushes.Black, 40, 15 +mImageHeight);
 			oPrinter.DrawString(this.Claim.Value(Fields.SpinalManipulationServiceCode,9).StringValue, DataFont, Brushes.Black, 145, 15 + mImageHeight);
 
-			// Elements 10 and 11 fill the two "Description:" rows at +20 and +25.
+			// Elements 10 and 11 fill the "Comment:" and "Description:" rows at +20 and +25.
 			oPrinter.DrawString(this.Claim.Value(Fields.SpinalManipulationServiceCode,10).StringValue, DataFont, Brushes.Black, 32, 20+ mImageHeight);
 			oPrinter.DrawString(this.Claim.Value(Fields.SpinalManipulationServiceCode,11).StringValue, DataFont, Brushes.Black, 32, 25 + mImageHeight);
 			oPrinter.DrawString(this.Claim.Value(Fields.SpinalManipulationServiceCode,12).StringValue, DataFont, Brushes.Black, 184, 15 + mImageHeight);
