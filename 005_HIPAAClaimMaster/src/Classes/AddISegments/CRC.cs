@@ -578,7 +578,7 @@ namespace HIPAAClaimMaster.Classes.AddISegments
                                     switch (crc[z])
                                     {
                                         case "37": text = "Oxygen delivery equipment is stationary"; break;
-                                        case "38": text = "Certification signed by the physician is on file at the"; break;
+                                        case "38": text = "Certification signed by the physician is on file at the supplier’s office"; break;
                                         case "AL": text = "Ambulation Limitations"; break;
                                         case "P1": text = "Patient was Discharged from the First Facility"; break;
                                         case "ZV": text = "Replacement Item"; break;
