@@ -61,9 +61,9 @@ namespace HIPAAClaimMaster.Classes.AddISegments
                 // None of this data is supposed to be on the form
                 return true;
             }
-            // The request is the header and gap (15) plus one 5-unit row per pair, using integer
-            // division. For example, 5 dates ask for 15 + 2*5 = 25.
-            if (CheckForNewPage(15 + (count / 2 * 5)))
+            // The request is the header and gap (15) plus one 5-unit row per pair, counting a
+            // half-filled row as a full one. For example, 5 dates ask for 15 + 3*5 = 30.
+            if (CheckForNewPage(15 + ((count + 1) / 2 * 5)))
             {
                 // Nothing has been drawn yet, so returning false lets the whole claim block be
                 // painted again from the start on the next page.
@@ -151,7 +151,7 @@ namespace HIPAAClaimMaster.Classes.AddISegments
                     count = i2;
                     if (count != 0)
                     {
-                        if (CheckForNewPage(15 + (count / 2 * 5)))
+                        if (CheckForNewPage(15 + ((count + 1) / 2 * 5)))
                         {
                             // The current line is stored, not the next one, so this line is
                             // painted again in full on the new page.
