@@ -62,14 +62,14 @@ internal class Envelope : AddISegment
             mImageHeight);
 
         float xPosition = 40F;
-        // Only "00" and "19" get a caption; any other purpose code leaves the field empty.
+        // Only "00" and "18" get a caption; any other purpose code leaves the field empty.
         switch (addIform.BHT_Array[2])
         {
             case "00":
                 oPrinter.DrawString("Original", DataFont, Brushes.Black, xPosition,
                     mImageHeight);
                 break;
-            case "19":
+            case "18":
                 oPrinter.DrawString("Reissue", DataFont, Brushes.Black, xPosition,
                     mImageHeight);
                 break;
@@ -129,14 +129,14 @@ internal class Envelope : AddISegment
 
         void ShowName(string name)
         {
-            // Names over 42 characters are split into 78-character pieces, one row each.
-            string[] data = name.Length > 42 ? StringFunc.Split(name, 78) : new string[] { name };
+            // Names over 42 characters are split into 42-character pieces, one row each.
+            string[] data = name.Length > 42 ? StringFunc.Split(name, 42) : new string[] { name };
             var lastIndex = data.Length - 1;
             for (int count = 0; count < data.Length; count++)
             {
                 oPrinter.DrawString(data[count], DataFont, Brushes.Black, 40F, mImageHeight);
                 // The cursor moves on after every piece except a final short one, so the caller's
-                // ETIN prints on that row. For example, a 100-character name gives two rows and
+                // ETIN prints on that row. For example, a 100-character name gives three rows and
                 // moves the cursor 10.
                 if (count == lastIndex && data[count].Length <= 42)
                     continue;
