@@ -31,7 +31,7 @@ namespace HIPAAClaimMaster.Classes.AddISegments
          string whyRejectedCode = Claim.Value(142,15).StringValue;
          string Exception = Claim.Value(142,14).StringValue;
          // The base box needs 21 units. Each optional reject, exception or compliance row adds 5,
-         // so with all three present the check asks for 36.
+         // so with all three present the box needs 36.
          int heightRect = 21;//контроль размеровviewer
          if (!String.IsNullOrEmpty(howSended))
          {
@@ -44,6 +44,10 @@ namespace HIPAAClaimMaster.Classes.AddISegments
          if (!String.IsNullOrEmpty(Exception))
          {
             heightRect += 5;
+         }
+         if (mImageHeight > 10)
+         {
+            heightRect += 10;
          }
          // This check runs before anything is drawn, so a retry on the next page starts clean and
          // does not print twice.
@@ -209,7 +213,7 @@ namespace HIPAAClaimMaster.Classes.AddISegments
             {
                checkNewPage += 5;
             }
-            if (CheckForNewPage(checkNewPage))
+            if (!String.IsNullOrEmpty(HCPLine.Value(1, iLine).StringValue) && CheckForNewPage(checkNewPage))
             {
                return false;
             }
