@@ -52,8 +52,8 @@ namespace HIPAAClaimMaster.Classes.AddISegments
             }
             Int32 startY = mImageHeight;
 
-            // The visit count and the "per every" pair share one row. Only the duration block
-            // moves down, so if the duration is empty the next row prints over this one.
+            // The visit count and the "per every" pair share one row. The duration block moves
+            // down, or the row moves down after the visit row when the duration is empty.
             if (!String.IsNullOrEmpty((string)HSDLine.SubValue(1,xh00,2)))
             {
                oPrinter.DrawString("Visit(s)", LabelFont, PaintBrush, 15, mImageHeight);
@@ -117,6 +117,10 @@ namespace HIPAAClaimMaster.Classes.AddISegments
                   oPrinter.DrawString("for", LabelFont, PaintBrush, 75, mImageHeight);
                   oPrinter.DrawString(HSDLine.SubValue(1, xh00, 6).StringValue + " " + Dat, DataFont, Brushes.Black, 90, mImageHeight);
                }
+               mImageHeight += 5;
+            }
+            else if (!String.IsNullOrEmpty((string)HSDLine.SubValue(1,xh00,2)) || !String.IsNullOrEmpty(HSDLine.SubValue(1, xh00, 4).StringValue))
+            {
                mImageHeight += 5;
             }
             if (!String.IsNullOrEmpty(HSDLine.SubValue(1, xh00, 7).StringValue))
