@@ -9,6 +9,7 @@ namespace HIPAAClaimMaster.Classes.AddISegments
     {
         //Ref OVERALL1034
         private int _startSubPosition;
+        private int _startClaimNote = 1;
         public NTE(AddIform frm) : base(frm)
         {
             _startSubPosition = 1;
@@ -27,8 +28,8 @@ namespace HIPAAClaimMaster.Classes.AddISegments
                 return true;
             }
 
-            // This reserves room for the header and at least some notes. Each note is not checked
-            // on its own, so long notes can run past the page.
+            // This reserves room for the header and at least some notes. Each note is checked on
+            // its own below, and a note that does not fit resumes on the next page.
             if (CheckForNewPage(25))
             {
                 //page is full, end this page and keep going next page
@@ -44,7 +45,7 @@ namespace HIPAAClaimMaster.Classes.AddISegments
             mImageHeight += 5;
             HeaderPrinted = true;
 
-            for (int i = 1; i <= Claim.Field(136).count; i++)
+            for (int i = _startClaimNote; i <= Claim.Field(136).count; i++)
             {
                 // Convert the code to standard text
                 string s = "";
@@ -107,13 +108,18 @@ namespace HIPAAClaimMaster.Classes.AddISegments
                         break;
                 }
 
-                oPrinter.DrawString(s + ":", LabelFont, PaintBrush, 7, mImageHeight);
-
                 //Ref OVERALL1034
                 string[] stringArray = Split(Claim.SubValue(136, i, 2).StringValue, 64);
                 // There may be more than just one element; draw each line individually
 
                 int endHeight = stringArray.Length * 5;
+                if (CheckForNewPage(endHeight))
+                {
+                    _startClaimNote = i;
+                    return false;
+                }
+
+                oPrinter.DrawString(s + ":", LabelFont, PaintBrush, 7, mImageHeight);
                 // The box is sized for all the wrapped rows before any of them is drawn.
                 oPrinter.DrawRectangle(DrawPen, 5, mImageHeight, 195, endHeight);
                 foreach (string element in stringArray)
@@ -122,6 +128,7 @@ namespace HIPAAClaimMaster.Classes.AddISegments
                     mImageHeight += 5;
                 }
             }
+            _startClaimNote = 1;
             return true;
         }
 
@@ -147,21 +154,19 @@ namespace HIPAAClaimMaster.Classes.AddISegments
             }
             if (!HeaderPrinted)
             {
-                // The header appears only when no claim notes came first and the page is not at
-                // its top position. Exactly 10 skips it.
-                if (mImageHeight != 10)
+                // The header appears only when no claim notes came first. At the page's top
+                // position (exactly 10) only the gap above it is left out.
+                if (!LineHeaderPrinted)
                 {
-                    if (!LineHeaderPrinted)
-                    {
+                    if (mImageHeight != 10)
                         mImageHeight += 10;
-                        oPrinter.DrawString("Line Level - Claim Notes", HeaderFont, Brushes.Black, 18, mImageHeight);
-                        mImageHeight += 5;
-                        LineHeaderPrinted = true;
-                    }
+                    oPrinter.DrawString("Line Level - Claim Notes", HeaderFont, Brushes.Black, 18, mImageHeight);
+                    mImageHeight += 5;
+                    LineHeaderPrinted = true;
                 }
             }
-            // startLine is taken once, before the loop, so the "Line" boxes of later lines all
-            // begin at this same height.
+            // startLine marks where the current line's "Line" box begins; it is taken again
+            // for each line inside the loop.
             int startLine = mImageHeight;
 
             for (int lineCount = _startPosition; lineCount <= addIform.LineCount; lineCount++)
@@ -174,6 +179,7 @@ namespace HIPAAClaimMaster.Classes.AddISegments
                         return false;
                     }
 
+                    startLine = mImageHeight;
                     oPrinter.DrawString("Line " + lineCount.ToString(), LabelFont, PaintBrush, 6, mImageHeight);
                     for (int i = _startSubPosition; i <= tempArray.Value(1, lineCount).count; i++)
                     {
