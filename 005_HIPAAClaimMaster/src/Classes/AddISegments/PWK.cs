@@ -123,7 +123,12 @@ namespace HIPAAClaimMaster.Classes.AddISegments
                 if (!string.IsNullOrEmpty(tempArray.Value(1, lineCount).StringValue))
                 {
                     //Ref OVERALL1034
-                    if (CheckForNewPage(10))
+                    int neededHeight = 0;
+                    for (int i = 1; i <= tempArray.Value(1, lineCount).count; i++)
+                    {
+                        neededHeight += RefLookUpInDict(Dictionaries.AttachmentReportTypeCode, tempArray.TextValue(1, lineCount, i, 1).StringValue).Length > 30 ? 10 : 5;
+                    }
+                    if (CheckForNewPage(neededHeight > 10 ? neededHeight : 10))
                     {
                         return false;
                     }
