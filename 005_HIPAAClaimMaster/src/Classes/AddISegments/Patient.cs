@@ -34,9 +34,9 @@ namespace HIPAAClaimMaster.Classes.AddISegments
                 italine += 5;
             if (!string.IsNullOrEmpty(race) || !string.IsNullOrWhiteSpace(raceCodes))
                 italine += 5;
-            // Identifiers print two per row, so the estimate allows 5 per pair; with integer
-            // division, 3 identifiers reserve 5.
-            if (CheckForNewPage(italine + Claim.Value(ClaimICL.cPatientextra_identification, 1).count / 2 * 5))
+            // Identifiers print two per row, so the estimate allows 5 per started pair;
+            // 3 identifiers reserve 10.
+            if (CheckForNewPage(italine + (Claim.Value(ClaimICL.cPatientextra_identification, 1).count + 1) / 2 * 5))
                 return false;
 
             oPrinter.DrawString("Patient: Additional Information", HeaderFont, System.Drawing.Brushes.Black, 8, mImageHeight);
@@ -48,7 +48,7 @@ namespace HIPAAClaimMaster.Classes.AddISegments
                 oPrinter.DrawString(DictionariesMethods.RefLookUpInDict(Dictionaries.MaritalStatus ,martialStatus), DataFont, System.Drawing.Brushes.Black, 45, mImageHeight);
                 mImageHeight += 5;
             }
-            if (!string.IsNullOrEmpty(race) || !string.IsNullOrEmpty(raceCodes))
+            if (!string.IsNullOrEmpty(race) || !string.IsNullOrWhiteSpace(raceCodes))
             {
                 oPrinter.DrawString("Race or Ethnicity Information:", LabelFont, PaintBrush, 8, mImageHeight);
                 oPrinter.DrawString(raceCodes, DataFont, System.Drawing.Brushes.Black, 50, mImageHeight);
