@@ -20,8 +20,8 @@ internal class PayToProvider : AddISegment
         if (mImageHeight > 10)
             mImageHeight += 10;
 
-        // Reserves 25 plus 5 per name value in field 35. For example, 2 values need 35.
-        if (CheckForNewPage(25 + (Claim.Value(35, 1).count * 2 / 2) * 5))
+        // Reserves 25 plus 5 per reference in field 45. For example, 2 references need 35.
+        if (CheckForNewPage(25 + (Claim.Value(45, 1).count * 2 / 2) * 5))
             return false;
 
         // PrintHeader
@@ -105,9 +105,9 @@ internal class PayToProvider : AddISegment
                 8F + (((refCounter + 1) % 2) * 100), mImageHeight);
             oPrinter.DrawString(Claim.SubValue(46, 1, refCounter).StringValue, DataFont, Brushes.Black,
                 65 + (((refCounter + 1) % 2) * 100), mImageHeight);
-            // References pair two per row; the cursor advances after a left entry only if more
-            // entries follow.
-            if (((refCounter + 1) % 2) == 1 && refCounter < Claim.Value(45, 1).count)
+            // References pair two per row; the cursor advances after a right entry or after the
+            // last entry.
+            if (((refCounter + 1) % 2) == 1 || refCounter == Claim.Value(45, 1).count)
                 mImageHeight += 5;
         }
 
