@@ -26,8 +26,8 @@ namespace HIPAAClaimMaster.Classes.AddISegments
                 string.IsNullOrEmpty(martialStatus) &&
                 string.IsNullOrEmpty(race))
                 return true;
-            // The frame top is taken before the 10-unit gap is added, so the rectangle offsets by
-            // 15 to clear the gap and the header.
+            // The section top is taken before the 10-unit gap is added; the frame itself starts
+            // below the header.
             int pageTop = mImageHeight;
             if (mImageHeight > 10)
                 mImageHeight += 10;
@@ -43,6 +43,7 @@ namespace HIPAAClaimMaster.Classes.AddISegments
 
             oPrinter.DrawString("Subscriber: Additional Information", HeaderFont, System.Drawing.Brushes.Black, 8, mImageHeight);
             mImageHeight += 5;
+            int frameTop = mImageHeight;
             if (!string.IsNullOrEmpty(martialStatus))
             {
                 oPrinter.DrawString("Marital Status:", LabelFont, PaintBrush, 8, mImageHeight);
@@ -67,7 +68,7 @@ namespace HIPAAClaimMaster.Classes.AddISegments
                     mImageHeight += 5;
             }
             if (mImageHeight > pageTop)
-                oPrinter.DrawRectangle(DrawPen, 5, pageTop + 15, 195 , mImageHeight - pageTop - 10);
+                oPrinter.DrawRectangle(DrawPen, 5, frameTop, 195 , mImageHeight - frameTop + (Claim.Value(ClaimICL.cSubscriberextra_identification, 1).count > 0 ? 5 : 0));
             return true;
         }
     }
