@@ -228,7 +228,7 @@ namespace HIPAAClaimMaster.Classes
                         }
 
                 contentFound.Append(Claim.Field(288).StringValue);
-                for (var j = 1; j < Claim.Field(298).count; j++)
+                for (var j = 1; j <= Claim.Field(298).count; j++)
                     if (!string.IsNullOrEmpty(Claim.SubValue(298, j, 7).StringValue))
                     {
                         contentFound.Append("D");
@@ -533,7 +533,7 @@ namespace HIPAAClaimMaster.Classes
                 for (var i = 1; i <= Claim.Field(220).count; i++)
                 {
                     if (Claim.Value(220, i).Locate("DN", out index, "AL")) found = true;
-                    if (Claim.Value(220, i).Locate("P3", out index, "AL")) found = true;
+                    if (!found && Claim.Value(220, i).Locate("P3", out index, "AL")) found = true;
                     // found is set by either DN or P3 and then requires SubValue 224 at that index
                     // to be empty. For HCFA1500 at least one entry in 227 is needed, and for
                     // CMS1500 at least two. Below that, found is cleared and the scan goes on to
@@ -600,9 +600,9 @@ namespace HIPAAClaimMaster.Classes
                 for (var i = 1; i <= Claim.Field(220).count; i++)
                 {
                     if (Claim.Value(220, i).Locate("77", out index, "AL")) found = true;
-                    if (Claim.Value(220, i).Locate("FA", out index, "AL")) found = true;
-                    if (Claim.Value(220, i).Locate("LI", out index, "AL")) found = true;
-                    if (Claim.Value(220, i).Locate("TL", out index, "AL")) found = true;
+                    if (!found && Claim.Value(220, i).Locate("FA", out index, "AL")) found = true;
+                    if (!found && Claim.Value(220, i).Locate("LI", out index, "AL")) found = true;
+                    if (!found && Claim.Value(220, i).Locate("TL", out index, "AL")) found = true;
                     if (found)
                         switch (StrFormToPrint.ToUpper())
                         {
@@ -728,8 +728,8 @@ namespace HIPAAClaimMaster.Classes
             // The title and rule are drawn only on the first page. Later pages start with the
             // segment where printing stopped.
             if (PageNumber > 1) return;
-            var oHeaderFont = new Font("Arial", 16, FontStyle.Bold);
-            oPrinter.DrawString("Additional Claim Information in the 837 Record", oHeaderFont, PaintBrush, 45, 6);
+            using (var oHeaderFont = new Font("Arial", 16, FontStyle.Bold))
+                oPrinter.DrawString("Additional Claim Information in the 837 Record", oHeaderFont, PaintBrush, 45, 6);
             oPrinter.DrawLine(DrawPen, 10.0f, 13.0f, 200.0f, 13.0f);
         }
 
