@@ -60,8 +60,12 @@ namespace HIPAAClaimMaster.Classes
         {
             this.DetermineShading();
             Color lightColor = HipaaGraphics.GetLightColor(this.DrawPen.Color, 220, false);
+            if (_fillBrush is HatchBrush)
+                _fillBrush.Dispose();
             _fillBrush = new HatchBrush(HatchStyle.Percent50, lightColor, Color.White);
 
+            _boldPen?.Dispose();
+            _dashedPen?.Dispose();
             _boldPen = new Pen(this.PaintBrush, 0.5F);
             _dashedPen = new Pen(this.PaintBrush, this.DrawPen.Width);
             _dashedPen.DashStyle = DashStyle.Custom;
@@ -420,6 +424,7 @@ namespace HIPAAClaimMaster.Classes
                 DrawLine(DrawPen, 58F, yLine, 58F, yBot);
                 DrawLine(DrawPen, 61.8F, yLine, 61.8F, yBot);
             }
+            ff.Dispose();
         }
 
         private void PaintBoxes25_33()
@@ -491,7 +496,8 @@ namespace HIPAAClaimMaster.Classes
             // in millimetres.
             if (PostAdjudicatedClaim(ClaimItem.Value(2, 4).StringValue))
             {
-                DrawString("Post Adjudicated Claim", new Font("Arial", 13, FontStyle.Bold), 30, 5, 0);
+                using (Font postAdjudicatedFont = new Font("Arial", 13, FontStyle.Bold))
+                    DrawString("Post Adjudicated Claim", postAdjudicatedFont, 30, 5, 0);
             }
 
             Claim MedClaim = new Claim(ClaimItem);
@@ -516,13 +522,15 @@ namespace HIPAAClaimMaster.Classes
             FillBoxes25_33(ClaimItem, MedClaim, posRendering);
 
             if (ClaimItem.Field(12).StringValue == "T")
-                DrawString("TEST CLAIM", new Font("Arial", 14, FontStyle.Bold), 30, 63, 0);
+                using (Font testClaimFont = new Font("Arial", 14, FontStyle.Bold))
+                    DrawString("TEST CLAIM", testClaimFont, 30, 63, 0);
 
             if (!reg.BooleanValue("DoNotShowClaimFrequencyType"))
             {
                 string strFil = ClaimItem.Value(112, 3).StringValue;
                 strFil = strFil + "-" + DictionariesMethods.RefLookUpInDict(Dictionaries.FilingCode, strFil);
-                this.DrawString(strFil, new Font("Arial", 8, FontStyle.Bold), 60, 64);
+                using (Font filingFont = new Font("Arial", 8, FontStyle.Bold))
+                    this.DrawString(strFil, filingFont, 60, 64);
             }
 
             PrintPageNumber(28.0F, 16.0F);
@@ -597,7 +605,8 @@ namespace HIPAAClaimMaster.Classes
                     xfs = 7F;
             }
 
-            DrawString(strTest, new Font("Arial", xfs, FontStyle.Bold), 22F, yLine);
+            using (Font accountFont = new Font("Arial", xfs, FontStyle.Bold))
+                DrawString(strTest, accountFont, 22F, yLine);
             switch (ClaimItem.Field(114).StringValue)   // Box 27 Assignment code
             {
                 case "A":
@@ -756,9 +765,9 @@ namespace HIPAAClaimMaster.Classes
                 if (string.IsNullOrEmpty(strOtherID))
                 {
                     if (ClaimItem.Field(87).Locate("G2", out pos1, "AL"))
-                        strOtherID = "(" + ClaimItem.Value(87, 1).StringValue + ") " + ClaimItem.Value(88, 1).StringValue;
+                        strOtherID = "(" + ClaimItem.Value(87, pos1).StringValue + ") " + ClaimItem.Value(88, pos1).StringValue;
                     else if (ClaimItem.Field(87).Locate("LU", out pos1, "AL"))
-                        strOtherID = "(" + ClaimItem.Value(87, 1).StringValue + ") " + ClaimItem.Value(88, 1).StringValue;
+                        strOtherID = "(" + ClaimItem.Value(87, pos1).StringValue + ") " + ClaimItem.Value(88, pos1).StringValue;
                 }
             }
             ShowProvider(strName, strAddress, strCSZ, strNPI, strOtherID, 49, 30);
