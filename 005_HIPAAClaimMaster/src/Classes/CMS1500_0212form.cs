@@ -50,6 +50,12 @@ namespace HIPAAClaimMaster.Classes
                 FillColor(DrawPen.Color.G),
                 FillColor(DrawPen.Color.B));
 
+            if (_fillBrush is System.Drawing.Drawing2D.HatchBrush)
+                _fillBrush.Dispose();
+            if (_boldPen != null)
+                _boldPen.Dispose();
+            if (_dashedPen != null)
+                _dashedPen.Dispose();
             _fillBrush = new System.Drawing.Drawing2D.HatchBrush(System.Drawing.Drawing2D.HatchStyle.Percent50,
                 newColor, Color.White);
             _boldPen = new Pen(PaintBrush, 0.5f);
@@ -385,6 +391,7 @@ namespace HIPAAClaimMaster.Classes
                 DrawLine(DrawPen, 58, lineMid, 58, lineBottom);
                 DrawLine(DrawPen, 61.8f, lineMid, 61.8f, lineBottom);
             }
+            narrowFont.Dispose();
         }
 
 
@@ -469,6 +476,7 @@ namespace HIPAAClaimMaster.Classes
             {
                 Font testPostAdjFont = new Font("Arial", 13f, FontStyle.Bold);
                 DrawString("Post Adjudicated Claim", testPostAdjFont, 30, 5);
+                testPostAdjFont.Dispose();
             }
 
             Claim MedClaim = new Claim(ClaimItem);
@@ -500,7 +508,8 @@ namespace HIPAAClaimMaster.Classes
             // "T" in field 12 marks a test claim, which gets a large banner near the bottom
             // margin.
             if (ClaimItem.Field(12).StringValue == "T")
-                DrawString("TEST CLAIM", new Font("Arial", 14F, FontStyle.Bold), 30, 63);
+                using (Font testClaimFont = new Font("Arial", 14F, FontStyle.Bold))
+                    DrawString("TEST CLAIM", testClaimFont, 30, 63);
             if (!reg.BooleanValue("DoNotShowClaimFrequencyType"))
             {
                 string strFreqType = ClaimItem.Value(112, 3).StringValue;
@@ -510,6 +519,8 @@ namespace HIPAAClaimMaster.Classes
                 DrawString(strFreqType, smallFont, 60, 64);
             }
             PrintPageNumber(28, 16);
+            smallFont.Dispose();
+            testFont.Dispose();
         }
 
 
@@ -579,7 +590,8 @@ namespace HIPAAClaimMaster.Classes
                 if (fSize < 7)
                     fSize = 7;
             }
-            DrawString(strValue, new Font("Arial", fSize, FontStyle.Bold), 22, row);
+            using (Font accountFont = new Font("Arial", fSize, FontStyle.Bold))
+                DrawString(strValue, accountFont, 22, row);
             // calculated pay2provider
             switch (ClaimItem.Field(114).StringValue)
             {
@@ -768,13 +780,13 @@ namespace HIPAAClaimMaster.Classes
                 else if (!string.IsNullOrEmpty(ClaimItem.Field(23).StringValue))
                     strOtherId = "(" + ClaimItem.Field(22).StringValue + ") " + ClaimItem.Field(23).StringValue;
                 // If there is still no secondary ID, a G2 or LU reference is used. Both branches
-                // read position 1 of fields 87 and 88, not the position that matched.
+                // read fields 87 and 88 at the position that matched.
                 if (string.IsNullOrEmpty(strOtherId))
                 {
                     if(ClaimItem.Field(87).Locate("G2", out posProv, "AL"))
-                        strOtherId = "(" + ClaimItem.Value(87, 1).StringValue + ") " + ClaimItem.Value(88, 1).StringValue;
+                        strOtherId = "(" + ClaimItem.Value(87, posProv).StringValue + ") " + ClaimItem.Value(88, posProv).StringValue;
                     else if (ClaimItem.Field(87).Locate("LU", out posProv, "AL"))
-                        strOtherId = "(" + ClaimItem.Value(87, 1).StringValue + ") " + ClaimItem.Value(88, 1).StringValue;
+                        strOtherId = "(" + ClaimItem.Value(87, posProv).StringValue + ") " + ClaimItem.Value(88, posProv).StringValue;
                 }
             }
 
@@ -877,6 +889,7 @@ namespace HIPAAClaimMaster.Classes
 
                     }
                 }
+                bdrFont.Dispose();
             }            
        }
 
@@ -1638,6 +1651,7 @@ namespace HIPAAClaimMaster.Classes
                     DrawString(arrName[1], dataLtFont4, posX, 60.6f);
 
                 DrawString(csz, dataLtFont4, posX, 61.2f);
+                dataLtFont4.Dispose();
             }
             else
             {
