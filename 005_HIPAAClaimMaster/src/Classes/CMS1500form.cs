@@ -289,7 +289,10 @@ namespace HIPAAClaimMaster.Classes
 
             if (Handlers837.PostAdjudicatedClaim(ClaimItem[2, 4].StringValue))
             {
-                oPrinter.DrawString("Post Adjudicated Claim", new Font("Arial", 13, FontStyle.Bold), Brushes.Black, 90, 22);
+                using (Font postAdjudicatedFont = new Font("Arial", 13, FontStyle.Bold))
+                {
+                    oPrinter.DrawString("Post Adjudicated Claim", postAdjudicatedFont, Brushes.Black, 90, 22);
+                }
             }
 
             Font DataFontBoldSmall = new Font("Arial", 8, FontStyle.Bold);
@@ -981,7 +984,10 @@ namespace HIPAAClaimMaster.Classes
                 }
             }
 
-            oPrinter.DrawString(tmp, new Font("Arial", fontSize, FontStyle.Bold), Brushes.Black, 62.5F, refYPos);
+            using (Font accountFont = new Font("Arial", fontSize, FontStyle.Bold))
+            {
+                oPrinter.DrawString(tmp, accountFont, Brushes.Black, 62.5F, refYPos);
+            }
             switch (ClaimItem.Field(114).StringValue)
             {
                 case "A":
@@ -1331,7 +1337,10 @@ namespace HIPAAClaimMaster.Classes
 
             if (ClaimItem.Field(12).StringValue == "T")
             {
-                oPrinter.DrawString("TEST CLAIM", new Font("Arial", 14, FontStyle.Bold), Brushes.Black, 90, 260);
+                using (Font testClaimFont = new Font("Arial", 14, FontStyle.Bold))
+                {
+                    oPrinter.DrawString("TEST CLAIM", testClaimFont, Brushes.Black, 90, 260);
+                }
             }
 
             if (!((RegistryBase)reg).BooleanValue("DoNotShowClaimFrequencyType"))
@@ -1342,6 +1351,8 @@ namespace HIPAAClaimMaster.Classes
             }
 
             PrintPageNumber(28, 16);
+            DataFontBoldSmall.Dispose();
+            DataFontSmall.Dispose();
         }
         /// <summary>
         /// Draws a provider block in box 32 or 33 starting at posX. Names or addresses over 31
@@ -1379,6 +1390,7 @@ namespace HIPAAClaimMaster.Classes
 				}
 
                 oPrinter.DrawString(csz, DataFontBoldSmall, Brushes.Black, posX, 244.5F);
+                DataFontBoldSmall.Dispose();
 			}
 			else
 			{
@@ -1520,9 +1532,11 @@ namespace HIPAAClaimMaster.Classes
 			tmp = ClaimItem.Oconv("MR2", 299, detailNumber);
 			if (double.TryParse(tmp, out amt)) {
 				RectangleF rectCharges = new RectangleF(125, LINEYPOS, 24, 5);
-				StringFormat sfRightline = new StringFormat(formatNum);
-				sfRightline.LineAlignment = StringAlignment.Near;
-				oPrinter.DrawString(amt.ToString("C2"), BOX24A_format, System.Drawing.Brushes.Black, rectCharges, sfRightline);
+				using (StringFormat sfRightline = new StringFormat(formatNum))
+				{
+					sfRightline.LineAlignment = StringAlignment.Near;
+					oPrinter.DrawString(amt.ToString("C2"), BOX24A_format, System.Drawing.Brushes.Black, rectCharges, sfRightline);
+				}
 			}
 
 			// G-DAYS OR UNITS
