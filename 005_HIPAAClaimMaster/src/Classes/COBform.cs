@@ -183,6 +183,7 @@ namespace HIPAAClaimMaster.Classes
             }
             else
             {
+                currentTopY = 10;
                 return false;
             }
             return true;
@@ -610,8 +611,8 @@ namespace HIPAAClaimMaster.Classes
             {
                 // Estimates the number of rows as (count + 0.6) / 2, rounded. For example, 1 entry
                 // gives 1 row (0.8), 3 give 2 rows (1.8) and 4 give 2 rows (2.3); each row is
-                // reserved at 5 units.
-                if (CheckForNewPage(Convert.ToInt32((Claim.Value(284, mintPayer).count + 0.6) / 2) * 5))
+                // reserved at 7 units.
+                if (CheckForNewPage(Convert.ToInt32((Claim.Value(284, mintPayer).count + 0.6) / 2) * 7))
                 {
                     return false;
                 }
@@ -1073,7 +1074,7 @@ namespace HIPAAClaimMaster.Classes
                         oPrinter.DrawRectangle(DrawPen, 5, currentTopY - 2, 10, currentPositionY - currentTopY);
                         if (mintLine < Claim.Field(290).count)
                         {
-                            oPrinter.DrawLine(new Pen(PaintBrush, 0.5f), 5, currentPositionY, 200, currentPositionY);
+                            using (Pen separatorPen = new Pen(PaintBrush, 0.5f)) oPrinter.DrawLine(separatorPen, 5, currentPositionY, 200, currentPositionY);
                         }
                         functionsLineCOBinfo[6] = mintLine;
                     }
@@ -1322,7 +1323,7 @@ namespace HIPAAClaimMaster.Classes
             {
                 return true;
             }
-            if (CheckForNewPage(15,"LineSVD"))
+            if (CheckForNewPage(20,"LineSVD"))
             {
                 return false;
             }
