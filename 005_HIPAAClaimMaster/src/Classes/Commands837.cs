@@ -266,7 +266,7 @@ namespace HIPAAClaimMaster.Classes
                         s = NeedToPrintForm ? "print" : "create image files with";
 
                     if (NeedToExportToExcel)
-                        s = "create SpreadSheet files with";
+                        title = "Confirm Create SpreadSheet Files";
                     else
                         title = NeedToPrintForm ? "Confirm Print" : "Confirm Create Images";
 
@@ -284,7 +284,7 @@ namespace HIPAAClaimMaster.Classes
                 for (int i = 1; i <= numberOfRecords; i++)
                 {
                     if (_stopFlag)
-                        return;
+                        break;
                     // A MaxClaimsQuantity of 0 means no limit. With a limit of 5, the sixth record
                     // logs the trial message and ends the loop.
                     if (MaxClaimsQuantity > 0 && i > MaxClaimsQuantity)
@@ -697,7 +697,7 @@ namespace HIPAAClaimMaster.Classes
                 }
                 else
                 {
-                    _chk.WriteProcessingInTransLog(_hndl.TraidingPartnerID, ShortFileName, "837", string.Empty, 0,
+                    _chk?.WriteProcessingInTransLog(_hndl.TraidingPartnerID, ShortFileName, "837", string.Empty, 0,
                                                    "", _StartDateTime, DateTime.Now, _hndl.EdiVersion,
                                                    _isLoadFile, _filePath, _errorMsg, "");
                 }
