@@ -53,27 +53,32 @@ namespace HIPAAClaimMaster.Classes
 
             _hndl = new Handlers837(false);
             _hndl.ClaimIsReady += Hndl_ClaimIsReady;
-            _hndl.Parse(pathToFile837);
-
-            // Stop is set by the claim handler when initialisation fails. No file is wrapped or
-            // sent then.
-            if (_hndl.Stop)
+            try
             {
+                _hndl.Parse(pathToFile837);
+
+                // Stop is set by the claim handler when initialisation fails. No file is wrapped or
+                // sent then.
+                if (_hndl.Stop)
+                {
+                    _showResults();
+                    return false;
+                }
+
+                var send = _create277.WrapAndSend277(false, false);
                 _showResults();
-                return false;
+
+                ST = _create277.ST;
+                Transactions = _create277.Transactions;
+
+                return send;
             }
-
-            var send = _create277.WrapAndSend277(false, false);
-            _showResults();
-
-            // Unsubscribing before Dispose keeps a later parse from calling into this instance.
-            _hndl.ClaimIsReady -= Hndl_ClaimIsReady;
-            _hndl.Dispose();
-
-            ST = _create277.ST;
-            Transactions = _create277.Transactions;
-
-            return send;
+            finally
+            {
+                // Unsubscribing before Dispose keeps a later parse from calling into this instance.
+                _hndl.ClaimIsReady -= Hndl_ClaimIsReady;
+                _hndl.Dispose();
+            }
         }
 
         public bool Create277CAFromQuery(string txtQuery, bool isLiveConnection, TradingPartnerUtility tp)
@@ -214,13 +219,14 @@ namespace HIPAAClaimMaster.Classes
                             // For every claim after the first, only the partner is swapped into
                             // _create277, so the open batch keeps growing. Only the first claim
                             // runs full InitializeManual.
-                            Initialize(i != 1);
+                            Initialize(!_isFirstClaim);
                         }
                         else
                         {
                             _shortFileName837 = CreateFileName();
-                            Initialize(i != 1);
+                            Initialize(!_isFirstClaim);
                         }
+                        _isFirstClaim = false;
 
                         LogUtil.Offset = 0;
                         var secondTradingPartnerId = _create277.AddClaimInformation(itemClaim, readQuery.ItemAck);
@@ -233,12 +239,10 @@ namespace HIPAAClaimMaster.Classes
                         _swapTradingPartner = _tradingPartner;
                         _tradingPartner = _previousTradingPartner;
 
-                        _create277._transactions.ToString();
+                        var transactions = _create277._transactions.ToString();
 
                         _shortFileName837 = CreateFileName();
-                        Initialize();
-
-                        result &= _create277.WrapAndSend277(false, secondTradingPartnerId);
+                        result &= Initialize() && _create277.WrapAndSend277(false, transactions);
 
                         _showResults?.Invoke();
 
@@ -267,9 +271,7 @@ namespace HIPAAClaimMaster.Classes
                     var transactions = _create277._transactions.ToString();
 
                     _shortFileName837 = CreateFileName();
-                    Initialize();
-
-                    result &= _create277.WrapAndSend277(false, transactions);
+                    result &= Initialize() && _create277.WrapAndSend277(false, transactions);
 
                     ST = _create277.ST;
                     Transactions = _create277.Transactions;
