@@ -81,6 +81,7 @@ namespace HIPAAClaimMaster.Classes
         private string _strBillProvLevel;
         private string _strSubscriberLevel;
         private string _strClaimID;
+        private string _strLastAddedClaimID;
         private bool _boolIs5010;
         private bool _boolSubscriberIsPatient;
         private bool _postAdjClaim;
@@ -244,7 +245,8 @@ namespace HIPAAClaimMaster.Classes
 
                 if (StopFlag) return;
                 string[] fileNames;
-                createEdi.WriteToFile(fileName, out fileNames);
+                if (!createEdi.WriteToFile(fileName, out fileNames))
+                    return;
                 if (fileNames != null && fileNames.Length > 0)
                 {
                     log.LogEvent("Files are created:");
@@ -738,11 +740,13 @@ namespace HIPAAClaimMaster.Classes
                         badClaim = true;
 
                         // The claim failed compliance and is dropped, so the segment and HL
-                        // counters go back to where they stood after the last accepted claim. Its
+                        // counters go back to where they stood after the last accepted claim, or
+                        // to the start of the interchange when it has none yet. Its
                         // segments were built into the loop buffers but never appended to the
                         // transaction set.
                         _lngSegmentCounter = _lastGoodClaim.SegmentCount;
                         _lngHLCounter = _lastGoodClaim.HL_Count;
+                        _ClaimCounter--;
 
                         // If building the rejected claim opened a new ST, that ST was never
                         // written. Marking it closed stops SE_837 from emitting a trailer for it.
@@ -866,6 +870,8 @@ namespace HIPAAClaimMaster.Classes
                     _strTransactionset.Append(SE_837());
 
                 Loop_1000();
+                if (startTransactionSet)
+                    _lastGoodClaim = new GoodClaim { STCount = _intTransactionSetCount };
             }
             else
             {
@@ -1003,6 +1009,7 @@ namespace HIPAAClaimMaster.Classes
             AddLoop(_loop2000C);
             AddLoop(_loop2300);
             AddLoop(_loop2400);
+            _strLastAddedClaimID = _strClaimID;
 
             // This snapshot is the rollback point used when a later claim is rejected. It must be
             // taken only after the claim's loops are appended.
@@ -1074,7 +1081,7 @@ namespace HIPAAClaimMaster.Classes
                         fileNames[txIndex] = CreateUtil.CheckFileName(baseName, FILE_TYPE);
 
                     // With this partner option a newline follows every segment terminator.
-                    if (_itemTradingPartner.Options.AddCRLFAfterST)
+                    if (_itemTradingPartner != null && _itemTradingPartner.Options.AddCRLFAfterST)
                         CreateUtil.WriteTextInFile(fileNames[txIndex], TransactionSets[txIndex].ToString()?.Replace(ST, ST + "\n"));
                     else
                         CreateUtil.WriteTextInFile(fileNames[txIndex], TransactionSets[txIndex].ToString());
@@ -1179,7 +1186,7 @@ namespace HIPAAClaimMaster.Classes
                 TransactionID = InterchargeID,
                 StringValue = _strTransactionset,
                 RecordIDStart = _recordIdStart,
-                RecordIDEnd = _strClaimID,
+                RecordIDEnd = _strLastAddedClaimID,
                 RECORD_IDS_FAILED = sbRECORD_IDS_FAILED.ToString().TrimEnd(","),
                 RECORD_IDS_SUBMIT = sbRECORD_IDS_SUBMIT.ToString().TrimEnd(","),
                 RECORD_IDS_SUCCESS = sbRECORD_IDS_SUCCESS.ToString().TrimEnd(",")
@@ -1858,7 +1865,7 @@ namespace HIPAAClaimMaster.Classes
                 elements[11] = "U";
                 elements[12] = "00401";
 
-                _log.LogEvent("4010: " + _itemTradingPartner.TradingPartnerId + "-" + _itemTradingPartner.Name + _itemCompany.Name);
+                _log.LogEvent("4010: " + _itemTradingPartner?.TradingPartnerId + "-" + _itemTradingPartner?.Name + _itemCompany.Name);
             }
             else 
             {
@@ -2457,7 +2464,8 @@ namespace HIPAAClaimMaster.Classes
                     if (!string.IsNullOrEmpty(_itemClaim.Value(188, i).StringValue))
                         localSegment = localSegment + SS + _itemClaim.SubValue(188, i, 2).StringValue + SS
                                                   +
-                                                  _itemClaim.SubValue(188, i, 1).StringValue + ES;
+                                                  _itemClaim.SubValue(188, i, 1).StringValue;
+                    localSegment += ES;
 
                 }
                 localSegment = localSegment.Trim(ChES) + ST;
@@ -2610,18 +2618,18 @@ namespace HIPAAClaimMaster.Classes
                     break;
                 
                 case "2310":
-                    if (string.IsNullOrEmpty(_itemClaim.SubValue(224, _intSBRcounter, 1).StringValue))
+                    if (string.IsNullOrEmpty(_itemClaim.SubValue(224, _intSBRcounter, _intProvPosition).StringValue))
                         break;
                     if (!_boolIs5010)
                     {
-                        value = "PRV" + ES + _itemClaim.TextValue(224, _intSBRcounter, 1, 1).StringValue + ES + "ZZ" + ES;
-                        value += _itemClaim.TextValue(224, _intSBRcounter, 1, 3).StringValue;
+                        value = "PRV" + ES + _itemClaim.TextValue(224, _intSBRcounter, _intProvPosition, 1).StringValue + ES + "ZZ" + ES;
+                        value += _itemClaim.TextValue(224, _intSBRcounter, _intProvPosition, 3).StringValue;
                         maxLength = 4;
                     }
                     else
                     {
-                        value = "PRV" + ES + _itemClaim.TextValue(224, _intSBRcounter, 1, 1).StringValue + ES + "PXC" + ES;
-                        value += _itemClaim.TextValue(224, _intSBRcounter, 1, 3).StringValue;
+                        value = "PRV" + ES + _itemClaim.TextValue(224, _intSBRcounter, _intProvPosition, 1).StringValue + ES + "PXC" + ES;
+                        value += _itemClaim.TextValue(224, _intSBRcounter, _intProvPosition, 3).StringValue;
                         maxLength = 4;
                     }
                     break;
@@ -3982,7 +3990,7 @@ namespace HIPAAClaimMaster.Classes
                     }
                     break;
                 case "2010BD":
-                    for (var i = 1; i <= _itemClaim.Value(76, _intSBRcounter).count; i++)
+                    for (var i = 1; i <= _itemClaim.Field(76).count; i++)
                     {
                         value = value + "REF" + ES + _itemClaim.Value(76, i).StringValue + ES;
                         value = value + _itemClaim.Value(77, i).StringValue + ST;
@@ -4830,12 +4838,11 @@ namespace HIPAAClaimMaster.Classes
                 case "2430":
                     if (_boolIs5010)
                     {
-                        // The 2430 AMT reads position _intSVDCount, which is the number of SVD
-                        // entries, not the current SVD index.
-                        if (_itemClaim.SubValue(323, _intLineNumber, _intSVDCount).StringValue == "EAF")
+                        // The 2430 AMT reads position _intSVD_Number, the current SVD index.
+                        if (_itemClaim.SubValue(323, _intLineNumber, _intSVD_Number).StringValue == "EAF")
                         {
-                            value = "AMT" + ES + _itemClaim.SubValue(323, _intLineNumber, _intSVDCount).StringValue + ES;
-                            value = value + _itemClaim.Oconv("MR2-EDI", 324, _intLineNumber, _intSVDCount) + ST;
+                            value = "AMT" + ES + _itemClaim.SubValue(323, _intLineNumber, _intSVD_Number).StringValue + ES;
+                            value = value + _itemClaim.Oconv("MR2-EDI", 324, _intLineNumber, _intSVD_Number) + ST;
                             _lngSegmentCounter++;
                         }
                     }
