@@ -114,7 +114,7 @@ namespace HIPAAClaimMaster.Classes
 
         /// <summary>
         /// Writes the header title line and prepares the cell list in column order. Exceptions here
-        /// are swallowed, so a bad layout leaves a partial header.
+        /// are passed on to the caller, so a bad layout stops the export.
         /// </summary>
         private void WriteHeader(DynamicArray memberItem, string transactionType)
         {
@@ -158,6 +158,7 @@ namespace HIPAAClaimMaster.Classes
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
