@@ -198,6 +198,10 @@ namespace HIPAAClaimMaster.Classes
                             RecordIDs.Value(1, 2).StringValue = _headerTableId;
                     }
                 }
+                else
+                {
+                    return false;
+                }
             }
             catch (Exception ex)
             {
@@ -407,17 +411,13 @@ namespace HIPAAClaimMaster.Classes
                 string ClaimStatusCategory = _itemClaim.Value(6, i).StringValue;
                 string ClaimStatus = _itemClaim.Value(7, i).StringValue;
 
-                if (string.IsNullOrEmpty(ClaimStatusCategory) || string.IsNullOrEmpty(ClaimStatus))
-                {
-                    headerPrefix += " " + mDictHeader[ClaimStatusCategoryField] + " = NULL, " +
-                                    mDictHeader[ClaimStatusField] + " = NULL,";
-                }
-                else
-                {
-                    headerPrefix += " " + mDictHeader[ClaimStatusCategoryField] + " = '" + SqlLiteral(ClaimStatusCategory) +
-                                    "', " +
-                                    mDictHeader[ClaimStatusField] + " = '" + SqlLiteral(ClaimStatus) + "',";
-                }
+                bool clearStatus = string.IsNullOrEmpty(ClaimStatusCategory) || string.IsNullOrEmpty(ClaimStatus);
+                if (mDictHeader.ContainsKey(ClaimStatusCategoryField))
+                    headerPrefix += " " + mDictHeader[ClaimStatusCategoryField] + " = " +
+                                    (clearStatus ? "NULL" : "'" + SqlLiteral(ClaimStatusCategory) + "'") + ",";
+                if (mDictHeader.ContainsKey(ClaimStatusField))
+                    headerPrefix += " " + mDictHeader[ClaimStatusField] + " = " +
+                                    (clearStatus ? "NULL" : "'" + SqlLiteral(ClaimStatus) + "'") + ",";
             }
 
             string queryHeader = headerPrefix.TrimEnd(',') + " WHERE ID = " + claimId + "";
@@ -486,17 +486,13 @@ namespace HIPAAClaimMaster.Classes
                     string ClaimStatusCategory = _itemClaim.SubValue(328, line, i).StringValue;
                     string ClaimStatus = _itemClaim.SubValue(329, line, i).StringValue;
 
-                    if (string.IsNullOrEmpty(ClaimStatusCategory) || string.IsNullOrEmpty(ClaimStatus))
-                    {
-                        linePrefix += " " + mDictDetail[ClaimStatusCategoryField] + " = NULL, " +
-                                      mDictDetail[ClaimStatusField] + " = NULL,";
-                    }
-                    else
-                    {
-                        linePrefix += " " + mDictDetail[ClaimStatusCategoryField] + " = '" + SqlLiteral(ClaimStatusCategory) +
-                                      "', " +
-                                      mDictDetail[ClaimStatusField] + " = '" + SqlLiteral(ClaimStatus) + "',";
-                    }
+                    bool clearStatus = string.IsNullOrEmpty(ClaimStatusCategory) || string.IsNullOrEmpty(ClaimStatus);
+                    if (mDictDetail.ContainsKey(ClaimStatusCategoryField))
+                        linePrefix += " " + mDictDetail[ClaimStatusCategoryField] + " = " +
+                                      (clearStatus ? "NULL" : "'" + SqlLiteral(ClaimStatusCategory) + "'") + ",";
+                    if (mDictDetail.ContainsKey(ClaimStatusField))
+                        linePrefix += " " + mDictDetail[ClaimStatusField] + " = " +
+                                      (clearStatus ? "NULL" : "'" + SqlLiteral(ClaimStatus) + "'") + ",";
                 }
 
                 string queryLine = linePrefix.TrimEnd(',') + " WHERE " + claimIdName + " = " + claimId +
@@ -580,7 +576,8 @@ namespace HIPAAClaimMaster.Classes
             var builderClaims = provider.CreateCommandBuilder();
             builderClaims.DataAdapter = adapterClaims;
             adapterClaims.InsertCommand = builderClaims.GetInsertCommand();
-            adapterClaims.InsertCommand.CommandText += "; SELECT ID FROM " + HeaderTable + " WHERE ID = SCOPE_IDENTITY()";
+            if (!IsOracle && !IsDB2)
+                adapterClaims.InsertCommand.CommandText += "; SELECT ID FROM " + HeaderTable + " WHERE ID = SCOPE_IDENTITY()";
 
             _canUpdateTable = false;
             try
@@ -1685,7 +1682,7 @@ lineCmd.Dispose();
             }
 
             DateTime dt;
-            if (DateTime.TryParse(currentValue, out dt))
+            if (DateTime.TryParse(currentValue, StringFunc.EngCulture, DateTimeStyles.None, out dt))
                 WriteInHeaderRow(newRow, currentField, currentValue);
         }
 
@@ -2249,7 +2246,7 @@ lineCmd.Dispose();
                 WriteInHeaderRow(newRow, "FacilitySpecialty",
                     _itemClaim.TextValue(224, 1, findPosition, 3).StringValue);
 
-                if (_itemClaim.Field(59).count > 0)
+                if (!string.IsNullOrEmpty(_itemClaim.SubValue(229, 1, findPosition).StringValue) || !string.IsNullOrEmpty(_itemClaim.SubValue(225, 1, findPosition).StringValue))
                 {
                     WriteInHeaderRow(newRow, "FacilityContact",
                         _itemClaim.SubValue(229, 1, findPosition).StringValue);
@@ -2584,14 +2581,14 @@ lineCmd.Dispose();
                 if (j >= 3) break;
                 string qual = _itemClaim.SubValue(87, 3, i).StringValue;
                 if ("G1 F8".Contains(qual)) continue;
-                WriteInHeaderRow(newRow, "OtherPayer2OtherIDQual" + i, qual);
-                WriteInHeaderRow(newRow, "OtherPayer2OtherID" + i, _itemClaim.SubValue(88, 3, i).StringValue);
+                WriteInHeaderRow(newRow, "OtherPayer2OtherIDQual" + (j + 1), qual);
+                WriteInHeaderRow(newRow, "OtherPayer2OtherID" + (j + 1), _itemClaim.SubValue(88, 3, i).StringValue);
                 j++;
             }
 
-            if (_itemClaim.Value(87, 3).count == 0)
+            if (j < 3)
             {
-                for (int i = 1; i <= 3; i++)
+                for (int i = j + 1; i <= 3; i++)
                 {
                     WriteInHeaderRow(newRow, "OtherPayer2OtherIDQual" + i, "");
                     WriteInHeaderRow(newRow, "OtherPayer2OtherID" + i, "");
