@@ -77,7 +77,7 @@ namespace HIPAAClaimMaster.Classes
             oPrinter.DrawString("Sender ID:  -->Qualifier: " + IsaArray[5] + " -->Submitter ID: " + IsaArray[6], 
                 _textFont, Brushes.Black, posX, 40 + (2 * 7));
 
-            oPrinter.DrawString("Sender ID:  -->Qualifier: " + IsaArray[7] + " -->Carrier ID: " + IsaArray[8], 
+            oPrinter.DrawString("Receiver ID:  -->Qualifier: " + IsaArray[7] + " -->Carrier ID: " + IsaArray[8], 
                 _textFont, Brushes.Black, posX, 40 + (3 * 7));
 
             // Date is passed through with format "D6"; the time element is printed as received,
