@@ -321,7 +321,8 @@ namespace HIPAAClaimMaster.Classes
             }
             catch (Exception)
             {
-                //ignored
+                Close();
+                throw;
             }
         }
 
@@ -449,7 +450,7 @@ namespace HIPAAClaimMaster.Classes
                     ((Range)_xls.Range[mergeRange, _xls.Cells[compatibilityDiff + 1, column - 1]]).BorderAround();
                 }
                 if (isImportCompatible)
-                    ((Range)_xls.Rows[1, Type.Missing]).Delete(XlDeleteShiftDirection.xlShiftUp);
+                    ((Range)_xls.Rows[compatibilityDiff, Type.Missing]).Delete(XlDeleteShiftDirection.xlShiftUp);
                 
             }
             catch (Exception)
@@ -475,6 +476,7 @@ namespace HIPAAClaimMaster.Classes
                     _currentRow = 2;
                     if (!isImportCompatible)
                     {
+                        _xls = (Worksheet)_xla.ActiveWorkbook.Sheets.get_Item(1);
                         WriteInHeaderCell("NumberOfRecords", _recordCount.ToString());
                         WriteInHeaderCell("FileName", shortFileName);
                     }
