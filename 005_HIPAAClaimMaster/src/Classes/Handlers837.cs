@@ -784,7 +784,7 @@ namespace HIPAAClaimMaster.Classes
                             // transaction set and is only cleared at ST.
                             if (qualifier == "QB")
                             {
-                                LoopID = "2420B";
+                                LoopID = SBR_Counter == 1 ? "2310C" : "2330F";
                                 _independantLabFlag = true;
                             }
                             break;
@@ -1122,6 +1122,7 @@ namespace HIPAAClaimMaster.Classes
                     }
                     else
                         itemClaim.StringValue = itemSubscriber.StringValue;
+                    MarkLevelSearchMatches();
 
 
 
@@ -1604,6 +1605,7 @@ namespace HIPAAClaimMaster.Classes
         {
             LoopID = "2300";
             _providerCounter = 0;
+            _principalDiagAlreadyFound = false;
             // mintClaimCounter counts CLM segments under the current HL. HL*22 and HL*23 reset it
             // to 0.
             mintClaimCounter++;
@@ -1620,6 +1622,7 @@ namespace HIPAAClaimMaster.Classes
                 // patient data but no fields from the earlier claim.
                 if(itemPatient!=null)
                     itemClaim.StringValue = itemPatient.StringValue;
+                MarkLevelSearchMatches();
 
 
                 // If no subscriber snapshot exists yet, one is made from this new claim's starting
@@ -2097,9 +2100,9 @@ namespace HIPAAClaimMaster.Classes
                                 // multiple-procedure branch instead.
                                 if (elemStr[0] == "CAH" || elemStr[0] == "HO")
                                 {
-                                    // _principalDiagAlreadyFound is never cleared in the code
-                                    // shown, so after the first CAH/HO code in this handler's
-                                    // lifetime, every later one goes to field 187.
+                                    // _principalDiagAlreadyFound is cleared at each CLM, so
+                                    // after the first CAH/HO code in a claim, every later one
+                                    // goes to field 187.
                                     if (_principalDiagAlreadyFound)
                                         goto case "BBQ";
                                     _principalDiagAlreadyFound = true;
@@ -2387,7 +2390,7 @@ namespace HIPAAClaimMaster.Classes
                             if (k == 1)
                                 itemClaim.Value(180, 2).StringValue = tmpSubStr;
                             else if (k == j + 1)
-                                itemClaim.Value(182,2).StringValue = tmpSubStr;
+                                itemClaim.SubValue(182, 1, 2).StringValue = tmpSubStr;
                             else if (!string.IsNullOrEmpty(itemClaim.Value(184, k - 1).StringValue))
                             {
                                 if (tmpSubStr != "Z")
@@ -2453,10 +2456,10 @@ namespace HIPAAClaimMaster.Classes
         public void SV2_Handler(List<etElement> Elements)
         {
             itemClaim.Value(297, LineNum).StringValue = Elements[0].DataAsString;     //SV201.
-            // For any revenue code other than "001", a next line (LineNum + 1) gets revenue code
+            // For any revenue code other than the total code ("001" or "0001"), a next line (LineNum + 1) gets revenue code
             // "0001" and the claim total from field 111. If a real LX with that number follows, it
             // overwrites the revenue code. Field 111 must already be set by CLM.
-            if ((Elements[0].DataAsString != "001"))
+            if ((Elements[0].DataAsString != "001") && (Elements[0].DataAsString != "0001"))
             {
                 itemClaim.Value(297,LineNum + 1).StringValue = "0001";                //SV201.
                 itemClaim.Value(299,LineNum + 1).StringValue = itemClaim.Field(111).StringValue;       //SV202.
@@ -2763,6 +2766,26 @@ namespace HIPAAClaimMaster.Classes
             // handler replaces itemClaim.
             if (ClaimIsReady != null)
                 ClaimIsReady(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Marks the subscriber and patient search options again from the level data a claim was
+        /// re-seeded with, since the NM1 segments of that level are not read again.
+        /// </summary>
+        private void MarkLevelSearchMatches()
+        {
+            if (!NeedSearch)
+                return;
+            var levelValues = new Dictionary<string, string>
+            {
+                {"SubscriberID", itemClaim.Value(65, 1).StringValue},
+                {"SubscriberLast", itemClaim.Value(60, 1).StringValue},
+                {"PatientID", itemClaim.Value(95, 1).StringValue},
+                {"PatientLast", itemClaim.Value(90, 1).StringValue}
+            };
+            foreach (var pair in levelValues)
+                if (SearchOptions.ContainsKey(pair.Key) && SearchOptions[pair.Key] == pair.Value)
+                    SearchOptions[pair.Key] = SearchOptions[pair.Key] + ":true";
         }
 
         
