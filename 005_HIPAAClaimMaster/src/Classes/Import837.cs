@@ -174,7 +174,7 @@ namespace HIPAAClaimMaster.Classes
                                  where !row.ItemArray.All(field => field is System.DBNull || string.IsNullOrWhiteSpace(field as string))
                                  select row;
 
-                    var dtHeaderClean = models.CopyToDataTable();
+                    var dtHeaderClean = models.Any() ? models.CopyToDataTable() : dtHeader.Clone();
                     dtHeaderClean.TableName = CLAIM_TABLE_NAME;
 
                     ds.Tables.Remove(CLAIM_TABLE_NAME);
@@ -186,7 +186,7 @@ namespace HIPAAClaimMaster.Classes
                     var models = from row in dtDetail.Rows.Cast<DataRow>()
                                  where !row.ItemArray.All(field => field is System.DBNull || string.IsNullOrWhiteSpace(field as string))
                                  select row;
-                    var dtDetailClean = models.CopyToDataTable();
+                    var dtDetailClean = models.Any() ? models.CopyToDataTable() : dtDetail.Clone();
                     dtDetailClean.TableName = CLAIM_DETAILS_TABLE_NAME;
                     ds.Tables.Remove(CLAIM_DETAILS_TABLE_NAME);
                     ds.Tables.Add(dtDetailClean);
@@ -311,6 +311,7 @@ namespace HIPAAClaimMaster.Classes
                                 }
                             }
                         }
+                        _db.CloseConnection();
                     }
 
                     if (IsFromWindow)
@@ -1087,7 +1088,7 @@ namespace HIPAAClaimMaster.Classes
                                     HasPayerId = true;
                                 }
 
-                                newPayerListColumn.Add(column);
+                                newPayerListColumn.Add(StoredPayer.First(m => m.Key.Equals(column, StringComparison.OrdinalIgnoreCase)).Value);
                                 if (string.IsNullOrEmpty(System.Convert.ToString(row[column])))
                                 {
                                     strPayerInsertQuery += "NULL" + ",";
@@ -1099,12 +1100,12 @@ namespace HIPAAClaimMaster.Classes
                             }
                             if (StoredPatient.Where(m => m.Key.Equals(column, StringComparison.OrdinalIgnoreCase)).Any())
                             {
-                                if (System.Convert.ToString(column).ToUpper() == "PATIENTLASTNAME" && !string.IsNullOrEmpty(System.Convert.ToString(row[column])))
+                                if (System.Convert.ToString(column).ToUpper() == "PATIENTLAST" && !string.IsNullOrEmpty(System.Convert.ToString(row[column])))
                                 {
                                     HasPatientName = true;
                                 }
 
-                                newPatientListColumn.Add(column);
+                                newPatientListColumn.Add(StoredPatient.First(m => m.Key.Equals(column, StringComparison.OrdinalIgnoreCase)).Value);
                                 if (string.IsNullOrEmpty(System.Convert.ToString(row[column])))
                                 {
                                     strPatientInsertQuery += "NULL" + ",";
@@ -1132,6 +1133,7 @@ namespace HIPAAClaimMaster.Classes
                                 if (!InsertIntoClaimDetail(ds, newclaimId, claimNum, ref amount))
                                 {
                                     TotalNoOfFailClaims++;
+                                    lstIds.Remove(newclaimId.ToString());
                                     string deleteQuery = string.Format("DELETE FROM {0} WHERE ID = '{1}'", CLAIM_TABLE_NAME, newclaimId);
                                     _db.ExecuteCommand(deleteQuery, true);
 
@@ -1171,13 +1173,22 @@ namespace HIPAAClaimMaster.Classes
                                     TotalAmount = TotalAmount + amount;
                                 }
                             }
+                            else
+                            {
+                                TotalNoOfFailClaims++;
+                            }
                         }
                         else
                         {
+                            TotalNoOfFailClaims++;
                             row[STATUS_COLUMN] = ROW_PROCESS_FAILED;
                             row[ERROR_MESSAGE] = "Inserted record return id is 0";
                             SetFailedStatusToClaimDetail(ds, claimNum);
                         }
+                    }
+                    else
+                    {
+                        TotalNoOfFailClaims++;
                     }
                 }
                 catch (Exception ex)
@@ -1426,6 +1437,7 @@ namespace HIPAAClaimMaster.Classes
             TotalNoOfSuccessClaims = 0;
             TotalNoOfFailClaims = 0;
             TotalAmount = 0;
+            lstNewClaimId.Clear();
         }
         /// <summary>
         /// Validate All Datatables fields length and comma is exists
