@@ -154,10 +154,11 @@ namespace HIPAAClaimMaster.Classes
             }
             catch (Exception ex)
             {
-                // A failed row closes the file without saving. Later Print calls still reach the
-                // closed object.
+                // A failed row closes the file without saving. The reference is dropped, so later
+                // Print and Finish calls skip the closed object.
                 if (_spreadsheetFile != null)
                     _spreadsheetFile.Close();
+                _spreadsheetFile = null;
                 Log837.GetLog().ErrorMessage(ex);
                 return false;
             }
