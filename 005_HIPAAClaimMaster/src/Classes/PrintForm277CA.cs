@@ -160,9 +160,15 @@ internal class PrintForm277CA : PrintForms, IPrintForm
                 return;
             }
 
-            oPrinter.DrawString("Claim Status Information", new System.Drawing.Font("Arial", 16, FontStyle.Bold), base.PaintBrush, 85.0f, 6.0f);
+            using (var titleFont = new System.Drawing.Font("Arial", 16, FontStyle.Bold))
+            {
+                oPrinter.DrawString("Claim Status Information", titleFont, base.PaintBrush, 85.0f, 6.0f);
+            }
 
-            oPrinter.DrawLine(new Pen(PaintBrush, 1.0f), 8.0f, 15.0f, 208.0f, 15.0f);
+            using (var linePen = new Pen(PaintBrush, 1.0f))
+            {
+                oPrinter.DrawLine(linePen, 8.0f, 15.0f, 208.0f, 15.0f);
+            }
 
             _segmentHeight = 18.0f;
 
@@ -377,13 +383,14 @@ internal class PrintForm277CA : PrintForms, IPrintForm
     /// </summary>
     private bool Print_ClaimResponse()
     {
+        DynamicArray ownedItem = null;
         try
         {
             Initialize();
 
             // A single record from SetRecord wins over the record set. Otherwise records are
             // looked up by _currentId, which counts up from 1.
-            DynamicArray claimsItem = _record ?? new DynamicArray(_records[_currentId]);
+            DynamicArray claimsItem = _record ?? (ownedItem = new DynamicArray(_records[_currentId]));
 
             // Acknowledgment layouts are chosen when the record's field 13 contains "X214". Every
             // Paint method reads _isCA, so it must be set before any of them run.
@@ -452,11 +459,16 @@ internal class PrintForm277CA : PrintForms, IPrintForm
         {
             log.ErrorMessage(ex);
         }
+        finally
+        {
+            ownedItem?.Dispose();
+        }
 
         // Reached only after an exception. It ends the job by reporting no more pages and releases
         // the fonts.
         _currentId = 1;
         DisposeFonts();
+        _headerFont = null;
         return true;
     }
 
@@ -954,9 +966,9 @@ internal class PrintForm277CA : PrintForms, IPrintForm
         {
             var refQuantity = claimItem.Field(38).count;
             var dateOfService = claimItem.Oconv("D4/", 63);
-            // This counts 5 for the trace row, one unit per pair of references, and 5 for the
-            // service date. For example, 3 references with a date give 5 + 2 + 5 = 12.
-            int claimRefLength = 5 + (int)Math.Ceiling(refQuantity / 2d) + (!string.IsNullOrEmpty(dateOfService) ? 5 : 0);
+            // This counts 5 for the trace row, 5 per pair of references, and 5 for the
+            // service date. For example, 3 references with a date give 5 + 10 + 5 = 20.
+            int claimRefLength = 5 + 5 * (int)Math.Ceiling(refQuantity / 2d) + (!string.IsNullOrEmpty(dateOfService) ? 5 : 0);
 
             if (CheckForNewPage(claimRefLength))
             {
@@ -1231,7 +1243,7 @@ internal class PrintForm277CA : PrintForms, IPrintForm
 
                 float prevSectionHeight = _segmentHeight - 1;
 
-                oPrinter.DrawString("Check/EFT Date:", _labelFont, PaintBrush, 155.0f, _segmentHeight);
+                oPrinter.DrawString("Effective Date:", _labelFont, PaintBrush, 155.0f, _segmentHeight);
                 oPrinter.DrawString(claimItem.Oconv("D4/", 123, lineId, stcId), _dataFont, _blackBrush, 180.0f, _segmentHeight);
 
                 PaintLineClaimStatus(claimItem.SubValue(120, lineId, stcId).StringValue, claimItem.SubValue(121, lineId, stcId).StringValue, claimItem.SubValue(122, lineId, stcId).StringValue);
@@ -1246,13 +1258,15 @@ internal class PrintForm277CA : PrintForms, IPrintForm
             oPrinter.DrawRectangle(DrawPen, 13, lineHeaderStartHeight, 195, _segmentHeight - lineHeaderStartHeight);
             oPrinter.DrawRectangle(DrawPen, 8, lineHeaderStartHeight, 200, _segmentHeight - lineHeaderStartHeight);
 
-            // Reset for the next line. _stcPos is not reset here.
+            // Reset for the next line, which starts at its first status entry.
             _lineHeaderIsPrinted = false;
+            _stcPos = 1;
         }
 
         _segmentHeight += 3;
         // Rewound so that the next record starts at its first line.
         _currentPosition = 1;
+        _headerIsPrinted = false;
         return true;
     }
 
