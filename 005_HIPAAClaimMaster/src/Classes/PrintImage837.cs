@@ -92,9 +92,10 @@ namespace HIPAAClaimMaster.Classes
       {
         if (StopFlag)
           return true;
-        // The writer's bool result is ignored, so this returns true even when that claim failed;
-        // failures show only in the log.
-        _prntImage.Print(memberItem, frmToPrint, cobForm, addiForm);
+        // The writer's bool result is passed back, so a failed claim is reported to the caller;
+        // details show in the log.
+        if (!_prntImage.Print(memberItem, frmToPrint, cobForm, addiForm))
+          return false;
       }
       catch (Exception ex)
       {
