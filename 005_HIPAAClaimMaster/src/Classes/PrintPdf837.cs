@@ -301,7 +301,7 @@ namespace HIPAAClaimMaster.Classes
           docKeywords += "; " + _itemClaim.Oconv("MR2", 111); // Total claim amount
         int i;
         // If the qualifier is not found, placeholders still add "; " so later entries keep their
-        // positions. "From" gets a placeholder even when only "To" is selected.
+        // positions, one for each selected date part.
         if (infoCollections.ContainsKey("ServiceDateFrom") || infoCollections.ContainsKey("ServiceDateTo"))
         {
           // Professional and dental claims look for qualifier 472 at claim level first, then in
@@ -324,8 +324,9 @@ namespace HIPAAClaimMaster.Classes
               if (_itemClaim.Value(306, 1).Locate("472", out i, "AL"))
                 // Qual=='472'
               {
-                // This branch adds the From part without checking ServiceDateFrom.
-                docKeywords += "; " +
+                // This branch adds the From part only when ServiceDateFrom is selected.
+                if (infoCollections.ContainsKey("ServiceDateFrom"))
+                  docKeywords += "; " +
                                StringFunc.Range(StringFunc.DateFormat(_itemClaim.SubValue(308, 1, i).StringValue,
                                _itemClaim.SubValue(307, 1, i).StringValue), 1, "-");
                 if (infoCollections.ContainsKey("ServiceDateTo"))
@@ -335,7 +336,8 @@ namespace HIPAAClaimMaster.Classes
               }
               else
               {
-                docKeywords += "; ";
+                if (infoCollections.ContainsKey("ServiceDateFrom"))
+                  docKeywords += "; ";
                 if (infoCollections.ContainsKey("ServiceDateTo"))
                   docKeywords += "; ";
               }
@@ -355,7 +357,8 @@ namespace HIPAAClaimMaster.Classes
             }
             else
             {
-              docKeywords += "; ";
+              if (infoCollections.ContainsKey("ServiceDateFrom"))
+                docKeywords += "; ";
               if (infoCollections.ContainsKey("ServiceDateTo"))
                 docKeywords += "; ";
             }
