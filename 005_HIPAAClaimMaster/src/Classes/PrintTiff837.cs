@@ -33,27 +33,33 @@ namespace HIPAAClaimMaster.Classes
       // page is drawn.
       Bitmap bitmap = _tiff.NewImage();
       bool moreData = false;
-      using (Graphics graphics = Graphics.FromImage(bitmap))
+      try
       {
-        // The forms draw in millimetres on the bitmap.
-        graphics.PageUnit = GraphicsUnit.Millimeter;
-        form.SetGraphics(graphics);
-        AddIform frmAddI = form as AddIform;
-        HIPPAForms frmToPrint = form as HIPPAForms;
-        if (frmToPrint != null)
-          moreData = PrintPageInForm(frmToPrint);
-        else if (frmAddI != null)
-          moreData = PrintPageInForm(frmAddI);
-        // Checked separately from the chain above; a COB match overrides the result of the chain.
-        COBform frmCob = form as COBform;
-        if (frmCob != null)
-          moreData = PrintPageInForm(frmCob);
+        using (Graphics graphics = Graphics.FromImage(bitmap))
+        {
+          // The forms draw in millimetres on the bitmap.
+          graphics.PageUnit = GraphicsUnit.Millimeter;
+          form.SetGraphics(graphics);
+          AddIform frmAddI = form as AddIform;
+          HIPPAForms frmToPrint = form as HIPPAForms;
+          if (frmToPrint != null)
+            moreData = PrintPageInForm(frmToPrint);
+          else if (frmAddI != null)
+            moreData = PrintPageInForm(frmAddI);
+          // Checked separately from the chain above; a COB match overrides the result of the chain.
+          COBform frmCob = form as COBform;
+          if (frmCob != null)
+            moreData = PrintPageInForm(frmCob);
+        }
+        if (StopFlag)
+          return;
+        // Save bitmap as tiff
+        _tiff.SavePageToTiff(bitmap);
       }
-      if (StopFlag)
-        return;
-      // Save bitmap as tiff
-      _tiff.SavePageToTiff(bitmap);
-      bitmap.Dispose();
+      finally
+      {
+        bitmap.Dispose();
+      }
       // Recurses once for each remaining page of the form.
       if (moreData)
         PrintPagesTiff(form);
@@ -136,7 +142,10 @@ namespace HIPAAClaimMaster.Classes
           // The name is recorded once the file opens, even if the print step that follows fails.
           _imageFileNames.Add(_outputDir + _imageFileName);
           if (StopFlag)
+          {
+            _tiff.CloseFileTiff();
             return true;
+          }
           printInTiffResult = PrintInTiff();
           // The per-claim file is closed right after printing; in one-file mode it stays open
           // until Finish.
