@@ -48,6 +48,7 @@ namespace HIPAAClaimMaster.Classes
                 _writeImageInfoFile = Convert.ToBoolean(regWrap["CreateImageInfoFile"]);
                 _writeImageInfoRecord = Convert.ToBoolean(regWrap["WriteImageInfoRecord"]);
                 canCreateImageIndexFile = true;
+                firstOpenFile = true;
 
                 if (!FolderOptions()) return false;
 
@@ -776,9 +777,10 @@ namespace HIPAAClaimMaster.Classes
                     }
                     else if (_itemClaim.Value(306, 1).Locate("472", out n, "AL"))
                     {
-                        // This line-level start date is appended without checking ServiceDateFrom.
-                        strBuilder.Append("\t" + _itemClaim.SubValue(308, 1, n).StringValue.DateFormat(_itemClaim.SubValue(307, 1, n).StringValue)
-                            .Range(1));
+                        // This line-level start date is appended only when ServiceDateFrom is configured.
+                        if (mDict.ContainsKey("ServiceDateFrom"))
+                            strBuilder.Append("\t" + _itemClaim.SubValue(308, 1, n).StringValue.DateFormat(_itemClaim.SubValue(307, 1, n).StringValue)
+                                .Range(1));
                         if (mDict.ContainsKey("ServiceDateTo"))
                             strBuilder.Append("\t" + _itemClaim.SubValue(308, 1, n).StringValue.DateFormat(_itemClaim.SubValue(307, 1, n).StringValue)
                                 .Range(2));
@@ -786,7 +788,8 @@ namespace HIPAAClaimMaster.Classes
                     else
                     {
                         // No date was found, so empty columns keep the later columns in place.
-                        strBuilder.Append("\t");
+                        if (mDict.ContainsKey("ServiceDateFrom"))
+                            strBuilder.Append("\t");
                         if (mDict.ContainsKey("ServiceDateTo"))
                             strBuilder.Append("\t");
                     }
@@ -804,7 +807,8 @@ namespace HIPAAClaimMaster.Classes
                     }
                     else
                     {
-                        strBuilder.Append("\t");
+                        if (mDict.ContainsKey("ServiceDateFrom"))
+                            strBuilder.Append("\t");
                         if (mDict.ContainsKey("ServiceDateTo"))
                             strBuilder.Append("\t");
                     }
