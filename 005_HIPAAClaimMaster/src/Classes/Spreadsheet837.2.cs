@@ -66,7 +66,7 @@ namespace HIPAAClaimMaster.Classes
             }
             else
             {
-                if(DateTime.TryParse(_itemClaim.Oconv("D4/", 3, 1), out DateTime date))
+                if(DateTime.TryParse(_itemClaim.Oconv("D4/", 3, 1), StringFunc.EngCulture, System.Globalization.DateTimeStyles.None, out DateTime date))
                 {
                     WriteInHeaderCell("TransactionDate", _itemClaim.Oconv("D4/", 3, 1));
                 }
@@ -502,16 +502,11 @@ namespace HIPAAClaimMaster.Classes
                 WriteInHeaderCell("PatientIDType", key);
             }
             WriteInHeaderCell("PatientID", _itemClaim.Value(95, 1).StringValue);
-            _itemClaim.Value(100, 1).Locate("SY", out f, "AL");
-            WriteInHeaderCell("PatientSSN", _itemClaim.SubValue(101, 1, f).StringValue);
-            _itemClaim.Value(100, 1).Locate("1W", out f, "AL");
-            WriteInHeaderCell("PatientMemberID", _itemClaim.SubValue(101, 1, f).StringValue);
-            _itemClaim.Value(100, 1).Locate("ABB", out f, "AL");
-            WriteInHeaderCell("PatientPersonalID", _itemClaim.SubValue(101, 1, f).StringValue);
-            _itemClaim.Value(100, 1).Locate("IG", out f, "AL");
-            WriteInHeaderCell("PatientInsurancePolicy", _itemClaim.SubValue(101, 1, f).StringValue);
-            _itemClaim.Value(100, 1).Locate("Y4", out f, "AL");
-            WriteInHeaderCell("PatientAgencyClaimNo", _itemClaim.SubValue(101, 1, f).StringValue);
+            WriteInHeaderCell("PatientSSN", _itemClaim.Value(100, 1).Locate("SY", out f, "AL") ? _itemClaim.SubValue(101, 1, f).StringValue : "");
+            WriteInHeaderCell("PatientMemberID", _itemClaim.Value(100, 1).Locate("1W", out f, "AL") ? _itemClaim.SubValue(101, 1, f).StringValue : "");
+            WriteInHeaderCell("PatientPersonalID", _itemClaim.Value(100, 1).Locate("ABB", out f, "AL") ? _itemClaim.SubValue(101, 1, f).StringValue : "");
+            WriteInHeaderCell("PatientInsurancePolicy", _itemClaim.Value(100, 1).Locate("IG", out f, "AL") ? _itemClaim.SubValue(101, 1, f).StringValue : "");
+            WriteInHeaderCell("PatientAgencyClaimNo", _itemClaim.Value(100, 1).Locate("Y4", out f, "AL") ? _itemClaim.SubValue(101, 1, f).StringValue : "");
             WriteInHeaderCell("PatientDOB", _itemClaim.Oconv("D4/", 102, 1));
             WriteInHeaderCell("PatientSex", _itemClaim.Value(103, 1).StringValue);
             WriteInHeaderCell("PatientEthnicity", _itemClaim.Value(105, 1).StringValue.Replace(Unidata.TM, ":").Replace(Unidata.SVM, "^"));
@@ -556,6 +551,7 @@ namespace HIPAAClaimMaster.Classes
                 WriteInHeaderCell("RendProvSuffix", _itemClaim.TextValue(221, 1, g, 6).StringValue);
                 WriteInHeaderCell("RendProvIDType", _itemClaim.TextValue(221, 1, g, 7).StringValue);
                 WriteInHeaderCell("RendProvID", _itemClaim.TextValue(221, 1, g, 8).StringValue);
+                id1 = "";
                 // For ID type 24 or 34, the provider ID itself is the tax ID. Otherwise the EI
                 // qualifier is tried first and then SY, and the tax ID is read from 228 at the
                 // matching position.
@@ -614,6 +610,7 @@ namespace HIPAAClaimMaster.Classes
                 WriteInHeaderCell("AttendProvSuffix", _itemClaim.TextValue(221, 1, g, 6).StringValue);
                 WriteInHeaderCell("AttendProvIDType", _itemClaim.TextValue(221, 1, g, 7).StringValue);
                 WriteInHeaderCell("AttendProvID", _itemClaim.TextValue(221, 1, g, 8).StringValue);
+                id1 = "";
                 if (_itemClaim.TextValue(221, 1, g, 7).StringValue == "24" || _itemClaim.TextValue(221, 1, g, 7).StringValue == "34")
                 {
                     id1 = _itemClaim.TextValue(221, 1, g, 8).StringValue;
@@ -758,8 +755,8 @@ namespace HIPAAClaimMaster.Classes
                 WriteInHeaderCell("FacilitySpecialty", _itemClaim.TextValue(224, 1, g, 3).StringValue);
 
                 // Facility contact data is read from fields 225, 226 and 229 at position g. The
-                // gate, however, is whether subscriber field 59 has any values.
-                if (_itemClaim.Field(59).count > 0)
+                // block is skipped when the facility has no contact name or qualifiers.
+                if (!string.IsNullOrEmpty(_itemClaim.SubValue(229, 1, g).StringValue) || !string.IsNullOrEmpty(_itemClaim.SubValue(225, 1, g).StringValue))
                 {
                     
                     WriteInHeaderCell("FacilityContact", _itemClaim.SubValue(229, 1, g).StringValue);
@@ -850,6 +847,7 @@ namespace HIPAAClaimMaster.Classes
                 WriteInHeaderCell("SupervProvSuffix", _itemClaim.TextValue(221, 1, g, 6).StringValue);
                 WriteInHeaderCell("SupervProvIDType", _itemClaim.TextValue(221, 1, g, 7).StringValue);
                 WriteInHeaderCell("SupervProvID", _itemClaim.TextValue(221, 1, g, 8).StringValue);
+                id1 = "";
                 if (_itemClaim.TextValue(221, 1, g, 7).StringValue == "24" || _itemClaim.TextValue(221, 1, g, 7).StringValue == "34")
                 {
                     id1 = _itemClaim.TextValue(221, 1, g, 8).StringValue;
@@ -892,6 +890,7 @@ namespace HIPAAClaimMaster.Classes
                 WriteInHeaderCell("AssistSurgSuffix", _itemClaim.TextValue(221, 1, g, 6).StringValue);
                 WriteInHeaderCell("AssistSurgIDType", _itemClaim.TextValue(221, 1, g, 7).StringValue);
                 WriteInHeaderCell("AssistSurgID", _itemClaim.TextValue(221, 1, g, 8).StringValue);
+                id1 = "";
                 if (_itemClaim.TextValue(221, 1, g, 7).StringValue == "24" || _itemClaim.TextValue(221, 1, g, 7).StringValue == "34")
                 {
                     id1 = _itemClaim.TextValue(221, 1, g, 8).StringValue;
@@ -914,24 +913,27 @@ namespace HIPAAClaimMaster.Classes
             }
 
 
-            // The Locate result is not checked here. The pick-up cells are written from whatever
-            // position g holds afterwards.
-            _itemClaim.Value(220, 1).Locate("PW", out g, "AL");
-            WriteInHeaderCell("PickUpAddress", _itemClaim.TextValue(222, 1, g, 1).StringValue);
-            WriteInHeaderCell("PickUpAddress2", _itemClaim.TextValue(222, 1, g, 2).StringValue);
-            WriteInHeaderCell("PickUpCity", _itemClaim.TextValue(223, 1, g, 1).StringValue);
-            WriteInHeaderCell("PickUpState", _itemClaim.TextValue(223, 1, g, 2).StringValue);
-            WriteInHeaderCell("PickUpZip", _itemClaim.TextValue(223, 1, g, 3).StringValue);
+            // The pick-up cells are written only when a PW entity is found.
+            if (_itemClaim.Value(220, 1).Locate("PW", out g, "AL"))
+            {
+                WriteInHeaderCell("PickUpAddress", _itemClaim.TextValue(222, 1, g, 1).StringValue);
+                WriteInHeaderCell("PickUpAddress2", _itemClaim.TextValue(222, 1, g, 2).StringValue);
+                WriteInHeaderCell("PickUpCity", _itemClaim.TextValue(223, 1, g, 1).StringValue);
+                WriteInHeaderCell("PickUpState", _itemClaim.TextValue(223, 1, g, 2).StringValue);
+                WriteInHeaderCell("PickUpZip", _itemClaim.TextValue(223, 1, g, 3).StringValue);
+            }
 
-            // The drop-off cells are likewise written without checking the Locate result. Only
+            // The drop-off cells are likewise written only when a 45 entity is found. Only
             // name element 2 is used for the name.
-            _itemClaim.Value(220, 1).Locate("45", out g, "AL");
-            WriteInHeaderCell("DropOffName", _itemClaim.TextValue(221, 1, g, 2).StringValue);
-            WriteInHeaderCell("DropOffAddress", _itemClaim.TextValue(222, 1, g, 1).StringValue);
-            WriteInHeaderCell("DropOffAddress2", _itemClaim.TextValue(222, 1, g, 2).StringValue);
-            WriteInHeaderCell("DropOffCity", _itemClaim.TextValue(223, 1, g, 1).StringValue);
-            WriteInHeaderCell("DropOffState", _itemClaim.TextValue(223, 1, g, 2).StringValue);
-            WriteInHeaderCell("DropOffZip", _itemClaim.TextValue(223, 1, g, 3).StringValue);
+            if (_itemClaim.Value(220, 1).Locate("45", out g, "AL"))
+            {
+                WriteInHeaderCell("DropOffName", _itemClaim.TextValue(221, 1, g, 2).StringValue);
+                WriteInHeaderCell("DropOffAddress", _itemClaim.TextValue(222, 1, g, 1).StringValue);
+                WriteInHeaderCell("DropOffAddress2", _itemClaim.TextValue(222, 1, g, 2).StringValue);
+                WriteInHeaderCell("DropOffCity", _itemClaim.TextValue(223, 1, g, 1).StringValue);
+                WriteInHeaderCell("DropOffState", _itemClaim.TextValue(223, 1, g, 2).StringValue);
+                WriteInHeaderCell("DropOffZip", _itemClaim.TextValue(223, 1, g, 3).StringValue);
+            }
 
 
             if (Dictionaries.PayerResponsibility.ContainsKey(_itemClaim.Value(50, 1).StringValue) && !isCompatibleMode)
@@ -1063,7 +1065,7 @@ namespace HIPAAClaimMaster.Classes
             WriteInHeaderCell("OtherPayerState", _itemClaim.Value(85, 2).StringValue);
             WriteInHeaderCell("OtherPayerZip", _itemClaim.Value(86, 2).StringValue);
 
-            var transType = string.Empty;
+            var transType = _itemClaim.Field(130).StringValue;
             WriteInHeaderCell("ClaimType", _itemClaim.Field(130).StringValue);
 
             // Value 2 of the amount fields belongs to the first other payer, and value 3 to the
@@ -2060,7 +2062,7 @@ namespace HIPAAClaimMaster.Classes
             {
                 WriteInHeaderCell("AppliancePlacementDate", _itemClaim.Value(124, f).StringValue.DateFormat(_itemClaim.Value(123, f).StringValue));
             }
-            WriteInHeaderCell("AdmitDiagnosis", tPaid);
+            WriteInHeaderCell("AdmitDiagnosis", _itemClaim.SubValue(181, 1, 1).StringValue);
             // The columns are ECode, then ECode2 to ECode12. The first column has no number, and
             // EngCulture keeps the digits culture-independent.
             for (int i = 1; i <= 12; i++)
