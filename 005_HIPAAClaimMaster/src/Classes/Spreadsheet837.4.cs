@@ -731,8 +731,8 @@ namespace HIPAAClaimMaster.Classes
 				WriteInTableCell("DMEDuration", _itemClaim.SubValue(337, j, 3).StringValue);
 
 				int conditionIndex;
-				// conditionIndex is declared outside the loop because its value after the loop is
-				// used for the facility block below.
+				// conditionIndex is declared outside the loop and is reused by the facility
+				// search below.
 				for (conditionIndex = 1; conditionIndex <= _itemClaim.Value(339, j).count; conditionIndex++)
 				{
 					// Each entry's first component picks which condition columns it fills; entries
@@ -832,10 +832,12 @@ namespace HIPAAClaimMaster.Classes
 					}
 				}
 
-				// conditionIndex here is one past the last condition entry, count plus one, so the
-				// facility read depends on how many condition entries the line has. Contains tests
-				// a substring, so an empty qualifier also matches.
-				if ("77 FA LI TL".Contains(_itemClaim.TextValue(346, j, conditionIndex, 1).StringValue))
+				// The facility block reads the line provider entry in fields 346 to 351 whose code
+				// is 77, FA, LI or TL. Contains tests a substring, so an empty code is skipped.
+				for (conditionIndex = 1; conditionIndex <= _itemClaim.Value(346, j).count; conditionIndex++)
+					if (!String.IsNullOrEmpty(_itemClaim.TextValue(346, j, conditionIndex, 1).StringValue) && "77 FA LI TL".Contains(_itemClaim.TextValue(346, j, conditionIndex, 1).StringValue))
+						break;
+				if (conditionIndex <= _itemClaim.Value(346, j).count)
 				{
 					WriteInTableCell("FacilityName", _itemClaim.TextValue(346, j, conditionIndex, 3).StringValue);
 					WriteInTableCell("FacilityFirst", _itemClaim.TextValue(346, j, conditionIndex, 4).StringValue);
