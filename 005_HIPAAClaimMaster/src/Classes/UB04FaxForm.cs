@@ -1216,7 +1216,7 @@ namespace HIPAAClaimMaster.Classes
 
             DrawString(PageNumber.ToString(_engCulture), FaximileForm.NumRectangle(9, 40, 3, 1), formatNum);
             DrawString(MaxPage.ToString(_engCulture), FaximileForm.NumRectangle(15, 40, 3, 1), formatNum);
-            if (DateTime.TryParse(ClaimItem.Oconv("D4/", 3, 1), out DateTime offset))
+            if (DateTime.TryParse(ClaimItem.Oconv("D4/", 3, 1), _engCulture, DateTimeStyles.None, out DateTime offset))
             {
                 DrawString(offset.ToString("MM/dd/yy"), 34, 40);
             }
@@ -1236,11 +1236,12 @@ namespace HIPAAClaimMaster.Classes
                 }
             }
 
-            // The font is created here for a single call and is not disposed.
+            // The font is created here for a single call and is disposed after it.
             if (Handlers837.PostAdjudicatedClaim(ClaimItem.Value(2, 4).StringValue))
             {
-                DrawString("Post Adjudicated Claim", new Font("Arial", 13, FontStyle.Bold),
-                    26, 64, 0);
+                using (Font postFont = new Font("Arial", 13, FontStyle.Bold))
+                    DrawString("Post Adjudicated Claim", postFont,
+                        26, 64, 0);
             }
         }
 
