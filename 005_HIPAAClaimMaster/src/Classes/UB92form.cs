@@ -432,6 +432,8 @@ namespace HIPAAClaimMaster.Classes
 			else
 			{ tempfont = new Font("Arial", 7f, FontStyle.Bold); x = 92.5f; y = 9.5f; }
 			oPrinter.DrawString(tempstr, tempfont, Brushes.Black, x, y);
+			if (tempfont != BigFont)
+				tempfont.Dispose();
 			if (ClaimItem.Field(134).Locate("9C", out nFld, "AL"))
 			{
 				oPrinter.DrawString("Adj. Repriced Claim No: ", LabelFont5, PaintBrush, 126, 3f);
@@ -716,7 +718,10 @@ namespace HIPAAClaimMaster.Classes
 				x = 124f;
 				tempstr = ClaimItem.Value(52, i + 1).StringValue;
 				// Values of 17 characters or more drop to 6.5 points to fit the column.
-				oPrinter.DrawString(tempstr, tempstr.Length < 17 ? BigFont : new Font("Arial", 6.5f, FontStyle.Bold), Brushes.Black, x, y);
+				Font idFont = tempstr.Length < 17 ? BigFont : new Font("Arial", 6.5f, FontStyle.Bold);
+				oPrinter.DrawString(tempstr, idFont, Brushes.Black, x, y);
+				if (idFont != BigFont)
+					idFont.Dispose();
 				oPrinter.DrawString(ClaimItem.Value(51, i + 1).StringValue, BigFont, Brushes.Black, 160.5f, y);
 				x = 8f;
 				y = 205 + i * 4;
@@ -882,10 +887,13 @@ namespace HIPAAClaimMaster.Classes
 			oPrinter.DrawString(ClaimItem.Oconv("D4/", 3, 1), BigFont, Brushes.Black, 185, 253.5f);
 			// A "T" in field 12 stamps the page as a test claim.
 			if (ClaimItem.Field(12).StringValue == "T")
-				oPrinter.DrawString("TEST CLAIM", new Font("Arial",14,FontStyle.Bold), Brushes.Black, 94f, 260f);
+				using (Font stampFont = new Font("Arial",14,FontStyle.Bold))
+					oPrinter.DrawString("TEST CLAIM", stampFont, Brushes.Black, 94f, 260f);
 
 			// The page number is drawn last, after all header content has been placed.
 			PrintPageNumber(84f, 2f, BigFont);
+			BigFont.Dispose();
+			BigFont2.Dispose();
 		}
 		public override void ExtractDetail(DynamicArray ClaimItem, int detailNumber)
 		{
@@ -944,6 +952,8 @@ namespace HIPAAClaimMaster.Classes
 			// The value is shifted left by its length so short and long values end near the same
 			// right edge.
 			oPrinter.DrawString(tempstr, BigFont2, Brushes.Black, 201 - tempstr.Length, y);
+			BigFont.Dispose();
+			BigFont2.Dispose();
 
 		}
 
