@@ -766,10 +766,8 @@ namespace HIPAAClaimMaster.Classes
 
             WriteInTableCell("DMEDuration", _itemClaim.SubValue(337, x, 3).StringValue);
 
-            // The loop reuses y instead of declaring its own counter, so once it ends y is one
-            // past the count of multivalues in field 339, and the facility block after it depends
-            // on that value. Declaring a separate counter here would change which facility entry
-            // is read.
+            // The loop reuses y instead of declaring its own counter; the facility search after
+            // it sets y again before reading.
             for (y = 1; y <= _itemClaim.Value(339, x).count; y++)
             {
                 // Field 339 holds repeated condition groups, each keyed by its first text value.
@@ -893,10 +891,12 @@ namespace HIPAAClaimMaster.Classes
                 }
             }
 
-            // At this point y holds whatever value the preceding loop over field 339 left in it,
-            // so the facility name, address and ID cells below read the multivalue at that
-            // position, not a position found by a search on field 346.
-            if ("77 FA LI TL".Contains(_itemClaim.TextValue(346, x, y, 1).StringValue))
+            // y is set to the line provider entry whose code is 77, FA, LI or TL, so the facility
+            // name, address and ID cells below read that position of fields 346 to 351.
+            for (y = 1; y <= _itemClaim.Value(346, x).count; y++)
+                if (!String.IsNullOrEmpty(_itemClaim.TextValue(346, x, y, 1).StringValue) && "77 FA LI TL".Contains(_itemClaim.TextValue(346, x, y, 1).StringValue))
+                    break;
+            if (y <= _itemClaim.Value(346, x).count)
             {
                 WriteInTableCell("FacilityName", _itemClaim.TextValue(346, x, y, 3).StringValue);
                 WriteInTableCell("FacilityFirst", _itemClaim.TextValue(346, x, y, 4).StringValue);
