@@ -21,6 +21,13 @@ namespace HIPAAClaimMaster.Dashbord_Classes
             {
                 connection.Open();
 
+                // Foreign keys on listed tables are dropped first, so that a key referencing its own
+                // table or a pair of tables referencing each other cannot form a cycle in the order.
+                foreach (var tableName in tables)
+                {
+                    DropForeignKeys(connection, tableName);
+                }
+
                 // Build dependency graph
                 var dependencyGraph = BuildDependencyGraph(connection, tables);
 
@@ -189,8 +196,8 @@ namespace HIPAAClaimMaster.Dashbord_Classes
         }
 
         /// <summary>
-        /// Primary key indexes are excluded because DROP INDEX cannot remove them; they go with the
-        /// table itself.
+        /// Primary key and unique constraint indexes are excluded because DROP INDEX cannot remove
+        /// them; they go with the table itself.
         /// </summary>
         private static void DropIndexes(SqlConnection connection, string tableName)
         {
@@ -198,7 +205,7 @@ namespace HIPAAClaimMaster.Dashbord_Classes
         SELECT i.name AS IndexName
         FROM sys.indexes i
         INNER JOIN sys.tables t ON i.object_id = t.object_id
-        WHERE t.name = @tableName AND i.type_desc != 'HEAP' AND i.is_primary_key = 0";
+        WHERE t.name = @tableName AND i.type_desc != 'HEAP' AND i.is_primary_key = 0 AND i.is_unique_constraint = 0";
 
             var indexNames = new List<string>();
 
