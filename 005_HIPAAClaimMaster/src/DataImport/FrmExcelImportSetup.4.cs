@@ -68,18 +68,13 @@ namespace HIPAAClaimMaster.DataImport
 
                 //======auto populate
                 AutoPopulate();
+                Dirty = false;
 
                 HIPAAMessageBox.ShowSuccess("Selected field(s) saved successfully", "Success");
             }
             catch (Exception ex)
             {
                 HIPAAMessageBox.ShowError(ex.Message, "Error");
-            }
-            finally
-            {
-                // Runs on every exit, including the early return after failed validation and after
-                // an error.
-                Dirty = false;
             }
         }
 
@@ -492,15 +487,16 @@ namespace HIPAAClaimMaster.DataImport
             for (int rootNode = treeView.Nodes.Count - 1; rootNode >= 0; rootNode--)
             {
                 TreeNode mn = treeView.Nodes[rootNode];
+                bool hadChildren = mn.Nodes.Count > 0;
                 for (int childNode = mn.Nodes.Count - 1; childNode >= 0; childNode--)
                 {
                     TreeNode fn = mn.Nodes[childNode];
                     if (!fn.Checked)
                         fn.Remove();
                 }
-                // Any root left with no children is removed, and this includes a childless root
-                // that is itself checked.
-                if (mn.Nodes.Count == 0)
+                // Any root left with no children is removed, except a childless root that is
+                // itself checked.
+                if (mn.Nodes.Count == 0 && (hadChildren || !mn.Checked))
                     mn.Remove();
             }
         }
