@@ -25,9 +25,9 @@ namespace HIPAAClaimMaster
                 }
                 else
                 {
-                    // With credentials the port is always appended, so an empty Port leaves a
-                    // trailing comma after the server name.
-                    conString = "Server=" + dbsettings.DSN + "," + dbsettings.Port + ";Database=" + dbsettings.Database + ";User Id=" + dbsettings.Username + ";Password=" + dbsettings.Password + ";";
+                    // With credentials the port is appended only when one is given, so an empty
+                    // Port leaves the server name as it is.
+                    conString = "Server=" + dbsettings.DSN + (string.IsNullOrEmpty(dbsettings.Port) ? "" : "," + dbsettings.Port) + ";Database=" + dbsettings.Database + ";User Id=" + dbsettings.Username + ";Password=" + dbsettings.Password + ";";
                 }
             }
             else if (dbsettings.ServerType.Contains("MySQL"))
