@@ -304,6 +304,8 @@ namespace HIPAAClaimMaster.Classes
                 Pen usePen = showBoldLines && i % 10 == 0 ? thickerPen : pen;
                 oPrinter.DrawLine(usePen, 0, yPos, 86 * _cellWidth, yPos);
             }
+            pen.Dispose();
+            thickerPen.Dispose();
         }
 
         /// <summary>
@@ -313,7 +315,7 @@ namespace HIPAAClaimMaster.Classes
         protected string SumWithoutDot(string sum)
         {
             double val;
-            return double.TryParse(sum, out val)
+            return double.TryParse(sum, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, _engCulture, out val)
                 ? val.ToString("C2", sumFormatInfo).Replace(sumFormatInfo.CurrencyDecimalSeparator, "")
                 : "";
         }
