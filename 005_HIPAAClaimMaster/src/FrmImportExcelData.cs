@@ -712,6 +712,10 @@ namespace HIPAAClaimMaster
                         HIPAAMessageBox.ShowError(errorMessage, "Error Message");
                     }
                 }
+                else
+                {
+                    HIPAAMessageBox.ShowError(ex.Message, "Error Message");
+                }
             }
         }
 
@@ -872,6 +876,7 @@ namespace HIPAAClaimMaster
                                     if (lstServiceLine != null && lstServiceLine.Any())
                                     {
                                         bool isFailDataServiceLine = false;
+                                        double claimAmount = 0.0;
 
                                         // insert service line in only three lines
                                         for (int lineCount = 1; lineCount <= 3; lineCount++)
@@ -905,7 +910,11 @@ namespace HIPAAClaimMaster
                                                     {
                                                         if (Convert.ToString(column.OriginField).ToLower() == "amount")
                                                         {
-                                                            detailAmount += Convert.ToDouble(strData);
+                                                            double lineAmount;
+                                                            if (double.TryParse(strData, out lineAmount))
+                                                            {
+                                                                detailAmount += lineAmount;
+                                                            }
                                                         }
 
                                                         lstServiceColumn.Add(column.OriginField);
@@ -925,7 +934,7 @@ namespace HIPAAClaimMaster
                                                     {
                                                         string query1 = "INSERT INTO  " + tableServiceLine + " (" + string.Join(", ", lstServiceColumn) + ") VALUES (" + values + ")";
                                                         datawrapper.ExecuteCommand(query1, true);
-                                                        this.TotalAmount += detailAmount;
+                                                        claimAmount += detailAmount;
                                                         dataRowServiceLine[COL_STATUS] = ROW_PROCESS_SUCCESS;
                                                     }
                                                     catch (Exception exDetail)
@@ -978,8 +987,17 @@ namespace HIPAAClaimMaster
                                         else
                                         {
                                             TotalNoOfSuccessClaims++;
+                                            this.TotalAmount += claimAmount;
                                         }
                                     }
+                                    else
+                                    {
+                                        TotalNoOfSuccessClaims++;
+                                    }
+                                }
+                                else
+                                {
+                                    TotalNoOfSuccessClaims++;
                                 }
                             }
                             else
@@ -1682,9 +1700,11 @@ namespace HIPAAClaimMaster
         {
             try
             {
-                for (int i = 0; i < parentPanel.Controls.Count; i++)
+                for (int i = parentPanel.Controls.Count - 1; i >= 0; i--)
                 {
+                    Control removed = parentPanel.Controls[i];
                     parentPanel.Controls.RemoveAt(i);
+                    removed.Dispose();
                 }
 
                 foreach (Control control in parentPanel.Controls)
