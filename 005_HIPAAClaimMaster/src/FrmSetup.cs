@@ -292,8 +292,8 @@ namespace HIPAAClaimMaster
         {
             try
             {
-                var frm = new FrmExchangeSetup(true);
-                frm.ShowDialog(this);
+                using (var frm = new FrmExchangeSetup(true))
+                    frm.ShowDialog(this);
 
                 // Reads the folder that the exchange dialog left in FrmExchangeSetup after it
                 // closes. Errors are logged, not shown.
@@ -309,8 +309,8 @@ namespace HIPAAClaimMaster
         {
             try
             {
-                var frm = new FrmExchangeSetup(true);
-                frm.ShowDialog(this);
+                using (var frm = new FrmExchangeSetup(true))
+                    frm.ShowDialog(this);
 
                 // Same pattern as the processed-files link, but for the outbox folder.
                 txtOutboxDir.Text = FrmExchangeSetup.OutboxDir;
