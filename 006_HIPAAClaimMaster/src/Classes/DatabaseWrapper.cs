@@ -42,9 +42,7 @@ namespace HIPAAClaimMaster.Classes
         protected string ConnectionType;
 
         /// <summary>
-        /// The default constructor sets the header and detail field hives; the other constructor
-        /// leaves them null, so LoadCollections must not be reached through an instance built that
-        /// way.
+        /// Both constructors set the header and detail field hives.
         /// </summary>
         public DatabaseWrapper()
             : base(true, true, true)
@@ -55,12 +53,14 @@ namespace HIPAAClaimMaster.Classes
         }
 
         /// <summary>
-        /// Only the program hive is stored here; a non-empty hive makes OpenProductionSQLConnection
+        /// The program hive is stored here; a non-empty hive makes OpenProductionSQLConnection
         /// use the alt registry and alt field maps.
         /// </summary>
         public DatabaseWrapper(RegistryUtil reg, string programHive)
             : base(true, true, true)
         {
+            _headerFieldsHive = "ClaimFields";
+            _detailFieldsHive = "ClaimDetailFields";
             _reg = reg;
             _programHive = programHive;
         }
