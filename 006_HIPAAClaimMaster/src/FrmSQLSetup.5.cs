@@ -546,6 +546,7 @@ namespace HIPAAClaimMaster
 		private void CmdTest_Click(object sender, System.EventArgs e)
 		{
 			var errors = "";
+			DatabaseWrapper db = null;
 
 			try
 			{
@@ -559,7 +560,7 @@ namespace HIPAAClaimMaster
 					return;
 				}
 
-				var db = new DatabaseWrapper();
+				db = new DatabaseWrapper();
 
 				var nameToTestHeader = "";
 				var nameToTestDetail = "";
@@ -641,6 +642,13 @@ namespace HIPAAClaimMaster
 			catch (Exception ex)
 			{
 				HIPAAMessageBox.Show(ex.Message, ex.GetType().ToString(), HIPAAMessageIcons.Error);
+			}
+			finally
+			{
+				if (db != null)
+				{
+					db.CloseSQLConnection();
+				}
 			}
 		}
 
