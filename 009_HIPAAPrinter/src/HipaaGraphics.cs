@@ -70,23 +70,27 @@ namespace HIPAAPrinter
         }
         public void DrawLine(Pen pen, float x1, float y1, float x2, float y2)
         {
-            Mutations.Add(x => x.DrawLines(pen, new PointF(MmToPoint(x1 + _addToX), MmToPoint(y1)), new PointF(MmToPoint(x2 + _addToX), MmToPoint(y2))));
+            float addToX = _addToX;
+            Mutations.Add(x => x.DrawLines(pen, new PointF(MmToPoint(x1 + addToX), MmToPoint(y1)), new PointF(MmToPoint(x2 + addToX), MmToPoint(y2))));
         }
         public void DrawRectangle(Pen pen, float x, float y, float width, float height)
         {
-            Mutations.Add(z => z.Draw(pen, new RectangleF(MmToPoint(x + _addToX), MmToPoint(y), MmToPoint(width), MmToPoint(height))));
+            float addToX = _addToX;
+            Mutations.Add(z => z.Draw(pen, new RectangleF(MmToPoint(x + addToX), MmToPoint(y), MmToPoint(width), MmToPoint(height))));
         }
         public void FillRectangle(IBrush brush, float x, float y, float width, float height)
         {
-            Mutations.Add(z => z.Fill(brush, new RectangleF(MmToPoint(x + _addToX), MmToPoint(y), MmToPoint(width), MmToPoint(height))));
+            float addToX = _addToX;
+            Mutations.Add(z => z.Fill(brush, new RectangleF(MmToPoint(x + addToX), MmToPoint(y), MmToPoint(width), MmToPoint(height))));
         }
         public void DrawString(string s, Font font, IBrush brush, float x, float y)
         {
             if (s != null && s.Trim().Length > 0)
             {
+                float addToX = _addToX;
                 Mutations.Add(z =>
                 {
-                    z.DrawText(s, font, brush, new PointF(MmToPoint(x + _addToX), MmToPoint(y)));
+                    z.DrawText(s, font, brush, new PointF(MmToPoint(x + addToX), MmToPoint(y)));
                 });
             }
         }
@@ -99,7 +103,7 @@ namespace HIPAAPrinter
             if (s == null || s.Trim().Length == 0) return;
             FontRectangle textSize = TextMeasurer.MeasureSize(s, new TextOptions(font));
 
-            RectangleF layoutRect = new RectangleF(MmToPointF(layoutRectangle.X), MmToPointF(layoutRectangle.Y), MmToPointF(layoutRectangle.Width), MmToPointF(layoutRectangle.Height));
+            RectangleF layoutRect = new RectangleF(MmToPointF(layoutRectangle.X + _addToX), MmToPointF(layoutRectangle.Y), MmToPointF(layoutRectangle.Width), MmToPointF(layoutRectangle.Height));
 
             switch (format.Alignment)
             {
@@ -132,15 +136,15 @@ namespace HIPAAPrinter
 
         public void DrawImage(Image image, float x, float y, float width, float height)
         {
-            x = MmToPointF(x);
+            x = MmToPointF(x + _addToX);
             y = MmToPointF(y);
             width = MmToPointF(width);
             height = MmToPointF(height);
             
-            image.Mutate(z => z.Resize((int)width, (int)height));
+            var resized = image.Clone(z => z.Resize((int)width, (int)height));
 
             var point = new Point((int)x, (int)y);
-            Mutations.Add(z => z.DrawImage(image, point, 1F));
+            Mutations.Add(z => z.DrawImage(resized, point, 1F));
         }
         public void ScaleTransform(float sx, float sy)
         {
