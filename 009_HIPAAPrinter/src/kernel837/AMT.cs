@@ -27,6 +27,7 @@ namespace HIPAAPrinter.kernel837
 
             int k = 0;
             int startPartB = mImageHeight;
+            int boxTop = startPartB;
             for (int i = 1; i <= Claim.Field(132).count; i++)
             {
                 //these are printed in the header
@@ -50,6 +51,7 @@ namespace HIPAAPrinter.kernel837
                     }
                     oPrinter.DrawString("Claim: Additional Amounts", HeaderFont, BlackBrush, 8, mImageHeight);
                     mImageHeight += 5;
+                    boxTop = mImageHeight;
                     HeaderPrinted = true;
                 }
 
@@ -70,7 +72,7 @@ namespace HIPAAPrinter.kernel837
 
             if (mImageHeight > startPartB)
             {
-                oPrinter.DrawRectangle(DrawPen, 5, startPartB + 15, 195, (mImageHeight - startPartB) - 15);
+                oPrinter.DrawRectangle(DrawPen, 5, boxTop, 195, mImageHeight - boxTop);
             }
 
             return true;
