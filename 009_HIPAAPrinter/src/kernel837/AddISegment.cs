@@ -270,7 +270,7 @@ namespace HIPAAPrinter.kernel837
                 case "00":
                     oPrinter.DrawString("Original", DataFont, BlackBrush, mXPos, mImageHeight);
                     break;
-                case "19":
+                case "18":
                     oPrinter.DrawString("Reissue", DataFont, BlackBrush, mXPos, mImageHeight);
                     break;
             }
@@ -330,7 +330,7 @@ namespace HIPAAPrinter.kernel837
 
             if (name.Length > 42)
             {
-                s = HIPAAUtilities.StringFunc.Split(name, 78);
+                s = HIPAAUtilities.StringFunc.Split(name, 42);
             } 
             else 
             {
@@ -464,9 +464,9 @@ namespace HIPAAPrinter.kernel837
             int count = 0;
 
             if (!no33morePrnted) {
-                if (Claim.Field(23).StringValue == "XX") {
+                if (Claim.Field(22).StringValue == "XX") {
                     for(int x = startingPoint; x <= Claim.Field(28).count; x++ ) {
-                        if ((string) Claim.Value(28,x) != "EI" && Claim.Value(28,1).StringValue != "SY")
+                        if ((string) Claim.Value(28,x) != "EI" && Claim.Value(28,x).StringValue != "SY")
                         {
                             count = count + 1;
                             PrintHeaderIfNecessary(mTop);
@@ -474,9 +474,10 @@ namespace HIPAAPrinter.kernel837
                             oPrinter.DrawString(DictionariesMethods.RefLookUpInDict(Dictionaries.REFCode, Claim.Value(28,x).StringValue),
                                 LabelFont, PaintBrush, 8 + ((count + 1) % 2) * 100, mImageHeight);
                             oPrinter.DrawString(Claim.Value(29,x).StringValue, DataFont, BlackBrush, 65 + ((count + 1) % 2) * 100, mImageHeight);
-                            if(((count + 1) % 2 == 1) && (count < Claim.Field(28).count)) mImageHeight += 5;
+                            if((count + 1) % 2 == 1) mImageHeight += 5;
                         }
                     }
+                    if ((count + 1) % 2 == 0 && count > 0) mImageHeight += 5;
                 }
                 else 
                 {
@@ -484,8 +485,8 @@ namespace HIPAAPrinter.kernel837
                     //Adjust to print all of the other reference IDs
                     for(int x = startingPoint; x <= Claim.Field(28).count; x++)
                     {
-                        if ((string) Claim.Value(28,x) != "G2" && Claim.Value(28,1).StringValue != "N5"
-                            && Claim.Value(28,1).StringValue != "1G") {
+                        if ((string) Claim.Value(28,x) != "G2" && Claim.Value(28,x).StringValue != "N5"
+                            && Claim.Value(28,x).StringValue != "1G") {
                             // we need to print these
                             count = count + 1;
                             PrintHeaderIfNecessary(mTop);
@@ -572,7 +573,7 @@ namespace HIPAAPrinter.kernel837
 
             if (AddISegment.mImageHeight > mTop)
             {
-                oPrinter.DrawRectangle(DrawPen, 5, mTop + 15, 195, AddISegment.mImageHeight - mTop - 15);
+                oPrinter.DrawRectangle(DrawPen, 5, mTop + (mTop > 10 ? 15 : 5), 195, AddISegment.mImageHeight - mTop - (mTop > 10 ? 15 : 5));
             }
 
             return true;
@@ -608,7 +609,7 @@ namespace HIPAAPrinter.kernel837
 
             int sizeNeeded = 25;
 
-            sizeNeeded += Claim.Value(35,1).count * 2 / 2 * 5;
+            sizeNeeded += Claim.Value(45,1).count * 2 / 2 * 5;
 
             if(CheckForNewPage(sizeNeeded)) return false;
 
@@ -671,7 +672,7 @@ namespace HIPAAPrinter.kernel837
                 oPrinter.DrawString(DictionariesMethods.RefLookUpInDict(Dictionaries.REFCode, Claim.SubValue(45,1,x).StringValue),
                     LabelFont, PaintBrush, 8 + ((x + 1) % 2) * 100, mImageHeight);
                 oPrinter.DrawString(Claim.SubValue(46,1,x).StringValue, DataFont, BlackBrush, 65 + ((x + 1) % 2) * 100, mImageHeight);
-                if(((x + 1) % 2 == 1) && (x < Claim.Value(45, 1).count)) AddISegment.mImageHeight += 5;
+                if(((x + 1) % 2 == 1) || (x == Claim.Value(45, 1).count)) AddISegment.mImageHeight += 5;
             }
 
             if (Claim.Value(17,1).StringValue == "PT")
