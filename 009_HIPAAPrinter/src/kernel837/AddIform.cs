@@ -185,7 +185,7 @@ namespace HIPAAPrinter.kernel837
                 }
 
                 sb.Append(Claim.Field(288).StringValue);
-                for (var i = 1; i < Claim.Field(298).count; i++)
+                for (var i = 1; i <= Claim.Field(298).count; i++)
                 {
                     if (!string.IsNullOrEmpty(Claim.SubValue(298, i, 7).StringValue))
                     {
@@ -630,7 +630,7 @@ namespace HIPAAPrinter.kernel837
                 {
                     if (Claim.Value(220, PRIndex).Locate("DN", out n, "AL"))
                     { ReferringProvider = true; }
-                    if (Claim.Value(220, PRIndex).Locate("P3", out n, "AL"))
+                    if (!ReferringProvider && Claim.Value(220, PRIndex).Locate("P3", out n, "AL"))
                     { ReferringProvider = true; }
                     if (ReferringProvider && string.IsNullOrEmpty(Claim.SubValue(224, PRIndex, n).StringValue))
                     {
@@ -690,11 +690,11 @@ namespace HIPAAPrinter.kernel837
                 {
                     if (Claim.Value(220, PRIndex).Locate("77", out n, "AL"))
                     { ReferringProvider = true; }
-                    if (Claim.Value(220, PRIndex).Locate("FA", out n, "AL"))
+                    if (!ReferringProvider && Claim.Value(220, PRIndex).Locate("FA", out n, "AL"))
                     { ReferringProvider = true; }
-                    if (Claim.Value(220, PRIndex).Locate("LI", out n, "AL"))
+                    if (!ReferringProvider && Claim.Value(220, PRIndex).Locate("LI", out n, "AL"))
                     { ReferringProvider = true; }
-                    if (Claim.Value(220, PRIndex).Locate("TL", out n, "AL"))
+                    if (!ReferringProvider && Claim.Value(220, PRIndex).Locate("TL", out n, "AL"))
                     { ReferringProvider = true; }
                     if (ReferringProvider)
                     {
