@@ -99,7 +99,7 @@ namespace HIPAAPrinter.kernel837
                 currentSection = 0;
                 InitializeLocalVars();
             }
-            else return false;
+            else { currentTopY = 10; return false; }
             return true;
         }
         /// <summary>
@@ -365,7 +365,7 @@ namespace HIPAAPrinter.kernel837
                 currentPositionY += 5;
             }
             //City, State, Zip Line
-            if (! string.IsNullOrEmpty(Claim.Value(66,mintPayer).StringValue))
+            if (! string.IsNullOrEmpty(Claim.Value(67,mintPayer).StringValue))
             { 
                 oPrinter.DrawString("City", LabelFont, PaintBrush, 8, currentPositionY);
                 oPrinter.DrawString("State", LabelFont, PaintBrush, 70, currentPositionY);
@@ -609,7 +609,7 @@ namespace HIPAAPrinter.kernel837
                 sRemarks[x] = Claim.SubValue(146, mintPayer, x + 19).StringValue;
                 if (!string.IsNullOrEmpty(sRemarks[x]))
                 {
-                    sRemarks[x] = sRemarks[x] + " - " + DictionariesMethods.RefLookUpInDict(Dictionaries.RemarkCodes, Claim.SubValue(146, mintPayer, x + 18).StringValue);
+                    sRemarks[x] = sRemarks[x] + " - " + DictionariesMethods.RefLookUpInDict(Dictionaries.RemarkCodes, Claim.SubValue(146, mintPayer, x + 19).StringValue);
                     newHeight += 5 + (sRemarks[x].Length / 100) * 5;
                 }
             }
@@ -1036,7 +1036,7 @@ namespace HIPAAPrinter.kernel837
             string[] sArg;
             if (functionsLineCOBinfo[2] >= mintLine * 100 + mintSVD) return true;
             if (string.IsNullOrEmpty(Claim.Value(311, mintLine).StringValue)) return true;
-            if (CheckForNewPage(15, "LineSVD")) return false;
+            if (CheckForNewPage(20, "LineSVD")) return false;
             LineSVDTop = currentPositionY;
 
             oPrinter.DrawString("Payer ID", LabelFont, PaintBrush, 16, currentPositionY);
