@@ -55,7 +55,7 @@ namespace HIPAAPrinter.kernel837
 			oPrinter.DrawString("Complication Indicator: ", LabelFont,
 				PaintBrush, (float)110, (float)(15 + mImageHeight));
 
-			oPrinter.DrawString("Description: ", LabelFont,
+			oPrinter.DrawString("Comment: ", LabelFont,
 				PaintBrush, (float)8, (float)(20 + mImageHeight));
 
 			oPrinter.DrawString("Description: ", LabelFont,
@@ -107,7 +107,7 @@ namespace HIPAAPrinter.kernel837
 				}
 				else
 				{
-					if (CheckForNewPage(20))
+					if (CheckForNewPage(25))
 					{
 						// now need to return and send segment fail message
 						return (false);
