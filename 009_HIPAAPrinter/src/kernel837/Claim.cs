@@ -134,6 +134,7 @@ namespace HIPAAPrinter.kernel837
         {
             int X, x;
             int Z = 0;
+            bool lineAdjusted = false;
 
             Calculate();
 
@@ -153,6 +154,8 @@ namespace HIPAAPrinter.kernel837
             X = 1;
             while (X <= LineCount)
             {
+                if (ClaimItem.Value(360, X).count > 0)
+                    lineAdjusted = true;
                 if (mLineBenefit[X - 1] != 0m || ClaimItem.Value(360, X).count > 0)
                 {
                     Z = ClaimItem.Value(311, X).count + 1;
@@ -187,7 +190,7 @@ namespace HIPAAPrinter.kernel837
                 }
                 X++;
             }
-            if (Benefit != 0m || ClaimItem.Value(360, X).count > 0 || ClaimItem.Value(210, 1).count > 0)
+            if (Benefit != 0m || lineAdjusted || ClaimItem.Value(210, 1).count > 0)
             {
                 ClaimItem.SubValue(284, 1, -1).StringValue = "C4";
                 ClaimItem.SubValue(285, 1, -1).StringValue = Benefit.ToString();
@@ -255,7 +258,7 @@ namespace HIPAAPrinter.kernel837
             }
 
             int X, x, y;
-            long q;
+            long q, ded;
             if (ClaimItem.Field(132).Locate("C5", out y, "AL"))
             {
                 try
@@ -371,8 +374,9 @@ namespace HIPAAPrinter.kernel837
                     mLineMyPriorDeduction[X - 1] = 0L;
                     mLineBenefit[X - 1] = 0m;
                     mLineOpenAmount[X - 1] = 0m;
-                    if (!string.IsNullOrEmpty(ClaimItem.Value(299, X).StringValue))
-                        mLineCharge[X - 1] = Convert.ToDecimal(ClaimItem.Value(299, X).StringValue, StringFunc.EngCulture);
+                    decimal lineChg;
+                    if (decimal.TryParse(ClaimItem.Value(299, X).StringValue, NumberStyles.Number, StringFunc.EngCulture, out lineChg))
+                        mLineCharge[X - 1] = lineChg;
                     if (!string.IsNullOrEmpty(ClaimItem.Value(303, X).StringValue))
                     {
                         if (long.TryParse(ClaimItem.Value(303, X).StringValue, NumberStyles.Any, StringFunc.EngCulture, out q))
@@ -388,7 +392,7 @@ namespace HIPAAPrinter.kernel837
                     {
                         q = 0L;
                         if (!string.IsNullOrEmpty(ClaimItem.SubValue(312, X, x).StringValue))
-                            q = Convert.ToInt64(ClaimItem.SubValue(312, X, x).StringValue, StringFunc.EngCulture);
+                            long.TryParse(ClaimItem.SubValue(312, X, x).StringValue, NumberStyles.Integer, StringFunc.EngCulture, out q);
 
                         mLinePriorPayment[X - 1] += q;
                         if (ClaimItem.SubValue(311, X, x).StringValue == ClaimItem.Value(82, 1).StringValue)
@@ -398,8 +402,8 @@ namespace HIPAAPrinter.kernel837
                             y = 0;
                             while (y < NumStr.Length)
                             {
-                                if (!string.IsNullOrEmpty(ClaimItem.TextValue(319, X, x, y + 1).StringValue))
-                                    mLineMyPriorDeduction[X - 1] += Convert.ToInt64(ClaimItem.TextValue(319, X, x, y + 1).StringValue, StringFunc.EngCulture);
+                                if (!string.IsNullOrEmpty(ClaimItem.TextValue(319, X, x, y + 1).StringValue) && long.TryParse(ClaimItem.TextValue(319, X, x, y + 1).StringValue, NumberStyles.Integer, StringFunc.EngCulture, out ded))
+                                    mLineMyPriorDeduction[X - 1] += ded;
 
                                 y++;
                             }
@@ -414,8 +418,8 @@ namespace HIPAAPrinter.kernel837
                     x = 1;
                     while (x <= ClaimItem.Value(362, X).count)
                     {
-                        if (!string.IsNullOrEmpty(ClaimItem.SubValue(362, X, x).StringValue))
-                            mLineDeduction[X - 1] += Convert.ToInt64(ClaimItem.SubValue(362, X, x).StringValue, StringFunc.EngCulture);
+                        if (!string.IsNullOrEmpty(ClaimItem.SubValue(362, X, x).StringValue) && long.TryParse(ClaimItem.SubValue(362, X, x).StringValue, NumberStyles.Integer, StringFunc.EngCulture, out ded))
+                            mLineDeduction[X - 1] += ded;
 
                         x++;
                     }
