@@ -54,7 +54,7 @@ namespace HIPAAPrinter.kernel837
                 return true;
             }
 
-            if (CheckForNewPage((15 + (numOfDates / 2 * 5))))
+            if (CheckForNewPage((15 + ((numOfDates + 1) / 2 * 5))))
             {
                 return false;
             }
@@ -136,7 +136,7 @@ namespace HIPAAPrinter.kernel837
                     continue;
                 }
 
-                if (CheckForNewPage((15 + (numOfDates / 2 * 5))))
+                if (CheckForNewPage((15 + ((numOfDates + 1) / 2 * 5))))
                 {
                     _startPosition = linePos;
                     return false;
