@@ -108,6 +108,10 @@ namespace HIPAAPrinter.kernel837
                         oPrinter.DrawString(oSegment.SubValue(1, headerCount, 6).StringValue + " " + strTemp, DataFont, BlackBrush, 90f, (float)mImageHeight);
                     }
                     
+                }
+
+                if (!string.IsNullOrEmpty(oSegment.SubValue(1,headerCount,2).StringValue) || !string.IsNullOrEmpty(oSegment.SubValue(1,headerCount,4).StringValue) || !string.IsNullOrEmpty(oSegment.SubValue(1,headerCount,6).StringValue))
+                {
                     mImageHeight += 5;
                 }
 
