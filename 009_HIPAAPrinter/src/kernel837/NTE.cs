@@ -7,6 +7,7 @@ namespace HIPAAPrinter.kernel837
     public class NTE : AddISegmentWithLines
     {
         public int _startSubPosition;
+        private int _startClaimNote = 1;
 
         public NTE(AddIform frm)
           : base(frm)
@@ -44,7 +45,7 @@ namespace HIPAAPrinter.kernel837
             mImageHeight += 5;
             HeaderPrinted = true;
 
-            for (int i = 1; i <= Claim.Field(136).count; i++)
+            for (int i = _startClaimNote; i <= Claim.Field(136).count; i++)
             {
                 string noteDesc = "";
                 switch (Claim.SubValue(136, i, 1).StringValue)
@@ -87,10 +88,15 @@ namespace HIPAAPrinter.kernel837
                         noteDesc = "Updated Information"; break;
                 }
 
-                oPrinter.DrawString(noteDesc + ":", LabelFont, PaintBrush, 7, mImageHeight);
-
                 string[] splitArr = StringFunc.Split(Claim.SubValue(136, i, 2).StringValue, 64);
                 int len = splitArr.Length * 5;
+                if (CheckForNewPage(len))
+                {
+                    _startClaimNote = i;
+                    return false;
+                }
+
+                oPrinter.DrawString(noteDesc + ":", LabelFont, PaintBrush, 7, mImageHeight);
 
                 oPrinter.DrawRectangle(DrawPen, 5, mImageHeight, 195, len);
 
@@ -100,6 +106,7 @@ namespace HIPAAPrinter.kernel837
                     mImageHeight += 5;
                 }
             }
+            _startClaimNote = 1;
             return true;
         }
 
@@ -116,9 +123,12 @@ namespace HIPAAPrinter.kernel837
                 return false;
             }
 
-            if (mImageHeight != 10 && !HeaderPrinted && !LineHeaderPrinted)
+            if (!HeaderPrinted && !LineHeaderPrinted)
             {
-                mImageHeight += 10;
+                if (mImageHeight != 10)
+                {
+                    mImageHeight += 10;
+                }
                 oPrinter.DrawString("Line Level - Claim Notes", HeaderFont, BlackBrush, 18, mImageHeight);
                 mImageHeight += 5;
                 LineHeaderPrinted = true;
@@ -137,6 +147,7 @@ namespace HIPAAPrinter.kernel837
                     return false;
                 }
 
+                startSegment = mImageHeight;
                 oPrinter.DrawString("Line " + linePos.ToString(), LabelFont, PaintBrush, 6, mImageHeight);
 
                 for (int i = _startSubPosition; i <= notedata.Value(1, linePos).count; i++)
