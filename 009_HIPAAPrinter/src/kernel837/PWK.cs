@@ -109,7 +109,14 @@ namespace HIPAAPrinter.kernel837
                     continue;
                 }
 
-                if (CheckForNewPage(10))
+                int lineHeight = 0;
+                for (int i = 1; i <= arr.Value(1, linePos).count; i++)
+                {
+                    string pwkdataCheck = DictionariesMethods.RefLookUpInDict(Dictionaries.AttachmentReportTypeCode, arr.TextValue(1, linePos, i, 1).StringValue);
+                    lineHeight += (pwkdataCheck.Length > 30) ? 10 : 5;
+                }
+
+                if (CheckForNewPage(Math.Max(lineHeight, 10)))
                 {
                     return false;
                 }
