@@ -267,10 +267,12 @@ namespace HIPAAPrinter.kernel837
 
     public bool Print_ClaimResponse()
     {
+      DynamicArray claimsItem = null;
+      bool ownsItem = _record == null;
       try
       {
         Initialize();
-        DynamicArray claimsItem = _record != null ? _record : new DynamicArray(_records[_currentId]);
+        claimsItem = _record != null ? _record : new DynamicArray(_records[_currentId]);
         _isCA = claimsItem.Field(13).StringValue.Contains("X214");
 
         if (!_claimStatusHeaderPrinted)
@@ -312,6 +314,10 @@ namespace HIPAAPrinter.kernel837
       }
       catch (Exception)
       {
+      }
+      finally
+      {
+        if (ownsItem) claimsItem?.Dispose();
       }
 
       _currentId = 1;
@@ -690,7 +696,7 @@ namespace HIPAAPrinter.kernel837
       {
         int count = claimItem.Field(38).count;
         string fromDate = claimItem.Oconv("D4/", 63);
-        int height = 5 + (int)Math.Ceiling(count / 2d) + (!string.IsNullOrEmpty(fromDate) ? 5 : 0);
+        int height = 5 + 5 * (int)Math.Ceiling(count / 2d) + (!string.IsNullOrEmpty(fromDate) ? 5 : 0);
         if (CheckForNewPage(height)) return false;
 
         oPrinter.DrawString("Trace Number:", _labelFont, PaintBrush, 10, SegmentHeight);
@@ -891,7 +897,7 @@ namespace HIPAAPrinter.kernel837
           }
 
           float pr2high = SegmentHeight - 1;
-          oPrinter.DrawString("Check/EFT Date:", _labelFont, PaintBrush, 155, SegmentHeight);
+          oPrinter.DrawString("Effective Date:", _labelFont, PaintBrush, 155, SegmentHeight);
           oPrinter.DrawString(claimItem.Oconv("D4/", 123, n, i), _dataFont, BlackBrush, 180, SegmentHeight);
           PaintLineClaimStatus(claimItem.SubValue(120, n, i).StringValue, claimItem.SubValue(121, n, i).StringValue, claimItem.SubValue(122, n, i).StringValue);
           PaintLineClaimStatus(paymentMethod, claimItem.SubValue(127, n, i).StringValue, claimItem.SubValue(128, n, i).StringValue);
@@ -899,12 +905,14 @@ namespace HIPAAPrinter.kernel837
           PrintMessage(provComments);
           oPrinter.DrawRectangle(DrawPen, 13, pr2high, 195, SegmentHeight - pr2high - 1);
         }
+        _stcPos = 1;
         oPrinter.DrawRectangle(DrawPen, 13, initialPos, 195, SegmentHeight - initialPos);
         oPrinter.DrawRectangle(DrawPen, 8, initialPos, 200, SegmentHeight - initialPos);
         _lineHeaderIsPrinted = false;
       }
       SegmentHeight += 3;
       _currentPosition = 1;
+      _headerIsPrinted = false;
       return true;
     }
 
