@@ -326,8 +326,7 @@ namespace HIPAAClaimEntry
             cmbSubIDQual.FindIndex(ClaimEntry.ItemClaim.Value(64, 1).StringValue);
             txtSubID.Text = ClaimEntry.ItemClaim.Value(65, 1).StringValue;
             txtSubAdd1.Text = ClaimEntry.ItemClaim.SubValue(66, 1, 1).StringValue;
-            if (ClaimEntry.ItemClaim.SubValue(66, 1, 2).StringValue != "")
-                txtSubAdd2.Text = ClaimEntry.ItemClaim.SubValue(66, 1, 2).StringValue;
+            txtSubAdd2.Text = ClaimEntry.ItemClaim.SubValue(66, 1, 2).StringValue;
             txtSubCity.Text = ClaimEntry.ItemClaim.Value(67, 1).StringValue;
             cmbSubState.FindIndex(ClaimEntry.ItemClaim.Value(68, 1).StringValue);
             txtSubZip.Text = ClaimEntry.ItemClaim.SubValue(69, 1, 1).StringValue;
@@ -361,8 +360,7 @@ namespace HIPAAClaimEntry
             cmbSubIDQual.FindIndex(Subscriber.Value(64, 1).StringValue);
             txtSubID.Text = Subscriber.Value(65, 1).StringValue;
             txtSubAdd1.Text = Subscriber.SubValue(66, 1, 1).StringValue;
-            if (Subscriber.SubValue(66, 1, 2).StringValue != "")
-                txtSubAdd2.Text = Subscriber.SubValue(66, 1, 2).StringValue;
+            txtSubAdd2.Text = Subscriber.SubValue(66, 1, 2).StringValue;
             txtSubCity.Text = Subscriber.Value(67, 1).StringValue;
             cmbSubState.FindIndex(Subscriber.Value(68, 1).StringValue);
             txtSubZip.Text = Subscriber.Value(69, 1).StringValue;
