@@ -241,7 +241,8 @@ namespace HIPAAClaimMaster.Classes
             CheckBox(129, 160.8f, "");
             InfoBox(95, 164, 177, 172, "34a. Diagnosis Code(s)");
             oPrinter.DrawString("(Primary Diagnosis in \" \")", LabelFont, PaintBrush, 96, 169.4f);
-            oPrinter.DrawString("A", new Font(LabelFont, FontStyle.Bold), PaintBrush, 116, 169.4f);
+            using (Font boldLabelFont = new Font(LabelFont, FontStyle.Bold))
+                oPrinter.DrawString("A", boldLabelFont, PaintBrush, 116, 169.4f);
             oPrinter.DrawString("A", LabelFont, PaintBrush, 126.4f, 165.5f);
             oPrinter.DrawString("C", LabelFont, PaintBrush, 151f, 165.5f);
             oPrinter.DrawString("B", LabelFont, PaintBrush, 126.4f, 169.4f);
@@ -352,6 +353,8 @@ namespace HIPAAClaimMaster.Classes
             InfoBox(158.8f, 254, 207, 258, "");
             oPrinter.DrawString("58. Additional", LabelFont, PaintBrush, 159.6f, 254);
             oPrinter.DrawString("Provider ID", LabelFont, PaintBrush, 163.5f, 256);
+            LabelFont7.Dispose();
+            LabelFont11.Dispose();
         }
 
         /// <summary>
@@ -369,7 +372,8 @@ namespace HIPAAClaimMaster.Classes
             //Testing Top Bar '837' 
             if (Handlers837.PostAdjudicatedClaim(ClaimItem.Value(2, 4).StringValue))
             {
-                oPrinter.DrawString("Post Adjudicated Claim", new Font("Arial", 13f, FontStyle.Bold), Brushes.Black, 80, 4); ;
+                using (Font adjudicatedFont = new Font("Arial", 13f, FontStyle.Bold))
+                    oPrinter.DrawString("Post Adjudicated Claim", adjudicatedFont, Brushes.Black, 80, 4);
             }
 
             WriteExtraInfo(ClaimItem);
@@ -820,7 +824,7 @@ namespace HIPAAClaimMaster.Classes
           
             // The claim date is printed only when the converted value parses as a date, which
             // keeps a blank or malformed date out of the signature line.
-            if (System.DateTime.TryParse(ClaimItem.Oconv("D4/", 3, 1), out System.DateTime outDateTimeObject))
+            if (System.DateTime.TryParse(ClaimItem.Oconv("D4/", 3, 1), StringFunc.EngCulture, System.Globalization.DateTimeStyles.None, out System.DateTime outDateTimeObject))
             {                
                 oPrinter.DrawString(outDateTimeObject.ToString("MM/dd/yyyy", StringFunc.EngCulture), DataFont, Brushes.Black, 175, 227.5f); //Claim Date
             }
@@ -973,7 +977,7 @@ namespace HIPAAClaimMaster.Classes
             oPrinter.DrawString(ClaimItem.Value(1, 1).StringValue, DataFont2, Brushes.Black, 135, 9.5f); //Claim ID number
             string strData = ClaimItem.Oconv("D4/", 3, 1);
             // The same date is printed in compact yyyyMMdd form in the header.
-            if (DateTime.TryParse(strData, out DateTime dd))
+            if (DateTime.TryParse(strData, StringFunc.EngCulture, System.Globalization.DateTimeStyles.None, out DateTime dd))
             {
                 oPrinter.DrawString(dd.ToString("yyyyMMdd"), DataFont2, Brushes.Black, 135, 13.5f); //Claim Date
             }
