@@ -117,6 +117,8 @@ namespace HIPAAClaimMaster.Classes
             oPrinter.DrawString("Submitter's Name: ", SmallFont, PaintBrush, 112.0f, 22f);
 
             oPrinter.DrawString("ADA", LargeFont, PaintBrush, 13, 8);
+            SmallFont.Dispose();
+            LargeFont.Dispose();
             oPrinter.DrawString("Dental Claim Form", HeaderFont, PaintBrush, 24, 8.3f);
 
             MainBox(13, 13, 110.8f, 36.5f, "HEADER INFORMATION");
@@ -316,11 +318,11 @@ namespace HIPAAClaimMaster.Classes
             Int32 n1 = 0;
             DateTime P9;
 
-            Font bigFont = new Font("Arial", 13, FontStyle.Bold);
             //See if this is a post adjudicated claim
             if (Handlers837.PostAdjudicatedClaim(ClaimItem.Value(2, 4).StringValue))
             {
-                oPrinter.DrawString("Post Adjudicated Claim", bigFont, Brushes.Black, 80.0f, 4);
+                using (Font bigFont = new Font("Arial", 13, FontStyle.Bold))
+                    oPrinter.DrawString("Post Adjudicated Claim", bigFont, Brushes.Black, 80.0f, 4);
             }
 
             oPrinter.DrawString(ClaimItem.Value(1, 1).StringValue, DataFont, Brushes.Black, 135, 9.5f);
@@ -329,7 +331,7 @@ namespace HIPAAClaimMaster.Classes
             // The date is converted to D4/ text and then parsed back so it can be reprinted as
             // yyyyMMdd. If the parse fails, the line is left blank instead of printing raw text.
             sDate = ClaimItem.Oconv("D4/", new int[] { 3, 1 });
-            if (DateTime.TryParse(sDate, out P9)) { oPrinter.DrawString(P9.ToString("yyyyMMdd"), DataFont, Brushes.Black, 135, 13.5f); }
+            if (DateTime.TryParse(sDate, EngCulture, System.Globalization.DateTimeStyles.None, out P9)) { oPrinter.DrawString(P9.ToString("yyyyMMdd"), DataFont, Brushes.Black, 135, 13.5f); }
 
             //Original reference
             if (ClaimItem.Field(134).Locate("F8", out p1, "AL"))
@@ -712,7 +714,7 @@ namespace HIPAAClaimMaster.Classes
             // The same date as the header is reprinted here, in MM/dd/yyyy with EngCulture so the
             // order does not depend on the machine's locale.
             sDate = ClaimItem.Oconv("D4/", new int[] { 3, 1 });
-            if (DateTime.TryParse(sDate, out P9))
+            if (DateTime.TryParse(sDate, EngCulture, System.Globalization.DateTimeStyles.None, out P9))
             {
                 oPrinter.DrawString(P9.ToString("MM/dd/yyyy", EngCulture), DataFont, Brushes.Black, 175, 231);
             }
