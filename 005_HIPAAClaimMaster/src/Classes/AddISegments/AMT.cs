@@ -78,9 +78,10 @@ namespace HIPAAClaimMaster.Classes.AddISegments
 
             if (mImageHeight > startLine)
             {
-                // startLine + 15 skips the 10-unit gap and the header row, but only when the gap
-                // was added. Near the top edge the box begins lower than the rows.
-                oPrinter.DrawRectangle(DrawPen, 5, startLine + 15, 195, mImageHeight - startLine - 15);
+                // The box starts below the 5-unit header row, and below the 10-unit gap when that
+                // gap was added.
+                int boxTop = startLine > 10 ? startLine + 15 : startLine + 5;
+                oPrinter.DrawRectangle(DrawPen, 5, boxTop, 195, mImageHeight - boxTop);
             }
 
             return true;
