@@ -218,7 +218,7 @@ namespace HIPAAPrinter.templates837
 		}
 		public string SumWithoutDot(string sum)
 		{
-			if (double.TryParse(sum, out double res))
+			if (double.TryParse(sum, NumberStyles.Float | NumberStyles.AllowThousands, _engCulture, out double res))
 			{
 				return res.ToString("C2", sumFormatInfo).Replace(sumFormatInfo.CurrencyDecimalSeparator, "");
 			}
