@@ -134,6 +134,26 @@ namespace CALMEZOUI.Tests
         }
 
         [Fact]
+        public void LoadingAgain_AfterTheSecondTabWasShown_KeepsTheGrids()
+        {
+            WithForm(form =>
+            {
+                var errors = Get<DataGridView>(form, "ErrorsDgv");
+                var tabs = Get<TabControl>(form, "TablesTabControl");
+                Click(form, "sampleFileWithErrorsToolStripMenuItem_Click");
+                WaitFor(() => errors.Columns.Count > 0);
+                tabs.SelectedIndex = 1;
+                Application.DoEvents();
+
+                Click(form, "sampleFileWithErrorsToolStripMenuItem_Click");
+                WaitFor(() => errors.Columns.Count > 0);
+
+                Assert.Equal(new[] { "EdiClaim", "EdiClaimDetail" }, tabs.TabPages.Cast<TabPage>().Select(p => p.Text));
+                Assert.Same(tabs.SelectedTab, Get<DataGridView>(form, "excelDgv").Parent.Parent);
+            });
+        }
+
+        [Fact]
         public void CleanSample_PassesAndEnablesImport()
         {
             WithForm(form =>
