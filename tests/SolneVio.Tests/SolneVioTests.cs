@@ -157,6 +157,23 @@ namespace SolneVio.Tests
             Assert.Equal(new[] { "41", "42" }, ds.Tables["EdiClaim"].Rows.Cast<DataRow>().Select(r => r["ID"].ToString()));
             Assert.Equal(new[] { "8:41", "9:41", "10:42" }, ds.Tables["EdiClaimDetail"].Rows.Cast<DataRow>().Select(r => r["ID"] + ":" + r["ClaimID"]));
         }
+
+        [Fact]
+        public async Task Export_InsertsTheSampleIntoMariaDb()
+        {
+            var info = MariaDb.Info();
+            MariaDb.Run("CREATE DATABASE IF NOT EXISTS solnevio_test",
+                "DROP TABLE IF EXISTS solnevio_test.EdiClaimDetail, solnevio_test.EdiClaim",
+                "CREATE TABLE solnevio_test.EdiClaim (ID int AUTO_INCREMENT PRIMARY KEY, PatientLast varchar(60))",
+                "CREATE TABLE solnevio_test.EdiClaimDetail (ID int AUTO_INCREMENT PRIMARY KEY, ClaimID int)");
+            var structure = GetStructure(ApplicationTableStructure.CM);
+            var ds = await ExcelHelper.ReadExcelFileAsync(Resource("Samples.CleanSample.xlsx"), structure.Tables.Select(t => t.TableName).ToList());
+
+            var failed = await ds.ExportAsync(structure.Tables, info, (m, p) => { }, e => { });
+
+            Assert.Empty(failed);
+            Assert.Equal(new[] { "ID", "PatientLast" }, ds.Tables["EdiClaim"].Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+        }
     }
 
     /// <summary>The tests' own database on the local MariaDB, reached through an ODBC data source written for this run.</summary>
