@@ -81,6 +81,20 @@ namespace SolneVio.Tests
         }
 
         [Fact]
+        public void Converter_WritesAHeaderWithACommaAsOneColumn()
+        {
+            var ds = new DataSet();
+            var t = ds.Tables.Add("Notes");
+            t.Columns.Add("Last, First");
+            t.Columns.Add("Text");
+            string csv = Path.GetTempFileName();
+
+            ExcelCsvConverter.DataSetToCsv(ds, csv);
+
+            Assert.Equal(new[] { "Last, First", "Text" }, CsvHelper.ReadCsvFile(csv).Tables["Notes"].Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+        }
+
+        [Fact]
         public void GetODBCDrivers_ListsDataSourcesOfTheRegistry()
         {
             // Mono's registry keeps key names in lower case.
