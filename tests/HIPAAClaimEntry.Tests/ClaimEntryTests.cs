@@ -137,6 +137,24 @@ namespace HIPAAClaimEntry.Tests
         }
 
         [Fact]
+        public void SavingAnInstitutionalClaimKeepsOneDischargeHourAndOneRepricerDate()
+        {
+            var claim = Claim("I");
+            claim.Value(122, 2).StringValue = "096";
+            claim.Value(123, 2).StringValue = "TM";
+            claim.Value(124, 2).StringValue = "1430";
+            claim.Value(122, 3).StringValue = "050";
+            claim.Value(123, 3).StringValue = "D8";
+            claim.Value(124, 3).StringValue = "20261203";
+            string qualifiers = claim.Field(122).StringValue;
+
+            var (dialogs, saved, _) = Save(claim);
+
+            Assert.Empty(dialogs);
+            Assert.Equal(qualifiers, saved.Field(122).StringValue);
+        }
+
+        [Fact]
         public void EditingAClaimDoesNotKeepTheIdOfAClaimEditedBefore()
         {
             TestSupport.Prepare();
