@@ -155,6 +155,20 @@ namespace HIPAAClaimEntry.Tests
         }
 
         [Fact]
+        public void DentalPatientPaidAmountIsSavedInItsStoredForm()
+        {
+            var claim = Claim("D");
+            claim.Value(132, 1).StringValue = "F5";
+            claim.Iconv("10.00", "MR2", 133, 1);
+            string amount = claim.Value(133, 1).StringValue;
+
+            var (dialogs, saved, _) = Save(claim);
+
+            Assert.Empty(dialogs);
+            Assert.Equal(amount, saved.Value(133, 1).StringValue);
+        }
+
+        [Fact]
         public void EditingAClaimDoesNotKeepTheIdOfAClaimEditedBefore()
         {
             TestSupport.Prepare();
