@@ -72,6 +72,32 @@ namespace HIPAAClaimEntry.Tests
         }
 
         [Fact]
+        public void StoredLineProviderIsLoadedBackWithItsIdsAndContacts()
+        {
+            TestSupport.Prepare();
+            var provider = new DynamicArray();
+            provider.Value(1, 1).StringValue = "DK";
+            provider.Value(1, 3).StringValue = "LINE DOC";
+            provider.Value(1, 8).StringValue = "XX";
+            provider.Value(1, 9).StringValue = "1234567893";
+            provider.SubValue(4, 1, 1).StringValue = "0B";
+            provider.SubValue(4, 1, 2).StringValue = "LIC1";
+            provider.SubValue(4, 2, 1).StringValue = "G2";
+            provider.SubValue(4, 2, 2).StringValue = "COM2";
+            provider.Value(6, 1).StringValue = "IC";
+            provider.Value(6, 2).StringValue = "ANN";
+            provider.Value(6, 3).StringValue = "TE";
+            provider.Value(6, 4).StringValue = "5185551234";
+            var providers = new SqlProvider(new DatabaseUtil(TestSupport.Settings));
+
+            Assert.True(providers.SaveEntitySL(provider));
+            DynamicArray loaded = providers.LoadEntitySL("1234567893", "");
+
+            Assert.Equal(provider.Field(4).StringValue, loaded.Field(4).StringValue);
+            Assert.Equal(provider.Field(6).StringValue, loaded.Field(6).StringValue);
+        }
+
+        [Fact]
         public void DependentIsStoredWithZipCountryAndSubdivisionApart()
         {
             TestSupport.Prepare();
