@@ -224,5 +224,50 @@ namespace HIPAAClaimEntry.Tests
             Assert.Equal("Office (edited)", DictionariesEntry.PlaceOfService["11"]);
             Assert.Contains("Office (edited)", System.IO.File.ReadAllText(HIPAAUtilities.DictionariesUtil.filePath));
         }
+
+        /// <summary>
+        /// Makes the control for the claim and runs the action with it on a form, with message
+        /// boxes answered OK; returns what they said.
+        /// </summary>
+        private static List<string> OnScreen<T>(DynamicArray claim, Func<T> create, Action<T> action) where T : UserControl
+        {
+            TestSupport.Prepare();
+            new DictionariesEntry();
+            new ClaimEntry(claim, "");
+            using (var host = new Form())
+            {
+                T control = create();
+                host.Controls.Add(control);
+                return TestSupport.AnswerDialogs(DialogResult.OK, () =>
+                {
+                    host.Show();
+                    action(control);
+                });
+            }
+        }
+
+        private static void Raise(object control, string handler) =>
+            control.GetType().GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(control, new object[] { null, EventArgs.Empty });
+
+        [Fact]
+        public void PrincipalProcedureWithoutADateIsStoredWithoutADateQualifier()
+        {
+            var claim = Claim("I");
+            claim.SubValue(185, 1, 1).StringValue = "0FT44ZZ";
+            claim.SubValue(185, 1, 2).StringValue = "BBR";
+            bool saved = false;
+
+            var dialogs = OnScreen(claim, () => new CntrlInstitutionalClaim(), info =>
+            {
+                info.FillControl();
+                saved = info.SavePriProc();
+            });
+
+            Assert.Empty(dialogs);
+            Assert.True(saved);
+            Assert.Equal("0FT44ZZ", claim.SubValue(185, 1, 1).StringValue);
+            Assert.Equal("", claim.Field(186).StringValue);
+        }
     }
 }
