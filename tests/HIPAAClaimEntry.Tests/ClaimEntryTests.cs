@@ -269,5 +269,29 @@ namespace HIPAAClaimEntry.Tests
             Assert.Equal("0FT44ZZ", claim.SubValue(185, 1, 1).StringValue);
             Assert.Equal("", claim.Field(186).StringValue);
         }
+
+        [Fact]
+        public void EditingALineProviderKeepsItsSecondaryIdAndSpecialty()
+        {
+            var claim = Claim("P");
+            claim.SubValue(346, 1, 1).StringValue = string.Join(HIPAAUtilities.Unidata.TM, "DQ", "1", "ROE", "ANN", "", "", "", "XX", "1234567893");
+            claim.SubValue(351, 1, 1).StringValue = "0B" + HIPAAUtilities.Unidata.STM + "LIC1";
+            claim.SubValue(349, 1, 1).StringValue = string.Join(HIPAAUtilities.Unidata.TM, "PE", "PXC", "207Q00000X");
+
+            var dialogs = OnScreen(claim, () => new LinesControls.CntrlLineProviders(), providers =>
+            {
+                providers.FillControl();
+                providers.SelectIndexLine = 1;
+                TestSupport.Field<ListView>(providers, "lstProv").Items[0].Selected = true;
+                Raise(providers, "LstProv_DoubleClick");
+                TestSupport.Field<TextBox>(providers, "txtFirstName").Text = "ANNE";
+                Raise(providers, "BtnProviderAdd_Click");
+            });
+
+            Assert.Empty(dialogs);
+            Assert.Equal("ANNE", claim.TextValue(346, 1, 1, 4).StringValue);
+            Assert.Equal("0B" + HIPAAUtilities.Unidata.STM + "LIC1", claim.SubValue(351, 1, 1).StringValue);
+            Assert.Equal("207Q00000X", claim.TextValue(349, 1, 1, 3).StringValue);
+        }
     }
 }
