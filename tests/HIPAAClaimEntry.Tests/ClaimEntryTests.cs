@@ -293,5 +293,58 @@ namespace HIPAAClaimEntry.Tests
             Assert.Equal("0B" + HIPAAUtilities.Unidata.STM + "LIC1", claim.SubValue(351, 1, 1).StringValue);
             Assert.Equal("207Q00000X", claim.TextValue(349, 1, 1, 3).StringValue);
         }
+
+        /// <summary>
+        /// A professional claim whose line 1 the line editor accepts, with date entries of the
+        /// given qualifiers in that order.
+        /// </summary>
+        private static DynamicArray ClaimWithLineDates(params string[] qualifiers)
+        {
+            var c = Claim("P");
+            c.SubValue(298, 1, 1).StringValue = "HC";
+            c.SubValue(298, 1, 2).StringValue = "99213";
+            c.Value(300, 1).StringValue = "UN";
+            c.Value(301, 1).StringValue = "1";
+            c.SubValue(295, 1, 1).StringValue = "1";
+            for (int i = 1; i <= qualifiers.Length; i++)
+            {
+                c.SubValue(306, 1, i).StringValue = qualifiers[i - 1];
+                c.SubValue(307, 1, i).StringValue = "D8";
+                c.SubValue(308, 1, i).StringValue = "2026110" + i;
+            }
+            return c;
+        }
+
+        private static TabControl OpenLine(CntrlProfessionalLines lines)
+        {
+            lines.FillControl();
+            TestSupport.Field<ListView>(lines, "lstLine").Items[0].Selected = true;
+            Raise(lines, "LstLine_DoubleClick");
+            return TestSupport.Field<TabControl>(lines, "SSTab2");
+        }
+
+        [Fact]
+        public void DeletingTheLineDatesListedLeavesTheServiceDate()
+        {
+            var claim = ClaimWithLineDates("454", "304", "472");
+            int listed = 0;
+
+            var dialogs = OnScreen(claim, () => new CntrlProfessionalLines(), lines =>
+            {
+                OpenLine(lines).SelectedTab = TestSupport.Field<TabPage>(lines, "_SSTab2_TabPage1");
+                var dates = TestSupport.Field<ListView>(lines, "lstDate");
+                listed = dates.Items.Count;
+                for (int i = 0; i < listed; i++)
+                {
+                    dates.Items[0].Selected = true;
+                    Raise(lines, "BtnDatDelete_Click");
+                }
+            });
+
+            Assert.Empty(dialogs);
+            Assert.Equal(2, listed);
+            Assert.Equal("472", claim.Value(306, 1).StringValue);
+            Assert.Equal("20261103", claim.Value(308, 1).StringValue);
+        }
     }
 }
