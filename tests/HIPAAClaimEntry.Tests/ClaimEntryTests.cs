@@ -346,5 +346,26 @@ namespace HIPAAClaimEntry.Tests
             Assert.Equal("472", claim.Value(306, 1).StringValue);
             Assert.Equal("20261103", claim.Value(308, 1).StringValue);
         }
+
+        [Fact]
+        public void HospiceAnswerIsStoredOnceHoweverOftenTheTabIsLeft()
+        {
+            var claim = ClaimWithLineDates("472");
+
+            var dialogs = OnScreen(claim, () => new CntrlProfessionalLines(), lines =>
+            {
+                var tabs = OpenLine(lines);
+                var hospiceTab = TestSupport.Field<TabPage>(lines, "_SSTab2_TabPage3");
+                tabs.SelectedTab = hospiceTab;
+                TestSupport.Field<ComboBox>(lines, "cmbH").SelectedIndex = 0;
+                tabs.SelectedIndex = 0;
+                tabs.SelectedTab = hospiceTab;
+                tabs.SelectedIndex = 0;
+            });
+
+            Assert.Empty(dialogs);
+            Assert.Equal(1, claim.Value(339, 1).count);
+            Assert.Equal("70", claim.TextValue(339, 1, 1, 1).StringValue);
+        }
     }
 }
