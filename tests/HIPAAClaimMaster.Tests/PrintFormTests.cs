@@ -26,6 +26,45 @@ namespace HIPAAClaimMaster.Tests
         private static DynamicArray Claim(string version, string[] body) =>
             ParserTests.Parse(Edi837.Text(version, body), "claim.837").Single();
 
+        private static string Text(CObject content) => content is CString s ? s.Value
+            : content is COperator op ? Text(op.Operands) : content is CSequence seq ? string.Concat(seq.OfType<CObject>().Select(Text)) : "";
+
+        /// <summary>
+        /// The text of a page: PDFsharp writes each character as the font's two-byte glyph id, which
+        /// the fonts' ToUnicode maps turn back into the character.
+        /// </summary>
+        private static string PageText(PdfPage page)
+        {
+            var map = new Dictionary<int, char>();
+            var fonts = page.Elements.GetDictionary("/Resources")?.Elements.GetDictionary("/Font");
+            foreach (var font in (fonts?.Elements.Values ?? new PdfItem[0]).Select(f => (PdfDictionary)((PdfReference)f).Value))
+            {
+                var cmap = ((PdfDictionary)((PdfReference)font.Elements["/ToUnicode"]).Value).Stream.ToString();
+                foreach (Match m in Regex.Matches(cmap, @"<(\w{4})>\s*<(\w{4})>\s*<(\w{4})>"))
+                    map[Convert.ToInt32(m.Groups[1].Value, 16)] = (char)Convert.ToInt32(m.Groups[3].Value, 16);
+            }
+            var glyphs = Text(ContentReader.ReadContent(page));
+            return new string(Enumerable.Range(0, glyphs.Length / 2).Select(i => map.TryGetValue(glyphs[2 * i] << 8 | glyphs[2 * i + 1], out var c) ? c : '?').ToArray());
+        }
+
+        /// <summary>The text a segment of the additional page draws on a PDF page.</summary>
+        private static string Drawn(AddIform form, Func<AddIform, AddISegment> segment)
+        {
+            using (var doc = new PdfDocument())
+            using (var stream = new MemoryStream())
+            {
+                using (var gr = XGraphics.FromPdfPage(doc.AddPage()))
+                {
+                    form.SetGraphics(gr);
+                    AddISegment.mImageHeight = 11;
+                    Assert.True(segment(form).Paint());
+                }
+                doc.Save(stream, false);
+                using (var pdf = PdfReader.Open(stream, PdfDocumentOpenMode.Import))
+                    return PageText(pdf.Pages[0]);
+            }
+        }
+
         [Fact]
         public void AdditionalPageHoldsTheDescriptionOfAOneLineClaim()
         {
@@ -33,6 +72,15 @@ namespace HIPAAClaimMaster.Tests
             var body = Edi837.Professional.Take(19).Concat(new[] { "SV1*HC:99213:::::OFFICE VISIT*100*UN*1***1", "DTP*472*D8*20231215" }).ToArray();
             var form = new AddIform(new string[17], new string[9], new string[7]) { ClaimType = "P" };
             Assert.True(form.CheckForPage2Content(Claim("005010X222A1", body)));
+        }
+
+        [Fact]
+        public void BillingProviderWithAnNpiShowsItsOtherIds()
+        {
+            var body = Edi837.Professional.ToList();
+            body.Insert(body.IndexOf("REF*EI*123456789") + 1, "REF*G2*PROV0042");
+            var form = new AddIform(new string[17], new string[9], new string[7]) { Claim = Claim("005010X222A1", body.ToArray()), ClaimType = "P", StrFormToPrint = "cms1500_0212" };
+            Assert.Contains("PROV0042", Drawn(form, f => new BillingProvider(f)));
         }
     }
 }
