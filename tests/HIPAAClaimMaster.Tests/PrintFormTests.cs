@@ -82,5 +82,23 @@ namespace HIPAAClaimMaster.Tests
             var form = new AddIform(new string[17], new string[9], new string[7]) { Claim = Claim("005010X222A1", body.ToArray()), ClaimType = "P", StrFormToPrint = "cms1500_0212" };
             Assert.Contains("PROV0042", Drawn(form, f => new BillingProvider(f)));
         }
+
+        [Fact]
+        public void ValueCodesThatDoNotFitGoToTheNextPage()
+        {
+            var claim = new DynamicArray();
+            for (var i = 1; i <= 21; i++)
+                claim.Value(194, i).StringValue = "A" + i;
+            var form = new AddIform(new string[17], new string[9], new string[7]) { Claim = claim, ClaimType = "I" };
+            using (var page = new System.Drawing.Bitmap(850, 1100))
+            using (var gr = System.Drawing.Graphics.FromImage(page))
+            {
+                form.SetGraphics(gr);
+                // Codes 13 to 21 take three rows under the heading: 20 units, and 17 are left.
+                AddISegment.mImageHeight = 228;
+                Assert.False(new AddICodes(form, TypeOfHiCodes.ValueCodes).Paint());
+                Assert.Equal(10, AddISegment.mImageHeight);
+            }
+        }
     }
 }
