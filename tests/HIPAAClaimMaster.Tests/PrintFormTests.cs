@@ -100,5 +100,27 @@ namespace HIPAAClaimMaster.Tests
                 Assert.Equal(10, AddISegment.mImageHeight);
             }
         }
+
+        [Fact]
+        public void DentalFormShowsTheOtherPayersIdInBox11()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "hcm-tests", "ada2019");
+            if (Directory.Exists(dir))
+                Directory.Delete(dir, true);
+            Edi837.Set(Reg, "ImageOutfileDir", dir);
+            Edi837.Set(Reg, "MultiImageFile", "False");
+            Edi837.Set(Reg, "ImageFolder", "");
+            Edi837.Set(Reg, "AutoForm", "True");
+            Edi837.Set(Reg, "Addi", "False");
+            Edi837.Set(Reg, "COB", "False");
+            var body = Edi837.Dental.ToList();
+            body.InsertRange(body.IndexOf("LX*1"), new[] { "SBR*S*18*******CI", "NM1*IL*1*POE*ANNA****MI*OTHER003", "NM1*PR*2*OTHER DENTAL*****PI*PAYER99" });
+            var print = new Print837 { ShortFileName = "claim.837" };
+            Assert.True(print.SetTypeOfPrinting(false, false, false, false, true, false, "", false));
+            print.Print(Claim("005010X224A2", body.ToArray()), new string[17], new string[9], new string[7]);
+            print.Finish();
+            using (var pdf = PdfReader.Open(Directory.GetFiles(dir, "*.pdf", SearchOption.AllDirectories).Single(), PdfDocumentOpenMode.Import))
+                Assert.Contains("PAYER99", PageText(pdf.Pages[0]));
+        }
     }
 }
