@@ -30,5 +30,34 @@ namespace HIPAAClaimMaster.Tests
             Assert.Equal(2, claims.Count);
             Assert.Equal(2, hndl.ValidClaimsCount);
         }
+
+        private static string Fields(params string[] fields)
+        {
+            var list = new DynamicArray();
+            for (int i = 0; i < fields.Length; i++)
+                list.Value(i + 1, 1).StringValue = fields[i];
+            return list.StringValue;
+        }
+
+        [Fact]
+        public void Creates837ToANamedFileWithoutAPartner()
+        {
+            DatabaseTests.ExportSample();
+            var folder = DatabaseTests.Exchange();
+            using (var stream = File.Create(Path.Combine(folder, "TradingPartners.xml")))
+                new XmlSerializer(typeof(List<TradingPartnerUtility>)).Serialize(stream, new List<TradingPartnerUtility>());
+            var reg = RegistryWrapper.GetRegistryWrapper();
+            Edi837.Set(reg, "ISA", Fields("ISA", "00", "          ", "00", "          ", "ZZ", "SUBMITTERID    ", "ZZ", "RECEIVERID     ", "240101", "1200", "^", "00501", "000000001", "0", "T", ":"));
+            Edi837.Set(reg, "GS", Fields("GS", "HC", "SENDERCODE", "RECEIVERCODE", "20240101", "1200", "1", "X", "005010X222A1"));
+            Edi837.Set(reg, "BHT", Fields("BHT", "0019", "00 Original", "REF", "20240101", "1200", "CH Chargeable"));
+            var dir = Path.Combine(folder, "named");
+            if (Directory.Exists(dir))
+                Directory.Delete(dir, true);
+            Directory.CreateDirectory(dir);
+
+            Create837.CreateFile(true, "SELECT ID FROM hcm_claims", dir + "\\claims", "", false);
+
+            Assert.Contains("CLM*CLAIM001*", File.ReadAllText(Directory.GetFiles(dir).Single()));
+        }
     }
 }
