@@ -59,5 +59,30 @@ namespace HIPAAClaimMaster.Tests
 
             Assert.Contains("CLM*CLAIM001*", File.ReadAllText(Directory.GetFiles(dir).Single()));
         }
+
+        [Fact]
+        public void TwoSheetSpreadsheetKeepsTheFileNameOnTheHeaderSheet()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "hcm-tests", "two-sheets");
+            if (Directory.Exists(dir))
+                Directory.Delete(dir, true);
+            Directory.CreateDirectory(dir);
+            var reg = RegistryWrapper.GetRegistryWrapper();
+            Edi837.Set(reg, "ExcelHeaderFields", Fields("Claim", "Claim\\ClaimNo", "Claim\\FileName"));
+            Edi837.Set(reg, "ExcelTableFields", Fields("Lines", "Lines\\ProcedureCode"));
+            Edi837.Set(reg, "ExcelFiles", dir);
+            Edi837.Set(reg, "SpreadsheetFormat", "xlsx");
+            Edi837.Set(reg, "InSingleSheet", "M");
+            var excel = new PrintExcel837 { ShortFileName = "claim.837" };
+            Assert.True(excel.Initialize());
+            Assert.True(excel.Print(ParserTests.Parse(Edi837.Text("005010X222A1", Edi837.Professional), "claim.837").Single(), "", 1, "837"));
+            excel.Finish();
+
+            using (var package = new ExcelPackage(new FileInfo(Directory.GetFiles(dir).Single())))
+            {
+                Assert.Contains("claim.837", package.Workbook.Worksheets[1].Cells.Select(c => c.Text));
+                Assert.DoesNotContain("claim.837", package.Workbook.Worksheets[2].Cells.Select(c => c.Text));
+            }
+        }
     }
 }
