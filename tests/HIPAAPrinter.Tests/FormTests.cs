@@ -96,6 +96,17 @@ namespace HIPAAPrinter.Tests
             Assert.True(Pages.Inside(Pages.Difference(without, with), 4.8f, 13, 200.2f, 255));   // the segment boxes span 5..200 mm
         }
 
+        // a single service line's procedure description (SV101-7) needs the additional-information page
+        [Fact]
+        public void AdditionalInformationPage_IsNeededForTheOnlyLinesProcedureDescription()
+        {
+            var claim = new DynamicArray();
+            claim.SubValue(298, 1, 7).StringValue = "KNEE BRACE";
+            var form = new AddIform(new string[17], new string[9], new string[7], false, PrintColor.Red) { ClaimType = "P", FieldsToPrint = new[] { "L2400" } };
+
+            Assert.True(form.CheckForPage2Content(claim));
+        }
+
         [Fact]
         public void CobPage_PrintsTheOtherPayersGroupNameInItsField()
         {
