@@ -132,6 +132,31 @@ namespace HIPAAPrinter.Tests
             Assert.True(Pages.Inside(ink, 91, 10, 130, 40) && ink.Height > 15, ink.ToString());
         }
 
+        [Fact]
+        public void CobPage_PrintsTheOtherSubscribersCityWithoutAStreetAddress()
+        {
+            Image<Rgba32> Draw(string city)
+            {
+                var claim = new DynamicArray();
+                claim.Value(50, 1).StringValue = "P";
+                claim.Value(50, 2).StringValue = "S";
+                claim.Value(67, 2).StringValue = city;
+                var form = new COBform(PrintColor.Red);
+                var page = Pages.Blank();
+                form.SetGraphics(page, PrintColor.Red);
+                Assert.True(form.PrintForm(claim));
+                form.oPrinter.DoMutations();
+                return page;
+            }
+
+            using var shortName = Draw("X");
+            using var longName = Draw("SPRINGFIELD");
+
+            // the other subscriber's city, after its label (22 mm), before "State" (70 mm)
+            Rectangle ink = Pages.Difference(shortName, longName);
+            Assert.True(Pages.Inside(ink, 22, 10, 70, 80), ink.ToString());
+        }
+
         private static readonly Font Header = PrintForms.Arial.CreateFont(12 * 3.6f, FontStyle.Bold),
             Label = PrintForms.Arial.CreateFont(8 * 3.6f), Data = PrintForms.Arial.CreateFont(8 * 3.6f, FontStyle.Bold),
             Title = PrintForms.Arial.CreateFont(16 * 3.6f, FontStyle.Bold);
