@@ -1,0 +1,67 @@
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using DynamicArrayNamespace;
+using HIPAAClaimMaster.Classes;
+using OfficeOpenXml;
+using Xunit;
+
+namespace HIPAAClaimMaster.Tests
+{
+    /// <summary>Values land in their own columns of spreadsheets, index files and printed forms.</summary>
+    public class ExportColumnTests : System.IDisposable
+    {
+        public void Dispose() => Edi837.Restore();
+
+        private static readonly RegistryWrapper Reg = RegistryWrapper.GetRegistryWrapper();
+
+        private static DynamicArray Claim(string version, params string[] body) =>
+            ParserTests.Parse(Edi837.Text(version, body), "claim.837").Single();
+
+        private static string[] With(string[] body, string after, params string[] segments)
+        {
+            var list = body.ToList();
+            list.InsertRange(list.IndexOf(after) + 1, segments);
+            return list.ToArray();
+        }
+
+        private static string Fields(string group, string[] names)
+        {
+            var fields = new DynamicArray();
+            fields.Value(1, 1).StringValue = group;
+            for (int i = 0; i < names.Length; i++)
+                fields.Value(i + 2, 1).StringValue = group + "\\" + names[i];
+            return fields.StringValue;
+        }
+
+        /// <summary>Exports the claim with the given claim and line columns; returns the file.</summary>
+        private static string Export(DynamicArray claim, string format, string[] header, params string[] lines)
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "hcm-tests", "columns-" + format);
+            if (Directory.Exists(dir))
+                Directory.Delete(dir, true);
+            Directory.CreateDirectory(dir);
+            Edi837.Set(Reg, "ExcelHeaderFields", Fields("Claim", header));
+            Edi837.Set(Reg, "ExcelTableFields", Fields("Lines", lines.Length > 0 ? lines : new[] { "ProcedureCode" }));
+            Edi837.Set(Reg, "ExcelFiles", dir);
+            Edi837.Set(Reg, "SpreadsheetFormat", format);
+            Edi837.Set(Reg, "InSingleSheet", "S");
+            var excel = new PrintExcel837 { ShortFileName = "claim.837" };
+            Assert.True(excel.Initialize());
+            Assert.True(excel.Print(claim, "", 1, "837"));
+            excel.Finish();
+            return Directory.GetFiles(dir).Single();
+        }
+
+        private static string CsvRow(DynamicArray claim, params string[] header) =>
+            File.ReadAllLines(Export(claim, "csv", header))[1];
+
+        [Fact]
+        public void SpreadsheetWritesAPatientIdOnlyUnderItsQualifier()
+        {
+            var claim = Claim("005010X222A1", With(Edi837.Professional, "DMG*D8*19800115*F", "REF*SY*123456789"));
+            Assert.Equal("1,123456789,,", CsvRow(claim, "PatientSSN", "PatientMemberID"));
+        }
+    }
+}
