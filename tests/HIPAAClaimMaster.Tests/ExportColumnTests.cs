@@ -63,5 +63,12 @@ namespace HIPAAClaimMaster.Tests
             var claim = Claim("005010X222A1", With(Edi837.Professional, "DMG*D8*19800115*F", "REF*SY*123456789"));
             Assert.Equal("1,123456789,,", CsvRow(claim, "PatientSSN", "PatientMemberID"));
         }
+
+        [Fact]
+        public void SpreadsheetLeavesTheRenderingTaxIdBlankWithoutItsOwnId()
+        {
+            var claim = Claim("005010X222A1", With(Edi837.Professional, "HI*ABK:J189*ABF:R05", "NM1*82*1*SMITH*JOHN****XX*1112223333"));
+            Assert.Equal("1,1112223333,,", CsvRow(claim, "RendProvNPI", "RendProvTaxID"));
+        }
     }
 }
