@@ -70,5 +70,12 @@ namespace HIPAAClaimMaster.Tests
             var claim = Claim("005010X222A1", With(Edi837.Professional, "HI*ABK:J189*ABF:R05", "NM1*82*1*SMITH*JOHN****XX*1112223333"));
             Assert.Equal("1,1112223333,,", CsvRow(claim, "RendProvNPI", "RendProvTaxID"));
         }
+
+        [Fact]
+        public void SpreadsheetWritesTheInstitutionalStatementDates()
+        {
+            var claim = Claim("005010X223A2", Edi837.Institutional);
+            Assert.Equal("1,12/01/2023,12/03/2023,", CsvRow(claim, "ServiceDateFrom", "ServiceDateTo"));
+        }
     }
 }
