@@ -77,5 +77,15 @@ namespace HIPAAClaimMaster.Tests
             var claim = Claim("005010X223A2", Edi837.Institutional);
             Assert.Equal("1,12/01/2023,12/03/2023,", CsvRow(claim, "ServiceDateFrom", "ServiceDateTo"));
         }
+
+        [Fact]
+        public void SpreadsheetFindsTheLineFacilityAfterAnotherLineProvider()
+        {
+            var claim = Claim("005010X222A1", With(Edi837.Professional, "DTP*472*D8*20231215",
+                "NM1*82*1*SMITH*JOHN****XX*1112223333", "NM1*77*2*LAB PLACE*****XX*9998887777"));
+            Assert.Contains("LAB PLACE", File.ReadAllText(Export(claim, "csv", new[] { "ClaimNo" }, "FacilityName")));
+            using (var package = new ExcelPackage(new FileInfo(Export(claim, "xlsx", new[] { "ClaimNo" }, "FacilityName"))))
+                Assert.Contains("LAB PLACE", package.Workbook.Worksheets[1].Cells.Select(c => c.Text));
+        }
     }
 }
