@@ -87,5 +87,32 @@ namespace HIPAAClaimMaster.Tests
             using (var package = new ExcelPackage(new FileInfo(Export(claim, "xlsx", new[] { "ClaimNo" }, "FacilityName"))))
                 Assert.Contains("LAB PLACE", package.Workbook.Worksheets[1].Cells.Select(c => c.Text));
         }
+
+        [Fact]
+        public void ImageIndexFileIsWrittenAnewWithOnlyTheSelectedColumns()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "hcm-tests", "image-index");
+            if (Directory.Exists(dir))
+                Directory.Delete(dir, true);
+            var index = new DynamicArray();
+            index.Field(1).StringValue = "ClaimNo";
+            index.Field(2).StringValue = "ServiceDateTo";
+            Edi837.Set(Reg, "ImageIndex", index.StringValue);
+            Edi837.Set(Reg, "CreateImageInfoFile", "True");
+            Edi837.Set(Reg, "ImageInfoDir", dir);
+            Edi837.Set(Reg, "ImageOutfileDir", dir);
+            Edi837.Set(Reg, "MultiImageFile", "False");
+            Edi837.Set(Reg, "ImageFolder", "");
+            var claim = Claim("005010X222A1", Edi837.Professional.Select(s => s.Replace("D8*20231215", "RD8*20231215-20231216")).ToArray());
+            for (int run = 0; run < 2; run++)
+            {
+                var print = new Print837 { ShortFileName = "claim.837" };
+                Assert.True(print.SetTypeOfPrinting(false, false, false, false, true, false, "", false));
+                print.Print(claim, new string[17], new string[9], new string[7]);
+                print.Finish();
+            }
+            var lines = File.ReadAllLines(Directory.GetFiles(dir, "*_ImageInfo.txt", SearchOption.AllDirectories).Single());
+            Assert.Equal("\tCLAIM001\t12/16/2023", Assert.Single(lines).TrimEnd('\t'));
+        }
     }
 }
