@@ -114,5 +114,25 @@ namespace HIPAAClaimMaster.Tests
             var lines = File.ReadAllLines(Directory.GetFiles(dir, "*_ImageInfo.txt", SearchOption.AllDirectories).Single());
             Assert.Equal("\tCLAIM001\t12/16/2023", Assert.Single(lines).TrimEnd('\t'));
         }
+
+        private class Fax : UB04FaxForm
+        {
+            public string Sum(string sum) => SumWithoutDot(sum);
+        }
+
+        [Fact]
+        public void FaxFormAmountsDoNotDependOnTheCulture()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal("12345", new Fax().Sum("123.45"));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
     }
 }
