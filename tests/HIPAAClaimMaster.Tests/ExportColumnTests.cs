@@ -134,5 +134,12 @@ namespace HIPAAClaimMaster.Tests
                 Thread.CurrentThread.CurrentCulture = culture;
             }
         }
+
+        [Fact]
+        public void SqlServerConnectionWithoutPortNamesTheServerAlone()
+        {
+            var settings = new HIPAAUtilities.DatabaseSettings("SQL Server", "dbhost", "claims", "user", "secret", true, "", true);
+            Assert.StartsWith("Server=dbhost;Database=claims;", EFIdentityPasswordHashHelper.BuildConnectionString(settings));
+        }
     }
 }
