@@ -229,8 +229,8 @@ namespace HIPAAPrinter.kernel837
             if (lastOne < 18)
                 return true;
             if (mImageHeight > 10) mImageHeight += 10;
-            int diag18 = (lastOne - 18) / 4 + 5;
-            if ((lastOne - 18) % 4 != 0) diag18 += 5;
+            int diag18 = (lastOne - 17) / 4 * 5 + 5;
+            if ((lastOne - 17) % 4 != 0) diag18 += 5;
             if (CheckForNewPage(diag18))
                 return false;
             oPrinter.DrawString("Additional Diagnosis Codes", HeaderFont, BlackBrush, 8, mImageHeight);
@@ -353,8 +353,8 @@ namespace HIPAAPrinter.kernel837
             if (lastOne < start)
                 return true;
             if (mImageHeight > 10) mImageHeight += 10;
-            int codesHeight = (lastOne - start - 1 )  / cols + 5;
-            if ((lastOne - start - 1) % cols != 0) codesHeight += 5;
+            int codesHeight = (lastOne - start + 1) / cols * 5 + 5;
+            if ((lastOne - start + 1) % cols != 0) codesHeight += 5;
             if (CheckForNewPage(codesHeight))
                 return false;
 
@@ -435,7 +435,7 @@ namespace HIPAAPrinter.kernel837
             if (lastOne + Claim.Field(180).count == 0)
                 return true;
             if (mImageHeight > 10) mImageHeight += 10;
-            if (CheckForNewPage(25))
+            if (CheckForNewPage(10 + (lastOne + 4) / 4 * 5))
                 return false;
             oPrinter.DrawString("Diagnosis Codes", HeaderFont, BlackBrush, 8, mImageHeight);
             mImageHeight += 5;
@@ -465,7 +465,7 @@ namespace HIPAAPrinter.kernel837
                     oPrinter.DrawString(Claim.SubValue(184, i, 2).StringValue,
                         DataFont, BlackBrush, 20 + col * 48.75f, mImageHeight);
 
-                if (col % 4 == 0)
+                if (col == 3)
                     mImageHeight += 5;
             }
 
@@ -493,10 +493,10 @@ namespace HIPAAPrinter.kernel837
                 int col = (i - 1) % 5;
                 oPrinter.DrawRectangle(DrawPen, 5 + col * 39, mImageHeight, 39, 5);
                 if (Claim.SubValue(187, i, 2).StringValue == "BO")
-                    oPrinter.DrawString("ICD-9: " + Claim.SubValue(187, i, 1).StringValue,
+                    oPrinter.DrawString("HCFA: " + Claim.SubValue(187, i, 1).StringValue,
                         DataFont, BlackBrush, 5 + col * 39, mImageHeight);
                 else
-                    oPrinter.DrawString("HCFA: " + Claim.SubValue(187, i, 1).StringValue,
+                    oPrinter.DrawString("ICD-9: " + Claim.SubValue(187, i, 1).StringValue,
                         DataFont, BlackBrush, 5 + col * 39, mImageHeight);
                 oPrinter.DrawString(StringFunc.DateFormat(Claim.SubValue(188, i, 1).StringValue,
                     Claim.SubValue(188, i, 2).StringValue), DataFont, BlackBrush, 27.8f + col * 39, mImageHeight);
@@ -627,12 +627,12 @@ namespace HIPAAPrinter.kernel837
             {
                 if (!HeaderPrinted && !LineHeaderPrinted)
                 {
-                    if (CheckForNewPage(15 + Claim.Value(288, j).count))
+                    if (CheckForNewPage(15 + Claim.Value(288, j).count * 5))
                         return false;
                 }
                 else
                 {
-                    if (CheckForNewPage(Claim.Value(288, j).count))
+                    if (CheckForNewPage(Claim.Value(288, j).count * 5))
                         return false;
                 }
 
@@ -669,11 +669,6 @@ namespace HIPAAPrinter.kernel837
                     mImageHeight += 5;
                 }
 
-
-                if (lineCount % 2 == 0 && lineCount > 0)
-                {
-                    mImageHeight += 5;
-                }
 
                 if (mImageHeight > lineStart || lineCount > 0)
                 {
