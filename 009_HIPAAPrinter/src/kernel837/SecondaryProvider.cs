@@ -214,8 +214,12 @@ namespace HIPAAPrinter.kernel837
                     if (_hasAddress && !string.IsNullOrEmpty(temp.SubValue(11, p, q).StringValue))
                         mLineCount += 10;
                     if (_hasRef && temp.SubValue(20, p, q).count > 0)
-                        mLineCount += (Claim.SubValue(20, p, q).count / 2) * 5;
+                        mLineCount += ((temp.SubValue(20, p, q).count + 1) / 2) * 5;
                     if (_hasPrv && temp.SubValue(18, p, q).count > 0)
+                        mLineCount += 5;
+                    if (_hasPer && !string.IsNullOrEmpty(temp.SubValue(22, p, q).StringValue))
+                        mLineCount += 5;
+                    if (_hasPer && !string.IsNullOrEmpty(temp.SubValue(23, p, q).StringValue))
                         mLineCount += 5;
                     if (CheckForNewPage(mLineCount))
                     {
