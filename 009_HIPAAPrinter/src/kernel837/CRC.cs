@@ -819,7 +819,7 @@ public class CRC : AddISegmentWithLines
 
                                         case "38":
                                             {
-                                                info = "Certification signed by the physician is on file at the";
+                                                info = "Certification signed by the physician is on file at the supplier’s office";
                                                 break;
                                             }
 
