@@ -36,6 +36,11 @@ namespace HIPAAPrinter.kernel837
                 boxHeight += 5;
             }
 
+            if (AddISegment.mImageHeight > 10)
+            {
+                boxHeight += 10;
+            }
+
             if (CheckForNewPage(boxHeight))
             {
                 return false;
@@ -220,7 +225,7 @@ namespace HIPAAPrinter.kernel837
                     boxHeigth += 5;
                 }
                 
-                if (CheckForNewPage(boxHeigth))
+                if (!string.IsNullOrEmpty(oSegment.Value(1, lineCount).StringValue) && CheckForNewPage(boxHeigth))
                 {
                     return false;
                 }
