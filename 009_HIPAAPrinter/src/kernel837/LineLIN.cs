@@ -46,7 +46,7 @@ namespace HIPAAPrinter.kernel837
             for (int i = _startPosition; i <= addIform.LineCount; i++) {
                 // Lines with no drug data are skipped, and _startPosition does not move past them.
                 if (!string.IsNullOrEmpty(LIN.Value(1, i).StringValue)) {
-                    if (CheckForNewPage(10)) return false;
+                    if (CheckForNewPage(LIN.Value(1, i).count > 2 ? LIN.Value(1, i).count * 5 : 10)) return false;
                     // Remembers the top of the first row so the "Line n" box can span every row
                     // printed in the loop.
                     int currentHeight = mImageHeight;
