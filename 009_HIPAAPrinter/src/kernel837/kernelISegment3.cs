@@ -254,6 +254,7 @@ namespace HIPAAPrinter.kernel837
 
             oPrinter.DrawString("Subscriber: Additional Information", HeaderFont, BlackBrush, 8, mImageHeight);
             AddISegment.mImageHeight += 5;
+            int frameTop = AddISegment.mImageHeight;
 
             if (!String.IsNullOrEmpty(maritalStatus))
             {
@@ -279,7 +280,7 @@ namespace HIPAAPrinter.kernel837
                     AddISegment.mImageHeight += 5;
             }
             if (AddISegment.mImageHeight > startHeight)
-                oPrinter.DrawRectangle(DrawPen, 5, startHeight + 15, 195, mImageHeight - startHeight - 10);
+                oPrinter.DrawRectangle(DrawPen, 5, frameTop, 195, mImageHeight - frameTop + (Claim.Value(72, 1).count > 0 ? 5 : 0));
             return true;
         }
     }
@@ -315,7 +316,7 @@ namespace HIPAAPrinter.kernel837
             if (!String.IsNullOrEmpty(raceCode) || (!String.IsNullOrWhiteSpace(raceDescription)))
                 height += 5;
 
-            if (CheckForNewPage(height + (Claim.Value(100, 1).count / 2 * 5)))  // Lines
+            if (CheckForNewPage(height + ((Claim.Value(100, 1).count + 1) / 2 * 5)))  // Lines
                 return false;
 
             oPrinter.DrawString("Patient: Additional Information", HeaderFont, BlackBrush, 8, mImageHeight);
@@ -328,7 +329,7 @@ namespace HIPAAPrinter.kernel837
                 oPrinter.DrawString(DictionariesMethods.RefLookUpInDict(Dictionaries.MaritalStatus, maritalStatus), DataFont, BlackBrush, 45, mImageHeight);
                 AddISegment.mImageHeight += 5;
             }
-            if (!String.IsNullOrEmpty(raceDescription) || !String.IsNullOrEmpty(raceCode))
+            if (!String.IsNullOrWhiteSpace(raceDescription) || !String.IsNullOrEmpty(raceCode))
             {
                 oPrinter.DrawString("Race or Ethnicity Information:", LabelFont, PaintBrush, 8, mImageHeight);
                 oPrinter.DrawString(raceDescription, DataFont, BlackBrush, 50, mImageHeight);
