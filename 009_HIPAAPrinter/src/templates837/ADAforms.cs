@@ -315,7 +315,7 @@ namespace HIPAAPrinter.templates837
             oPrinter.DrawString(ClaimItem.Value(1, 1).StringValue, DataFont, PrintForms.BlackBrush, 135, 9.5F);
 
             tempStr = ClaimItem.Oconv("D4/", 3, 1);
-            if (DateTime.TryParse(tempStr, out DateTime dCreate))
+            if (DateTime.TryParse(tempStr, StringFunc.EngCulture, System.Globalization.DateTimeStyles.None, out DateTime dCreate))
             {
                 oPrinter.DrawString(dCreate.ToString("yyyyMMdd"), DataFont, PrintForms.BlackBrush, 135, 13.5F);
             }
@@ -656,7 +656,7 @@ namespace HIPAAPrinter.templates837
             }
             oPrinter.DrawString(tempStr.Trim(new char[] { ' ', ',' }), DataFont, PrintForms.BlackBrush, 115, 231);
 
-            if (DateTime.TryParse(ClaimItem.Oconv("D4/", 3, 1), out DateTime dProcedure))
+            if (DateTime.TryParse(ClaimItem.Oconv("D4/", 3, 1), StringFunc.EngCulture, System.Globalization.DateTimeStyles.None, out DateTime dProcedure))
             {
                 oPrinter.DrawString(dProcedure.ToString("MM/dd/yyyy", HIPAAUtilities.StringFunc.EngCulture), DataFont, PrintForms.BlackBrush, 240 + 175 - 240, 231);
             }
