@@ -709,7 +709,7 @@ namespace HIPAAPrinter.templates837
             oPrinter.DrawString(strTemp.Trim(new char[] { ' ', ',' }), DataFont, PrintForms.BlackBrush, 115, y2);
 
             DateTime result;
-            if (DateTime.TryParse(ClaimItem.Oconv("D4/", 3, 1), out result))
+            if (DateTime.TryParse(ClaimItem.Oconv("D4/", 3, 1), StringFunc.EngCulture, System.Globalization.DateTimeStyles.None, out result))
                 oPrinter.DrawString(result.ToString("MM/dd/yyyy", StringFunc.EngCulture), DataFont, PrintForms.BlackBrush, 175, 231);
 
             x = 176;
@@ -819,7 +819,7 @@ namespace HIPAAPrinter.templates837
             oPrinter.DrawString(ClaimItem.Value(1, 1).StringValue, DataFont2, PrintForms.BlackBrush, 135, 9.5f);
 
             string Temp = ClaimItem.Oconv("D4/", 3, 1);
-            if (DateTime.TryParse(Temp, out DateTime dtVal))
+            if (DateTime.TryParse(Temp, StringFunc.EngCulture, System.Globalization.DateTimeStyles.None, out DateTime dtVal))
                 oPrinter.DrawString(dtVal.ToString("yyyyMMdd"), DataFont2, PrintForms.BlackBrush, 135, 13.5f);
 
             int loc;
