@@ -678,7 +678,7 @@ namespace HIPAAPrinter.templates837
 			if (!string.IsNullOrEmpty(ClaimItem.Value(3, 1).ToString()))
 			{
 				DateTime signedDate;
-				if (DateTime.TryParse(ClaimItem.Oconv("D4/", new[] { 3, 1 }), out signedDate))
+				if (DateTime.TryParse(ClaimItem.Oconv("D4/", new[] { 3, 1 }), _engCulture, System.Globalization.DateTimeStyles.None, out signedDate))
 					DrawString(signedDate.ToString("MM/dd/yy"), 14.5f, 62);
 				else
 					DrawString(ClaimItem.Oconv("D4/", new[] { 3, 1 }), 14.5f, 62);
@@ -1420,7 +1420,7 @@ namespace HIPAAPrinter.templates837
 		public void FillHeader(DynamicArray ClaimItem)
 		{
 			DateTime Temp;
-			if (DateTime.TryParse(ClaimItem.Oconv("D4/", new[] { 3, 1 }), out Temp))
+			if (DateTime.TryParse(ClaimItem.Oconv("D4/", new[] { 3, 1 }), _engCulture, System.Globalization.DateTimeStyles.None, out Temp))
 				DrawString(Temp.ToString("MM/dd/yy"), _dataFont2, 9, 3, 0f);
 			else
 				DrawString(ClaimItem.Oconv("D4/", new[] { 3, 1 }), _dataFont2, 9, 3, 0f);
