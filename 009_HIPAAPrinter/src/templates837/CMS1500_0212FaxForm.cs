@@ -1398,7 +1398,7 @@ namespace HIPAAPrinter.templates837
         /// </summary>
         public void FillHeader(DynamicArray ClaimItem)
         {
-            if (DateTime.TryParse(ClaimItem.Oconv("D4/", new int[] { 3, 1 }), out DateTime dCreationDate))
+            if (DateTime.TryParse(ClaimItem.Oconv("D4/", new int[] { 3, 1 }), _engCulture, DateTimeStyles.AllowWhiteSpaces, out DateTime dCreationDate))
             {
                 DrawString(dCreationDate.ToString("MM/dd/yy"), _smallDataFont, 9f, 3.0f, 0f);
             }
