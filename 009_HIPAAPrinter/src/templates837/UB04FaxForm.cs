@@ -1066,7 +1066,7 @@ namespace HIPAAPrinter.templates837
 
       DrawString(PageNumber.ToString(_engCulture), NumRectangle(9f, 40f, 3f, 1f), formatNum);
       DrawString(MaxPage.ToString(_engCulture), NumRectangle(15f, 40f, 3f, 1f), formatNum);
-      if (DateTime.TryParse(ClaimItem.Oconv("D4/", 3, 1), out DateTime result1))
+      if (DateTime.TryParse(ClaimItem.Oconv("D4/", 3, 1), _engCulture, DateTimeStyles.AllowWhiteSpaces, out DateTime result1))
         DrawString(result1.ToString("MM/dd/yy"), 34f, 40f);
       else
         DrawString(ClaimItem.Oconv("D4/", 3, 1), 34f, 40f);
