@@ -107,6 +107,33 @@ namespace HIPAAPrinter.Tests
             Assert.True(form.CheckForPage2Content(claim));
         }
 
+        // dental Diagnosis Codes: the label fills the first cell, so the fourth code starts the second row
+        [Fact]
+        public void AdditionalInformationPage_PrintsTheFourthDiagnosisCodeBelowTheLabelRow()
+        {
+            Image<Rgba32> Draw(int index, string code)
+            {
+                var claim = new DynamicArray();
+                claim.Field(130).StringValue = "D";
+                for (int i = 1; i <= 4; i++) claim.SubValue(184, i, 1).StringValue = i == index ? code : "K021";
+                var form = new AddIform(new string[17], new string[9], new string[7], false, PrintColor.Red) { FieldsToPrint = new[] { "HI*BF" } };
+                var page = Pages.Blank();
+                form.SetGraphics(page, PrintColor.Red);
+                form.CheckForPage2Content(claim);
+                form.PrepareToPrintForm();
+                Assert.True(form.PrintForm());
+                form.oPrinter.DoMutations();
+                return page;
+            }
+
+            using var first = Draw(1, "K021");
+            using var firstChanged = Draw(1, "WWWWW");
+            using var fourth = Draw(4, "K021");
+            using var fourthChanged = Draw(4, "WWWWW");
+            Rectangle labelRow = Pages.Difference(first, firstChanged), code4 = Pages.Difference(fourth, fourthChanged);
+            Assert.True(!labelRow.IsEmpty && code4.Top >= labelRow.Bottom, $"first code {labelRow}, fourth code {code4}");
+        }
+
         [Fact]
         public void CobPage_PrintsTheOtherPayersGroupNameInItsField()
         {
