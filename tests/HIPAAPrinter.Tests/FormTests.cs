@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using DynamicArrayNamespace;
 using HIPAAPrinter.kernel837;
 using HIPAAPrinter.kernelCS;
@@ -70,6 +71,36 @@ namespace HIPAAPrinter.Tests
             Assert.Equal((Pages.Width, Pages.Height), (with.Width, with.Height));
             Rectangle ink = Pages.Difference(without, with);
             Assert.True(Pages.Inside(ink, x1, y1, x2, y2, scale), $"{type}: name drawn at {ink}");
+        }
+
+        // the claim date (field 3, 03/04/2024) prints alike whatever the machine's culture
+        [Fact]
+        public void DentalForm_PrintsTheClaimDateAlikeUnderANonUsCulture()
+        {
+            Image<Rgba32> Draw(string culture)
+            {
+                var saved = CultureInfo.CurrentCulture;
+                CultureInfo.CurrentCulture = new CultureInfo(culture);
+                try
+                {
+                    var claim = new DynamicArray();
+                    claim.Value(3, 1).StringValue = "20518";
+                    var page = Pages.Blank();
+                    HIPPAForms form = NewForm("ada2012", page);
+                    form.PrepareToPrintForm(claim);
+                    form.WriteHeader(claim);
+                    form.oPrinter.DoMutations();
+                    return page;
+                }
+                finally
+                {
+                    CultureInfo.CurrentCulture = saved;
+                }
+            }
+
+            using var us = Draw("en-US");
+            using var gb = Draw("en-GB");
+            Assert.True(Pages.Difference(us, gb).IsEmpty, Pages.Difference(us, gb).ToString());
         }
 
         [Fact]
