@@ -30,6 +30,8 @@ namespace HIPAAClaimEntry.Tests
                 connection.Open();
                 Execute(connection, "DROP DATABASE IF EXISTS " + Database + "; CREATE DATABASE " + Database + "; USE " + Database + ";");
                 Execute(connection, File.ReadAllText(Path.Combine(dir, "StoredEntities.MySQL.sql")));
+                // The program's database holds the code tables too; a claim entry opened after another one looks its codes up there.
+                Execute(connection, "CREATE TABLE ProcedureCodes (CODE VARCHAR(20) NOT NULL, DESCRIPTION VARCHAR(1000), SHORT_DESC VARCHAR(100), TYPE VARCHAR(10) NOT NULL, PRIMARY KEY (CODE, TYPE))");
             }
             // DictionariesEntry reads ClaimEntry.xml from <CommonAppData>\HIPAASuite\<ProductName>\Configuration.
             string config = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),
