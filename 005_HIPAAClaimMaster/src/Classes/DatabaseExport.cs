@@ -385,6 +385,13 @@ namespace HIPAAClaimMaster.Classes
             return true;
         }
 
+        /// <summary>
+        /// One "column = value," of a status update when the table has the field's column, else
+        /// nothing; NULL when the status is cleared.
+        /// </summary>
+        private static string StatusAssignment(Dictionary<string, string> columns, string field, string value, bool clearStatus) =>
+            columns.ContainsKey(field) ? " " + columns[field] + " = " + (clearStatus ? "NULL" : "'" + SqlLiteral(value) + "'") + "," : "";
+
         private static string SqlLiteral(string value)
         {
             return value == null ? null : value.Replace("'", "''");
@@ -412,12 +419,8 @@ namespace HIPAAClaimMaster.Classes
                 string ClaimStatus = _itemClaim.Value(7, i).StringValue;
 
                 bool clearStatus = string.IsNullOrEmpty(ClaimStatusCategory) || string.IsNullOrEmpty(ClaimStatus);
-                if (mDictHeader.ContainsKey(ClaimStatusCategoryField))
-                    headerPrefix += " " + mDictHeader[ClaimStatusCategoryField] + " = " +
-                                    (clearStatus ? "NULL" : "'" + SqlLiteral(ClaimStatusCategory) + "'") + ",";
-                if (mDictHeader.ContainsKey(ClaimStatusField))
-                    headerPrefix += " " + mDictHeader[ClaimStatusField] + " = " +
-                                    (clearStatus ? "NULL" : "'" + SqlLiteral(ClaimStatus) + "'") + ",";
+                headerPrefix += StatusAssignment(mDictHeader, ClaimStatusCategoryField, ClaimStatusCategory, clearStatus) +
+                                StatusAssignment(mDictHeader, ClaimStatusField, ClaimStatus, clearStatus);
             }
 
             string queryHeader = headerPrefix.TrimEnd(',') + " WHERE ID = " + claimId + "";
@@ -487,12 +490,8 @@ namespace HIPAAClaimMaster.Classes
                     string ClaimStatus = _itemClaim.SubValue(329, line, i).StringValue;
 
                     bool clearStatus = string.IsNullOrEmpty(ClaimStatusCategory) || string.IsNullOrEmpty(ClaimStatus);
-                    if (mDictDetail.ContainsKey(ClaimStatusCategoryField))
-                        linePrefix += " " + mDictDetail[ClaimStatusCategoryField] + " = " +
-                                      (clearStatus ? "NULL" : "'" + SqlLiteral(ClaimStatusCategory) + "'") + ",";
-                    if (mDictDetail.ContainsKey(ClaimStatusField))
-                        linePrefix += " " + mDictDetail[ClaimStatusField] + " = " +
-                                      (clearStatus ? "NULL" : "'" + SqlLiteral(ClaimStatus) + "'") + ",";
+                    linePrefix += StatusAssignment(mDictDetail, ClaimStatusCategoryField, ClaimStatusCategory, clearStatus) +
+                                  StatusAssignment(mDictDetail, ClaimStatusField, ClaimStatus, clearStatus);
                 }
 
                 string queryLine = linePrefix.TrimEnd(',') + " WHERE " + claimIdName + " = " + claimId +
