@@ -165,25 +165,26 @@ namespace HIPAAPrinter.Tests
             Assert.True(!labelRow.IsEmpty && code4.Top >= labelRow.Bottom, $"first code {labelRow}, fourth code {code4}");
         }
 
+        /// <summary>The COB page of a claim with a secondary payer whose field (value 2) holds the text.</summary>
+        private static Image<Rgba32> DrawCob(int field, string text)
+        {
+            var claim = new DynamicArray();
+            claim.Value(50, 1).StringValue = "P";
+            claim.Value(50, 2).StringValue = "S";
+            claim.Value(field, 2).StringValue = text;
+            var form = new COBform(PrintColor.Red);
+            var page = Pages.Blank();
+            form.SetGraphics(page, PrintColor.Red);
+            Assert.True(form.PrintForm(claim));
+            form.oPrinter.DoMutations();
+            return page;
+        }
+
         [Fact]
         public void CobPage_PrintsTheOtherPayersGroupNameInItsField()
         {
-            Image<Rgba32> Draw(string groupName)
-            {
-                var claim = new DynamicArray();
-                claim.Value(50, 1).StringValue = "P";
-                claim.Value(50, 2).StringValue = "S";
-                claim.Value(52, 2).StringValue = groupName;
-                var form = new COBform(PrintColor.Red);
-                var page = Pages.Blank();
-                form.SetGraphics(page, PrintColor.Red);
-                Assert.True(form.PrintForm(claim));
-                form.oPrinter.DoMutations();
-                return page;
-            }
-
-            using var without = Draw("");
-            using var with = Draw("GROUP 77");
+            using var without = DrawCob(52, "");
+            using var with = DrawCob(52, "GROUP 77");
 
             // after "Group Name:" (70 mm), before "Filing Code:" (130 mm), in print-size letters (not GDI's point size)
             Rectangle ink = Pages.Difference(without, with);
@@ -193,22 +194,8 @@ namespace HIPAAPrinter.Tests
         [Fact]
         public void CobPage_PrintsTheOtherSubscribersCityWithoutAStreetAddress()
         {
-            Image<Rgba32> Draw(string city)
-            {
-                var claim = new DynamicArray();
-                claim.Value(50, 1).StringValue = "P";
-                claim.Value(50, 2).StringValue = "S";
-                claim.Value(67, 2).StringValue = city;
-                var form = new COBform(PrintColor.Red);
-                var page = Pages.Blank();
-                form.SetGraphics(page, PrintColor.Red);
-                Assert.True(form.PrintForm(claim));
-                form.oPrinter.DoMutations();
-                return page;
-            }
-
-            using var shortName = Draw("X");
-            using var longName = Draw("SPRINGFIELD");
+            using var shortName = DrawCob(67, "X");
+            using var longName = DrawCob(67, "SPRINGFIELD");
 
             // the other subscriber's city, after its label (22 mm), before "State" (70 mm)
             Rectangle ink = Pages.Difference(shortName, longName);
