@@ -10,6 +10,18 @@ namespace HIPAAClaimMaster.Classes
 	public abstract partial class Spreadsheet837
 	{
 		/// <summary>
+		/// The position of the line's provider entry (fields 346 to 351) whose code is 77, FA, LI
+		/// or TL, or 0 when it has none. Contains tests a substring, so an empty code is skipped.
+		/// </summary>
+		private static int LineFacilityPosition(DynamicArray claim, int line)
+		{
+			for (int i = 1; i <= claim.Value(346, line).count; i++)
+				if (!String.IsNullOrEmpty(claim.TextValue(346, line, i, 1).StringValue) && "77 FA LI TL".Contains(claim.TextValue(346, line, i, 1).StringValue))
+					return i;
+			return 0;
+		}
+
+		/// <summary>
 		/// Writes one table row per service line of the claim; the line count is the number of
 		/// values in field 290, so a claim with none writes no rows but still appends the trailing
 		/// SubscriberIndicator cell and bumps _recordCount.
@@ -832,12 +844,9 @@ namespace HIPAAClaimMaster.Classes
 					}
 				}
 
-				// The facility block reads the line provider entry in fields 346 to 351 whose code
-				// is 77, FA, LI or TL. Contains tests a substring, so an empty code is skipped.
-				for (conditionIndex = 1; conditionIndex <= _itemClaim.Value(346, j).count; conditionIndex++)
-					if (!String.IsNullOrEmpty(_itemClaim.TextValue(346, j, conditionIndex, 1).StringValue) && "77 FA LI TL".Contains(_itemClaim.TextValue(346, j, conditionIndex, 1).StringValue))
-						break;
-				if (conditionIndex <= _itemClaim.Value(346, j).count)
+				// The facility block reads the line's facility entry of fields 346 to 351.
+				conditionIndex = LineFacilityPosition(_itemClaim, j);
+				if (conditionIndex > 0)
 				{
 					WriteInTableCell("FacilityName", _itemClaim.TextValue(346, j, conditionIndex, 3).StringValue);
 					WriteInTableCell("FacilityFirst", _itemClaim.TextValue(346, j, conditionIndex, 4).StringValue);

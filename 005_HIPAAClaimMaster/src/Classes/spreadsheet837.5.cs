@@ -893,10 +893,8 @@ namespace HIPAAClaimMaster.Classes
 
             // y is set to the line provider entry whose code is 77, FA, LI or TL, so the facility
             // name, address and ID cells below read that position of fields 346 to 351.
-            for (y = 1; y <= _itemClaim.Value(346, x).count; y++)
-                if (!String.IsNullOrEmpty(_itemClaim.TextValue(346, x, y, 1).StringValue) && "77 FA LI TL".Contains(_itemClaim.TextValue(346, x, y, 1).StringValue))
-                    break;
-            if (y <= _itemClaim.Value(346, x).count)
+            y = LineFacilityPosition(_itemClaim, x);
+            if (y > 0)
             {
                 WriteInTableCell("FacilityName", _itemClaim.TextValue(346, x, y, 3).StringValue);
                 WriteInTableCell("FacilityFirst", _itemClaim.TextValue(346, x, y, 4).StringValue);
