@@ -171,24 +171,14 @@ namespace HIPAAClaimEntry.Tests
         [Fact]
         public void ChildScreeningIndicatorStoredWithoutAReferralIsNotKept()
         {
-            TestSupport.Prepare();
-            new DictionariesEntry();
             var claim = Claim("I");
             claim.Value(141, 1).StringValue = string.Join(HIPAAUtilities.Unidata.SVM, "ZZ", "N", "NU", "AV");
-            new ClaimEntry(claim, "");
-            List<string> dialogs;
-            using (var host = new Form())
+
+            var dialogs = OnScreen(claim, () => new CntrlInstitutionalClaim(), info =>
             {
-                var info = new CntrlInstitutionalClaim();
-                host.Controls.Add(info);
-                dialogs = TestSupport.AnswerDialogs(DialogResult.OK, () =>
-                {
-                    host.Show();
-                    info.FillControl();
-                    info.GetType().GetMethod("BtnCRCESave_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                        .Invoke(info, new object[] { null, EventArgs.Empty });
-                });
-            }
+                info.FillControl();
+                Raise(info, "BtnCRCESave_Click");
+            });
 
             Assert.Empty(dialogs);
             Assert.Equal(string.Join(HIPAAUtilities.Unidata.SVM, "ZZ", "N", "NU"), claim.Value(141, 1).StringValue);
