@@ -16,7 +16,7 @@ namespace HIPAAClaimMaster.Tests
 
         private const string Connection = "Server=127.0.0.1;Port=3306;Database=hipaa_test;User ID=hipaa;Password=hipaa";
 
-        private static DynamicArray Fields(params string[] fields)
+        internal static DynamicArray Fields(params string[] fields)
         {
             var list = new DynamicArray();
             for (int i = 0; i < fields.Length; i++)
@@ -75,7 +75,7 @@ namespace HIPAAClaimMaster.Tests
             Assert.Equal("20231215", stored.SubValue(308, 2, 1).StringValue);
         }
 
-        private static void Save<T>(string folder, string file, List<T> items)
+        internal static void Save<T>(string folder, string file, List<T> items)
         {
             using (var stream = File.Create(Path.Combine(folder, file)))
                 new XmlSerializer(typeof(List<T>)).Serialize(stream, items);
@@ -91,6 +91,15 @@ namespace HIPAAClaimMaster.Tests
             return folder;
         }
 
+        /// <summary>The ISA, GS and BHT settings of the 837 files the tests create.</summary>
+        internal static void Envelope()
+        {
+            var reg = RegistryWrapper.GetRegistryWrapper();
+            Edi837.Set(reg, "ISA", Fields("ISA", "00", "          ", "00", "          ", "ZZ", "SUBMITTERID    ", "ZZ", "RECEIVERID     ", "240101", "1200", "^", "00501", "000000001", "0", "T", ":").StringValue);
+            Edi837.Set(reg, "GS", Fields("GS", "HC", "SENDERCODE", "RECEIVERCODE", "20240101", "1200", "1", "X", "005010X222A1").StringValue);
+            Edi837.Set(reg, "BHT", Fields("BHT", "0019", "00 Original", "REF", "20240101", "1200", "CH Chargeable").StringValue);
+        }
+
         [Fact]
         public void Creates837FromAQuery()
         {
@@ -101,10 +110,7 @@ namespace HIPAAClaimMaster.Tests
             tp.EdiIdentification.EDINo = "RECEIVERID";
             tp.EdiIdentification.ReceiverAppCode = "RECEIVERCODE";
             Save(folder, "TradingPartners.xml", new List<TradingPartnerUtility> { tp });
-            var reg = RegistryWrapper.GetRegistryWrapper();
-            Edi837.Set(reg, "ISA", Fields("ISA", "00", "          ", "00", "          ", "ZZ", "SUBMITTERID    ", "ZZ", "RECEIVERID     ", "240101", "1200", "^", "00501", "000000001", "0", "T", ":").StringValue);
-            Edi837.Set(reg, "GS", Fields("GS", "HC", "SENDERCODE", "RECEIVERCODE", "20240101", "1200", "1", "X", "005010X222A1").StringValue);
-            Edi837.Set(reg, "BHT", Fields("BHT", "0019", "00 Original", "REF", "20240101", "1200", "CH Chargeable").StringValue);
+            Envelope();
             foreach (var old in Directory.GetFiles(folder, "out*"))
                 File.Delete(old);
 

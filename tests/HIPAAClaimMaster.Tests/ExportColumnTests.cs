@@ -9,7 +9,7 @@ using Xunit;
 
 namespace HIPAAClaimMaster.Tests
 {
-    /// <summary>Values land in their own columns of spreadsheets, index files and printed forms.</summary>
+    /// <summary>Values land in their own columns and sheets of spreadsheets, index files and printed forms.</summary>
     public class ExportColumnTests : System.IDisposable
     {
         public void Dispose() => Edi837.Restore();
@@ -35,18 +35,18 @@ namespace HIPAAClaimMaster.Tests
             return fields.StringValue;
         }
 
-        /// <summary>Exports the claim with the given claim and line columns; returns the file.</summary>
-        private static string Export(DynamicArray claim, string format, string[] header, params string[] lines)
+        /// <summary>
+        /// Exports the claim with the given claim and line columns, on one sheet ("S") or a header
+        /// and a line sheet ("M"); returns the file.
+        /// </summary>
+        private static string Export(DynamicArray claim, string format, string[] header, string[] lines = null, string sheets = "S")
         {
-            var dir = Path.Combine(Path.GetTempPath(), "hcm-tests", "columns-" + format);
-            if (Directory.Exists(dir))
-                Directory.Delete(dir, true);
-            Directory.CreateDirectory(dir);
+            var dir = OutputTests.NewDir("columns-" + format);
             Edi837.Set(Reg, "ExcelHeaderFields", Fields("Claim", header));
-            Edi837.Set(Reg, "ExcelTableFields", Fields("Lines", lines.Length > 0 ? lines : new[] { "ProcedureCode" }));
+            Edi837.Set(Reg, "ExcelTableFields", Fields("Lines", lines ?? new[] { "ProcedureCode" }));
             Edi837.Set(Reg, "ExcelFiles", dir);
             Edi837.Set(Reg, "SpreadsheetFormat", format);
-            Edi837.Set(Reg, "InSingleSheet", "S");
+            Edi837.Set(Reg, "InSingleSheet", sheets);
             var excel = new PrintExcel837 { ShortFileName = "claim.837" };
             Assert.True(excel.Initialize());
             Assert.True(excel.Print(claim, "", 1, "837"));
@@ -83,9 +83,21 @@ namespace HIPAAClaimMaster.Tests
         {
             var claim = Claim("005010X222A1", With(Edi837.Professional, "DTP*472*D8*20231215",
                 "NM1*82*1*SMITH*JOHN****XX*1112223333", "NM1*77*2*LAB PLACE*****XX*9998887777"));
-            Assert.Contains("LAB PLACE", File.ReadAllText(Export(claim, "csv", new[] { "ClaimNo" }, "FacilityName")));
-            using (var package = new ExcelPackage(new FileInfo(Export(claim, "xlsx", new[] { "ClaimNo" }, "FacilityName"))))
+            Assert.Contains("LAB PLACE", File.ReadAllText(Export(claim, "csv", new[] { "ClaimNo" }, new[] { "FacilityName" })));
+            using (var package = new ExcelPackage(new FileInfo(Export(claim, "xlsx", new[] { "ClaimNo" }, new[] { "FacilityName" }))))
                 Assert.Contains("LAB PLACE", package.Workbook.Worksheets[1].Cells.Select(c => c.Text));
+        }
+
+        [Fact]
+        public void TwoSheetSpreadsheetKeepsTheFileNameOnTheHeaderSheet()
+        {
+            var file = Export(Claim("005010X222A1", Edi837.Professional), "xlsx", new[] { "ClaimNo", "FileName" }, sheets: "M");
+
+            using (var package = new ExcelPackage(new FileInfo(file)))
+            {
+                Assert.Contains("claim.837", package.Workbook.Worksheets[1].Cells.Select(c => c.Text));
+                Assert.DoesNotContain("claim.837", package.Workbook.Worksheets[2].Cells.Select(c => c.Text));
+            }
         }
 
         [Fact]

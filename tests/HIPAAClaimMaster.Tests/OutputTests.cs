@@ -19,7 +19,7 @@ namespace HIPAAClaimMaster.Tests
 
         private static readonly RegistryWrapper Reg = RegistryWrapper.GetRegistryWrapper();
 
-        private static string NewDir(string name)
+        internal static string NewDir(string name)
         {
             var dir = Path.Combine(Path.GetTempPath(), "hcm-tests", name);
             if (Directory.Exists(dir))
