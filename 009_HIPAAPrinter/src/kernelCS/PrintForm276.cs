@@ -83,6 +83,8 @@ namespace HIPAAPrinter.kernelCS
             catch (Exception)
             {
                 this._currentId = 1;
+                this.mClaimsNewPage = false;
+                this._currentPosition = 1;
                 return true;
             }
         }
@@ -187,7 +189,7 @@ namespace HIPAAPrinter.kernelCS
                     this.oPrinter.DrawString("Email:", base._labelFont, this.PaintBrush, 100f, this._segmentHeight);
                     if (claimItem.Field(16).Locate("EM", out pos, "AL"))
                     {
-                        this.oPrinter.DrawString(claimItem.Value(17, pos).StringValue, base._labelFont, this.PaintBrush, 132f, this._segmentHeight);
+                        this.oPrinter.DrawString(claimItem.Value(17, pos).StringValue, base._dataFont, PrintForms.BlackBrush, 132f, this._segmentHeight);
                     }
                     this._segmentHeight += 5;
                 }
@@ -222,7 +224,7 @@ namespace HIPAAPrinter.kernelCS
             if (refLabel != ":")
             {
                 this.oPrinter.DrawString(refLabel, base._labelFont, this.PaintBrush, 110f, this._segmentHeight);
-                this.oPrinter.DrawString(claimItem.Field(48).StringValue, base._dataFont, PrintForms.BlackBrush, DefineRefPosition(refLabel, 110, 42), this._segmentHeight);
+                this.oPrinter.DrawString(claimItem.Field(48).StringValue, base._dataFont, PrintForms.BlackBrush, DefineRefPosition(refLabel, 110, 130), this._segmentHeight);
             }
             this._segmentHeight += 5;
 
@@ -245,7 +247,7 @@ namespace HIPAAPrinter.kernelCS
                 if (refLabel != ":")
                 {
                     this.oPrinter.DrawString(refLabel, base._labelFont, this.PaintBrush, 110f, this._segmentHeight);
-                    this.oPrinter.DrawString(claimItem.Field(80).StringValue, base._dataFont, PrintForms.BlackBrush, DefineRefPosition(refLabel, 110, 42), this._segmentHeight);
+                    this.oPrinter.DrawString(claimItem.Field(80).StringValue, base._dataFont, PrintForms.BlackBrush, DefineRefPosition(refLabel, 110, 130), this._segmentHeight);
                 }
 
                 this._segmentHeight += 5;
