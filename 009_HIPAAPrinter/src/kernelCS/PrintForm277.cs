@@ -181,7 +181,7 @@ namespace HIPAAPrinter.kernelCS
                     oPrinter.DrawString("Email:", _labelFont, PaintBrush, 100, _segmentHeight);
                     if (claimItem.Field(16).Locate("EM", out alPos, "AL"))
                     {
-                        oPrinter.DrawString(claimItem.Value(17, alPos).StringValue, _labelFont, PaintBrush, 132, _segmentHeight);
+                        oPrinter.DrawString(claimItem.Value(17, alPos).StringValue, _dataFont, PrintForms.BlackBrush, 132, _segmentHeight);
                     }
                     _segmentHeight = _segmentHeight + 5f;
                 }
@@ -358,11 +358,11 @@ namespace HIPAAPrinter.kernelCS
                     int RefCnt = claimItem.Value(33, 1).count;
                     for (int i = 1; i <= RefCnt; i++)
                     {
-                        if (i % 2 == 0)
+                        if (i > 1 && i % 2 == 1)
                         {
                             _segmentHeight = _segmentHeight + 5;
                         }
-                        int SegmentPosition = 100 * (i % 2);
+                        int SegmentPosition = 100 * ((i - 1) % 2);
                         DrawLabel(DictionaryCS.GetREFcode((string)claimItem.SubValue(33, 1, i)) + ":", SegmentPosition + 10);
                         DrawText(claimItem.SubValue(33, 2, i).StringValue, SegmentPosition + 50);
                     }
@@ -445,7 +445,7 @@ namespace HIPAAPrinter.kernelCS
             {
                 oPrinter.DrawString("Patient Name:", _labelFont, PaintBrush, 10, _segmentHeight);
 
-                Text = (claimItem.Field(76).StringValue + claimItem.Field(77).StringValue + " " + claimItem.Field(78).StringValue + " " + PatientLastname).Trim();
+                Text = (claimItem.Field(76).StringValue + " " + claimItem.Field(77).StringValue + " " + claimItem.Field(78).StringValue + " " + PatientLastname).Trim();
                 oPrinter.DrawString(Text, _dataFont, PrintForms.BlackBrush, 42, _segmentHeight);
                 TitleText = DictionaryCS.GetIDCode(claimItem.Field(79).StringValue) + ":";
                 if (TitleText != ":")
@@ -483,7 +483,7 @@ namespace HIPAAPrinter.kernelCS
             {
                 int RefCount = claimItem.Field(38).count;
                 string ServiceDate = claimItem.Oconv("D4/", new int[] { 63 });
-                int Lines = 5 + (int)Math.Ceiling((RefCount / 2.0)) + (ServiceDate != "" ? 5 : 0);
+                int Lines = 5 + (int)Math.Ceiling((RefCount / 2.0)) * 5 + (ServiceDate != "" ? 5 : 0);
                 if (CheckForNewPage(Lines))
                 {
                     return false;
