@@ -57,7 +57,7 @@ namespace HIPAAPrinter.templates837
 
         public override void PaintForm(bool DentalNoForm, float scale)
         {
-            if (this.DentalNoForm == true)
+            if (DentalNoForm == true)
                 return;
             PaintADAforms_2012();
             oPrinter.DrawString(Convert.ToChar(169) + " 2012 American Dental Association", SubHeaderFont, PaintBrush, 13, 258.5f);
@@ -348,7 +348,7 @@ namespace HIPAAPrinter.templates837
 
             InfoBox(110.8f, 254, 158.8f, 258, "57. Phone Number");
             InfoBox(158.8f, 254, 207, 258, "");
-            oPrinter.DrawString("52A. Additional", LabelFont, PaintBrush, 159.6f, 254);
+            oPrinter.DrawString("58. Additional", LabelFont, PaintBrush, 159.6f, 254);
             oPrinter.DrawString("Provider ID", LabelFont, PaintBrush, 163.5f, 256);
 
             //last headline text
