@@ -94,7 +94,11 @@ namespace HIPAAPrinter.templates837
         public void DrawHeader()
         {
             PrepareToPrint();
-            oPrinter.DrawImage(Image.Load<Rgba32>(Assembly.GetExecutingAssembly().GetFileStream("CMS_QR_code")), _pageLeftMargin, _cellHeight, 15f, 15f);
+            using (var qrStream = Assembly.GetExecutingAssembly().GetFileStream("CMS_QR_code"))
+            using (var qrImage = Image.Load<Rgba32>(qrStream))
+            {
+                oPrinter.DrawImage(qrImage, _pageLeftMargin, _cellHeight, 15f, 15f);
+            }
             
             DrawLabel("Create Date: ", 9, 2, TextVPosition.Center, 0f);
             DrawLabel("Sender's EDI No: ", 48, 2, TextVPosition.Center, 0f);
@@ -779,6 +783,8 @@ namespace HIPAAPrinter.templates837
                 {
                     ProviderFacilityCSZ = "";
                 }
+                ProviderFacilityNPI = "";
+                ProviderFacilityOtherID = "";
                 if (ClaimItem.TextValue(221, 1, i, 7).StringValue == "XX")
                 {
                     ProviderFacilityNPI = ClaimItem.TextValue(221, 1, i, 8).StringValue;
@@ -1547,7 +1553,7 @@ namespace HIPAAPrinter.templates837
                     DrawString(dDate.ToString("dd"), 3.0f, y);
                     DrawString(dDate.ToString("yy"), 6.0f, y);
                 }
-                sID = StringFunc.Range(StringFunc.DateFormat(ClaimItem.SubValue(308, detailNumber, i).StringValue, ClaimItem.SubValue(307, detailNumber, 1).StringValue), 2, "-");
+                sID = StringFunc.Range(StringFunc.DateFormat(ClaimItem.SubValue(308, detailNumber, i).StringValue, ClaimItem.SubValue(307, detailNumber, i).StringValue), 2, "-");
                 if (DateTime.TryParse(sID, _engCulture, DateTimeStyles.AllowWhiteSpaces, out dDate))
                 {
                     DrawString(dDate.ToString("MM"), 9.0f, y);
