@@ -789,6 +789,8 @@ namespace HIPAAPrinter.templates837
 									 ClaimItem.TextValue(223, 1, Pos, 3);
 				if (ProvOther.Trim() == ",")
 					ProvOther = "";
+				ProvOtherID = "";
+				ProvOtherQualifier = "";
 				if (ClaimItem.TextValue(221, 1, Pos, 7).StringValue == "XX")
 				{
 					ProvOtherID = ClaimItem.TextValue(221, 1, Pos, 8).StringValue;
@@ -1590,7 +1592,7 @@ namespace HIPAAPrinter.templates837
 					DrawString(temp, detailFont, 0f, posy, 0f);
 
 				// last DoS - if there
-				temp = StringFunc.DateFormat(ClaimItem.SubValue(308, detailNumber, detailLinePos).StringValue, ClaimItem.SubValue(307, detailNumber, 1).StringValue);
+				temp = StringFunc.DateFormat(ClaimItem.SubValue(308, detailNumber, detailLinePos).StringValue, ClaimItem.SubValue(307, detailNumber, detailLinePos).StringValue);
 				temp = StringFunc.Range(temp, 2, "-");
 				if (DateTime.TryParse(temp, out Temp))
 					DrawString(Temp.ToString("MM/dd/yy"), 9, posy);
