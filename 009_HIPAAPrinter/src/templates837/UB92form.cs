@@ -606,7 +606,7 @@ namespace HIPAAPrinter.templates837
                 {
                     if (!string.IsNullOrEmpty(ClaimItem.Value(29, i + 1).StringValue))
                     {
-                        oPrinter.DrawString(ClaimItem.Value(29, 1).StringValue, dcFont, PrintForms.BlackBrush, 70, y);
+                        oPrinter.DrawString(ClaimItem.Value(29, i + 1).StringValue, dcFont, PrintForms.BlackBrush, 70, y);
                     }
                 }
                 else
