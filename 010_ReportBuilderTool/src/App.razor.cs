@@ -17,7 +17,7 @@ using ErrorHandling = ReportBuilderTool.Pages.Components.ErrorHandling;
 
 namespace ReportBuilderTool
 {
-    public partial class App : OwningComponentBase<UserManager<AppUser>>, IDisposable
+    public partial class App : OwningComponentBase<UserManager<AppUser>>
     {
         [Inject] public IHttpContextAccessor Http { get; set; }
         [Inject] public IServiceProvider ServiceProvider { get; set; }
@@ -51,7 +51,7 @@ namespace ReportBuilderTool
             {
                 var user = await Service.FindByNameAsync(UserClaims.Identity.Name);
 
-                userId = user.Id;
+                userId = user?.Id;
             }
 
             _productRoute = (nav.Uri.Contains("/CM")) ? Product.ClaimMaster :
@@ -145,6 +145,7 @@ namespace ReportBuilderTool
             }
             catch (Exception ex)
             {
+               LoaderService.Hide();
                Error.ProcessError(ex, typeof(App).ToString());
             }
         }
@@ -152,6 +153,15 @@ namespace ReportBuilderTool
         public void Dispose()
         {
             _userProfiel.Changes -= ApplayChanges;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         public async void ApplayChanges()
