@@ -139,7 +139,7 @@ namespace ReportBuilderTool.Data.Queries
                     ServiceDate = c.ClaimType == ClaimTypeEnum.Institutional.GetEnumDescription() || c.ClaimType == ClaimTypeEnum.Dental.GetEnumDescription() ? c.ServiceDateFrom : c.EdiClaimDetails.FirstOrDefault(cd => cd.ServiceDateFrom.HasValue).ServiceDateFrom
                 }).ToList();
                 var patients = claimObject.GroupByMany(c => c.SubscriberId, c => c.PatientRelationship, c => c.DOB);
-                var count = patients.SelectMany(s => s.Subgroups.Select(r => r.Subgroups.Select(i => i.Items.ToDynamicList<PatientAggregate>().FirstOrDefault(p => p.ServiceDate.HasValue).ServiceDate.Value.Year - i.Items.ToDynamicList<PatientAggregate>().FirstOrDefault(p => p.DOB.HasValue).DOB.Value.Year).ToList()).ToList()).SelectMany(i => i).GroupBy(a => a).Select(a => Tuple.Create(a.Key, a.Count())).ToList();
+                var count = patients.SelectMany(s => s.Subgroups.Select(r => r.Subgroups.Where(i => i.Items.ToDynamicList<PatientAggregate>().Any(p => p.ServiceDate.HasValue) && i.Items.ToDynamicList<PatientAggregate>().Any(p => p.DOB.HasValue)).Select(i => i.Items.ToDynamicList<PatientAggregate>().FirstOrDefault(p => p.ServiceDate.HasValue).ServiceDate.Value.Year - i.Items.ToDynamicList<PatientAggregate>().FirstOrDefault(p => p.DOB.HasValue).DOB.Value.Year).ToList()).ToList()).SelectMany(i => i).GroupBy(a => a).Select(a => Tuple.Create(a.Key, a.Count())).ToList();
                 return count;
             }
             catch (Exception ex)
@@ -185,7 +185,7 @@ namespace ReportBuilderTool.Data.Queries
                     ageObjectCountList.Add(ageObject);
                     ageObjectPercentageList.Add(Math.Round((ageObject / totalCount) * 100, 2));
                 });
-                return (ageObjectCountList.Where(v => v != 0).ToList(), ageObjectPercentageList.Where(v => v != 0).ToList());
+                return (ageObjectCountList.Where(v => v != 0).ToList(), ageObjectPercentageList.Where((v, idx) => ageObjectCountList[idx] != 0).ToList());
             }
             catch (Exception ex)
             {
