@@ -37,7 +37,7 @@ namespace ReportBuilderTool.Data.Queries
 
                 var patientsByGender = grouping
                     .SelectMany(s => s.Subgroups.Select(r => r.Subgroups.Select(i => i.Items.ToDynamicList<PatientAggregate>()
-                        .FirstOrDefault(p => !string.IsNullOrEmpty(p.Gender)).Gender)))
+                        .FirstOrDefault(p => !string.IsNullOrEmpty(p.Gender))?.Gender ?? GenderEnum.Unknown.GetEnumDescription())))
                     .SelectMany(i => i).GroupBy(a => a).Select(a => Tuple.Create(a.Key, a.Count())).ToList();
 
 
