@@ -54,7 +54,7 @@ namespace ReportBuilderTool.Data.Queries
                             })
                         });
                     var calculatedList = list.ToList();
-                    var res = new GenericChartViewmodel<string, decimal> { SelectedTableName1 = chartModel.SelectedTableName1, SelectedTableName2 = chartModel.SelectedTableName2, AggregateAxes = chartModel.AggregateAxes, XAxisColumn = chartModel.XAxisColumn, YAxisColumn = chartModel.YAxisColumn, Data = calculatedList.Select(c => c.Value.Value == null ? new ChartObject<string, decimal>() : new ChartObject<string, decimal> { Key = c.Key, Value = Convert.ToDecimal(c.Value.Value) }).Where(c => !string.IsNullOrEmpty(c.Key)).ToList() };
+                    var res = new GenericChartViewmodel<string, decimal> { SelectedTableName1 = chartModel.SelectedTableName1, SelectedTableName2 = chartModel.SelectedTableName2, AggregateAxes = chartModel.AggregateAxes, XAxisColumn = chartModel.XAxisColumn, YAxisColumn = chartModel.YAxisColumn, Data = calculatedList.Select(c => c.Value is IEnumerable<ChartObject<object, object>> v && v.FirstOrDefault()?.Value != null ? new ChartObject<string, decimal> { Key = c.Key, Value = Convert.ToDecimal(v.First().Value) } : new ChartObject<string, decimal>()).Where(c => !string.IsNullOrEmpty(c.Key)).ToList() };
 
                     return res;
                 }
