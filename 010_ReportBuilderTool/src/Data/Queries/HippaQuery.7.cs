@@ -64,7 +64,7 @@ namespace ReportBuilderTool.Data.Queries
                     foreach (var subClaim in claim.Subgroups)
                     {
                         List<ClaimsViewModel> sClaims = subClaim.Items.ToDynamicList<ClaimsViewModel>();
-                        ClaimsViewModel singleClaim = sClaims.FirstOrDefault(s => s.DOB.HasValue && !string.IsNullOrEmpty(s.FirstName));
+                        ClaimsViewModel singleClaim = sClaims.FirstOrDefault(s => s.DOB.HasValue && !string.IsNullOrEmpty(s.FirstName)) ?? sClaims.First();
                         sClaims.ForEach(p =>
                         {
                             p.ProcedureCodes = String.Join(",", p.ProceduresList.Where(pc => !string.IsNullOrEmpty(pc)));
@@ -80,7 +80,7 @@ namespace ReportBuilderTool.Data.Queries
                             {
                                 FirstName = singleClaim.FirstName,
                                 LastName = singleClaim.LastName,
-                                Age = singleClaim.DOB == null ? 0 : DateTime.Now.Year - singleClaim.DOB.Value.Year,
+                                Age = singleClaim.DOB == null ? 0 : DateTime.Now.Year - singleClaim.DOB.Value.Year - (DateTime.Now.Date < singleClaim.DOB.Value.Date.AddYears(DateTime.Now.Year - singleClaim.DOB.Value.Year) ? 1 : 0),
                                 Gender = singleClaim.Gender,  
                                 Address = singleClaim.Address, 
                                 State = singleClaim.State, 
