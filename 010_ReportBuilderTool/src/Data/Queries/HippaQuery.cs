@@ -60,6 +60,9 @@ namespace ReportBuilderTool.Data.Queries
 
                     dr.Close();
 
+                    if (unPaidClaim.Count == 0)
+                        return lstUnPaidClaim;
+
                     string payers = string.Join(',', unPaidClaim.Select((i, index) => "@p" + index).ToList());
 
                     using var sqlCellTotal =
