@@ -165,7 +165,7 @@ FROM (
                     PatientResponsibility = (decimal)c[4],
                     PayerPatientAmount = (decimal)c[5]
                 },
-                default);
+                cancelToken);
             }
             catch (Exception e)
             {
