@@ -55,7 +55,16 @@ namespace ReportBuilderTool.Pages.Auth
 				return;
 			}
 
-			Code = Encoding.UTF8.GetString(WebEncoders.Base64UrlDecode(Code));
+			try
+			{
+				Code = Encoding.UTF8.GetString(WebEncoders.Base64UrlDecode(Code));
+			}
+			catch (FormatException)
+			{
+				_message = "Error confirming your email.";
+				_mailClass = "text-danger";
+				return;
+			}
 			IdentityResult result = await _userManager.ConfirmEmailAsync(user, Code);
 			_message = result.Succeeded ? "Thank you for confirming your email." : "Error confirming your email.";
 			_mailClass = result.Succeeded ? "text-success" : "text-danger";
