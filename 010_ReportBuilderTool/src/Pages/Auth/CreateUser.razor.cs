@@ -90,21 +90,27 @@ namespace ReportBuilderTool.Pages.Auth
                     await _userManager.AddClaimsAsync(user, claims);
                     
                 }
+                string popupMessage = "New User Is Successfully Added";
                 bool? regmail = OptionReader.GetOptions<List<AccountSettingsModel>>("AccountSettings", "appsettings.json")
                             .FirstOrDefault(a => a.SettingName == "RegisterMail")?.Enabled;
                 if(regmail == true)
                 {
                     var token = await _userManager.GenerateEmailConfirmationTokenAsync(user);
                     string ReturnUrl = "confirmemail";
+                    bool mailSend = false;
                     try
                     {
-                        bool mailSend = _query.IdentitySendMail(user, token, ReturnUrl, Data.Enums.IdentityMail.ConfirmMail);
+                        mailSend = _query.IdentitySendMail(user, token, ReturnUrl, Data.Enums.IdentityMail.ConfirmMail);
                     }
                     catch { }
+                    if (!mailSend)
+                    {
+                        popupMessage += ", but the confirmation mail could not be sent";
+                    }
                 }
                 _LoaderService.Hide();
-                this.NavigationManager.NavigateTo("../", true);
-                this._stickypopup.Show(Services.Enums.PopupStateType.success, "New User Is Successfully Added");
+                this._stickypopup.Show(Services.Enums.PopupStateType.success, popupMessage);
+                this.NavigationManager.NavigateTo("../");
                 return true;
             }
             _LoaderService.Hide();
