@@ -80,8 +80,9 @@ namespace ReportBuilderTool.Pages.Auth
                 return;
             }
             var updatedClaims = AccountSettings.Select(s => new Claim (s.SettingName,s.Enabled.ToString()));
-            var removeuser = await UserManager.RemoveClaimsAsync(User,_userClaims);
+            var removeuser = await UserManager.RemoveClaimsAsync(User,_userClaims.Where(c => AccountSettings.Any(s => s.SettingName == c.Type)));
             var res = await UserManager.AddClaimsAsync(User,updatedClaims);
+            _userClaims = await UserManager.GetClaimsAsync(User);
             if(updatedClaims != null && updatedClaims.Any())
             { 
                 if(removeuser.Succeeded && res.Succeeded)
