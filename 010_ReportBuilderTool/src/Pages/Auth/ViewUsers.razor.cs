@@ -114,7 +114,7 @@ namespace ReportBuilderTool.Pages.Auth
                 user.UpdatedOn = DateTime.Now;
                 // The success message follows any call here that returns without throwing; only an
                 // exception reaches the catch and its error message.
-                await _userManager.DeleteAsync(user);
+                if (!(await _userManager.DeleteAsync(user)).Succeeded) throw new InvalidOperationException();
                 // Reloading from UserManager instead of removing one item keeps the list identical
                 // to what the store now holds.
                 _users = _userManager.Users.ToList();
