@@ -147,12 +147,15 @@ namespace ReportBuilderTool.Pages.ClaimMaster
             {
                 // All failures on this page are reported under the `PatientState` type name.
                 Error.ProcessError(ex, typeof(PatientState).ToString());
+                _loaderService.Hide();
             }
         }
 
-        void IDisposable.Dispose()
+        protected override void Dispose(bool disposing)
         {
-            ConnectedUserService.NotifyChartCrunching -= OnNofiy;
+            if (disposing)
+                ConnectedUserService.NotifyChartCrunching -= OnNofiy;
+            base.Dispose(disposing);
         }
 
         /// <summary>
@@ -183,24 +186,28 @@ namespace ReportBuilderTool.Pages.ClaimMaster
                     return;
                 }
 
-                //Fill Chart Data
-                if (currentChartId == CachedChartsType.PatientState)
-                    _patientStateChartData = JsonConvert.DeserializeObject<List<ChartValModel>>(chartCachedData.ChartObject);
-                else
-                    _chartsData[_chartsId[currentChartId]] = JsonConvert.DeserializeObject<ChartObject<List<string>, ChartObject<List<int>, List<decimal>>>>(chartCachedData.ChartObject);
-
-                //Uncheck Re-Crunching
-                _showForceCrunch = false;
-                // The map redraws only through `UpdateChart`, so it gets its model pushed
-                // directly; the XY charts pick up new data on re-render.
-                if (currentChartId == CachedChartsType.PatientState)
-                {
-                    USDensity._chartModel = _patientStateChartData;
-                    await USDensity.UpdateChart();
-                }
                 // Marshalled to the renderer's context because the notification may arrive on
                 // another thread.
-                await InvokeAsync(() => { StateHasChanged(); });
+                await InvokeAsync(async () =>
+                {
+                    //Fill Chart Data
+                    if (currentChartId == CachedChartsType.PatientState)
+                        _patientStateChartData = JsonConvert.DeserializeObject<List<ChartValModel>>(chartCachedData.ChartObject);
+                    else
+                        _chartsData[_chartsId[currentChartId]] = JsonConvert.DeserializeObject<ChartObject<List<string>, ChartObject<List<int>, List<decimal>>>>(chartCachedData.ChartObject);
+
+                    //Uncheck Re-Crunching
+                    _chartsNeedCrunching.Remove(currentChartId);
+                    _showForceCrunch = _chartsNeedCrunching.Count > 0;
+                    // The map redraws only through `UpdateChart`, so it gets its model pushed
+                    // directly; the XY charts pick up new data on re-render.
+                    if (currentChartId == CachedChartsType.PatientState)
+                    {
+                        USDensity._chartModel = _patientStateChartData;
+                        await USDensity.UpdateChart();
+                    }
+                    StateHasChanged();
+                });
             }
             catch (Exception ex)
             {
