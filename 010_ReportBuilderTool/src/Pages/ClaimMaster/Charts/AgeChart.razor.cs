@@ -80,11 +80,13 @@ namespace ReportBuilderTool.Pages.ClaimMaster.Charts
 
         private void InitChart ()
         {
+            _chartValModels.Clear ();
+
             if (ClaimsReport != null && ClaimsReport.Any())
             {
                 InitAgeChart ();
             }
-            else if(CrunchedAgeClaimsReport.Key != null && CrunchedAgeClaimsReport.Key.Any()
+            else if(CrunchedAgeClaimsReport != null && CrunchedAgeClaimsReport.Key != null && CrunchedAgeClaimsReport.Key.Any()
                 && CrunchedAgeClaimsReport.Value.Key != null && CrunchedAgeClaimsReport.Value.Key.Any()
                 && CrunchedAgeClaimsReport.Value.Value != null && CrunchedAgeClaimsReport.Value.Value.Any())
             {
@@ -262,7 +264,7 @@ namespace ReportBuilderTool.Pages.ClaimMaster.Charts
                     var ageCountTotal = agesPercentage.Where (a => a.age >= r.Item1 &&
                     ((r.Item2 != null) ? a.age <= r.Item2 : true)).Sum (c => c.count);
                     ageObjectCountList.Add (ageCountTotal);
-                    ageObjectPercentageList.Add (Math.Round (((ageCountTotal / totlaCount)*100), 2));
+                    ageObjectPercentageList.Add (totlaCount == decimal.Zero ? decimal.Zero : Math.Round (((ageCountTotal / totlaCount)*100), 2));
                 });
 
                 return (ageObjectCountList.Where (v => (decimal)v != decimal.Zero).ToList (), ageObjectPercentageList.Where (v => (decimal)v != decimal.Zero).ToList ());
