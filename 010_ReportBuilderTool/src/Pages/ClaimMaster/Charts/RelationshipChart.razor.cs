@@ -110,10 +110,10 @@ namespace ReportBuilderTool.Pages.ClaimMaster.Charts
                 {
                     _popUpServices.Show(Services.Enums.PopupStateType.info, "there is no CM relation Ship data");
                 }
-                // This count includes empty strings, unlike the grouping, so the percentages can
-                // sum below 100. When there are no groups, the percentage Select runs over
+                // This count leaves out null and empty strings, like the grouping, so the
+                // percentages sum to about 100. When there are no groups, the percentage Select runs over
                 // nothing, so a zero total is never divided.
-                var totalRelationshipCount = ClaimsReport.Count(a => a.Relationship != null);
+                var totalRelationshipCount = ClaimsReport.Count(a => !string.IsNullOrEmpty(a.Relationship));
                 _chartModel.X = relationshipGroup.Select(p => p.Key.ToString()).ToList();
                 _chartModel.Y = relationshipGroup.Select(a => (object)a.Count()).ToList();
                 // Example: Spouse, Spouse, Child and one null give counts 2 and 1 over a total of
