@@ -88,7 +88,7 @@ namespace ReportBuilderTool.Pages.ClaimMaster.Charts
 
                 _y = years!.OrderBy(d => d.Key).Select(p => p.Key.ToString()).ToList();
                 _x = ClaimsReport
-                                .Where(d => d.ServiceDateFrom.HasValue)
+                                .Where(d => d.ServiceDateFrom.HasValue && d.AgeAtServiceDate.HasValue)
                                 .OrderBy(d => d.AgeAtServiceDate)
                                 .Select(a => a.AgeAtServiceDate.ToString()!)
                                 .Distinct().ToList();
