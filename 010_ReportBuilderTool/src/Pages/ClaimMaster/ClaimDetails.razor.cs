@@ -38,7 +38,7 @@ namespace ReportBuilderTool.Pages.ClaimMaster
     /// used for every query, for the claim status link and for the reload after recalculation.
     /// </summary>
     [Route("/CM/claimdetail/{claimNo}")]
-    public class ClaimDetails : ComponentBase
+    public class ClaimDetails : ComponentBase, IDisposable
     {
 
         /// <summary>
@@ -80,7 +80,7 @@ namespace ReportBuilderTool.Pages.ClaimMaster
                 // Statistics rows are per line, and several rows can belong to one record, so
                 // Distinct keeps each record id once. Example: rows for records 10, 10 and 11 give
                 // [10, 11], and both records start checked.
-                this._selectedRecordsForCalculations = this._claimDetailStatistics?.Select(cds => cds.ClaimRecordId).Distinct().ToList();
+                this._selectedRecordsForCalculations = this._claimDetailStatistics?.Select(cds => cds.ClaimRecordId).Distinct().ToList() ?? new List<long>();
                 // The flag is read from the first statistics row only and is later passed back
                 // unchanged by ReCalculate.
                 this._ClaimIsCancelled = this._claimDetailStatistics?.FirstOrDefault()?.Cancelled;
@@ -228,6 +228,12 @@ namespace ReportBuilderTool.Pages.ClaimMaster
         private List<long> _selectedRecordsForCalculations;
 
         /// <summary>
+        /// Key of the checked checkboxes. It changes when the last checked record is kept, so the
+        /// box is drawn again as checked.
+        /// </summary>
+        private int _checkboxResetCount;
+
+        /// <summary>
         /// checkedValue is the checkbox's change value, cast to bool. Checking adds the id once,
         /// and unchecking removes it unless it is the last one left. Example: with [10, 11],
         /// unchecking 11 leaves [10]. Unchecking 10 then shows the notice and keeps [10].
@@ -247,6 +253,7 @@ namespace ReportBuilderTool.Pages.ClaimMaster
                 if (this._selectedRecordsForCalculations.Count() == 1)
                 {
                     this._popupService.Show(PopupStateType.info, "At Least One Record Must Be Selected For Calculation, Last Record Will Be Selected Automatically");
+                    this._checkboxResetCount++;
                     return;
                 }
                 // Ids that aren't in the list are ignored.
@@ -273,7 +280,7 @@ namespace ReportBuilderTool.Pages.ClaimMaster
             await Task.Delay(1);
             // The claim number, the selected ids and the cancelled flag are sent together in one
             // call.
-            this._reportBuilderQuery.UpdateClaimSelectedRecordsForCalculations(ClaimNo, this._selectedRecordsForCalculations, (bool)this._ClaimIsCancelled);
+            this._reportBuilderQuery.UpdateClaimSelectedRecordsForCalculations(ClaimNo, this._selectedRecordsForCalculations, this._ClaimIsCancelled ?? false);
             // forceLoad makes the browser load the page again instead of routing within the app,
             // so every field here starts over.
             _uri.NavigateTo(_uri.Uri, forceLoad: true);
@@ -703,6 +710,7 @@ namespace ReportBuilderTool.Pages.ClaimMaster
                         if (_selectedRecordsForCalculations.Contains(claim.Id))
                         {
                             __builder.OpenElement(209, "input");
+                            __builder.SetKey(_checkboxResetCount);
                             __builder.AddAttribute(210, "type", "checkbox");
                             __builder.AddAttribute(211, "checked");
                             // The change value is handed to CheckboxClicked together with this
