@@ -19,6 +19,7 @@ namespace ReportBuilderTool.Pages.ClaimMaster.ClaimMasterPrint
     {
         private CancellationTokenSource _cts = new CancellationTokenSource();
         private DotNetObjectReference<FormPrinter> dotNetReference;
+        private bool _closeEventsRegistered;
 
         protected override void BuildRenderTree(RenderTreeBuilder __builder)
         {
@@ -94,7 +95,14 @@ __builder.CloseElement();}
         {
             try
             {
-                dotNetReference = DotNetObjectReference.Create(this);
+                if (!showdialog)
+                {
+                    _closeEventsRegistered = false;
+                    return;
+                }
+                if (_closeEventsRegistered) return;
+                _closeEventsRegistered = true;
+                dotNetReference ??= DotNetObjectReference.Create(this);
                 await _jSRuntime.InvokeAsync<Object>("PopupCloseEvents", _cts.Token, "ClosePopup", dotNetReference, elmId, bodyId);
             }
             catch(Exception ex)
@@ -105,12 +113,12 @@ __builder.CloseElement();}
 
         public async Task ShowPDF(long Id, Product product = Product.ClaimMaster,ClaimStatusProducts? claimStatusProducts = null)
         {
+            SqlToArray sqlToArray = null;
+            SqlToArrayCS sqlToArrayCS = null;
             try
             {
 
 
-                SqlToArray sqlToArray = null;
-                SqlToArrayCS sqlToArrayCS = null;
 
                 DynamicArrayNamespace.DynamicArray cols;
 
@@ -131,7 +139,12 @@ __builder.CloseElement();}
 
                 (bool IsSuccess, string Pdf, PrintFormatEnum? Format) result =await Task.Run(()=> product is Product.ClaimMaster? printer.Print() : printer.PrintCS((ClaimStatusProducts)claimStatusProducts));
 
-                if (!result.IsSuccess) _PopUpService.Show(PopupStateType.error, "An error occurred during Printing Form, Please contact support team");
+                if (!result.IsSuccess)
+                {
+                    _PopUpService.Show(PopupStateType.error, "An error occurred during Printing Form, Please contact support team");
+                    printer.ClearMemory();
+                    return;
+                }
 
                 srcString = result.Pdf;
 
@@ -147,9 +160,6 @@ __builder.CloseElement();}
 
                 printer.ClearMemory();
 
-                sqlToArray?.Dispose();
-                sqlToArrayCS?.Dispose();
-
                 if (_format == PrintFormatEnum.PDF) Show();
 
                 StateHasChanged();
@@ -157,6 +167,11 @@ __builder.CloseElement();}
             catch (Exception ex)
             {
                 Error.ProcessError(ex, typeof(FormPrinter).ToString());
+            }
+            finally
+            {
+                sqlToArray?.Dispose();
+                sqlToArrayCS?.Dispose();
             }
         }
 
