@@ -20,6 +20,8 @@ namespace ReportBuilderTool.Pages.ClaimMaster.ClaimMasterPrint
 
             string PDFName = result.Pdf;
             sql.Dispose();
+            if (!result.IsSuccess || string.IsNullOrEmpty(PDFName))
+                return StatusCode(500);
             return File(PDFName, "image/tiff");
         }
     }
