@@ -182,11 +182,12 @@ namespace ReportBuilderTool.Pages.ClaimMaster
              */
             if (!string.IsNullOrEmpty(DataTableGeneric.CurrentSearchCol) && !string.IsNullOrEmpty(DataTableGeneric.SearchString))
             {
-                // Rows whose chosen property is null are dropped, and the rest are kept when the
+                // Rows whose chosen property is null are dropped; date columns keep rows whose date
+                // equals the parsed search string, and other columns keep rows when the
                 // property's lowercased text contains the lowercased search string; for example, a
                 // search of "smi" on LastName keeps "Smith".
-                allClaims = allClaims.Where(i => typeof(ClaimsView).GetProperty(DataTableGeneric.CurrentSearchCol).GetValue(i, null) != null).Where(i => typeof(ClaimsView).GetProperty(DataTableGeneric.CurrentSearchCol).GetType() == typeof(DateTime)
-                    ? (DateTime) typeof(ClaimsView).GetProperty(DataTableGeneric.CurrentSearchCol).GetValue(i, null) == Convert.ToDateTime(DataTableGeneric.SearchString)
+                allClaims = allClaims.Where(i => typeof(ClaimsView).GetProperty(DataTableGeneric.CurrentSearchCol).GetValue(i, null) != null).Where(i => (Nullable.GetUnderlyingType(typeof(ClaimsView).GetProperty(DataTableGeneric.CurrentSearchCol).PropertyType) ?? typeof(ClaimsView).GetProperty(DataTableGeneric.CurrentSearchCol).PropertyType) == typeof(DateTime)
+                    ? DateTime.TryParse(DataTableGeneric.SearchString, out var searchDate) && (DateTime) typeof(ClaimsView).GetProperty(DataTableGeneric.CurrentSearchCol).GetValue(i, null) == searchDate
                     : typeof(ClaimsView).GetProperty(DataTableGeneric.CurrentSearchCol).GetValue(i, null).ToString().ToLower().Contains(DataTableGeneric.SearchString.ToLower())).ToList();
             }
 
@@ -234,8 +235,8 @@ namespace ReportBuilderTool.Pages.ClaimMaster
                  */
                 if (!string.IsNullOrEmpty(DataTableGeneric.CurrentSearchCol) && !string.IsNullOrEmpty(DataTableGeneric.SearchString))
                 {
-                    calims = calims.Where(i => typeof(ClaimsView).GetProperty(DataTableGeneric.CurrentSearchCol).GetValue(i, null) != null).Where(i => typeof(ClaimsView).GetProperty(DataTableGeneric.CurrentSearchCol).GetType() == typeof(DateTime)
-                        ? (DateTime) typeof(ClaimsView).GetProperty(DataTableGeneric.CurrentSearchCol).GetValue(i, null) == Convert.ToDateTime(DataTableGeneric.SearchString)
+                    calims = calims.Where(i => typeof(ClaimsView).GetProperty(DataTableGeneric.CurrentSearchCol).GetValue(i, null) != null).Where(i => (Nullable.GetUnderlyingType(typeof(ClaimsView).GetProperty(DataTableGeneric.CurrentSearchCol).PropertyType) ?? typeof(ClaimsView).GetProperty(DataTableGeneric.CurrentSearchCol).PropertyType) == typeof(DateTime)
+                        ? DateTime.TryParse(DataTableGeneric.SearchString, out var searchDate) && (DateTime) typeof(ClaimsView).GetProperty(DataTableGeneric.CurrentSearchCol).GetValue(i, null) == searchDate
                         : typeof(ClaimsView).GetProperty(DataTableGeneric.CurrentSearchCol).GetValue(i, null).ToString().ToLower().Contains(DataTableGeneric.SearchString.ToLower())).ToList();
                 }
                 /*
