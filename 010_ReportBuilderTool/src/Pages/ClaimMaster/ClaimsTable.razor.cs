@@ -89,10 +89,11 @@ namespace ReportBuilderTool.Pages.ClaimMaster
             }
         }
 
-        public void Dispose()
+        protected override void Dispose(bool disposing)
         {
             _cts.Cancel();
             _cts.Dispose();
+            base.Dispose(disposing);
         }
 
         private void PrepareDataTable()
@@ -114,6 +115,9 @@ namespace ReportBuilderTool.Pages.ClaimMaster
 
             // The subscriber id goes into SubscriberIdVal, and a missing amount or date becomes 0
             // or an empty string before formatting.
+            if (calims == null)
+                return Array.Empty<ClaimTableModel>();
+
             return calims.Select(c => new ClaimTableModel()
             {
                 ClaimNo = c.ClaimNo,
