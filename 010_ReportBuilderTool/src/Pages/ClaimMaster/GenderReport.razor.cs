@@ -87,12 +87,14 @@ namespace ReportBuilderTool.Pages.ClaimMaster
             }
             catch (Exception ex)
             {
+                _loaderService.Hide();
                 Error.ProcessError(ex, typeof(GenderReport).ToString());
             }
         }
-        void IDisposable.Dispose()
+        protected override void Dispose(bool disposing)
         {
             ConnectedUserService.NotifyGenderCrunching -= OnNofiy;
+            base.Dispose(disposing);
         }
 
         void OnNofiy()
@@ -141,6 +143,7 @@ namespace ReportBuilderTool.Pages.ClaimMaster
             }
             catch (Exception ex)
             {
+                _loaderService.Hide();
                 Error.ProcessError(ex, typeof(GenderReport).ToString());
             }
             if (IsDisposed)
