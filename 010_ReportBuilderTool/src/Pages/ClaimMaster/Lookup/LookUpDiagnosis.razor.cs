@@ -109,12 +109,16 @@ namespace ReportBuilderTool.Pages.ClaimMaster.Lookup
                 {
                     _popServices.Show(PopupStateType.error, "Couldn't Retrive Diagnosis Codes");
                 }
-                return res;
+                else
+                {
+                    searchRes.AddRange(res);
+                }
+                return res ?? new List<string>();
             }
             catch (Exception e)
             {
                 Error.ProcessError(e, typeof(LookUpDiagnosis).ToString());
-                return null;
+                return new List<string>();
             }
         }
         public void Enter(KeyboardEventArgs e)
