@@ -100,12 +100,14 @@ namespace ReportBuilderTool.Pages.ClaimMaster.Lookup
                     _popServices.Show(PopupStateType.error, "Couldn't Retrive Revenue Codes");
                 }
 
-                return SearchResult;
+                if (SearchResult != null) searchRes.AddRange(SearchResult);
+
+                return SearchResult ?? new List<string>();
             }
             catch (Exception ex)
             {
                 Error.ProcessError(ex, typeof(LookUpRevenue).ToString());
-                return null;
+                return new List<string>();
             }
 
         }
