@@ -109,12 +109,16 @@ namespace ReportBuilderTool.Pages.ClaimMaster.Lookup
                 {
                     _popServices.Show(PopupStateType.error, "Couldn't Retrive Procedure Codes");
                 }
-                return res;
+                else
+                {
+                    searchRes.AddRange(res);
+                }
+                return res ?? new List<string>();
             }
             catch (Exception e)
             {
                 Error.ProcessError(e, typeof(LookupProcedure).ToString());
-                return null;
+                return new List<string>();
             }
 
         }
