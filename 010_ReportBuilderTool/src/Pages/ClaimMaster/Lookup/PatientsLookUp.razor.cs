@@ -82,7 +82,7 @@ namespace ReportBuilderTool.Pages.ClaimMaster.Lookup
             try
             {
                 _searchRes = await Task.Run(() =>  
-                PatientsId.Where(i => i.ToLower().Contains(text.ToLower())).ToList(),_cts.Token);
+                (PatientsId ?? new List<string>()).Where(i => i.ToLower().Contains(text.ToLower())).ToList(),_cts.Token);
 
                 if (_searchRes == null)
                 {
@@ -94,7 +94,7 @@ namespace ReportBuilderTool.Pages.ClaimMaster.Lookup
             catch(Exception ex)
             {
                 Error.ProcessError(ex, typeof(PatientsLookUp).ToString());
-                return null;
+                return new List<string>();
             }
 
             
