@@ -155,12 +155,12 @@ namespace ReportBuilderTool.Pages.ClaimMaster.Lookup
                 builder.AddAttribute(63, "class", "modal-footer");
                 builder.OpenElement(64, "button");
                 builder.AddAttribute(65, "type", "button");
-                builder.AddAttribute(66, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, () =>
+                builder.AddAttribute(66, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, async () =>
                 {
                     if (!string.IsNullOrEmpty(LookUpPatient?.SelectedPatient))
                     {
-                        OnConfirmPatient.InvokeAsync(LookUpPatient);
-                        Callback.InvokeAsync();
+                        await OnConfirmPatient.InvokeAsync(LookUpPatient);
+                        await Callback.InvokeAsync();
                     }
                     ClosePopup();
                 }));
