@@ -24,7 +24,7 @@ using ReportBuilderTool.Data.Queries;
 namespace ReportBuilderTool.Pages.ClaimMaster.PatientHistory
 {
     [Route("/CM/patienthistory/{id}")]
-    public partial class PatientHistory : OwningComponentBase, IDisposable
+    public partial class PatientHistory : OwningComponentBase
     {
         [Inject]
         private IJSRuntime _jsRuntime { get; set; }
@@ -83,6 +83,8 @@ namespace ReportBuilderTool.Pages.ClaimMaster.PatientHistory
                 catch (Exception exception)
                 {
                     Error.ProcessError(exception, typeof(PatientHistory).ToString());
+                    _LoaderService.Hide();
+                    return;
                 }
 
                 await ChangeMember(null, true);
@@ -161,7 +163,7 @@ namespace ReportBuilderTool.Pages.ClaimMaster.PatientHistory
             if (!string.IsNullOrEmpty(DataTableGeneric.CurrentSearchCol) && !string.IsNullOrEmpty(DataTableGeneric.SearchString))
             {
                 claims = claims.Where(i => typeof(ClaimsView).GetProperty(DataTableGeneric.CurrentSearchCol).GetValue(i, null) != null)
-                    .Where(i => typeof(ClaimsView).GetProperty(DataTableGeneric.CurrentSearchCol).GetType() == typeof(DateTime) ?
+                    .Where(i => typeof(ClaimsView).GetProperty(DataTableGeneric.CurrentSearchCol).PropertyType == typeof(DateTime) ?
                     (DateTime)typeof(ClaimsView).GetProperty(DataTableGeneric.CurrentSearchCol).GetValue(i, null)
                     == Convert.ToDateTime(DataTableGeneric.SearchString) :
                     typeof(ClaimsView).GetProperty(DataTableGeneric.CurrentSearchCol).GetValue(i, null).ToString().ToLower().Contains(DataTableGeneric.SearchString.ToLower())).ToList();
@@ -193,7 +195,7 @@ namespace ReportBuilderTool.Pages.ClaimMaster.PatientHistory
                 if (!string.IsNullOrEmpty(DataTableGeneric.CurrentSearchCol) && !string.IsNullOrEmpty(DataTableGeneric.SearchString))
                 {
                     claims = claims.Where(i => typeof(ClaimsView).GetProperty(DataTableGeneric.CurrentSearchCol).GetValue(i, null) != null)
-                        .Where(i => typeof(ClaimsView).GetProperty(DataTableGeneric.CurrentSearchCol).GetType() == typeof(DateTime) ?
+                        .Where(i => typeof(ClaimsView).GetProperty(DataTableGeneric.CurrentSearchCol).PropertyType == typeof(DateTime) ?
                         (DateTime)typeof(ClaimsView).GetProperty(DataTableGeneric.CurrentSearchCol).GetValue(i, null)
                         == Convert.ToDateTime(DataTableGeneric.SearchString) :
                         typeof(ClaimsView).GetProperty(DataTableGeneric.CurrentSearchCol).GetValue(i, null).ToString().ToLower().Contains(DataTableGeneric.SearchString.ToLower())).ToList();
@@ -252,6 +254,15 @@ namespace ReportBuilderTool.Pages.ClaimMaster.PatientHistory
         {
             _cts.Cancel();
             _cts.Dispose();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                Dispose();
+            }
+            base.Dispose(disposing);
         }
     }
 }
