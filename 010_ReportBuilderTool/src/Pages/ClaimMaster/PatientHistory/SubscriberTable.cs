@@ -75,10 +75,10 @@ namespace ReportBuilderTool.Pages.ClaimMaster.PatientHistory
                 var response = _query.GetSubcribersTableModel(DataTableGeneric.SSTable ? DataTableGeneric.TakeFrom : 0, DataTableGeneric.SSTable ? DataTableGeneric.RowCount : 100, DataTableGeneric.CurrentSortCol,
                    DataTableGeneric.SortDesc, DataTableGeneric.CurrentSearchCol, DataTableGeneric.SearchString, DataTableGeneric.CurrentSearchColType);
 
-                if(response.Equals(null))
+                if(response.Item1 == null)
                 {
                     _popServices.Show(PopupStateType.error, $"Couldn't Retrieve SubScriper Date");
-
+                    return;
                 }
 
                 _subcribersTables = response.Item1.Select(s=>s.ConvertId());
