@@ -95,9 +95,11 @@ namespace ReportBuilderTool.Pages.ClaimMaster
                 Error.ProcessError(ex, typeof(PatientState).ToString());
             }
         }
-        void IDisposable.Dispose()
+        protected override void Dispose(bool disposing)
         {
-            ConnectedUserService.NotifyStateCrunching -= OnNofiy;
+            if (disposing)
+                ConnectedUserService.NotifyStateCrunching -= OnNofiy;
+            base.Dispose(disposing);
         }
 
         async void OnNofiy()
