@@ -30,7 +30,7 @@ namespace ReportBuilderTool.Pages.ClaimMaster.Reports
     #nullable enable
     #pragma warning disable 1591
 
-    public partial class ClaimMasterReport : OwningComponentBase, IDisposable
+    public partial class ClaimMasterReport : OwningComponentBase
     {
         #nullable restore
         #pragma warning restore 1591
@@ -228,7 +228,9 @@ namespace ReportBuilderTool.Pages.ClaimMaster.Reports
             }
             catch (Exception e)
             {
+                this._LoaderService.Hide();
                 Error!.ProcessError(e, typeof(ClaimMasterReport).ToString());
+                return;
             }
             this._LoaderService.Hide();
             this._PopUpService.Show(PopupStateType.success, "Your report has been saved");
@@ -243,6 +245,7 @@ namespace ReportBuilderTool.Pages.ClaimMaster.Reports
                 if (RetrieveNames == null)
                 {
                     this._PopUpService.Show(PopupStateType.error, "Couldn't Retrive Saved Reports");
+                    return;
                 }
 
                 if (RetrieveNames != null && !RetrieveNames.Any())
@@ -324,6 +327,15 @@ namespace ReportBuilderTool.Pages.ClaimMaster.Reports
         public void Close()
         {
             this.showdialog = false;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                this.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         public void Dispose()
@@ -425,6 +437,7 @@ namespace ReportBuilderTool.Pages.ClaimMaster.Reports
             try
             {
                 //Calculate Zips From City and State Filters
+                this._claimsReportFilters.ZipCodes?.Clear();
                 if (this._selectedCities != null && this._selectedCities.Count > 0)
                 {
                     this._claimsReportFilters.CityDropdown = this._selectedCities;
@@ -697,6 +710,7 @@ namespace ReportBuilderTool.Pages.ClaimMaster.Reports
             }
             catch (Exception e)
             {
+                this._LoaderService.Hide();
                 Error!.ProcessError(e, typeof(ClaimMasterReport).ToString());
             }
         }
@@ -713,7 +727,7 @@ namespace ReportBuilderTool.Pages.ClaimMaster.Reports
                     claims = claims.Where(i =>
                             typeof(ClaimsView).GetProperty(this.DataTableGeneric.CurrentSearchCol)!.GetValue(i, null) != null)
                         .Where(i =>
-                            typeof(ClaimsView).GetProperty(this.DataTableGeneric.CurrentSearchCol)!.GetType() ==
+                            typeof(ClaimsView).GetProperty(this.DataTableGeneric.CurrentSearchCol)!.PropertyType ==
                             typeof(DateTime)
                                 ? (DateTime)typeof(ClaimsView).GetProperty(this.DataTableGeneric.CurrentSearchCol)!
                                                     .GetValue(i, null) ==
@@ -777,7 +791,7 @@ namespace ReportBuilderTool.Pages.ClaimMaster.Reports
                     claims = claims.Where(i =>
                             typeof(ClaimsView).GetProperty(this.DataTableGeneric.CurrentSearchCol)!.GetValue(i, null) != null)
                         .Where(i =>
-                            typeof(ClaimsView).GetProperty(this.DataTableGeneric.CurrentSearchCol)!.GetType() ==
+                            typeof(ClaimsView).GetProperty(this.DataTableGeneric.CurrentSearchCol)!.PropertyType ==
                             typeof(DateTime)
                                 ? (DateTime)typeof(ClaimsView).GetProperty(this.DataTableGeneric.CurrentSearchCol)!
                                                     .GetValue(i, null) ==
