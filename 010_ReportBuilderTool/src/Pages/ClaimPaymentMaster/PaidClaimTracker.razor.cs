@@ -92,6 +92,11 @@ namespace ReportBuilderTool.Pages.ClaimPaymentMaster
       _cts.Cancel();
       _cts.Dispose();
     }
+    protected override void Dispose(bool disposing)
+    {
+      if (disposing) Dispose();
+      base.Dispose(disposing);
+    }
     private void PrepareDataTable()
     {
       // Returns early only when the list is null; an empty list still builds a table with headers
@@ -326,6 +331,8 @@ namespace ReportBuilderTool.Pages.ClaimPaymentMaster
       // href='/CPM/paidclaimdetail/A1/'>A1</a>", and the getter returns that markup.
       set => _claimNumber = $"<a href='/CPM/paidclaimdetail/{value}/'>{value}</a>";
     }
+    private decimal ChargedAmountValue =>
+      decimal.Parse(ChargedAmount, NumberStyles.Currency, FormatInfo);
     [Display(Order = 1)]
     public string ClaimNumberVal { get; set; }
     [Display(Order = 2)]
@@ -356,11 +363,11 @@ namespace ReportBuilderTool.Pages.ClaimPaymentMaster
     /// <summary>
     /// Paid over charged times 100, rounded to a whole number with Math.Round's default to-even
     /// rule: "$250.00" paid of "$1,000.00" charged gives 25, and 12.5 rounds to 12. A charged
-    /// amount of zero makes the decimal division throw DivideByZeroException, and a null or
+    /// amount of zero gives 0, and a null or
     /// unparseable amount throws when read.
     /// </summary>
     [SkipDownload]
-    public decimal PayerPaidAmountPercentage => Math.Round(
+    public decimal PayerPaidAmountPercentage => ChargedAmountValue == 0 ? 0 : Math.Round(
       decimal.Parse(PayerPaidAmount
         , NumberStyles.Currency, FormatInfo) *
       100 /
@@ -392,7 +399,7 @@ namespace ReportBuilderTool.Pages.ClaimPaymentMaster
     /// patient) as the numerator, so it passes 100 when the combined amount exceeds the charge.
     /// </summary>
     [SkipDownload]
-    public decimal PayerPatientPaidAmountPercentage => Math.Round(
+    public decimal PayerPatientPaidAmountPercentage => ChargedAmountValue == 0 ? 0 : Math.Round(
       decimal.Parse(
         PayerPatientAmount,
         NumberStyles.Currency, FormatInfo) * 100 /
