@@ -114,7 +114,7 @@ namespace ReportBuilderTool.Pages.ClaimPaymentMaster
             if (!string.IsNullOrEmpty(DataTableGeneric.CurrentSearchCol) && !string.IsNullOrEmpty(DataTableGeneric.SearchString))
                 data = data
                     .Where(i => typeof(PayerResponseStatistics).GetProperty(DataTableGeneric.CurrentSearchCol).GetValue(i) != null)
-                    .Where(i => typeof(PayerResponseStatistics).GetProperty(DataTableGeneric.CurrentSearchCol).GetType() == typeof(DateTime) ? (DateTime)typeof(ClaimsView).GetProperty(DataTableGeneric.CurrentSearchCol).GetValue(i) == Convert.ToDateTime(DataTableGeneric.SearchString) : typeof(PayerResponseStatistics).GetProperty(DataTableGeneric.CurrentSearchCol).GetValue(i).ToString().ToLower().Contains(DataTableGeneric.SearchString.ToLower()))
+                    .Where(i => typeof(PayerResponseStatistics).GetProperty(DataTableGeneric.CurrentSearchCol).PropertyType == typeof(DateTime) ? (DateTime)typeof(PayerResponseStatistics).GetProperty(DataTableGeneric.CurrentSearchCol).GetValue(i) == Convert.ToDateTime(DataTableGeneric.SearchString) : typeof(PayerResponseStatistics).GetProperty(DataTableGeneric.CurrentSearchCol).GetValue(i).ToString().ToLower().Contains(DataTableGeneric.SearchString.ToLower()))
                     .ToList();
 
             // Taken after filtering but before paging, so the table sees the total number of
@@ -155,7 +155,7 @@ namespace ReportBuilderTool.Pages.ClaimPaymentMaster
                 if (!string.IsNullOrEmpty(DataTableGeneric.CurrentSearchCol) && !string.IsNullOrEmpty(DataTableGeneric.SearchString))
                     data = data
                         .Where(i => typeof(PayerResponseStatistics).GetProperty(DataTableGeneric.CurrentSearchCol).GetValue(i) != null)
-                        .Where(i => typeof(PayerResponseStatistics).GetProperty(DataTableGeneric.CurrentSearchCol).GetType() == typeof(DateTime) ? (DateTime)typeof(ClaimsView).GetProperty(DataTableGeneric.CurrentSearchCol).GetValue(i) == Convert.ToDateTime(DataTableGeneric.SearchString) : typeof(PayerResponseStatistics).GetProperty(DataTableGeneric.CurrentSearchCol).GetValue(i).ToString().ToLower().Contains(DataTableGeneric.SearchString.ToLower()))
+                        .Where(i => typeof(PayerResponseStatistics).GetProperty(DataTableGeneric.CurrentSearchCol).PropertyType == typeof(DateTime) ? (DateTime)typeof(PayerResponseStatistics).GetProperty(DataTableGeneric.CurrentSearchCol).GetValue(i) == Convert.ToDateTime(DataTableGeneric.SearchString) : typeof(PayerResponseStatistics).GetProperty(DataTableGeneric.CurrentSearchCol).GetValue(i).ToString().ToLower().Contains(DataTableGeneric.SearchString.ToLower()))
                         .ToArray();
 
                 data = DataTableGeneric.SortDesc ?
