@@ -95,7 +95,7 @@ namespace ReportBuilderTool.Pages.ClaimStatus
                 
                 _loaderService.Show("Loading Claim Details");
                 _claimRecords = await _hipaaQuery.GetClaimRecordsFullGraph(ClaimNo);
-                _selectedClaimId = _claimRecords?.FirstOrDefault()?.Id;
+                _selectedClaimId = ClaimId ?? _claimRecords?.FirstOrDefault()?.Id;
                 _claimPayers = _hipaaQuery.GetPayers(_claimRecords?.Select(p => p.PayerId).ToList());
                 _selectedPayer = _claimPayers?.FirstOrDefault();
                 _allPayers = _hipaaQuery.GetPayers();
@@ -146,7 +146,11 @@ namespace ReportBuilderTool.Pages.ClaimStatus
                     {
                         buffer = _allPayers.FirstOrDefault(p => p.PayerId == PayerRef._storedPayer.PayerId);
                     }
-                    _allPayers[_allPayers.IndexOf(buffer)] = PayerRef._storedPayer;
+                    var payerIndex = _allPayers.FindIndex(p => p.PayerId == PayerRef._storedPayer.PayerId);
+                    if (payerIndex >= 0)
+                    {
+                        _allPayers[payerIndex] = PayerRef._storedPayer;
+                    }
                 }
                 _selectedPayer = PayerRef._storedPayer;
                 PopupRef.ClosePopup();
@@ -177,7 +181,11 @@ namespace ReportBuilderTool.Pages.ClaimStatus
                     {
                         buffer = _allPartners.FirstOrDefault(p => p.TradingPartnerId == PartnerRef._tradingPartner.TradingPartnerId);
                     }
-                    _allPartners[_allPartners.IndexOf(buffer)] = PartnerRef._tradingPartner;
+                    var partnerIndex = _allPartners.FindIndex(p => p.TradingPartnerId == PartnerRef._tradingPartner.TradingPartnerId);
+                    if (partnerIndex >= 0)
+                    {
+                        _allPartners[partnerIndex] = PartnerRef._tradingPartner;
+                    }
                 }
                 _selectedPartner = PartnerRef._tradingPartner;
                 PopupRef.ClosePopup();
@@ -211,7 +219,7 @@ namespace ReportBuilderTool.Pages.ClaimStatus
             catch (Exception ex)
             {
                 Error.ProcessError(ex, typeof(SendClaimStatusRequest).ToString());
-                return null;
+                return new List<string>();
             }
             
         }
@@ -271,6 +279,7 @@ namespace ReportBuilderTool.Pages.ClaimStatus
             }
             catch(Exception ex)
             {
+                _loaderService.Hide();
                 Error.ProcessError(ex, typeof(SendClaimStatusRequest).ToString());
             }
             
