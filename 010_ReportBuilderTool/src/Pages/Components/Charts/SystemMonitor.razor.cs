@@ -51,11 +51,11 @@ namespace ReportBuilderTool.Pages.Components.Charts
         /// Slot bookkeeping for UpdateCharts; the Prod strings become the chart legend prefixes in
         /// the markup, such as "CM CPU Usage".
         /// </summary>
-        private static bool Y2Added;
-        private static bool Y3Added;
-        private static string Y2Prod;
-        private static string Y3Prod;
-        private static string Y4Prod;
+        private bool Y2Added;
+        private bool Y3Added;
+        private string Y2Prod;
+        private string Y3Prod;
+        private string Y4Prod;
 
         /// <summary>
         /// Chooses which application sections appear; ReportBuilder shows every subscribed
@@ -127,8 +127,8 @@ namespace ReportBuilderTool.Pages.Components.Charts
                     {
                         Y2Added = true;
                         Y2Prod = "CM";
-                        _cpu.Y2 = Perfmon.HistoricCmCpu?.Values.ToList().Cast<object>().ToList();
-                        _memo.Y2 = Perfmon.HistoricCmRam?.Values.ToList().Cast<object>().ToList();
+                        _cpu.Y2 = Perfmon.HistoricCmCpu?.OrderByDescending(k => k.Key).Select(k => k.Value).Cast<object>().ToList();
+                        _memo.Y2 = Perfmon.HistoricCmRam?.OrderByDescending(k => k.Key).Select(k => k.Value).Cast<object>().ToList();
                         // Disk I/O charts use their own X labels, built from that application's
                         // own sample keys.
                         _cmR.X = Perfmon.HistoricCmIoReads?.Keys.Select(k => k.ToString("yyyy-MM-dd HH:mm:ss")).ToList();
@@ -148,15 +148,15 @@ namespace ReportBuilderTool.Pages.Components.Charts
                         {
                             Y2Added = true;
                             Y2Prod = "CPM";
-                            _cpu.Y2 = Perfmon.HistoricCpmCpu?.Values.ToList().Cast<object>().ToList();
-                            _memo.Y2 = Perfmon.HistoricCpmRam?.Values.ToList().Cast<object>().ToList();
+                            _cpu.Y2 = Perfmon.HistoricCpmCpu?.OrderByDescending(k => k.Key).Select(k => k.Value).Cast<object>().ToList();
+                            _memo.Y2 = Perfmon.HistoricCpmRam?.OrderByDescending(k => k.Key).Select(k => k.Value).Cast<object>().ToList();
                         }
                         else
                         {
                             Y3Added = true;
                             Y3Prod = "CPM";
-                            _cpu.Y3 = Perfmon.HistoricCpmCpu?.Values.ToList().Cast<object>().ToList();
-                            _memo.Y3 = Perfmon.HistoricCpmRam?.Values.ToList().Cast<object>().ToList();
+                            _cpu.Y3 = Perfmon.HistoricCpmCpu?.OrderByDescending(k => k.Key).Select(k => k.Value).Cast<object>().ToList();
+                            _memo.Y3 = Perfmon.HistoricCpmRam?.OrderByDescending(k => k.Key).Select(k => k.Value).Cast<object>().ToList();
                         }
                         _cpmR.X = Perfmon.HistoricCpmIoReads?.Keys.Select(k => k.ToString("yyyy-MM-dd HH:mm:ss")).ToList();
                         _cpmR.Y = Perfmon.HistoricCpmIoReads?.Values.ToList().Cast<object>().ToList();
@@ -175,22 +175,22 @@ namespace ReportBuilderTool.Pages.Components.Charts
                         {
                             Y2Added = true;
                             Y2Prod = "EM";
-                            _cpu.Y2 = Perfmon.HistoricEmCpu?.Values.ToList().Cast<object>().ToList();
-                            _memo.Y2 = Perfmon.HistoricEmRam?.Values.ToList().Cast<object>().ToList();
+                            _cpu.Y2 = Perfmon.HistoricEmCpu?.OrderByDescending(k => k.Key).Select(k => k.Value).Cast<object>().ToList();
+                            _memo.Y2 = Perfmon.HistoricEmRam?.OrderByDescending(k => k.Key).Select(k => k.Value).Cast<object>().ToList();
                         }
                         else if (!Y3Added)
                         {
                             Y3Added = true;
                             Y3Prod = "EM";
-                            _cpu.Y3 = Perfmon.HistoricEmCpu?.Values.ToList().Cast<object>().ToList();
-                            _memo.Y3 = Perfmon.HistoricEmRam?.Values.ToList().Cast<object>().ToList();
+                            _cpu.Y3 = Perfmon.HistoricEmCpu?.OrderByDescending(k => k.Key).Select(k => k.Value).Cast<object>().ToList();
+                            _memo.Y3 = Perfmon.HistoricEmRam?.OrderByDescending(k => k.Key).Select(k => k.Value).Cast<object>().ToList();
                         }
                         else
                         {
                             // No flag tracks Y4 because EM is the last application placed.
                             Y4Prod = "EM";
-                            _cpu.Y4 = Perfmon.HistoricEmCpu?.Values.ToList().Cast<object>().ToList();
-                            _memo.Y4 = Perfmon.HistoricEmRam?.Values.ToList().Cast<object>().ToList();
+                            _cpu.Y4 = Perfmon.HistoricEmCpu?.OrderByDescending(k => k.Key).Select(k => k.Value).Cast<object>().ToList();
+                            _memo.Y4 = Perfmon.HistoricEmRam?.OrderByDescending(k => k.Key).Select(k => k.Value).Cast<object>().ToList();
                         }
                         _emR.X = Perfmon.HistoricEmIoReads?.Keys.Select(k => k.ToString("yyyy-MM-dd HH:mm:ss")).ToList();
                         _emR.Y = Perfmon.HistoricEmIoReads?.Values.ToList().Cast<object>().ToList();
