@@ -23,7 +23,7 @@ namespace ReportBuilderTool.Pages.Components.Counters
     /// Use InitCounters method to re intialize the counter using the ProductType
     /// this methos is called when the InitIndex event is called  
     /// </summary>
-    public class IndexCounter : OwningComponentBase,IDisposable
+    public class IndexCounter : OwningComponentBase
     {
 
         #region Dependancy injection 
@@ -108,6 +108,15 @@ namespace ReportBuilderTool.Pages.Components.Counters
             InitIndex.Notify -= InitCounters;
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         #region Counter Tools
 
         
@@ -134,13 +143,13 @@ namespace ReportBuilderTool.Pages.Components.Counters
                         for (int i = 0; i < MasterCurrentClaimJson?.Count; i++)
                         {
                             var ExtraStatus = (MasterCurrentClaimJson?[i]?.Value?[0]?.Value ?? 0)
-                            + (ClaimPaymentCurrentClaimJson?[i]?.Value?[0]?.Value ?? 0)
-                            + (EnrollmentCriticalMaster?[i]?.Value?[0]?.Value ?? 0)
-                            + (ClaimStatusCurrentClaimJson?[i]?.Value?[0]?.Value ?? 0);
+                            + (ClaimPaymentCurrentClaimJson?.ElementAtOrDefault(i)?.Value?[0]?.Value ?? 0)
+                            + (EnrollmentCriticalMaster?.ElementAtOrDefault(i)?.Value?[0]?.Value ?? 0)
+                            + (ClaimStatusCurrentClaimJson?.ElementAtOrDefault(i)?.Value?[0]?.Value ?? 0);
                             var ExtraStatus2 = (MasterCurrentClaimJson?[i]?.Value?[1]?.Value ?? 0)
-                            + (ClaimPaymentCurrentClaimJson?[i]?.Value?[1]?.Value ?? 0)
-                            + (EnrollmentCriticalMaster?[i]?.Value?[1]?.Value ?? 0)
-                            + (ClaimStatusCurrentClaimJson?[i]?.Value?[1]?.Value ?? 0);
+                            + (ClaimPaymentCurrentClaimJson?.ElementAtOrDefault(i)?.Value?[1]?.Value ?? 0)
+                            + (EnrollmentCriticalMaster?.ElementAtOrDefault(i)?.Value?[1]?.Value ?? 0)
+                            + (ClaimStatusCurrentClaimJson?.ElementAtOrDefault(i)?.Value?[1]?.Value ?? 0);
 
                             var rev = MasterCurrentClaimJson[i].Key.ToLower().Contains("error");
                             _Counters.Add(new ChartObject<string, List<ChartObject<IndexCountAndRef, (string, string)>>>()
