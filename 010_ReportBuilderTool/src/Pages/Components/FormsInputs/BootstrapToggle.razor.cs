@@ -7,8 +7,14 @@ using ReportBuilderTool.Services.GenericServices;
 
 namespace ReportBuilderTool.Pages.Components.FormsInputs
 {
-    public class BootstrapToggle : ComponentBase
+    public class BootstrapToggle : ComponentBase, IDisposable
     {
+        private DotNetObjectReference<BootstrapToggle> _objRef;
+
+        public void Dispose()
+        {
+            _objRef?.Dispose();
+        }
         [Parameter]
         public string _elmId { get; set; } = Guid.NewGuid().ToString();
         [Parameter]
@@ -67,8 +73,8 @@ namespace ReportBuilderTool.Pages.Components.FormsInputs
             {
                 if (firstRender)
                 {
-                    var objRef = DotNetObjectReference.Create(this);
-                   await _jSRuntime.InvokeAsync<object>("Init_BootstrapToggle", _elmId,objRef);
+                    _objRef = DotNetObjectReference.Create(this);
+                   await _jSRuntime.InvokeAsync<object>("Init_BootstrapToggle", _elmId,_objRef);
                 }
             }
             catch (Exception ex)
@@ -79,12 +85,12 @@ namespace ReportBuilderTool.Pages.Components.FormsInputs
 
 
         [JSInvokable("ToggleValue")]
-        public void ChangeAgeValue(bool value)
+        public async void ChangeAgeValue(bool value)
         {
             try
             {
                 ToggleVal = value;
-                OnValueToggle.InvokeAsync(ToggleVal);
+                await OnValueToggle.InvokeAsync(ToggleVal);
 
             }
             catch (Exception ex)
