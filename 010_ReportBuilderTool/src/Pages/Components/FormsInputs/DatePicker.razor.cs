@@ -7,8 +7,10 @@ using ReportBuilderTool.Services.GenericServices;
 
 namespace ReportBuilderTool.Pages.Components.FormsInputs
 {
-    public class DatePicker : ComponentBase
+    public class DatePicker : ComponentBase, IDisposable
     {
+        private DotNetObjectReference<DatePicker> _objRef;
+
         public DatePicker()
         {
 
@@ -47,8 +49,8 @@ namespace ReportBuilderTool.Pages.Components.FormsInputs
             {
                 if (firstRender)
                 {
-                    var objRef = DotNetObjectReference.Create(this);
-                    await _jSRuntime.InvokeAsync<object>("Init_datetimepicker", _elmId, objRef);
+                    _objRef = DotNetObjectReference.Create(this);
+                    await _jSRuntime.InvokeAsync<object>("Init_datetimepicker", _elmId, _objRef);
                 }
             }
             catch (Exception ex)
@@ -58,18 +60,23 @@ namespace ReportBuilderTool.Pages.Components.FormsInputs
         }
 
         [JSInvokable("DateValue")]
-        public void ChangeDateValue(string date)
+        public async void ChangeDateValue(string date)
         {
             try
             {
                 Date = DateTime.Parse(date);
-                OnDateChange.InvokeAsync(Date);
+                await OnDateChange.InvokeAsync(Date);
 
             }
             catch (Exception ex)
             {
                 _Error.ProcessError(ex, GetType().ToString());
             }
+        }
+
+        public void Dispose()
+        {
+            _objRef?.Dispose();
         }
     }
 }
