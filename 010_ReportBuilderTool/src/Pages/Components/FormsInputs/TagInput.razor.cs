@@ -8,8 +8,14 @@ using ReportBuilderTool.Services.GenericServices;
 
 namespace ReportBuilderTool.Pages.Components.FormsInputs
 {
-    public class TagInput : ComponentBase
+    public class TagInput : ComponentBase, IDisposable
     {
+        private DotNetObjectReference<TagInput> _objRef;
+
+        public void Dispose()
+        {
+            _objRef?.Dispose();
+        }
         [Parameter]
         public string _elmId { get; set; } = Guid.NewGuid().ToString();
  
@@ -42,8 +48,8 @@ namespace ReportBuilderTool.Pages.Components.FormsInputs
             {
                 if (firstRender)
                 {
-                    var objRef = DotNetObjectReference.Create(this);
-                    await _jSRuntime.InvokeAsync<object>("init_TagsInput", _elmId, objRef);
+                    _objRef = DotNetObjectReference.Create(this);
+                    await _jSRuntime.InvokeAsync<object>("init_TagsInput", _elmId, _objRef);
                 }
             }
             catch (Exception ex)
@@ -54,12 +60,12 @@ namespace ReportBuilderTool.Pages.Components.FormsInputs
 
 
         [JSInvokable("TagInputValue")]
-        public void ChangeAgeValue(string value)
+        public async void ChangeAgeValue(string value)
         {
             try
             {
                 TagInputVal = value;
-                OnValueChange.InvokeAsync(TagInputVal);
+                await OnValueChange.InvokeAsync(TagInputVal);
 
             }
             catch (Exception ex)
