@@ -7,7 +7,7 @@ using ReportBuilderTool.Services.GenericServices;
 
 namespace ReportBuilderTool.Pages.Components.FormsInputs
 {
-    public class TimePicker : ComponentBase
+    public class TimePicker : ComponentBase, IDisposable
     {
         [Parameter]
         public string DefaultTime { get; set; }
@@ -18,6 +18,7 @@ namespace ReportBuilderTool.Pages.Components.FormsInputs
         public PopUpService _PopupService { get; set; }
         [CascadingParameter] private ErrorHandling _Error { get; set; }
         [Inject] private IJSRuntime JSRuntime { get; set; }
+        private DotNetObjectReference<TimePicker> objRef;
 
         protected override void BuildRenderTree(RenderTreeBuilder builder)
         {
@@ -25,7 +26,7 @@ namespace ReportBuilderTool.Pages.Components.FormsInputs
             builder.AddAttribute(1, "class", "form-group");
             builder.OpenElement(2, "div");
             builder.AddAttribute(3, "class", "input-group data");
-            builder.AddAttribute(4, "id", "myDatepicker3");
+            builder.AddAttribute(4, "id", elm);
             builder.OpenElement(5, "input");
             builder.AddAttribute(6, "type", "text");
             builder.AddAttribute(7, "oninput", "this.value = this.value.replace(/[^0-9.:]/g, '');");
@@ -45,13 +46,18 @@ namespace ReportBuilderTool.Pages.Components.FormsInputs
             base.OnInitialized();
         }
 
+        public void Dispose()
+        {
+            objRef?.Dispose();
+        }
+
         protected override async void OnAfterRender(bool firstRender)
         {
             try
             {
                 if (firstRender)
                 {
-                    var objRef = DotNetObjectReference.Create(this);
+                    objRef = DotNetObjectReference.Create(this);
                     await JSRuntime.InvokeAsync<object>("getTime", elm, objRef);
                     StateHasChanged();
                 }
