@@ -31,6 +31,8 @@ namespace ReportBuilderTool.Pages.Components.FormsInputs
         int currentYear;
         int currentMonth;
         bool days;
+        int _pendingUpdates;
+        protected override bool ShouldRender() => _pendingUpdates == 0;
         protected override void OnInitialized()
         {
             GetMonthsList(DateTime.Now, -9);
@@ -46,6 +48,7 @@ namespace ReportBuilderTool.Pages.Components.FormsInputs
             _sliderTo = _sliderTo > 9 ? 9 : _sliderTo;
             _sliderFrom = _sliderFrom > 9 ? 0 : _sliderFrom;
             days = _selectedSpanCategory == DateSpanType.D;
+            _pendingUpdates++;
             switch (_selectedSpanCategory)
             {
                 case DateSpanType.Y:
@@ -73,6 +76,7 @@ namespace ReportBuilderTool.Pages.Components.FormsInputs
                     break;
             }
 
+            _pendingUpdates--;
             RangeRef.Values = _dateSpanValues.Select(v => v.Item1).ToArray();
             RangeRef.From = _sliderFrom;
             RangeRef.To = _sliderTo;
