@@ -171,8 +171,8 @@ namespace ReportBuilderTool.Pages.Components.Testing
         {
             SampleData = new List<ChartValModel>
     {
-        new ChartValModel { name = "Al", value = 4822023 },
-        new ChartValModel { name = "AL", value = 731449 },
+        new ChartValModel { name = "AL", value = 4822023 },
+        new ChartValModel { name = "AK", value = 731449 },
         new ChartValModel { name = "AZ", value = 6553255 },
         new ChartValModel { name = "AR", value = 2949131 },
         new ChartValModel { name = "CA", value = 38041430 },
@@ -193,7 +193,7 @@ namespace ReportBuilderTool.Pages.Components.Testing
         new ChartValModel { name = "ME", value = 1329192 },
         new ChartValModel { name = "MD", value = 5884563 },
         new ChartValModel { name = "MA", value = 6646144 },
-        new ChartValModel { name = "MO", value = 9883360 },
+        new ChartValModel { name = "MI", value = 9883360 },
         new ChartValModel { name = "MN", value = 5379139 },
         new ChartValModel { name = "MS", value = 2984926 },
         new ChartValModel { name = "MO", value = 6021988 },
@@ -222,7 +222,7 @@ namespace ReportBuilderTool.Pages.Components.Testing
         new ChartValModel { name = "WV", value = 1855413 },
         new ChartValModel { name = "WI", value = 5726398 },
         new ChartValModel { name = "WY", value = 576412 },
-        new ChartValModel { name = "AK", value = 3667084 },
+        new ChartValModel { name = "PR", value = 3667084 },
         new ChartValModel { name = "PU", value = 4667084 }
     };
         }
