@@ -85,7 +85,12 @@ namespace ReportBuilderTool.Pages.LogReports
 
         public void OnNotify()
         {
-            if (ConnectedUserService.InFiles > 0)
+            InvokeAsync(ApplyNotify);
+        }
+
+        private void ApplyNotify()
+        {
+            if (ConnectedUserService.InFiles > 0 && _transLogs != null)
             {
                 var sColType = DataTableGeneric.CurrentSearchColType;
                 var searchCol = DataTableGeneric.CurrentSearchCol;
@@ -116,14 +121,14 @@ namespace ReportBuilderTool.Pages.LogReports
 
                 ts = ts.Where(s => searchCol != null && !string.IsNullOrEmpty(searchString) && sColType != null
                             ? sColType == typeof(string)
-                                ? searchColProp.GetValue(s).ToString().ToLower().Contains(searchString.ToLower())
+                                ? (searchColProp.GetValue(s)?.ToString().ToLower().Contains(searchString.ToLower()) ?? false)
                                 : sColType == typeof(DateTime)
-                                    ? DateTime.Parse(searchColProp.GetValue(s).ToString()) == DateTime.Parse(searchString)
-                                    : searchColProp.GetValue(s).ToString().Contains(searchString)
+                                    ? searchColProp.GetValue(s) != null && DateTime.Parse(searchColProp.GetValue(s).ToString()) == DateTime.Parse(searchString)
+                                    : (searchColProp.GetValue(s)?.ToString().Contains(searchString) ?? false)
                             : true).ToList();
 
+                _latestCount += ts.Count;
                 ts.AddRange(_transLogs);
-                _latestCount = ts.Count;
                 _transLogs = DataTableGeneric.SortDesc
                     ? ts.OrderByDescending(d => sortCol != null ? sortColProp.GetValue(d) : d.ProcessDate).Skip(DataTableGeneric.TakeFrom).Take(count == 0 ? _latestCount : count).ToList()
                     : ts.OrderBy(d => sortCol != null ? sortColProp.GetValue(d) : d.ProcessDate).Skip(DataTableGeneric.TakeFrom).Take(count == 0 ? _latestCount : count).ToList();
@@ -131,10 +136,7 @@ namespace ReportBuilderTool.Pages.LogReports
                 PrepareDataTable();
             }
 
-            InvokeAsync(() =>
-            {
-                StateHasChanged();
-            });
+            StateHasChanged();
         }
 
         private void PrepareDataTable()
