@@ -54,7 +54,7 @@ namespace ReportBuilderTool.Pages.LogReports
             }
            
 
-            _fileLog = query.GetTransLogs();
+            _fileLog = query.GetTransLogs() ?? new List<TransLog>();
             if(_fileLog != null)
             {
                 UpdateChart();
@@ -70,6 +70,8 @@ namespace ReportBuilderTool.Pages.LogReports
 
         public void OnNotify()
         {
+            InvokeAsync(() =>
+            {
             if (ConnectedUserService.InFiles > 0)
             {
                 switch (_currentProduct)
@@ -88,8 +90,6 @@ namespace ReportBuilderTool.Pages.LogReports
                 UpdateChart();
             }
 
-            InvokeAsync(() =>
-            {
                 StateHasChanged();
             });
         }
@@ -118,7 +118,7 @@ namespace ReportBuilderTool.Pages.LogReports
 
         private void InitPerDaterXy()
         {
-            var grpupedTransLog = _fileLog.GroupBy(p => p.ProcessDate).OrderByDescending(o => o.Key);
+            var grpupedTransLog = _fileLog.GroupBy(p => p.ProcessDate).OrderBy(o => o.Key);
             _sendDate = grpupedTransLog.Where(d => d.Key.HasValue).Select(p => p.Key.Value.ToShortDateString()).ToList();
 
             _fileLogCountPerDate.Clear();
@@ -134,7 +134,7 @@ namespace ReportBuilderTool.Pages.LogReports
 
         private void InitPerStatusXys()
         {
-            var grpupedTransLog = _fileLog.Where(d => d.ProcessDate.HasValue).GroupBy(p => p.ProcessDate).OrderByDescending(o => o.Key);
+            var grpupedTransLog = _fileLog.Where(d => d.ProcessDate.HasValue).GroupBy(p => p.ProcessDate).OrderBy(o => o.Key);
 
         
             _statusDate = grpupedTransLog.Select(p => p.Key.Value.ToShortDateString()).ToList();
