@@ -88,19 +88,24 @@ namespace ReportBuilderTool.Pages.LogReports
                 if (loadFromFile && logs.Any())
                 {
                     var x = AllLogs(logs, DataTableGeneric.SSTable ? DataTableGeneric.TakeFrom : 0, DataTableGeneric.SSTable ? DataTableGeneric.RowCount : 100, DataTableGeneric.CurrentSortCol, DataTableGeneric.SortDesc, DataTableGeneric.CurrentSearchCol, DataTableGeneric.SearchString, DataTableGeneric.CurrentSearchColType);
-                    if (x.Equals(null) || x.Item2 == 0)
+                    if (x.Item1 == null || x.Item2 == 0)
                     {
                         if (string.IsNullOrEmpty(DataTableGeneric.SearchString))
                         {
                             _popServices.Show(PopupStateType.info, "There is no data available in the error logs table");
                         }
                     }
-                    if (x.Equals(null) || x.Item2 == 0)
+                    if (x.Item1 == null || x.Item2 == 0)
                     {
                         if (!string.IsNullOrEmpty(DataTableGeneric.SearchString))
                         {
                             _popServices.Show(PopupStateType.info, "There is no data available in the error logs table relevant to the search with that " + DataTableGeneric.CurrentSearchCol);
                         }
+                    }
+                    if (x.Item1 == null || x.Item2 == 0)
+                    {
+                        errorstData.Clear();
+                        return;
                     }
                     errorstData = x.Item1.ToList();
                     _latestCount = x.Item2;
