@@ -48,7 +48,7 @@ namespace ReportBuilderTool.Pages.LogReports
 
         /// <summary>
         /// Counts are cleared and refilled in place. The markup shows only TakeLast(20); the date
-        /// groups are sorted newest first, so for the date charts those are the twenty oldest
+        /// groups are sorted oldest first, so for the date charts those are the twenty newest
         /// dates.
         /// </summary>
         private List<object> _sendLogCount = new List<object>();
@@ -94,11 +94,13 @@ namespace ReportBuilderTool.Pages.LogReports
         }
 
         /// <summary>
-        /// Raised by a static event, possibly outside the render context, which is why the redraw
-        /// goes through InvokeAsync; a redraw is requested even when nothing was appended.
+        /// Raised by a static event, possibly outside the render context, which is why the update
+        /// and redraw go through InvokeAsync; a redraw is requested even when nothing was appended.
         /// </summary>
         public void OnNotify()
         {
+            InvokeAsync(() =>
+            {
             if (ConnectedUserService.OutFiles > 0 && _sendLog != null)
             {
                 switch (_currentProduct)
@@ -116,7 +118,8 @@ namespace ReportBuilderTool.Pages.LogReports
 
                 UpdateChart();
             }
-            InvokeAsync(() => { StateHasChanged(); });
+            StateHasChanged();
+            });
         }
 
         #region Charts Events
@@ -154,9 +157,9 @@ namespace ReportBuilderTool.Pages.LogReports
         }
         private void InitPerDateXy()
         {
-            // Grouping uses the whole SentDate value rather than its short-date text, so entries
-            // on one day with different times would give repeated labels.
-            var query = _sendLog.Where(d => d.SentDate != null).GroupBy(p => p.SentDate).OrderByDescending(o => o.Key);
+            // Grouping uses the date part of SentDate, so entries on one day with different times
+            // share one label.
+            var query = _sendLog.Where(d => d.SentDate != null).GroupBy(p => p.SentDate?.Date).OrderBy(o => o.Key);
             _sendDate = query.Select(p => p.Key.Value.ToShortDateString()).ToList();
             _sendLogCountPerDate.Clear();
             foreach (var l in query)
@@ -172,7 +175,7 @@ namespace ReportBuilderTool.Pages.LogReports
         }
         private void InitPerStatusXys()
         {
-            var query = _sendLog.Where(d => d.SentDate != null).GroupBy(p => p.SentDate).OrderByDescending(o => o.Key);
+            var query = _sendLog.Where(d => d.SentDate != null).GroupBy(p => p.SentDate?.Date).OrderBy(o => o.Key);
             _statusDate = query.Select(p => p.Key.Value.ToShortDateString()).ToList();
             _errorSentCount.Clear();
             _succeededSentCount.Clear();
@@ -189,7 +192,7 @@ namespace ReportBuilderTool.Pages.LogReports
             // Logs without a send method are dropped before grouping. Matching ignores case, so
             // "FTP" and "ftp" both count, and a method other than these four is counted in none of
             // the series.
-            var query = _sendLog.Where(d => d.SentDate != null && !string.IsNullOrEmpty(d.Sendmethod)).GroupBy(p => p.SentDate).OrderByDescending(o => o.Key);
+            var query = _sendLog.Where(d => d.SentDate != null && !string.IsNullOrEmpty(d.Sendmethod)).GroupBy(p => p.SentDate?.Date).OrderBy(o => o.Key);
             _sentMethodDate = query.Select(p => p.Key.Value.ToShortDateString()).ToList();
             _ftpCount.Clear();
             _mimeCount.Clear();
