@@ -49,10 +49,18 @@ namespace ReportBuilderTool.Pages.Notification {
         private void NotificationClicked(int index){
             var currentNotification = _notifications[index];
             currentNotification.Read = true;
+            _query.UpdateNotification(currentNotification);
             if (currentNotification.EventLink != null){
                 _navigationManager.NavigateTo(currentNotification.EventLink, true);
-                _query.UpdateNotification(currentNotification);
             }
+        }
+
+        protected override void Dispose(bool disposing) {
+            if (disposing) {
+                _cts.Cancel();
+                _cts.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         protected override void BuildRenderTree(RenderTreeBuilder builder) {
