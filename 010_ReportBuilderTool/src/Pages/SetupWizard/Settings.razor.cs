@@ -80,6 +80,12 @@ namespace ReportBuilderTool.Pages.SetupWizard
         {
             _loaderService.Show("Please wait, While updating  lookup");
             var lookupValues = await GetProcCodesFromFile(e.File);
+            if (lookupValues == null)
+            {
+                _loaderService.Hide();
+                Error.ProcessError(new InvalidDataException("Could not read the lookup file."), typeof(Settings).ToString());
+                return;
+            }
             LookUp.UpdateLookupFile(lookupEnum, lookupValues);
             _loaderService.Hide();
         }
@@ -89,12 +95,12 @@ namespace ReportBuilderTool.Pages.SetupWizard
             try
             {
                 Dictionary<string, string> codesDic = new Dictionary<string, string>();
-                var reader = new StreamReader(file.OpenReadStream(1000000));
+                using var reader = new StreamReader(file.OpenReadStream(1000000));
                 var content = await reader.ReadToEndAsync();
 
                 reader.Close();
                 reader.Dispose();
-                foreach (var line in content.Split(Environment.NewLine))
+                foreach (var line in content.Split('\n'))
                 {
                    var codeDesc= line.Split(',');
                    if (codeDesc.Length < 2) continue;
