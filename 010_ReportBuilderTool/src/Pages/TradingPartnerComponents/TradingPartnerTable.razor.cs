@@ -100,9 +100,9 @@ namespace ReportBuilderTool.Pages.TradingPartnerComponents
 
                 partners = partners.Where(s =>
                        searchCol != null && !string.IsNullOrEmpty(searchString) && sColType != null ?
-                        sColType == typeof(string) ? searchColProp.GetValue(s).ToString().ToLower().Contains(searchString.ToLower()) :
-                        sColType == typeof(DateTime) ? DateTime.Parse(searchColProp.GetValue(s).ToString()) == DateTime.Parse(searchString) :
-                        searchColProp.GetValue(s).ToString().Contains(searchString) :
+                        sColType == typeof(string) ? searchColProp.GetValue(s)?.ToString().ToLower().Contains(searchString.ToLower()) == true :
+                        sColType == typeof(DateTime) ? searchColProp.GetValue(s) != null && DateTime.Parse(searchColProp.GetValue(s).ToString()) == DateTime.Parse(searchString) :
+                        searchColProp.GetValue(s)?.ToString().Contains(searchString) == true :
                         true
                         ).ToList();
                 _latestCount = partners.Count;
