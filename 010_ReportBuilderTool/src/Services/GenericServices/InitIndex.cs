@@ -242,6 +242,8 @@ namespace ReportBuilderTool.Services.GenericServices
                     lock (_lockObj)
                     {
                         _isCrunching = true;
+                        try
+                        {
                         //Crunching Counters 
                         if (_cmSubscriped)
                         {
@@ -285,7 +287,11 @@ namespace ReportBuilderTool.Services.GenericServices
 
                         CrunchReportBuilderIndexCharts();
                         Notify?.Invoke();
-                        _isCrunching = false;
+                        }
+                        finally
+                        {
+                            _isCrunching = false;
+                        }
                     }
                 }
 
