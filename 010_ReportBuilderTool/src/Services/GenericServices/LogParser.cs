@@ -22,8 +22,8 @@ namespace ReportBuilderTool.Services.GenericServices
                 {
                     string fileContent;
 
-                    var reader = new StreamReader(file.OpenReadStream(20793108));
-                    fileContent = await reader.ReadToEndAsync();
+                    using (var reader = new StreamReader(file.OpenReadStream(20793108)))
+                        fileContent = await reader.ReadToEndAsync();
 
                     var byteArray = System.Text.Encoding.UTF8.GetBytes(fileContent);
                     var stream = new MemoryStream(byteArray);
@@ -34,7 +34,7 @@ namespace ReportBuilderTool.Services.GenericServices
                         var logEvents = new List<LogModel>();
                         while (reader2.TryRead(out var logEvent))
                         {
-                          logEvents.Add(new LogModel { Exception = logEvent.Exception?.ToString(), ExceptionFrom = logEvent.Properties.ContainsKey("exFrom") ? logEvent.Properties["exFrom"].ToString() :  logEvent.Properties.ContainsKey("contextType") ? logEvent.Properties["contextType"].ToString() : null, Level = logEvent.Level, MessageTemplate=logEvent.MessageTemplate.Text, TimeStamp=logEvent.Timestamp.DateTime.ToString("MM/dd/yyyy HH:mm tt") });
+                          logEvents.Add(new LogModel { Exception = logEvent.Exception?.ToString(), ExceptionFrom = logEvent.Properties.ContainsKey("exFrom") ? logEvent.Properties["exFrom"].ToString() :  logEvent.Properties.ContainsKey("contextType") ? logEvent.Properties["contextType"].ToString() : null, Level = logEvent.Level, MessageTemplate=logEvent.MessageTemplate.Text, TimeStamp=logEvent.Timestamp.DateTime.ToString("MM/dd/yyyy hh:mm tt") });
                         }
                         stream.Close();
                         return logEvents;
@@ -64,18 +64,26 @@ namespace ReportBuilderTool.Services.GenericServices
                         {
                             objs.Add(new LogModel
                             {
-                                Exception = logEvent?.Exception?.ToString(), ExceptionFrom = logEvent?.Properties?.ContainsKey("exFrom") == true ? logEvent?.Properties["exFrom"]?.ToString() : logEvent?.Properties?.ContainsKey("contextType") == true ? logEvent?.Properties["contextType"]?.ToString() : null, Level = logEvent.Level, MessageTemplate = logEvent?.MessageTemplate?.Text, TimeStamp = logEvent.Timestamp.DateTime.ToString("MM/dd/yyyy HH:mm tt")
+                                Exception = logEvent?.Exception?.ToString(), ExceptionFrom = logEvent?.Properties?.ContainsKey("exFrom") == true ? logEvent?.Properties["exFrom"]?.ToString() : logEvent?.Properties?.ContainsKey("contextType") == true ? logEvent?.Properties["contextType"]?.ToString() : null, Level = logEvent.Level, MessageTemplate = logEvent?.MessageTemplate?.Text, TimeStamp = logEvent.Timestamp.DateTime.ToString("MM/dd/yyyy hh:mm tt")
                             });
                         }
                     }
                     var objAdded = query.AddLogs(objs);
+                    long readLength = reader.BaseStream.Position;
                     reader.Close();
                     
                     if (!externalFile && objAdded)
                     {
-                        using (StreamWriter writer = new StreamWriter(File.Open(logFileName, FileMode.Truncate, FileAccess.ReadWrite, FileShare.ReadWrite)))
+                        using (StreamWriter writer = new StreamWriter(File.Open(logFileName, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite)))
                         {
+                            writer.BaseStream.Seek(readLength, SeekOrigin.Begin);
+                            var remaining = new MemoryStream();
+                            writer.BaseStream.CopyTo(remaining);
+                            writer.BaseStream.SetLength(0);
+                            writer.BaseStream.Seek(0, SeekOrigin.Begin);
                             writer.WriteLine("");
+                            writer.Flush();
+                            remaining.WriteTo(writer.BaseStream);
                         }
                     }
 
