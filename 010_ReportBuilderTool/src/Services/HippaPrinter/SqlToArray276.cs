@@ -60,6 +60,7 @@ namespace ReportBuilderTool.Services.HippaPrinter
                 var queryString = ConstructQueryWithClaimNo(StatusRequest);
                 
                 var command = _db.Provider.CreateCommand();
+                command.Connection = _db.CurrentConnection;
                 command.CommandText = queryString;
 
                 var dataAdapter = _db.Provider.CreateDataAdapter();
