@@ -29,18 +29,21 @@ namespace ReportBuilderTool.Services.LookUp
 		#region Get Data
 		public static void ReadData()
 		{
-			if (!ProcedureCode.Any() || !Procedures.Any())
-				IntilizeData(EnumReader.GetEnumDescription(LookupEnum.ProcedureCodes));
-			if (!DiagnosisCode.Any() || !Diagnosis.Any())
-				IntilizeData(EnumReader.GetEnumDescription(LookupEnum.DiagnoseCodes));
-			if (!RevenueCode.Any() || !Revenues.Any())
-				IntilizeData(EnumReader.GetEnumDescription(LookupEnum.RevenueCodes));
-			if (!AdjustmentReasonCodes.Any())
-				IntilizeData(EnumReader.GetEnumDescription(LookupEnum.AdjustmentReasonCodes));
-			if (!ClaimPaymentAdjustmentReasonCodes.Any())
-				IntilizeData(EnumReader.GetEnumDescription(LookupEnum.ClaimPaymentAdjustmentReasonCode));
-			if (!ClaimStatusCodes.Any())
-				IntilizeData(EnumReader.GetEnumDescription(LookupEnum.ClaimStatusCodes));
+			lock (_lockLookupFileMemoryLoad)
+			{
+				if (!ProcedureCode.Any() || !Procedures.Any())
+					IntilizeData(EnumReader.GetEnumDescription(LookupEnum.ProcedureCodes));
+				if (!DiagnosisCode.Any() || !Diagnosis.Any())
+					IntilizeData(EnumReader.GetEnumDescription(LookupEnum.DiagnoseCodes));
+				if (!RevenueCode.Any() || !Revenues.Any())
+					IntilizeData(EnumReader.GetEnumDescription(LookupEnum.RevenueCodes));
+				if (!AdjustmentReasonCodes.Any())
+					IntilizeData(EnumReader.GetEnumDescription(LookupEnum.AdjustmentReasonCodes));
+				if (!ClaimPaymentAdjustmentReasonCodes.Any())
+					IntilizeData(EnumReader.GetEnumDescription(LookupEnum.ClaimPaymentAdjustmentReasonCode));
+				if (!ClaimStatusCodes.Any())
+					IntilizeData(EnumReader.GetEnumDescription(LookupEnum.ClaimStatusCodes));
+			}
 		}
 
 		private static void IntilizeData(string path)
@@ -309,6 +312,8 @@ namespace ReportBuilderTool.Services.LookUp
 		#region Update Lookup File
 		public static void UpdateLookupFile(LookupEnum lookupEnum, Dictionary<string, string> newLookup)
 		{
+			lock (_lockLookupFileMemoryLoad)
+			{
 			ReadData();
 			Dictionary<string, string> mergedLookup;
 			switch (lookupEnum)
@@ -317,16 +322,22 @@ namespace ReportBuilderTool.Services.LookUp
 					mergedLookup = UpdateLookupDic(ProcedureCode, newLookup);
 					SaveLookupFile(lookupEnum, mergedLookup);
 					ProcedureCode = mergedLookup;
+					ProcedureDesc = mergedLookup.Select(d => new KeyValuePair<string, string>(d.Value, d.Key)).ToList();
+					Procedures = mergedLookup.Select(d => d.Key + LookupDelimiter + d.Value).ToList();
 					break;
 				case LookupEnum.DiagnoseCodes:
 					mergedLookup = UpdateLookupDic(DiagnosisCode, newLookup);
 					SaveLookupFile(lookupEnum, mergedLookup);
 					DiagnosisCode = mergedLookup;
+					DiagnosisDesc = mergedLookup.Select(d => new KeyValuePair<string, string>(d.Value, d.Key)).ToList();
+					Diagnosis = mergedLookup.Select(d => d.Key + LookupDelimiter + d.Value).ToList();
 					break;
 				case LookupEnum.RevenueCodes:
 					mergedLookup = UpdateLookupDic(RevenueCode, newLookup);
 					SaveLookupFile(lookupEnum, mergedLookup);
 					RevenueCode = mergedLookup;
+					RevenueDesc = mergedLookup.Select(d => new KeyValuePair<string, string>(d.Value, d.Key)).ToList();
+					Revenues = mergedLookup.Select(d => d.Key + LookupDelimiter + d.Value).ToList();
 					break;
 				case LookupEnum.AdjustmentReasonCodes:
 					mergedLookup = UpdateLookupDic(AdjustmentReasonCodes, newLookup);
@@ -343,6 +354,7 @@ namespace ReportBuilderTool.Services.LookUp
 					SaveLookupFile(lookupEnum, mergedLookup);
 					ClaimStatusCodes = mergedLookup;
 					break;
+			}
 			}
 		}
 
