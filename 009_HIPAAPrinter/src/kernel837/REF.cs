@@ -468,6 +468,8 @@ namespace HIPAAPrinter.kernel837
                 if (col == 3)
                     mImageHeight += 5;
             }
+            if (lastOne % 4 != 3)
+                mImageHeight += 5;
 
             return true;
         }
