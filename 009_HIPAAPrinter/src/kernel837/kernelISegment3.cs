@@ -19,7 +19,7 @@ namespace HIPAAPrinter.kernel837
                 AddISegment.mImageHeight += 10;
 
             int height = 25;        // Title
-            height += Claim.Value(35, 2).count * 2 / 2 * 5;
+            height += (Claim.Value(45, 2).count + 1) / 2 * 5;
             if (CheckForNewPage(height))
                 return false;
 
