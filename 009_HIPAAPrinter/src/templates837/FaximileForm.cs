@@ -200,8 +200,8 @@ namespace HIPAAPrinter.templates837
 			Pen thinPen = new Pen(Color.Gainsboro, 0.1f);
 			Pen boldPen = new Pen(Color.Gainsboro, 0.5f);
 			float top = 0;
-			float left = 0;
-			float right = 86 * _cellWidth;
+			float left = _pageLeftMargin;
+			float right = left + 86 * _cellWidth;
 			float bottom = 67 * _cellHeight;
 			for (int xItem = 0; xItem < 86; xItem++)
 			{
