@@ -370,7 +370,7 @@ namespace HIPAAPrinter.kernel837
           oPrinter.DrawString("Email:", _labelFont, PaintBrush, 100, SegmentHeight);
           if (claimItem.Field(16).Locate("EM", out pos, "AL"))
           {
-            oPrinter.DrawString(claimItem.Value(17, pos).StringValue, _labelFont, PaintBrush, 132, SegmentHeight);
+            oPrinter.DrawString(claimItem.Value(17, pos).StringValue, _dataFont, BlackBrush, 132, SegmentHeight);
           }
           SegmentHeight += 5;
         }
