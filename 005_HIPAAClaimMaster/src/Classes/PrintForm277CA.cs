@@ -549,7 +549,7 @@ internal class PrintForm277CA : PrintForms, IPrintForm
                 oPrinter.DrawString("Email:", _labelFont, PaintBrush, 100.0f, _segmentHeight);
                 if (claimItem.Field(16).Locate("EM", out position))
                 {
-                    oPrinter.DrawString(claimItem.Value(17, position).StringValue, _labelFont, PaintBrush, 132.0f, _segmentHeight);
+                    oPrinter.DrawString(claimItem.Value(17, position).StringValue, _dataFont, _blackBrush, 132.0f, _segmentHeight);
                 }
 
                 _segmentHeight += 5.0f;
@@ -915,8 +915,7 @@ internal class PrintForm277CA : PrintForms, IPrintForm
         {
             oPrinter.DrawString("Patient Name:", _labelFont, PaintBrush, 10.0f, _segmentHeight);
 
-            // Fields 76 and 77 are joined without a space.
-            temp = claimItem.Field(76).StringValue + claimItem.Field(77).StringValue + " " + claimItem.Field(78).StringValue + " " + patName;
+            temp = claimItem.Field(76).StringValue + " " + claimItem.Field(77).StringValue + " " + claimItem.Field(78).StringValue + " " + patName;
             temp = temp.Trim();
             oPrinter.DrawString(temp, _dataFont, _blackBrush, 42.0f, _segmentHeight);
 
