@@ -676,7 +676,7 @@ namespace HIPAAClaimMaster.Classes
 				{
 					if (!string.IsNullOrEmpty(ClaimItem.Value(29, i + 1).StringValue))
 					{
-						oPrinter.DrawString(ClaimItem.Value(29,1).StringValue, BigFont, Brushes.Black, 70f, y);
+						oPrinter.DrawString(ClaimItem.Value(29, i + 1).StringValue, BigFont, Brushes.Black, 70f, y);
 					}
 				}
 				else
