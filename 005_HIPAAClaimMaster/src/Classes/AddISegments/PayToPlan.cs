@@ -23,9 +23,8 @@ namespace HIPAAClaimMaster.Classes.AddISegments
             // page.
             if (mImageHeight > 10)
                 mImageHeight += 10;
-            // Reserves 25 units plus 5 per name repetition; count * 2/2 * 5 evaluates left to
-            // right, so 3 names give 25 + 15 = 40.
-            if (CheckForNewPage(25 + Claim.Value(ClaimICL.cPayToPlan_name1, 2).count * 2/2 * 5))
+            // Reserves 25 units plus 5 per row of two references.
+            if (CheckForNewPage(25 + (Claim.Value(ClaimICL.cPayToPlan_reference_identificationq, 2).count + 1) / 2 * 5))
                 return false;
             oPrinter.DrawString("Pay-To Plan", HeaderFont, System.Drawing.Brushes.Black, 8, mImageHeight);
             mImageHeight += 5;
