@@ -433,6 +433,7 @@ namespace HIPAAClaimMaster.Classes.AddISegments
                 if (!string.IsNullOrEmpty(Claim.SubValue(184, i, 2).StringValue)) oPrinter.DrawString(Claim.SubValue(184, i, 2).StringValue, DataFont, Brushes.Black, 20 + j * 48.75f, mImageHeight);
                 if (j == 3) mImageHeight += 5;
             }
+            if (ic % 4 != 3) mImageHeight += 5;
             return true;
         }
     }
