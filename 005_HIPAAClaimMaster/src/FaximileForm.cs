@@ -288,12 +288,12 @@ namespace HIPAAClaimMaster.Classes
         protected void DrawGrid(bool showBoldLines = true)
         {
             // The grid is 85 by 66 cells, so 86 vertical and 67 horizontal lines are drawn; every
-            // tenth line is thicker. It starts at x = 0 and ignores the page margin.
+            // tenth line is thicker. It starts at the page margin, as the cells do.
             var pen = new Pen(Color.Gainsboro, 0.1F);
             var thickerPen = new Pen(Color.Gainsboro, 0.5F);
             for (int i = 0; i < 86; i++)
             {
-                float xPos = 0 + i * _cellWidth;
+                float xPos = _pageLeftMargin + i * _cellWidth;
                 Pen usePen = showBoldLines && i % 10 == 0 ? thickerPen : pen;
                 oPrinter.DrawLine(usePen, xPos, 0, xPos, 67 * _cellHeight);
             }
@@ -302,7 +302,7 @@ namespace HIPAAClaimMaster.Classes
             {
                 float yPos = 0 + i * _cellHeight;
                 Pen usePen = showBoldLines && i % 10 == 0 ? thickerPen : pen;
-                oPrinter.DrawLine(usePen, 0, yPos, 86 * _cellWidth, yPos);
+                oPrinter.DrawLine(usePen, _pageLeftMargin, yPos, _pageLeftMargin + 86 * _cellWidth, yPos);
             }
             pen.Dispose();
             thickerPen.Dispose();
