@@ -103,6 +103,31 @@ namespace HIPAAPrinter.Tests
             Assert.True(Pages.Difference(us, gb).IsEmpty, Pages.Difference(us, gb).ToString());
         }
 
+        // UB-92 block 51: each payer's row shows that payer's provider number (field 29)
+        [Fact]
+        public void Ub92Form_PrintsEachPayersOwnProviderNumber()
+        {
+            Image<Rgba32> Draw(string second)
+            {
+                var claim = new DynamicArray();
+                claim.Value(50, 1).StringValue = "P";
+                claim.Value(50, 2).StringValue = "S";
+                claim.Value(29, 1).StringValue = "1111111";
+                claim.Value(29, 2).StringValue = second;
+                var page = Pages.Blank();
+                HIPPAForms form = NewForm("ub92", page);
+                form.PrepareToPrintForm(claim);
+                form.WriteHeader(claim);
+                form.oPrinter.DoMutations();
+                return page;
+            }
+
+            using var shortNumber = Draw("2");
+            using var longNumber = Draw("2222222");
+            Rectangle ink = Pages.Difference(shortNumber, longNumber);
+            Assert.True(Pages.Inside(ink, 70, 172, 103, 177), ink.ToString());   // the second payer's row, before 52
+        }
+
         [Fact]
         public void AdditionalInformationPage_PrintsK3DataInTheSegmentBoxes()
         {
@@ -258,6 +283,25 @@ namespace HIPAAPrinter.Tests
             using var both = Draw(code, "1234567890");
             Rectangle labelInk = Pages.Difference(unknown, label), valueInk = Pages.Difference(label, both);
             Assert.True(!labelInk.IsEmpty && labelInk.Right < valueInk.Left, $"label {labelInk}, value {valueInk}");
+        }
+
+        // a 277CA provider's first reference (field 33) starts the left column
+        [Fact]
+        public void ClaimAcknowledgment_PrintsTheProvidersFirstReferenceInTheLeftColumn()
+        {
+            Image<Rgba32> Draw(string value)
+            {
+                var record = new DynamicArray();
+                record.Field(13).StringValue = "005010X214";
+                record.SubValue(33, 1, 1).StringValue = "1K";
+                record.SubValue(33, 2, 1).StringValue = value;
+                return Print(new PrintForm277(PrintColor.Black, Header, Label, Data, Title), record);
+            }
+
+            using var without = Draw("");
+            using var with = Draw("1234567890");
+            Rectangle ink = Pages.Difference(without, with);
+            Assert.True(Pages.Inside(ink, 50, 0, 110, 279), ink.ToString());
         }
 
         private static Image<Rgba32> Print(PrintFormCS doc, DynamicArray record)
