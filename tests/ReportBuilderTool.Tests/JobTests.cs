@@ -148,6 +148,18 @@ namespace ReportBuilderTool.Tests
         }
 
         [Fact]
+        public void DailyLogImport_AfternoonTimeOnTheTwelveHourClock()
+        {
+            var query = Db.ReportBuilder();
+            var file = Path.GetTempFileName();
+            File.WriteAllText(file, "{\"@t\":\"2026-01-05T14:30:00.0000000+00:00\",\"@mt\":\"failed\",\"@l\":\"Error\"}\n");
+
+            LogParser.LogReader(file);
+
+            Assert.Equal("01/05/2026 02:30 PM", query.AllLogs(0, 10, null, false, null, null, null).Item1.Single().TimeStamp);
+        }
+
+        [Fact]
         public void TableActions_SearchedAndSortedByColumn()
         {
             var query = Db.ReportBuilder();
@@ -267,6 +279,26 @@ namespace ReportBuilderTool.Tests
             Assert.True(line.Cancelled);
         }
 
+        [Fact]
+        public void PatientCharts_PatientWithoutBirthDateOrGender_OthersStillCounted()
+        {
+            using var product = Db.Product(Product.ClaimMaster, "EDI_Claims", "EDI_ClaimDetail");
+            product.EdiClaims.AddRange(
+                new EdiClaim { ClaimNo = "C1", ClaimType = "I", SubscriberId = "S1", PatientRelationship = "19", PatientDob = new DateTime(1990, 6, 1), ServiceDateFrom = new DateTime(2026, 1, 5), PatientSex = "F" },
+                new EdiClaim { ClaimNo = "C2", ClaimType = "I", SubscriberId = "S2", PatientRelationship = "19", ServiceDateFrom = new DateTime(2026, 1, 5), PatientSex = "" });
+            product.SaveChanges();
+            var query = new HippaQuery(product, null, null, null);
+
+            var (ages, counts, _) = query.LoadAgeData();
+            var (genders, _, _) = query.GroupingGender();
+
+            Assert.Equal(new[] { "30 - 39" }, ages);
+            Assert.Equal(new[] { 1 }, counts);
+            Assert.Equal(new[] { "F", "U" }, genders?.OrderBy(g => g));
+            // a range of few patients among many keeps its percentage (rounded to 0) beside its count
+            Assert.Equal(new[] { 0m, 100m }, query.ConvertAgeValuesToRange(new List<(int, int)> { (35, 1), (75, 99999) }, 100000).AgePercentage);
+        }
+
         private static ReportBuilderDbContext RbContext()
         {
             var options = new Microsoft.EntityFrameworkCore.DbContextOptionsBuilder<ReportBuilderDbContext>();
@@ -315,6 +347,24 @@ namespace ReportBuilderTool.Tests
             Assert.Equal((null, "Wrong Directory"), SendRequest.SendSingleRequest(new Options(new ClaimStatusOptions { ClaimStatusCheckerDirectory = "/nowhere" }), request));
             Assert.Equal(("single", null), SendRequest.SendSingleRequest(new Options(new ClaimStatusOptions { ClaimStatusCheckerDirectory = checker }), request));
             Assert.EndsWith(string.Join("\t", request), File.ReadAllLines(Path.Combine(checker, "requests.txt")).Last());
+        }
+
+        [Fact]
+        public void LookUp_UpdatedProcedures_FoundByDescriptionAndEntry()
+        {
+            var file = EnumReader.GetEnumDescription(ReportBuilderTool.Services.LookUp.LookupEnum.ProcedureCodes);
+            var saved = File.ReadAllText(file);
+            try
+            {
+                ReportBuilderTool.Services.LookUp.LookUp.UpdateLookupFile(ReportBuilderTool.Services.LookUp.LookupEnum.ProcedureCodes, new Dictionary<string, string> { ["A0425"] = "Ground mileage" });
+
+                Assert.Equal(new[] { "Ground mileage" }, ReportBuilderTool.Services.LookUp.LookUp.SearchDescProc("mileage"));
+                Assert.Single(ReportBuilderTool.Services.LookUp.LookUp.SearchProcedure("A0425"));
+            }
+            finally
+            {
+                File.WriteAllText(file, saved);
+            }
         }
 
         private class Options : ReportBuilderTool.Services.IWritableOptions<ClaimStatusOptions>
