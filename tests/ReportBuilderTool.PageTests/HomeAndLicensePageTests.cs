@@ -1,9 +1,15 @@
 using System;
 using System.Linq;
+using System.Security.Claims;
 using Bunit;
+using Microsoft.AspNetCore.Http;
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
 using ReportBuilderTool.Data.Database.Objects;
 using ReportBuilderTool.Pages.ClaimMaster;
+using ReportBuilderTool.Data.Setup;
 using ReportBuilderTool.Pages.Licensing;
+using ReportBuilderTool.Services;
 using Xunit;
 
 namespace ReportBuilderTool.PageTests
@@ -41,6 +47,21 @@ namespace ReportBuilderTool.PageTests
             page.Find("a.btn-success").Click();
 
             page.WaitForAssertion(() => Assert.Contains("alert-error", page.Markup), TimeSpan.FromSeconds(10));
+        }
+
+        [Fact]
+        public void AppWithTheCookieOfAUserNoLongerThereShowsTheLicencePage()
+        {
+            var configuration = new ConfigurationBuilder().Build();
+            Services.AddSingleton<IConfiguration>(configuration);
+            Services.AddScoped<UserProfileChanges>();
+            Program.AddWritableOptions<DbSetup>(Services, configuration, "DbSetup");
+            Services.GetRequiredService<IHttpContextAccessor>().HttpContext = new DefaultHttpContext
+                { User = new ClaimsPrincipal(new ClaimsIdentity(new[] { new Claim(ClaimTypes.Name, "gone@example.com") }, "Cookies")) };
+
+            var app = Render<App>();
+
+            app.WaitForAssertion(() => Assert.Contains("license_key", app.Markup));
         }
     }
 }
