@@ -131,5 +131,24 @@ namespace ReportBuilderTool.PageTests
             Assert.Empty(page.FindAll("input"));
             Assert.Empty(page.FindAll("button"));
         }
+
+        [Fact]
+        public async Task ProfileSavedTwiceKeepsOneValueOfEachPermissionAndTheUsersOtherClaims()
+        {
+            var user = await AddUser("olga@example.com", "Department");
+            await Users.AddClaimsAsync(user, AccountSettingsModel.GetAccountClaims().Select(p => new Claim(p.SettingName, "False")));
+            var page = Open<UserProfile>("/user/" + user.Id, p => p.Add(x => x.Id, user.Id));
+            page.WaitForAssertion(() => Assert.NotEmpty(page.FindAll("label.user-cliams")));
+
+            foreach (var permission in new[] { "View Trading Partners", "Edit Settings" })
+            {
+                page.FindAll("label.user-cliams").Single(l => l.TextContent.Contains(permission)).QuerySelector("input").Change(true);
+                await page.FindAll("button").Single(b => b.TextContent == "Save Changes").ClickAsync(new());
+            }
+
+            Assert.Equal("True", await ClaimValue("olga@example.com", "TradingPartnersView"));
+            Assert.Equal("True", await ClaimValue("olga@example.com", "EditSettings"));
+            Assert.Equal("True", await ClaimValue("olga@example.com", "Department"));
+        }
     }
 }

@@ -67,5 +67,18 @@ namespace ReportBuilderTool.PageTests
             ReportBuilder.ChangeTracker.Clear();
             Assert.True((await users.FindByIdAsync(user.Id)).EmailConfirmed);
         }
+
+        [Fact]
+        public async Task ConfirmEmailWithACutLinkSaysItFailed()
+        {
+            var users = Services.GetRequiredService<UserManager<AppUser>>();
+            var user = new AppUser { UserName = "cut@example.com", Email = "cut@example.com", CreatedOn = DateTime.Now };
+            Assert.True((await users.CreateAsync(user, "Secret#123")).Succeeded);
+
+            // a link cut short in the mail: its code is no longer base64url
+            var page = Open<ConfirmEmail>($"/confirmemail/{user.Id}/abcde", p => p.Add(x => x.Id, user.Id).Add(x => x.Code, "abcde"));
+
+            page.WaitForAssertion(() => Assert.Contains("Error confirming your email.", page.Markup));
+        }
     }
 }

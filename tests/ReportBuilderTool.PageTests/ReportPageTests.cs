@@ -132,6 +132,16 @@ namespace ReportBuilderTool.PageTests
         }
 
         [Fact]
+        public void AgeChartOfClaimsWithoutAnAgeSaysThereIsNotEnoughData()
+        {
+            var chart = Render<ReportBuilderTool.Pages.ClaimMaster.Charts.AgeChart>(p => p
+                .Add(x => x.ClaimsReport, new List<ClaimsView> { new ClaimsView { ClaimNo = "D300", ClaimType = "D", FirstName = "Dora" } })
+                .Add(x => x.MainCategoryName, "Dentists"));
+
+            Assert.Contains("Not Enough Data To generate Age Chart For Dentists", chart.Markup);
+        }
+
+        [Fact]
         public void SubscribersListsEachSubscriberOnceWithALinkToHisHistory()
         {
             var page = Open<SubscriberTable>("/CM/subscribers");
