@@ -68,6 +68,14 @@ namespace ReportBuilderTool.Pages.ClaimPaymentMaster.AgingReport
             _cts.Cancel();
             _cts.Dispose();
         }
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                Dispose();
+            }
+            base.Dispose(disposing);
+        }
         /// <summary>
         /// Headers, RelatedPropertiesName and RelatedPropertiesType are parallel lists with one
         /// entry per column, thirteen each. A column added or moved must change all three at the
