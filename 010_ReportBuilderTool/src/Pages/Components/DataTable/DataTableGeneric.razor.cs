@@ -112,6 +112,15 @@ namespace ReportBuilderTool.Pages.Components.DataTable
             _cts.Dispose();
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         public async Task GoBack()
         {
             await _jsRuntime.InvokeVoidAsync("GoBack", _cts.Token);
