@@ -242,6 +242,15 @@ namespace ReportBuilderTool.Pages.Components.DataTable
             _cts.Dispose();
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         /// <summary>
         /// Triggerd When Click on Back Button
         /// </summary>
