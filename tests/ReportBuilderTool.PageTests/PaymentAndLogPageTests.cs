@@ -47,6 +47,18 @@ namespace ReportBuilderTool.PageTests
         }
 
         [Fact]
+        public void PaidClaimTrackerShowsAClaimChargedNothingAsNonePaid()
+        {
+            ReportBuilder.PaidClaimAccumulator.Add(new PaidClaimAccumulator { ClaimNo = "P2", PayerName = "Red Payer", ClaimChargedAmount = 0, PayerPaidAmount = 0 });
+            ReportBuilder.SaveChanges();
+
+            var page = Open<PaidClaimTracker>("/CPM/paidclaimtracker");
+
+            page.WaitForAssertion(() => Assert.Contains("Red Payer", page.Markup));
+            Assert.Contains("0% Complete", page.Markup);
+        }
+
+        [Fact]
         public void ErrorLogReportListsTheLoggedErrors()
         {
             ReportBuilder.Logs.Add(new LogModel
