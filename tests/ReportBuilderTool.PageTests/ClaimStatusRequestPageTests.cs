@@ -66,6 +66,21 @@ namespace ReportBuilderTool.PageTests
         }
 
         [Fact]
+        public void SendRequestPreselectsTheClaimIdOfTheAddress()
+        {
+            var first = new EdiClaim { ClaimNo = "C210", PayerId = "P9", TradingPartnerId = "TP1", Filename = "first837.txt" };
+            var second = new EdiClaim { ClaimNo = "C210", PayerId = "P9", TradingPartnerId = "TP1", Filename = "second837.txt" };
+            Product.EdiClaims.AddRange(first, second);
+            Product.SaveChanges();
+            Services.AddTransient<IWritableOptions<ClaimStatusOptions>>(sp => new WritableOptions<ClaimStatusOptions>(null, "ClaimStatusOptions", "appsettings.json"));
+
+            var page = Open<SendClaimStatusRequest>($"/CS/sendclaimstatusrequest/C210/{second.Id}", p => p.Add(x => x.ClaimNo, "C210").Add(x => x.ClaimId, second.Id));
+
+            page.WaitForAssertion(() => Assert.Contains("first837.txt", page.Markup));
+            Assert.Contains("second837.txt", page.Find("tr.selected-member").TextContent);
+        }
+
+        [Fact]
         public void RequestFullGraphGroupsRequestsAndResponsesByTraceNumber()
         {
             Product.EdiClaimStatusHeaders.AddRange(
