@@ -7,8 +7,10 @@ using ReportBuilderTool.Services.GenericServices;
 
 namespace ReportBuilderTool.Pages.Components.FormsInputs
 {
-    public class DateRangePicker : ComponentBase
+    public class DateRangePicker : ComponentBase, IDisposable
     {
+        private DotNetObjectReference<DateRangePicker> _objRef;
+
         public DateRangePicker()
         {
 
@@ -44,8 +46,8 @@ namespace ReportBuilderTool.Pages.Components.FormsInputs
             {
                 if (firstRender)
                 {
-                    var objRef = DotNetObjectReference.Create(this);
-                    await _jSRuntime.InvokeAsync<object>("init_daterangepicker", _elmId, DateFrom.Date, DateTo.Date, objRef);
+                    _objRef = DotNetObjectReference.Create(this);
+                    await _jSRuntime.InvokeAsync<object>("init_daterangepicker", _elmId, DateFrom.Date, DateTo.Date, _objRef);
                 }
             }
             catch (Exception ex)
@@ -55,13 +57,13 @@ namespace ReportBuilderTool.Pages.Components.FormsInputs
         }
 
         [JSInvokable("DateRangeValue")]
-        public void ChangeDateValue(string from, string to)
+        public async void ChangeDateValue(string from, string to)
         {
             try
             {
                 DateFrom = DateTime.Parse(from);
                 DateTo = DateTime.Parse(to);
-                OnDateChange.InvokeAsync((DateFrom, DateTo));
+                await OnDateChange.InvokeAsync((DateFrom, DateTo));
 
             }
             catch (Exception ex)
@@ -70,5 +72,9 @@ namespace ReportBuilderTool.Pages.Components.FormsInputs
             }
         }
 
+        public void Dispose()
+        {
+            _objRef?.Dispose();
+        }
     }
 }
