@@ -9,8 +9,10 @@ using ReportBuilderTool.Services.GenericServices;
 
 namespace ReportBuilderTool.Pages.Components.FormsInputs
 {
-    public class RangeSlider : ComponentBase
+    public class RangeSlider : ComponentBase, IDisposable
     {
+        private DotNetObjectReference<RangeSlider> _objRef;
+
         [Parameter]
         public string _elmId { get; set; } = Guid.NewGuid().ToString();
 
@@ -62,11 +64,11 @@ namespace ReportBuilderTool.Pages.Components.FormsInputs
             {
                 if (firstRender)
                 {
-                    var objRef = DotNetObjectReference.Create(this);
+                    _objRef = DotNetObjectReference.Create(this);
                     if (!ValueBased)
-                        await _jSRuntime.InvokeAsync<object>("init_RangeSlider", _cts.Token, _elmId, From, 110, objRef);
+                        await _jSRuntime.InvokeAsync<object>("init_RangeSlider", _cts.Token, _elmId, From, 110, _objRef);
                     else
-                        await _jSRuntime.InvokeAsync<object>("init_ValueSlider", _cts.Token, _elmId, Values, From, To, hideFromTo, objRef);
+                        await _jSRuntime.InvokeAsync<object>("init_ValueSlider", _cts.Token, _elmId, Values, From, To, hideFromTo, _objRef);
                 }
             }
             catch (Exception ex)
@@ -107,6 +109,11 @@ namespace ReportBuilderTool.Pages.Components.FormsInputs
         {
             await _jSRuntime.InvokeAsync<object>("update_ValueSlider", _cts.Token, _elmId, Values, From, To);
 
+        }
+
+        public void Dispose()
+        {
+            _objRef?.Dispose();
         }
     }
 }
