@@ -45,6 +45,26 @@ namespace ReportBuilderTool.PageTests
         }
 
         [Fact]
+        public void ClickingANotificationWithoutALinkKeepsItRead()
+        {
+            ReportBuilder.RecentNotifications.Add(new RecentNotification
+            {
+                UserId = "u1", EventOwner = "Incoming Files", Messag = "2 New incoming files added", EventTime = new DateTime(2026, 3, 1, 10, 0, 0)
+            });
+            ReportBuilder.SaveChanges();
+            Services.GetRequiredService<IHttpContextAccessor>().HttpContext = new DefaultHttpContext
+            {
+                User = new ClaimsPrincipal(new ClaimsIdentity(new[] { new Claim(ClaimTypes.NameIdentifier, "u1") }, "test"))
+            };
+            var page = Open<Notifications>("/notifications");
+
+            page.WaitForElement("li.notify a").Click();
+
+            ReportBuilder.ChangeTracker.Clear();
+            Assert.True(Assert.Single(ReportBuilder.ArchivedNotifications).Read);
+        }
+
+        [Fact]
         public void LogOutPostsToTheLogOutPage()
         {
             var action = Render<LoginDisplay>().Find("form").GetAttribute("action");

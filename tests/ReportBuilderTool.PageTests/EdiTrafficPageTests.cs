@@ -72,6 +72,20 @@ namespace ReportBuilderTool.PageTests
         }
 
         [Fact]
+        public void OutgoingFilesChartsCountFilesSentOnOneDayUnderOneDate()
+        {
+            Product.SendLogs.Add(new SendLog { Id = "S2", TradingPartner = "TP1", Filename = "claims837b.txt", SentDate = new DateTime(2026, 3, 2, 15, 45, 0), Sendmethod = "FTP" });
+            Product.SaveChanges();
+
+            Open<SendLogChart>("/CM/EDIFilesTraffic/sendlogchart");
+
+            var perDate = JSInterop.Invocations["DrawChart"]
+                .Select(i => System.Text.Json.JsonSerializer.Serialize(i.Arguments[1]))
+                .Single(json => json.Contains("Send Date") && json.Contains("Outgoing Files Count"));
+            Assert.Contains("[2]", perDate.Replace(" ", ""));
+        }
+
+        [Fact]
         public void IncomingFileDetailShowsItsErrors()
         {
             var page = Open<FileLogDetails>("/CM/filelog/T1*remit835.txt", p => p.Add(x => x.Id, "T1*remit835.txt"));
