@@ -28,12 +28,14 @@ namespace ReportBuilderTool.PageTests
             });
             ReportBuilder.SaveChanges();
 
-            Open<CMIndex>("/CM");
-
-            var chart = JSInterop.Invocations["DrawChart"]
-                .Select(i => System.Text.Json.JsonSerializer.Serialize(i.Arguments[1]))
-                .Single(json => json.Contains("Acme Clearing"));
-            Assert.Contains("[5]", chart.Replace(" ", ""));
+            // the chart is drawn after the page's first query: wait for it
+            Open<CMIndex>("/CM").WaitForAssertion(() =>
+            {
+                var chart = JSInterop.Invocations["DrawChart"]
+                    .Select(i => System.Text.Json.JsonSerializer.Serialize(i.Arguments[1]))
+                    .Single(json => json.Contains("Acme Clearing"));
+                Assert.Contains("[5]", chart.Replace(" ", ""));
+            });
         }
 
 
