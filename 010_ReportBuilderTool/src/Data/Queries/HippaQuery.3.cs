@@ -139,7 +139,7 @@ namespace ReportBuilderTool.Data.Queries
                     ServiceDate = c.ClaimType == ClaimTypeEnum.Institutional.GetEnumDescription() || c.ClaimType == ClaimTypeEnum.Dental.GetEnumDescription() ? c.ServiceDateFrom : c.EdiClaimDetails.FirstOrDefault(cd => cd.ServiceDateFrom.HasValue).ServiceDateFrom
                 }).ToList();
                 var patients = claimObject.GroupByMany(c => c.SubscriberId, c => c.PatientRelationship, c => c.DOB);
-                var count = patients.SelectMany(s => s.Subgroups.Select(r => r.Subgroups.Where(i => i.Items.ToDynamicList<PatientAggregate>().Any(p => p.ServiceDate.HasValue) && i.Items.ToDynamicList<PatientAggregate>().Any(p => p.DOB.HasValue)).Select(i => i.Items.ToDynamicList<PatientAggregate>().FirstOrDefault(p => p.ServiceDate.HasValue).ServiceDate.Value.Year - i.Items.ToDynamicList<PatientAggregate>().FirstOrDefault(p => p.DOB.HasValue).DOB.Value.Year).ToList()).ToList()).SelectMany(i => i).GroupBy(a => a).Select(a => Tuple.Create(a.Key, a.Count())).ToList();
+                var count = patients.SelectMany(s => s.Subgroups.Select(r => r.Subgroups.Select(i => i.Items.ToDynamicList<PatientAggregate>()).Where(items => items.Any(p => p.ServiceDate.HasValue) && items.Any(p => p.DOB.HasValue)).Select(items => items.First(p => p.ServiceDate.HasValue).ServiceDate.Value.Year - items.First(p => p.DOB.HasValue).DOB.Value.Year).ToList()).ToList()).SelectMany(i => i).GroupBy(a => a).Select(a => Tuple.Create(a.Key, a.Count())).ToList();
                 return count;
             }
             catch (Exception ex)
