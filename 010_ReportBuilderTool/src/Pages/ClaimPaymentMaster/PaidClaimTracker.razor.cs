@@ -371,8 +371,7 @@ namespace ReportBuilderTool.Pages.ClaimPaymentMaster
       decimal.Parse(PayerPaidAmount
         , NumberStyles.Currency, FormatInfo) *
       100 /
-      decimal.Parse(ChargedAmount, NumberStyles.Currency,
-        FormatInfo), 0);
+      ChargedAmountValue, 0);
     /// <summary>
     /// Red when the percentage is above 100 or below 0, green otherwise. The bar width is the
     /// percentage, except that a negative one is drawn at 100%: 130 gives a red bar 130% wide, and
@@ -403,8 +402,7 @@ namespace ReportBuilderTool.Pages.ClaimPaymentMaster
       decimal.Parse(
         PayerPatientAmount,
         NumberStyles.Currency, FormatInfo) * 100 /
-      decimal.Parse(ChargedAmount, NumberStyles.Currency,
-        FormatInfo), 0);
+      ChargedAmountValue, 0);
     /// <summary>
     /// Same colouring and width rules as PayerPaidAmountProgressBar, applied to
     /// PayerPatientPaidAmountPercentage.
