@@ -101,9 +101,6 @@ namespace ReportBuilderTool.Pages.LogReports
                         {
                             _popServices.Show(PopupStateType.info, "There is no data available in the error logs table relevant to the search with that " + DataTableGeneric.CurrentSearchCol);
                         }
-                    }
-                    if (x.Item1 == null || x.Item2 == 0)
-                    {
                         errorstData.Clear();
                         return;
                     }
