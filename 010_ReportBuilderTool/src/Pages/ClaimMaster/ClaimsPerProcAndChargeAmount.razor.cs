@@ -167,6 +167,20 @@ namespace ReportBuilderTool.Pages.ClaimMaster
         /// <summary>
         /// Performs a set of actions by preparing the claims table.
         /// </summary>
+        /// <summary>
+        /// Rows whose chosen property is null are dropped; date columns keep rows whose date
+        /// equals the parsed search string, and other columns keep rows when the property's
+        /// lowercased text contains the lowercased search string; for example, a search of "smi"
+        /// on LastName keeps "Smith".
+        /// </summary>
+        private List<ClaimsView> SearchClaims(List<ClaimsView> claims)
+        {
+            var property = typeof(ClaimsView).GetProperty(DataTableGeneric.CurrentSearchCol);
+            return claims.Where(i => property.GetValue(i, null) != null).Where(i => (Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType) == typeof(DateTime)
+                ? DateTime.TryParse(DataTableGeneric.SearchString, out var searchDate) && (DateTime)property.GetValue(i, null) == searchDate
+                : property.GetValue(i, null).ToString().ToLower().Contains(DataTableGeneric.SearchString.ToLower())).ToList();
+        }
+
         private void PrepareDataTable()
         {
             // A missing or empty result leaves ClaimsTable as it was.
@@ -182,13 +196,7 @@ namespace ReportBuilderTool.Pages.ClaimMaster
              */
             if (!string.IsNullOrEmpty(DataTableGeneric.CurrentSearchCol) && !string.IsNullOrEmpty(DataTableGeneric.SearchString))
             {
-                // Rows whose chosen property is null are dropped; date columns keep rows whose date
-                // equals the parsed search string, and other columns keep rows when the
-                // property's lowercased text contains the lowercased search string; for example, a
-                // search of "smi" on LastName keeps "Smith".
-                allClaims = allClaims.Where(i => typeof(ClaimsView).GetProperty(DataTableGeneric.CurrentSearchCol).GetValue(i, null) != null).Where(i => (Nullable.GetUnderlyingType(typeof(ClaimsView).GetProperty(DataTableGeneric.CurrentSearchCol).PropertyType) ?? typeof(ClaimsView).GetProperty(DataTableGeneric.CurrentSearchCol).PropertyType) == typeof(DateTime)
-                    ? DateTime.TryParse(DataTableGeneric.SearchString, out var searchDate) && (DateTime) typeof(ClaimsView).GetProperty(DataTableGeneric.CurrentSearchCol).GetValue(i, null) == searchDate
-                    : typeof(ClaimsView).GetProperty(DataTableGeneric.CurrentSearchCol).GetValue(i, null).ToString().ToLower().Contains(DataTableGeneric.SearchString.ToLower())).ToList();
+                allClaims = SearchClaims(allClaims);
             }
 
             // The count is taken after searching but before paging, so the table can show how many
@@ -235,9 +243,7 @@ namespace ReportBuilderTool.Pages.ClaimMaster
                  */
                 if (!string.IsNullOrEmpty(DataTableGeneric.CurrentSearchCol) && !string.IsNullOrEmpty(DataTableGeneric.SearchString))
                 {
-                    calims = calims.Where(i => typeof(ClaimsView).GetProperty(DataTableGeneric.CurrentSearchCol).GetValue(i, null) != null).Where(i => (Nullable.GetUnderlyingType(typeof(ClaimsView).GetProperty(DataTableGeneric.CurrentSearchCol).PropertyType) ?? typeof(ClaimsView).GetProperty(DataTableGeneric.CurrentSearchCol).PropertyType) == typeof(DateTime)
-                        ? DateTime.TryParse(DataTableGeneric.SearchString, out var searchDate) && (DateTime) typeof(ClaimsView).GetProperty(DataTableGeneric.CurrentSearchCol).GetValue(i, null) == searchDate
-                        : typeof(ClaimsView).GetProperty(DataTableGeneric.CurrentSearchCol).GetValue(i, null).ToString().ToLower().Contains(DataTableGeneric.SearchString.ToLower())).ToList();
+                    calims = SearchClaims(calims);
                 }
                 /*
                  * sorting
