@@ -45,6 +45,17 @@ namespace HIPAAPrinter.Tests
             return page;
         }
 
+        // the claim's header data on a blank page of the form
+        private static Image<Rgba32> DrawHeader(string type, DynamicArray claim)
+        {
+            var page = Pages.Blank();
+            HIPPAForms form = NewForm(type, page);
+            form.PrepareToPrintForm(claim);
+            form.WriteHeader(claim);
+            form.oPrinter.DoMutations();
+            return page;
+        }
+
         // box of the patient's (ADA: subscriber's) name, in mm: CMS/HCFA box 2, UB-04 8b, UB-92 12, ADA 8 and 20
         [Theory]
         [InlineData("cms1500", 1f, 8, 41, 76, 49)]
@@ -85,12 +96,7 @@ namespace HIPAAPrinter.Tests
                 {
                     var claim = new DynamicArray();
                     claim.Value(3, 1).StringValue = "20518";
-                    var page = Pages.Blank();
-                    HIPPAForms form = NewForm("ada2012", page);
-                    form.PrepareToPrintForm(claim);
-                    form.WriteHeader(claim);
-                    form.oPrinter.DoMutations();
-                    return page;
+                    return DrawHeader("ada2012", claim);
                 }
                 finally
                 {
@@ -114,12 +120,7 @@ namespace HIPAAPrinter.Tests
                 claim.Value(50, 2).StringValue = "S";
                 claim.Value(29, 1).StringValue = "1111111";
                 claim.Value(29, 2).StringValue = second;
-                var page = Pages.Blank();
-                HIPPAForms form = NewForm("ub92", page);
-                form.PrepareToPrintForm(claim);
-                form.WriteHeader(claim);
-                form.oPrinter.DoMutations();
-                return page;
+                return DrawHeader("ub92", claim);
             }
 
             using var shortNumber = Draw("2");
