@@ -125,7 +125,7 @@ namespace HIPAAClaimMaster.StartTests
                 Reg["DashboardAddress"] = url;
                 Assert.StartsWith("Open " + url + " in a browser; it can't be opened here: ", Answer(frm, "openDashboardToolStripMenuItem_Click").Single());
                 web.Stop();
-                Assert.Equal("The dashboard is not running at " + url + ". Start it: cd 010_ReportBuilderTool && dotnet run --urls " + url, Answer(frm, "openDashboardToolStripMenuItem_Click").Single());
+                Assert.Equal("The dashboard is not running at " + url + ". Start it: cd ReportBuilderTool && dotnet run --urls " + url, Answer(frm, "openDashboardToolStripMenuItem_Click").Single());
                 Reg["DashboardAddress"] = null;
 
                 // Setup and the admin check (control panel, remove tables) connect through SqlClient: no view

@@ -101,7 +101,7 @@ namespace ReportBuilderTool.PageTests
 
         // The art the page names lies in wwwroot (the page's base href is "/").
         protected static void AssertArtInWwwroot<TPage>(IRenderedComponent<TPage> page) where TPage : IComponent =>
-            Assert.All(page.FindAll("img").Select(i => i.GetAttribute("src").TrimStart('/')), src => Assert.True(System.IO.File.Exists(System.IO.Path.Combine(AppContext.BaseDirectory, "../../../../../010_ReportBuilderTool/wwwroot", src)), src));
+            Assert.All(page.FindAll("img").Select(i => i.GetAttribute("src").TrimStart('/')), src => Assert.True(System.IO.File.Exists(System.IO.Path.Combine(AppContext.BaseDirectory, "../../../../../ReportBuilderTool/wwwroot", src)), src));
 
         protected override void Dispose(bool disposing)
         {

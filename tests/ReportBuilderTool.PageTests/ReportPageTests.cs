@@ -24,7 +24,7 @@ namespace ReportBuilderTool.PageTests
         // The app reads its lookup files and US zip codes from its content root: the tests from their working directory.
         static ReportPageTests()
         {
-            var app = Path.Combine(AppContext.BaseDirectory, "../../../../../010_ReportBuilderTool");
+            var app = Path.Combine(AppContext.BaseDirectory, "../../../../../ReportBuilderTool");
             foreach (var file in Directory.GetFiles(Path.Combine(app, "LookupFiles")).Append(Path.Combine(app, "Resources/USZipCodes.csv")))
             {
                 var target = Path.GetRelativePath(app, file);

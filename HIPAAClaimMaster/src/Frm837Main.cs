@@ -725,7 +725,7 @@ namespace HIPAAClaimMaster
                 using (var client = new System.Net.Sockets.TcpClient())
                     client.Connect(uri.Host, uri.Port);
             } catch (Exception) {
-                HIPAAMessageBox.ShowWarning("The dashboard is not running at " + url + ". Start it: cd 010_ReportBuilderTool && dotnet run --urls " + url, "Dashboard");
+                HIPAAMessageBox.ShowWarning("The dashboard is not running at " + url + ". Start it: cd ReportBuilderTool && dotnet run --urls " + url, "Dashboard");
                 return;
             }
             Open(url, "in a browser", "Dashboard");
