@@ -1,4 +1,4 @@
-// The printing pieces both drawing layers share: 005's GDI forms (net48) and 009's ImageSharp forms (netstandard2.0).
+// The printing pieces both drawing layers share: HIPAAClaimMaster's GDI forms (net48) and HIPAAPrinter's ImageSharp forms (netstandard2.0).
 using System;
 using DynamicArrayNamespace;
 
