@@ -1,4 +1,4 @@
-// Stand-in for the Blazored.Typeahead package (not served here): the members that 010's call sites use.
+// Stand-in for the Blazored.Typeahead package (not served here): the members that ReportBuilderTool's call sites use.
 using System;
 using System.Collections.Generic;
 using System.Linq;
