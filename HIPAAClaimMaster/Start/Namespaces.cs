@@ -1,4 +1,4 @@
-// Namespaces the forms import (FrmCodeLookup, FrmSQLSetup.4) that hold nothing they use.
+// Namespaces the forms import (FrmCodeLookup, FrmSQLSetup.DetailFields) that hold nothing they use.
 namespace Utilities { }
 namespace HIPAABase.Brushes { }
 namespace HIPAABase.Classes { }
