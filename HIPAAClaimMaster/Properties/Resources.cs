@@ -1,4 +1,4 @@
-// The images the forms and classes name. The original art is not in the commit: each one is a
+// The images the forms and classes name. The original art is not in the sources: each one is a
 // blank placeholder of the size the controls show.
 using System.Drawing;
 

@@ -542,7 +542,7 @@ namespace HIPAAClaimMaster
         private void InstitutionalClaimToolStripMenuItem_Click(object sender, EventArgs e) => OpenClaimEntry(ClaimTypes.Institutional);
         private void DentalClaimToolStripMenuItem_Click(object sender, EventArgs e) => OpenClaimEntry(ClaimTypes.Dental);
 
-        /// <summary>004's code-table and settings dialogs are internal to it: they are made by name.</summary>
+        /// <summary>HIPAAClaimEntry's code-table and settings dialogs are internal to it: they are made by name.</summary>
         private void ShowClaimEntryForm(string typeName, params object[] args)
         {
             var type = typeof(FrmClaimEntry).Assembly.GetType("HIPAAClaimEntry." + typeName, true);
@@ -596,7 +596,7 @@ namespace HIPAAClaimMaster
         private void StoredPatientsToolStripMenuItem_Click(object sender, EventArgs e) => ShowTable("Stored Patients", "SELECT * FROM StoredPatient");
         private void StoredProvidersToolStripMenuItem_Click(object sender, EventArgs e) => ShowTable("Stored Providers", "SELECT * FROM StoredProvider");
 
-        /// <summary>The stored patient, payer and provider tables (004's script, MySQL).</summary>
+        /// <summary>The stored patient, payer and provider tables (HIPAAClaimEntry's script, MySQL).</summary>
         private void CreateTablesForEntitiesToolStripMenuItem_Click(object sender, EventArgs e) =>
             RunScript(File.ReadAllText(Path.Combine(Application.StartupPath, "Database", "StoredEntities.MySQL.sql")));
 
@@ -716,7 +716,7 @@ namespace HIPAAClaimMaster
 
         #region Dashboard
 
-        /// <summary>The dashboard is 010's web program, running at the address the DashboardAddress setting names (its licence check is its own).</summary>
+        /// <summary>The dashboard is ReportBuilderTool's web program, running at the address the DashboardAddress setting names (its licence check is its own).</summary>
         private void openDashboardToolStripMenuItem_Click(object sender, EventArgs e)
         {
             var url = _reg.RegistryValue("DashboardAddress");
@@ -781,7 +781,7 @@ namespace HIPAAClaimMaster
                 openDashboardToolStripMenuItem_Click(sender, e);
         }
 
-        /// <summary>The dashboard licence through 007; its licence server is a stand-in that refuses.</summary>
+        /// <summary>The dashboard licence through HIPAADashboardLicensingStd; its licence server is a stand-in that refuses.</summary>
         private void DashboardLicense(bool reactivate)
         {
             var license = HIPAADashBoardLicensingStd.DashboardLicense.DefineLicense(new HIPAADashboardLicensingStd.Data.SettingsProvider(), reactivate, true);
@@ -854,7 +854,7 @@ namespace HIPAAClaimMaster
                 BtnRun_Click(sender, e);
         }
 
-        /// <summary>003's import engine over the claim tables (the CM layout, samples and templates 001 embeds).</summary>
+        /// <summary>CALMEZOUI's import engine over the claim tables (the CM layout, samples and templates SolneVio embeds).</summary>
         private void newImportEngineToolStripMenuItem_Click(object sender, EventArgs e)
         {
             var asm = typeof(SolneVio.SQLToStructure).Assembly;

@@ -6,7 +6,7 @@ using HIPAAUtilities;
 namespace HIPAAClaimMaster
 {
     /// <summary>
-    /// The plain dialog for the menus whose own dialogs the commit lacks: one text box per named
+    /// The plain dialog for the menus whose own dialogs are not in the sources: one text box per named
     /// value. Built over a settings store it loads those keys and saves them on OK.
     /// </summary>
     public class FrmFields : Form

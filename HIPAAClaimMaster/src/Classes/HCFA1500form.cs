@@ -962,7 +962,7 @@ namespace HIPAAClaimMaster.Classes
             s = StringFunc.Range(StringFunc.DateFormat((string)ClaimItem.SubValue(308, detailNumber, intDatePos), (string)ClaimItem.SubValue(307, detailNumber, intDatePos)), 1, "-");
             oPrinter.DrawString(s, DataFont, Brushes.Black, xPos, yPos);
             xPos = 31;
-            s = StringFunc.Range(StringFunc.DateFormat((string)ClaimItem.SubValue(308, detailNumber, intDatePos), (string)ClaimItem.SubValue(307, detailNumber, intDatePos)), 2, "-");  // WF#37575
+            s = StringFunc.Range(StringFunc.DateFormat((string)ClaimItem.SubValue(308, detailNumber, intDatePos), (string)ClaimItem.SubValue(307, detailNumber, intDatePos)), 2, "-");
             oPrinter.DrawString(s, DataFont, Brushes.Black, xPos, yPos);
          }
          xPos = 52;
