@@ -79,34 +79,34 @@ namespace HIPAAClaimMaster
 
         private Panel GetPanel(string strText, bool isRequired, string tag)
         {
-            Panel panel12 = new Panel();
+            Panel panel = new Panel();
             try
             {
-                Label label12 = new Label() { AutoSize = true };
+                Label label = new Label() { AutoSize = true };
                 if (isRequired)
                 {
-                    label12.ForeColor = System.Drawing.Color.Red;
+                    label.ForeColor = System.Drawing.Color.Red;
                 }
-                label12.Name = "dynLbl";
-                label12.Location = new System.Drawing.Point(20, 4);
-                label12.Size = new System.Drawing.Size(90, 6);
-                label12.Text = strText;
-                label12.Tag = tag;
-                panel12.Controls.Add(label12);
-                panel12.Name = "p12";
-                panel12.Size = new System.Drawing.Size(275, 30);
-                panel12.TabIndex = 1;
+                label.Name = "dynLbl";
+                label.Location = new System.Drawing.Point(20, 4);
+                label.Size = new System.Drawing.Size(90, 6);
+                label.Text = strText;
+                label.Tag = tag;
+                panel.Controls.Add(label);
+                panel.Name = "p12";
+                panel.Size = new System.Drawing.Size(275, 30);
+                panel.TabIndex = 1;
             }
             catch (Exception ex)
             {
                 HIPAAMessageBox.ShowError(ex.Message, "Error");
             }
-            return panel12;
+            return panel;
         }
 
         private Panel GetComboBox(string id)
         {
-            Panel panel12 = new Panel();
+            Panel panel = new Panel();
             try
             {
                 ComboBox cmbMapping = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
@@ -118,15 +118,15 @@ namespace HIPAAClaimMaster
                 cmbMapping.Location = new System.Drawing.Point(20, 4);
                 cmbMapping.Name = "dynCmb";
                 cmbMapping.Size = new System.Drawing.Size(214, 21);
-                panel12.Controls.Add(cmbMapping);
-                panel12.Name = Guid.NewGuid().ToString();
-                panel12.Size = new System.Drawing.Size(275, 30);
+                panel.Controls.Add(cmbMapping);
+                panel.Name = Guid.NewGuid().ToString();
+                panel.Size = new System.Drawing.Size(275, 30);
             }
             catch (Exception ex)
             {
                 HIPAAMessageBox.ShowError(ex.Message, "Error");
             }
-            return panel12;
+            return panel;
         }
 
         private void FrmImportExcelData_Load(object sender, EventArgs e)
@@ -296,58 +296,56 @@ namespace HIPAAClaimMaster
                     tlpParent.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 33.33F));
                     tlpParent.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 33.33F));
                     tlpParent.RowCount = item.LstField.Count + 1;
-                    foreach (FieldData data1 in item.LstField)
+                    foreach (FieldData field in item.LstField)
                     {
                         tlpParent.RowStyles.Add(new RowStyle(SizeType.Absolute, 35F));
                     }
-                    Label lb1 = new Label()
+                    Label toggleImage = new Label()
                     {
                         Image = (Image)Properties.Resources.Minus2,
                         Location = new System.Drawing.Point(22, 8)
                     };
-                    lb1.Name = Guid.NewGuid().ToString();
-                    lb1.Size = new System.Drawing.Size(22, 15);
-                    lb1.Tag = "Image";
-                    lb1.Text = "     ";
-                    Label i1 = lb1;
-                    i1.Name = "Image1";
-                    i1.Click += HideShowPanel;
-                    Label label121 = new Label()
+                    toggleImage.Name = Guid.NewGuid().ToString();
+                    toggleImage.Size = new System.Drawing.Size(22, 15);
+                    toggleImage.Tag = "Image";
+                    toggleImage.Text = "     ";
+                    toggleImage.Name = "Image1";
+                    toggleImage.Click += HideShowPanel;
+                    Label titleLabel = new Label()
                     {
                         AutoSize = true,
                         Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0),
                         ForeColor = System.Drawing.SystemColors.Window,
                         Location = new System.Drawing.Point(45, 8)
                     };
-                    label121.Name = Guid.NewGuid().ToString();
-                    label121.Size = new System.Drawing.Size(93, 13);
-                    Label label12 = label121;
+                    titleLabel.Name = Guid.NewGuid().ToString();
+                    titleLabel.Size = new System.Drawing.Size(93, 13);
                     if (item.LstField.Where(m => m.IsRequired).Any())
                     {
-                        label12.Text = item.Title + "(REQUIRED)";
-                        label12.ForeColor = System.Drawing.ColorTranslator.FromHtml("#e8b0c1");
+                        titleLabel.Text = item.Title + "(REQUIRED)";
+                        titleLabel.ForeColor = System.Drawing.ColorTranslator.FromHtml("#e8b0c1");
                     }
                     else
                     {
-                        label12.Text = item.Title;
+                        titleLabel.Text = item.Title;
                     }
 
-                    label12.Click += HideShowPanel;
-                    Panel p1 = new Panel()
+                    titleLabel.Click += HideShowPanel;
+                    Panel headerPanel = new Panel()
                     {
                         BackColor = Color.Gray
                     };
-                    p1.Controls.Add(i1);
-                    p1.Controls.Add(label12);
-                    p1.Name = "pnlHeader";
-                    p1.Size = new System.Drawing.Size(tlpParent.Width, tlpParent.Width);
-                    p1.Click += HideShowPanel;
-                    tlpParent.Controls.Add(p1, 0, 0);
+                    headerPanel.Controls.Add(toggleImage);
+                    headerPanel.Controls.Add(titleLabel);
+                    headerPanel.Name = "pnlHeader";
+                    headerPanel.Size = new System.Drawing.Size(tlpParent.Width, tlpParent.Width);
+                    headerPanel.Click += HideShowPanel;
+                    tlpParent.Controls.Add(headerPanel, 0, 0);
                     int k = 1;
-                    foreach (FieldData data1 in item.LstField)
+                    foreach (FieldData field in item.LstField)
                     {
-                        tlpParent.Controls.Add(GetPanel(string.IsNullOrEmpty(data1.Text) ? data1.Field : data1.Text, data1.IsRequired, data1.IsServiceLine + "," + data1.Field + "," + data1.IsRequired + "," + data1.DataType + "," + data1.Length), 1, k);
-                        tlpParent.Controls.Add(GetComboBox(data1.Field), 2, k);
+                        tlpParent.Controls.Add(GetPanel(string.IsNullOrEmpty(field.Text) ? field.Field : field.Text, field.IsRequired, field.IsServiceLine + "," + field.Field + "," + field.IsRequired + "," + field.DataType + "," + field.Length), 1, k);
+                        tlpParent.Controls.Add(GetComboBox(field.Field), 2, k);
                         k++;
                     }
 
@@ -387,58 +385,56 @@ namespace HIPAAClaimMaster
                         tlpParent.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 33.33F));
                         tlpParent.RowCount = lstRequiredField.Count + 1;
 
-                        foreach (FieldData data1 in lstRequiredField)
+                        foreach (FieldData field in lstRequiredField)
                         {
                             tlpParent.RowStyles.Add(new RowStyle(SizeType.Absolute, 35F));
                         }
-                        Label lb1 = new Label()
+                        Label toggleImage = new Label()
                         {
                             Image = (Image)Properties.Resources.Minus2,
                             Location = new System.Drawing.Point(22, 8)
                         };
-                        lb1.Name = Guid.NewGuid().ToString();
-                        lb1.Size = new System.Drawing.Size(22, 15);
-                        lb1.Tag = "Image";
-                        lb1.Text = "     ";
-                        Label i1 = lb1;
-                        i1.Name = "Image1";
-                        i1.Click += HideShowPanel;
-                        Label label121 = new Label()
+                        toggleImage.Name = Guid.NewGuid().ToString();
+                        toggleImage.Size = new System.Drawing.Size(22, 15);
+                        toggleImage.Tag = "Image";
+                        toggleImage.Text = "     ";
+                        toggleImage.Name = "Image1";
+                        toggleImage.Click += HideShowPanel;
+                        Label titleLabel = new Label()
                         {
                             AutoSize = true,
                             Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0),
                             ForeColor = System.Drawing.SystemColors.Window,
                             Location = new System.Drawing.Point(45, 8)
                         };
-                        label121.Name = Guid.NewGuid().ToString();
-                        label121.Size = new System.Drawing.Size(93, 13);
-                        Label label12 = label121;
+                        titleLabel.Name = Guid.NewGuid().ToString();
+                        titleLabel.Size = new System.Drawing.Size(93, 13);
                         if (lstRequiredField.Any())
                         {
-                            label12.Text = item.Title + "(REQUIRED)";
-                            label12.ForeColor = System.Drawing.ColorTranslator.FromHtml("#e8b0c1");
+                            titleLabel.Text = item.Title + "(REQUIRED)";
+                            titleLabel.ForeColor = System.Drawing.ColorTranslator.FromHtml("#e8b0c1");
                         }
                         else
                         {
-                            label12.Text = item.Title;
+                            titleLabel.Text = item.Title;
                         }
 
-                        label12.Click += HideShowPanel;
-                        Panel p1 = new Panel()
+                        titleLabel.Click += HideShowPanel;
+                        Panel headerPanel = new Panel()
                         {
                             BackColor = Color.Gray
                         };
-                        p1.Controls.Add(i1);
-                        p1.Controls.Add(label12);
-                        p1.Name = "pnlHeader";
-                        p1.Size = new System.Drawing.Size(tlpParent.Width, tlpParent.Width);
-                        p1.Click += HideShowPanel;
-                        tlpParent.Controls.Add(p1, 0, 0);
+                        headerPanel.Controls.Add(toggleImage);
+                        headerPanel.Controls.Add(titleLabel);
+                        headerPanel.Name = "pnlHeader";
+                        headerPanel.Size = new System.Drawing.Size(tlpParent.Width, tlpParent.Width);
+                        headerPanel.Click += HideShowPanel;
+                        tlpParent.Controls.Add(headerPanel, 0, 0);
                         int k = 1;
-                        foreach (FieldData data1 in lstRequiredField)
+                        foreach (FieldData field in lstRequiredField)
                         {
-                            tlpParent.Controls.Add(GetPanel(string.IsNullOrEmpty(data1.Text) ? data1.Field : data1.Text, data1.IsRequired, data1.IsServiceLine + "," + data1.Field + "," + data1.IsRequired + "," + data1.DataType + "," + data1.Length), 1, k);
-                            tlpParent.Controls.Add(GetComboBox(data1.Field), 2, k);
+                            tlpParent.Controls.Add(GetPanel(string.IsNullOrEmpty(field.Text) ? field.Field : field.Text, field.IsRequired, field.IsServiceLine + "," + field.Field + "," + field.IsRequired + "," + field.DataType + "," + field.Length), 1, k);
+                            tlpParent.Controls.Add(GetComboBox(field.Field), 2, k);
                             k++;
                         }
 
@@ -460,17 +456,17 @@ namespace HIPAAClaimMaster
         {
             try
             {
-                Label label12 = sender as Label;
-                if (label12 != null)
+                Label clickedLabel = sender as Label;
+                if (clickedLabel != null)
                 {
-                    Panel panel = label12.Parent as Panel;
+                    Panel panel = clickedLabel.Parent as Panel;
                     if (panel != null)
                     {
-                        Label i1 = null;
+                        Label toggleImage = null;
                         Control[] con = panel.Controls.Find("Image1", true);
                         if (con != null && con.Any())
                         {
-                            i1 = con[0] as Label;
+                            toggleImage = con[0] as Label;
                         }
 
                         TableLayoutPanel tlpParent = panel.Parent as TableLayoutPanel;
@@ -478,45 +474,45 @@ namespace HIPAAClaimMaster
                         {
                             if (tlpParent.Height == 35)
                             {
-                                if (i1 != null)
+                                if (toggleImage != null)
                                 {
-                                    i1.Image = (Image)Properties.Resources.Minus2;
+                                    toggleImage.Image = (Image)Properties.Resources.Minus2;
                                     tlpParent.Height = (tlpParent.RowCount + 1) * 35;
                                 }
                             }
                             else
                             {
-                                i1.Image = (Image)Properties.Resources.Plus2;
+                                toggleImage.Image = (Image)Properties.Resources.Plus2;
                                 tlpParent.Height = 35;
                             }
                         }
                     }
                 }
 
-                Panel p1 = sender as Panel;
-                if (p1 != null && p1 != null)
+                Panel clickedPanel = sender as Panel;
+                if (clickedPanel != null && clickedPanel != null)
                 {
-                    Label i1 = null;
-                    Control[] con = p1.Controls.Find("Image1", true);
+                    Label toggleImage = null;
+                    Control[] con = clickedPanel.Controls.Find("Image1", true);
                     if (con != null && con.Any())
                     {
-                        i1 = con[0] as Label;
+                        toggleImage = con[0] as Label;
                     }
 
-                    TableLayoutPanel tlpParent = p1.Parent as TableLayoutPanel;
+                    TableLayoutPanel tlpParent = clickedPanel.Parent as TableLayoutPanel;
                     if (tlpParent != null)
                     {
                         if (tlpParent.Height == 35)
                         {
-                            if (i1 != null)
+                            if (toggleImage != null)
                             {
-                                i1.Image = (Image)Properties.Resources.Minus2;
+                                toggleImage.Image = (Image)Properties.Resources.Minus2;
                                 tlpParent.Height = (tlpParent.RowCount + 1) * 35;
                             }
                         }
                         else
                         {
-                            i1.Image = (Image)Properties.Resources.Plus2;
+                            toggleImage.Image = (Image)Properties.Resources.Plus2;
                             tlpParent.Height = 35;
                         }
                     }
@@ -1555,49 +1551,47 @@ namespace HIPAAClaimMaster
                         }
 
                         tlpParent.RowCount = rowCount + 1;
-                        Label lb1 = new Label()
+                        Label toggleImage = new Label()
                         {
                             Image = (Image)Properties.Resources.Minus2,
                             Location = new System.Drawing.Point(22, 8)
                         };
-                        lb1.Name = Guid.NewGuid().ToString();
-                        lb1.Size = new System.Drawing.Size(22, 15);
-                        lb1.Tag = "Image";
-                        lb1.Text = "     ";
-                        Label i1 = lb1;
-                        i1.Name = "Image1";
-                        i1.Click += HideShowPanel;
-                        Label label121 = new Label()
+                        toggleImage.Name = Guid.NewGuid().ToString();
+                        toggleImage.Size = new System.Drawing.Size(22, 15);
+                        toggleImage.Tag = "Image";
+                        toggleImage.Text = "     ";
+                        toggleImage.Name = "Image1";
+                        toggleImage.Click += HideShowPanel;
+                        Label titleLabel = new Label()
                         {
                             AutoSize = true,
                             Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0),
                             ForeColor = System.Drawing.SystemColors.Window,
                             Location = new System.Drawing.Point(45, 8)
                         };
-                        label121.Name = Guid.NewGuid().ToString();
-                        label121.Size = new System.Drawing.Size(93, 13);
-                        Label label12 = label121;
+                        titleLabel.Name = Guid.NewGuid().ToString();
+                        titleLabel.Size = new System.Drawing.Size(93, 13);
                         if (item.LstField.Where(m => m.IsRequired).Any())
                         {
-                            label12.Text = item.Title + "(REQUIRED)";
-                            label12.ForeColor = System.Drawing.ColorTranslator.FromHtml("#e8b0c1");
+                            titleLabel.Text = item.Title + "(REQUIRED)";
+                            titleLabel.ForeColor = System.Drawing.ColorTranslator.FromHtml("#e8b0c1");
                         }
                         else
                         {
-                            label12.Text = item.Title;
+                            titleLabel.Text = item.Title;
                         }
 
-                        label12.Click += HideShowPanel;
-                        Panel p1 = new Panel()
+                        titleLabel.Click += HideShowPanel;
+                        Panel headerPanel = new Panel()
                         {
                             BackColor = Color.Gray
                         };
-                        p1.Controls.Add(i1);
-                        p1.Controls.Add(label12);
-                        p1.Name = "pnlHeader";
-                        p1.Size = new System.Drawing.Size(tlpParent.Width, tlpParent.Width);
-                        p1.Click += HideShowPanel;
-                        tlpParent.Controls.Add(p1, 0, 0);
+                        headerPanel.Controls.Add(toggleImage);
+                        headerPanel.Controls.Add(titleLabel);
+                        headerPanel.Name = "pnlHeader";
+                        headerPanel.Size = new System.Drawing.Size(tlpParent.Width, tlpParent.Width);
+                        headerPanel.Click += HideShowPanel;
+                        tlpParent.Controls.Add(headerPanel, 0, 0);
                         int k = 1;
                         foreach (FieldData field in item.LstField)
                         {
