@@ -302,7 +302,7 @@ namespace HIPAAClaimMaster
                     }
                     Label toggleImage = new Label()
                     {
-                        Image = (Image)Properties.Resources.Minus2,
+                        Image = Properties.Resources.Minus2,
                         Location = new System.Drawing.Point(22, 8)
                     };
                     toggleImage.Name = Guid.NewGuid().ToString();
@@ -391,7 +391,7 @@ namespace HIPAAClaimMaster
                         }
                         Label toggleImage = new Label()
                         {
-                            Image = (Image)Properties.Resources.Minus2,
+                            Image = Properties.Resources.Minus2,
                             Location = new System.Drawing.Point(22, 8)
                         };
                         toggleImage.Name = Guid.NewGuid().ToString();
@@ -476,13 +476,13 @@ namespace HIPAAClaimMaster
                             {
                                 if (toggleImage != null)
                                 {
-                                    toggleImage.Image = (Image)Properties.Resources.Minus2;
+                                    toggleImage.Image = Properties.Resources.Minus2;
                                     tlpParent.Height = (tlpParent.RowCount + 1) * 35;
                                 }
                             }
                             else
                             {
-                                toggleImage.Image = (Image)Properties.Resources.Plus2;
+                                toggleImage.Image = Properties.Resources.Plus2;
                                 tlpParent.Height = 35;
                             }
                         }
@@ -506,13 +506,13 @@ namespace HIPAAClaimMaster
                         {
                             if (toggleImage != null)
                             {
-                                toggleImage.Image = (Image)Properties.Resources.Minus2;
+                                toggleImage.Image = Properties.Resources.Minus2;
                                 tlpParent.Height = (tlpParent.RowCount + 1) * 35;
                             }
                         }
                         else
                         {
-                            toggleImage.Image = (Image)Properties.Resources.Plus2;
+                            toggleImage.Image = Properties.Resources.Plus2;
                             tlpParent.Height = 35;
                         }
                     }
@@ -1299,7 +1299,7 @@ namespace HIPAAClaimMaster
                             {
                                 if (control.Controls[0] is Label label1)
                                 {
-                                    label1.Image = (Image)Properties.Resources.Minus2;
+                                    label1.Image = Properties.Resources.Minus2;
                                 }
                             }
 
@@ -1320,7 +1320,7 @@ namespace HIPAAClaimMaster
                             {
                                 if (control.Controls[0] is Label label1)
                                 {
-                                    label1.Image = (Image)Properties.Resources.Plus2;
+                                    label1.Image = Properties.Resources.Plus2;
                                 }
                             }
 
@@ -1553,7 +1553,7 @@ namespace HIPAAClaimMaster
                         tlpParent.RowCount = rowCount + 1;
                         Label toggleImage = new Label()
                         {
-                            Image = (Image)Properties.Resources.Minus2,
+                            Image = Properties.Resources.Minus2,
                             Location = new System.Drawing.Point(22, 8)
                         };
                         toggleImage.Name = Guid.NewGuid().ToString();
