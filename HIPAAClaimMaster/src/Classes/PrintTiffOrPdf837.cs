@@ -288,13 +288,13 @@ namespace HIPAAClaimMaster.Classes
                                 // characters. The inner break leaves only the while loop; needStop
                                 // then ends the foreach.
                                 case "NTE*ADD segment - 17 bytes":
-                                    var ads = 1;
+                                    var noteIndex = 1;
 
-                                    while (ads <= _itemClaim.Field(136).count)
+                                    while (noteIndex <= _itemClaim.Field(136).count)
                                     {
-                                        if (_itemClaim.SubValue(136, ads, 1).StringValue == "ADD")
+                                        if (_itemClaim.SubValue(136, noteIndex, 1).StringValue == "ADD")
                                         {
-                                            strFileName = _itemClaim.SubValue(136, ads, 2).StringValue;
+                                            strFileName = _itemClaim.SubValue(136, noteIndex, 2).StringValue;
                                             if (strFileName.Length > 17)
                                                 strFileName = strFileName.Substring(0, 17);
                                             if (!string.IsNullOrEmpty(strFileName))
@@ -304,7 +304,7 @@ namespace HIPAAClaimMaster.Classes
                                             }
                                         }
 
-                                        ads++;
+                                        noteIndex++;
                                     }
 
                                     break;
@@ -324,15 +324,15 @@ namespace HIPAAClaimMaster.Classes
                         strFileName = StringFunc.MakeValidFileName(strFileName);
 
                         // make sure the file name doesn't already exist, if it does add a number to it
-                        var ads2 = 1;
-                        var strFileName2 = strFileName;
+                        var suffix = 1;
+                        var baseFileName = strFileName;
                         // Numbers are added until the name is free. For example, if "ABC.tiff"
                         // exists the name becomes "ABC_1", then "ABC_2", and so on. The number is
                         // added to the base name, never to a name that already has a number.
                         while (File.Exists(_outputDir + strFileName + "." + _imageFormat.ToLower()))
                         {
-                            strFileName = strFileName2 + "_" + ads2;
-                            ads2++;
+                            strFileName = baseFileName + "_" + suffix;
+                            suffix++;
                         }
                     }
                 }
@@ -368,12 +368,12 @@ namespace HIPAAClaimMaster.Classes
                     strFileName = strFileName.Substring(0, n);
 
                 //prepare unique name
-                var ads = 1;
+                var suffix = 1;
                 var fileName = strFileName;
                 while (File.Exists(_outputDir + strFileName + "." + _imageFormat.ToLower()))
                 {
-                    strFileName = fileName + "_" + ads;
-                    ads++;
+                    strFileName = fileName + "_" + suffix;
+                    suffix++;
                 }
             }
 
