@@ -1297,9 +1297,9 @@ namespace HIPAAClaimMaster
                         {
                             if (control.Controls.Count > 0)
                             {
-                                if (control.Controls[0] is Label label1)
+                                if (control.Controls[0] is Label toggleImage)
                                 {
-                                    label1.Image = Properties.Resources.Minus2;
+                                    toggleImage.Image = Properties.Resources.Minus2;
                                 }
                             }
 
@@ -1318,9 +1318,9 @@ namespace HIPAAClaimMaster
                         {
                             if (control.Controls.Count > 0)
                             {
-                                if (control.Controls[0] is Label label1)
+                                if (control.Controls[0] is Label toggleImage)
                                 {
-                                    label1.Image = Properties.Resources.Plus2;
+                                    toggleImage.Image = Properties.Resources.Plus2;
                                 }
                             }
 
