@@ -19,7 +19,6 @@ namespace HIPAAClaimMaster.Classes.AddISegments
         /// </summary>
         protected override bool PaintClaim()
         {
-            //Ref OVERALL1034
             string s = "";
             // An unknown claim type leaves s empty. An empty qualifier still matches it and is
             // skipped, while every non-empty qualifier prints.
@@ -111,7 +110,6 @@ namespace HIPAAClaimMaster.Classes.AddISegments
                     // all skipped.
                     if ("AAE".IndexOf(Claim.SubValue(309, LineCount, i).StringValue) < 0)
                     {
-                        //Ref OVERALL1034
                         count += 1;
                         if (!LineHeaderPrinted && !HeaderPrinted)
                         {

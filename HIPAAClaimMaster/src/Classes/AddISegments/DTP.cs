@@ -23,7 +23,6 @@ namespace HIPAAClaimMaster.Classes.AddISegments
                 // No loops to report, but success
                 return true;
             }
-            //Ref OVERALL1034
             string s = "notFound";
             switch (addIform.ClaimType)
             {
@@ -46,7 +45,6 @@ namespace HIPAAClaimMaster.Classes.AddISegments
                 // dropped whenever its text appears anywhere in the list.
                 if (s.IndexOf(Claim.Value(122, i1).StringValue) < 0)
                 {
-                    // Ref OVERALL1034
                     i2++;
                     // Kept entries are copied to consecutive positions starting at 1, which leaves
                     // no gaps in the later two-column layout.
@@ -71,7 +69,6 @@ namespace HIPAAClaimMaster.Classes.AddISegments
             }
             int startLine = mImageHeight;
             int col = 0;
-            // Ref OVERALL1034
             for (int i1 = 1; i1 <= count; i1++)
             {
                 col += 1;
@@ -129,7 +126,6 @@ namespace HIPAAClaimMaster.Classes.AddISegments
             // line 1.
             for (int lineCount = _startPosition; lineCount <= addIform.LineCount; lineCount++)
             {
-                //Ref OVERALL1034
                 int count = Claim.Value(306, lineCount).count;
                 if (count != 0)
                 {
@@ -141,7 +137,6 @@ namespace HIPAAClaimMaster.Classes.AddISegments
                         // substring test as the claim-level filter.
                         if ("472".IndexOf(Claim.SubValue(306, lineCount, i1).StringValue) < 0)
                         {
-                            // Ref OVERALL1034
                             i2++;
                             tempArray.SubValue(1, lineCount, i2).StringValue = Claim.SubValue(306, lineCount, i1).StringValue;
                             tempArray.SubValue(2, lineCount, i2).StringValue = Claim.SubValue(307, lineCount, i1).StringValue;
@@ -163,7 +158,6 @@ namespace HIPAAClaimMaster.Classes.AddISegments
                         int startLine = mImageHeight;
                         for (int i1 = 1; i1 <= count; i1++)
                         {
-                            // Ref OVERALL1034
                             col += 1;
                             // The line header is printed only when no claim-level date header came
                             // before it on this run, and only once.

@@ -27,7 +27,6 @@ namespace HIPAAClaimMaster.Classes.AddISegments
             }
             int startLine = mImageHeight;
 
-            //Ref OVERALL1034
             for (int i = 1; i <= count; i++)
             {
                 string s = Claim.Value(160, i).StringValue;
@@ -59,7 +58,6 @@ namespace HIPAAClaimMaster.Classes.AddISegments
         {
             for (int lineCount = _startPosition; lineCount <= addIform.LineCount; lineCount++)
             {
-                //Ref OVERALL1034
                 if (!string.IsNullOrEmpty(Claim.Value(333, lineCount).StringValue))
                 {
                     int count = Claim.Value(333, lineCount).count;

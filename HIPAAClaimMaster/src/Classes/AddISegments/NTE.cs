@@ -7,7 +7,6 @@ namespace HIPAAClaimMaster.Classes.AddISegments
 {
     internal class NTE : AddISegmentWithLines
     {
-        //Ref OVERALL1034
         private int _startSubPosition;
         private int _startClaimNote = 1;
         public NTE(AddIform frm) : base(frm)
@@ -21,7 +20,6 @@ namespace HIPAAClaimMaster.Classes.AddISegments
             {
                 return true;
             }
-            //Ref OVERALL1034
             if (Claim.Field(136).count == 1 && Claim.SubValue(136, 1, 1).StringValue == "ADD" && Claim.SubValue(136, 1, 2).StringValue.Length <= 17)
             {
                 // This notes only have the 837 Reassigment.  Since they are on an HCFA paper size, throw them away
@@ -36,7 +34,6 @@ namespace HIPAAClaimMaster.Classes.AddISegments
                 return false;
             }
 
-            //Ref OVERALL1034
             if (mImageHeight > 10)
             {
                 mImageHeight += 10;
@@ -108,7 +105,6 @@ namespace HIPAAClaimMaster.Classes.AddISegments
                         break;
                 }
 
-                //Ref OVERALL1034
                 string[] stringArray = Split(Claim.SubValue(136, i, 2).StringValue, 64);
                 // There may be more than just one element; draw each line individually
 
@@ -135,7 +131,6 @@ namespace HIPAAClaimMaster.Classes.AddISegments
         protected override bool PaintLines()
         {
             DynamicArray tempArray = new DynamicArray();
-            //Ref OVERALL1034
             tempArray.Field(1).StringValue = Claim.Field(345).StringValue;
 
             //Print the dotted line (blank line). There is some weirdness here, where
@@ -147,7 +142,6 @@ namespace HIPAAClaimMaster.Classes.AddISegments
             {
                 return true;
             }
-            //Ref OVERALL1034
             if (CheckForNewPage(15))
             {
                 return false;
@@ -171,7 +165,6 @@ namespace HIPAAClaimMaster.Classes.AddISegments
 
             for (int lineCount = _startPosition; lineCount <= addIform.LineCount; lineCount++)
             {
-                //Ref OVERALL1034
                 if (!string.IsNullOrEmpty(tempArray.Value(1, lineCount).StringValue))
                 {
                     if (CheckForNewPage(10))
@@ -183,7 +176,6 @@ namespace HIPAAClaimMaster.Classes.AddISegments
                     oPrinter.DrawString("Line " + lineCount.ToString(), LabelFont, PaintBrush, 6, mImageHeight);
                     for (int i = _startSubPosition; i <= tempArray.Value(1, lineCount).count; i++)
                     {
-                        //Ref OVERALL1034
                         string[] tempArray2 = Split(tempArray.TextValue(1, lineCount, i, 2).StringValue, 60);
 
                         int tempint = tempArray2.Length * 5;
@@ -196,7 +188,6 @@ namespace HIPAAClaimMaster.Classes.AddISegments
                         }
 
                         string noteTitle = "";
-                        //Ref OVERALL1034
                         switch (tempArray.TextValue(1, lineCount, i, 1).StringValue)
                         {
                             case "ADD":
@@ -225,7 +216,6 @@ namespace HIPAAClaimMaster.Classes.AddISegments
                             oPrinter.DrawString(element, DataFont, Brushes.Black, 85, mImageHeight);
                             mImageHeight += 5;
                         }
-                        //Ref OVERALL1034
                         _startSubPosition = i + 1;
                     }
                     oPrinter.DrawRectangle(DrawPen, 5, startLine, 15, mImageHeight - startLine);

@@ -48,7 +48,6 @@ namespace HIPAAClaimMaster.Classes.AddISegments
 
             for (int i = _startHeaderPosition; i <= Claim.Field(128).count; i++)
             {
-                //Ref OVERALL1034
                 string reportTypeCode = RefLookUpInDict(Dictionaries.AttachmentReportTypeCode, Claim.SubValue(128, i, 1).StringValue);
                 // Report type text longer than 26 characters wraps to a second row, so the row
                 // height doubles to 10.
@@ -91,13 +90,11 @@ namespace HIPAAClaimMaster.Classes.AddISegments
         {
             // Field 305 is copied into a scratch array and read by line, entry and sub-value.
             DynamicArray tempArray = new DynamicArray();
-            //Ref OVERALL1034
             tempArray.Field(1).StringValue = Claim.Field(305).StringValue;
             if (string.IsNullOrEmpty(tempArray.Field(1).StringValue))
             {
                 return true;
             }
-            //Ref OVERALL1034
             if (CheckForNewPage(15))
             {
                 return false;
@@ -122,7 +119,6 @@ namespace HIPAAClaimMaster.Classes.AddISegments
                 // Lines without paperwork are skipped, but _startPosition still moves past them.
                 if (!string.IsNullOrEmpty(tempArray.Value(1, lineCount).StringValue))
                 {
-                    //Ref OVERALL1034
                     int neededHeight = 0;
                     for (int i = 1; i <= tempArray.Value(1, lineCount).count; i++)
                     {
@@ -147,7 +143,6 @@ namespace HIPAAClaimMaster.Classes.AddISegments
                         //Send How
                         if (tempArray.TextValue(1, lineCount, i, 1).StringValue != "CT")
                         {
-                            //Ref OVERALL1034
                             oPrinter.DrawString("Sent: ", LabelFont, PaintBrush, 83, mImageHeight);
                             oPrinter.DrawString("Attachment No: ", LabelFont, PaintBrush, 128, mImageHeight);
                             oPrinter.DrawString(RefSent(tempArray.TextValue(1, lineCount, i, 2).StringValue), DataFont, Brushes.Black, 92, mImageHeight);
@@ -157,7 +152,6 @@ namespace HIPAAClaimMaster.Classes.AddISegments
                         }
                         else
                         {
-                            //Ref OVERALL1034
                             oPrinter.DrawString("Report Transmission Code: ", LabelFont, PaintBrush, 83, mImageHeight);
                             string TransmissionCode = "";
                             switch (tempArray.TextValue(1, lineCount, i, 2).StringValue)
@@ -200,7 +194,6 @@ namespace HIPAAClaimMaster.Classes.AddISegments
         /// </summary>
         private static string RefSent(string strToLookFor)
         {
-            //Ref OVERALL1034
             string refSent = "";
             switch (strToLookFor)
             {
