@@ -38,22 +38,22 @@ namespace HIPAAClaimMaster.Classes.AddISegments
             }
             DynamicArray tempArray = new DynamicArray();
             //Remove data not supposed to be on the claim
-            int i2 = 0;
-            for (int i1 = 1; i1 <= count; i1++)
+            int kept = 0;
+            for (int i = 1; i <= count; i++)
             {
                 // IndexOf does a substring match on the space-separated list, so a qualifier is
                 // dropped whenever its text appears anywhere in the list.
-                if (s.IndexOf(Claim.Value(122, i1).StringValue) < 0)
+                if (s.IndexOf(Claim.Value(122, i).StringValue) < 0)
                 {
-                    i2++;
+                    kept++;
                     // Kept entries are copied to consecutive positions starting at 1, which leaves
                     // no gaps in the later two-column layout.
-                    tempArray.Value(1, i2).StringValue = Claim.Value(122, i1).StringValue;
-                    tempArray.Value(2, i2).StringValue = Claim.Value(123, i1).StringValue;
-                    tempArray.Value(3, i2).StringValue = Claim.Value(124, i1).StringValue;
+                    tempArray.Value(1, kept).StringValue = Claim.Value(122, i).StringValue;
+                    tempArray.Value(2, kept).StringValue = Claim.Value(123, i).StringValue;
+                    tempArray.Value(3, kept).StringValue = Claim.Value(124, i).StringValue;
                 }
             }
-            count = i2;
+            count = kept;
             if (count == 0)
             {
                 // None of this data is supposed to be on the form
@@ -69,7 +69,7 @@ namespace HIPAAClaimMaster.Classes.AddISegments
             }
             int startLine = mImageHeight;
             int col = 0;
-            for (int i1 = 1; i1 <= count; i1++)
+            for (int i = 1; i <= count; i++)
             {
                 col += 1;
                 // This only runs on the first kept entry, because the header moves mImageHeight
@@ -92,8 +92,8 @@ namespace HIPAAClaimMaster.Classes.AddISegments
 
                 // (col + 1) % 2 is 0 for odd col (left column) and 1 for even col (right column),
                 // which shifts the cell 100 units right.
-                oPrinter.DrawString(RefLookUpInDict(Dictionaries.DTPCode, tempArray.Value(1, i1).StringValue), LabelFont, PaintBrush, 8 + ((col + 1) % 2 * 100), mImageHeight);
-                oPrinter.DrawString(HIPAAUtilities.StringFunc.DateFormat(tempArray.Value(3, i1).StringValue, tempArray.Value(2, i1).StringValue), DataFont, Brushes.Black, 65 + ((col + 1) % 2 * 100), mImageHeight);
+                oPrinter.DrawString(RefLookUpInDict(Dictionaries.DTPCode, tempArray.Value(1, i).StringValue), LabelFont, PaintBrush, 8 + ((col + 1) % 2 * 100), mImageHeight);
+                oPrinter.DrawString(HIPAAUtilities.StringFunc.DateFormat(tempArray.Value(3, i).StringValue, tempArray.Value(2, i).StringValue), DataFont, Brushes.Black, 65 + ((col + 1) % 2 * 100), mImageHeight);
                 // The row advances only after a right-column entry, so two entries share each row.
                 if ((col + 1) % 2 == 1)
                 {
@@ -130,20 +130,20 @@ namespace HIPAAClaimMaster.Classes.AddISegments
                 if (count != 0)
                 {
                     DynamicArray tempArray = new DynamicArray();
-                    int i2 = 0;
-                    for (int i1 = 1; i1 <= count; i1++)
+                    int kept = 0;
+                    for (int i = 1; i <= count; i++)
                     {
                         // Only the single qualifier in this literal is dropped, using the same
                         // substring test as the claim-level filter.
-                        if ("472".IndexOf(Claim.SubValue(306, lineCount, i1).StringValue) < 0)
+                        if ("472".IndexOf(Claim.SubValue(306, lineCount, i).StringValue) < 0)
                         {
-                            i2++;
-                            tempArray.SubValue(1, lineCount, i2).StringValue = Claim.SubValue(306, lineCount, i1).StringValue;
-                            tempArray.SubValue(2, lineCount, i2).StringValue = Claim.SubValue(307, lineCount, i1).StringValue;
-                            tempArray.SubValue(3, lineCount, i2).StringValue = Claim.SubValue(308, lineCount, i1).StringValue;
+                            kept++;
+                            tempArray.SubValue(1, lineCount, kept).StringValue = Claim.SubValue(306, lineCount, i).StringValue;
+                            tempArray.SubValue(2, lineCount, kept).StringValue = Claim.SubValue(307, lineCount, i).StringValue;
+                            tempArray.SubValue(3, lineCount, kept).StringValue = Claim.SubValue(308, lineCount, i).StringValue;
                         }
                     }
-                    count = i2;
+                    count = kept;
                     if (count != 0)
                     {
                         if (CheckForNewPage(15 + ((count + 1) / 2 * 5)))
@@ -156,7 +156,7 @@ namespace HIPAAClaimMaster.Classes.AddISegments
                         }
                         int col = 0;
                         int startLine = mImageHeight;
-                        for (int i1 = 1; i1 <= count; i1++)
+                        for (int i = 1; i <= count; i++)
                         {
                             col += 1;
                             // The line header is printed only when no claim-level date header came
@@ -176,8 +176,8 @@ namespace HIPAAClaimMaster.Classes.AddISegments
                                 LineHeaderPrinted = true;
                             }
 
-                            oPrinter.DrawString(RefLookUpInDict(Dictionaries.DTPCode, tempArray.SubValue(1, lineCount, i1).StringValue), LabelFont, PaintBrush, 21 + ((col + 1) % 2 * 90), mImageHeight);
-                            oPrinter.DrawString(HIPAAUtilities.StringFunc.DateFormat(tempArray.SubValue(3, lineCount, i1).StringValue, tempArray.SubValue(2, lineCount, i1).StringValue), DataFont, Brushes.Black, 76 + ((col + 1) % 2 * 90), mImageHeight);
+                            oPrinter.DrawString(RefLookUpInDict(Dictionaries.DTPCode, tempArray.SubValue(1, lineCount, i).StringValue), LabelFont, PaintBrush, 21 + ((col + 1) % 2 * 90), mImageHeight);
+                            oPrinter.DrawString(HIPAAUtilities.StringFunc.DateFormat(tempArray.SubValue(3, lineCount, i).StringValue, tempArray.SubValue(2, lineCount, i).StringValue), DataFont, Brushes.Black, 76 + ((col + 1) % 2 * 90), mImageHeight);
                             if ((col + 1) % 2 == 1)
                             {
                                 mImageHeight += 5;
