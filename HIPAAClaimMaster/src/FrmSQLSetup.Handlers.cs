@@ -604,15 +604,15 @@ namespace HIPAAClaimMaster
 
 				lblHeader.Text = "Header Table: " + nameToTestHeader;
 				lblDetail.Text = "Detail Table: " + nameToTestDetail;
-				IEnumerable<string> bad;
-				string headerErrors;
-				bad = TestFields(db, tvwHeader, nameToTestHeader, out headerErrors, "K3");
-				errors += headerErrors;
+				IEnumerable<string> badHeaderFields;
+				string tableErrors;
+				badHeaderFields = TestFields(db, tvwHeader, nameToTestHeader, out tableErrors, "K3");
+				errors += tableErrors;
 
 				// The detail pass reuses the same out variable; the header text was already added
 				// to errors before this call.
-				var bad2 = TestFields(db, tvwDetail, nameToTestDetail, out headerErrors, "LineK3");
-				errors += headerErrors;
+				var badDetailFields = TestFields(db, tvwDetail, nameToTestDetail, out tableErrors, "LineK3");
+				errors += tableErrors;
 
 				Cursor.Current = Cursors.Default;
 				// A clean pass enables cmdSaveFields, which also turns on the
@@ -631,11 +631,11 @@ namespace HIPAAClaimMaster
 
 					errDlg.ShowDialog(this);
 					// When the error dialog reports UncheckFields, each tree unchecks only its own
-					// failures: header names from bad and detail names from bad2.
+					// failures: header names from badHeaderFields and detail names from badDetailFields.
 					if (errDlg.UncheckFields)
 					{
-						SQLSetupUtil.UncheckBadNodes(tvwHeader, bad);
-						SQLSetupUtil.UncheckBadNodes(tvwDetail, bad2);
+						SQLSetupUtil.UncheckBadNodes(tvwHeader, badHeaderFields);
+						SQLSetupUtil.UncheckBadNodes(tvwDetail, badDetailFields);
 					}
 				}
 			}
