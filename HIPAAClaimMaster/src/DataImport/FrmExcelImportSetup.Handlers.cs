@@ -123,16 +123,16 @@ namespace HIPAAClaimMaster.DataImport
                 if (saveFile.ShowDialog() != DialogResult.OK) return;
 
 
-                var fileName = saveFile.FileName;
-                var fileName2 = saveFile.FileName;
+                var singleSheetFileName = saveFile.FileName;
+                var multiSheetFileName = saveFile.FileName;
                 // When both types are wanted, the chosen name gets a suffix for each file, so
                 // ExcelClaims.xlsx becomes ExcelClaims_SingleSheet.xlsx and
                 // ExcelClaims_MultipleSheet.xlsx.
                 if (chkSingleSheet.Checked && chkMultiSheet.Checked)
                 {
-                    string file = Path.GetFileNameWithoutExtension(fileName);
-                    fileName = fileName.Replace(file + ".", file + "_SingleSheet.");
-                    fileName2 = fileName2.Replace(file + ".", file + "_MultipleSheet.");
+                    string file = Path.GetFileNameWithoutExtension(singleSheetFileName);
+                    singleSheetFileName = singleSheetFileName.Replace(file + ".", file + "_SingleSheet.");
+                    multiSheetFileName = multiSheetFileName.Replace(file + ".", file + "_MultipleSheet.");
                 }
 
                 // The multi-sheet file must be built first, because CreateExcelDocSingleSheet
@@ -142,15 +142,15 @@ namespace HIPAAClaimMaster.DataImport
                 {
                     // Any existing file is deleted so each template starts from a new, empty
                     // workbook.
-                    if (File.Exists(fileName2))
-                        File.Delete(fileName2);
-                    CreateExcelDoc(fileName2, headerFields, detailFields);
+                    if (File.Exists(multiSheetFileName))
+                        File.Delete(multiSheetFileName);
+                    CreateExcelDoc(multiSheetFileName, headerFields, detailFields);
                 }
                 if (chkSingleSheet.Checked)
                 {
-                    if (File.Exists(fileName))
-                        File.Delete(fileName);
-                    CreateExcelDocSingleSheet(fileName, headerFields, detailFields);
+                    if (File.Exists(singleSheetFileName))
+                        File.Delete(singleSheetFileName);
+                    CreateExcelDocSingleSheet(singleSheetFileName, headerFields, detailFields);
                 }
 
                 HIPAAMessageBox.ShowSuccess("Excel file created successfully!", "Success");
