@@ -474,7 +474,7 @@ namespace HIPAAClaimMaster.Classes
 
 
 			bool skip = false;
-			string tempstr2 = "";
+			string federalTaxId = "";
 			// The ID for box 5 comes from the first lookup that succeeds, in this order: the
 			// qualified value in field 40 (24 or 34, which also ticks a box), then an SY or EI
 			// entry under field 45, then the same checks on fields 22/23 and 28/29. If all of
@@ -483,18 +483,18 @@ namespace HIPAAClaimMaster.Classes
 			{
 				if (ClaimItem.Value(39, 1).StringValue == "24")
 				{
-					tempstr2 = ClaimItem.Value(40, 1).StringValue;
+					federalTaxId = ClaimItem.Value(40, 1).StringValue;
 					CheckedBox(56, 228);
 				}
 				else if (ClaimItem.Value(39, 1).StringValue == "34")
 				{
-					tempstr2 = ClaimItem.Value(40, 1).StringValue;
+					federalTaxId = ClaimItem.Value(40, 1).StringValue;
 					CheckedBox(51, 228);
 				}
 				else if (ClaimItem.Value(45, 1).Locate("SY", out nFld, "AL"))
-					tempstr2 = ClaimItem.SubValue(46, 1, nFld).StringValue;
+					federalTaxId = ClaimItem.SubValue(46, 1, nFld).StringValue;
 				else if (ClaimItem.Value(45, 1).Locate("EI", out nFld, "AL"))
-					tempstr2 = ClaimItem.SubValue(46, 1, nFld).StringValue;
+					federalTaxId = ClaimItem.SubValue(46, 1, nFld).StringValue;
 				else
 					skip = true;
 			}
@@ -503,16 +503,16 @@ namespace HIPAAClaimMaster.Classes
 			if (skip)
 			{
 				if (ClaimItem.Field(22).StringValue == "24")
-					tempstr2 = ClaimItem.Field(23).StringValue;
+					federalTaxId = ClaimItem.Field(23).StringValue;
 				else if (ClaimItem.Field(22).StringValue == "34")
-					tempstr2 = ClaimItem.Field(23).StringValue;
+					federalTaxId = ClaimItem.Field(23).StringValue;
 				else
 					if (ClaimItem.Field(28).Locate("SY", out nFld, "AL"))
-					tempstr2 = ClaimItem.Value(29, nFld).StringValue;
+					federalTaxId = ClaimItem.Value(29, nFld).StringValue;
 				else
-					tempstr2 = ClaimItem.Field(28).Locate("EI", out nFld, "AL") ? ClaimItem.Value(29, nFld).StringValue : "No ID given";
+					federalTaxId = ClaimItem.Field(28).Locate("EI", out nFld, "AL") ? ClaimItem.Value(29, nFld).StringValue : "No ID given";
 			}
-			oPrinter.DrawString(tempstr2, BigFont, Brushes.Black, 71f, 18f);
+			oPrinter.DrawString(federalTaxId, BigFont, Brushes.Black, 71f, 18f);
 
 
 			if (ClaimItem.Field(122).Locate("434", out nFld, "AL"))
