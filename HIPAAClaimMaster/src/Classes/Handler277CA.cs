@@ -491,19 +491,19 @@ namespace HIPAAClaimMaster.Classes
                         {
                             case "2200D":
                             case "2200E":
-                                string strTmp = StringFunc.DateFormat(Elements[2].DataAsString, Elements[1].DataAsString);
+                                string claimDateRange = StringFunc.DateFormat(Elements[2].DataAsString, Elements[1].DataAsString);
                                 // The date may be a range. The part before "-" goes to field 63
                                 // and the part after goes to field 64; for a single date the
                                 // second part comes out empty.
-                                gitemCSI.Iconv(StringFunc.Range(strTmp, 1, "-"), "D", 63);
-                                gitemCSI.Iconv(StringFunc.Range(strTmp, 2, "-"), "D", 64);
+                                gitemCSI.Iconv(StringFunc.Range(claimDateRange, 1, "-"), "D", 63);
+                                gitemCSI.Iconv(StringFunc.Range(claimDateRange, 2, "-"), "D", 64);
                                 break;
 
                             case "2210D":
                             case "2210E":
-                                string strTmp2 = StringFunc.DateFormat(Elements[2].DataAsString, Elements[1].DataAsString);
-                                gitemCSI.Iconv(StringFunc.Range(strTmp2, 1, "-"), "D", 71, LineCounter);
-                                gitemCSI.Iconv(StringFunc.Range(strTmp2, 2, "-"), "D", 72, LineCounter);
+                                string lineDateRange = StringFunc.DateFormat(Elements[2].DataAsString, Elements[1].DataAsString);
+                                gitemCSI.Iconv(StringFunc.Range(lineDateRange, 1, "-"), "D", 71, LineCounter);
+                                gitemCSI.Iconv(StringFunc.Range(lineDateRange, 2, "-"), "D", 72, LineCounter);
                                 break;
                         }
                         break;
