@@ -2271,27 +2271,27 @@ namespace HIPAAClaimMaster.Classes
             {
                 var code = _itemClaim.Value(180, 3).StringValue;
                 if (string.IsNullOrEmpty(code)) code = "BK";
-                var value2 = _itemClaim.Value(180, 1).StringValue.Replace(".", "");
+                var diagnosisCode = _itemClaim.Value(180, 1).StringValue.Replace(".", "");
                 // The stored code may carry a present-on-admission indicator after a component
                 // separator. The indicator is split off here, and field 180 value 2 takes
                 // precedence when set.
-                var index = value2.IndexOf(SS, StringComparison.Ordinal);
-                var typeOfbill = "";
+                var index = diagnosisCode.IndexOf(SS, StringComparison.Ordinal);
+                var presentOnAdmission = "";
                 if (index > 0)
                 {
-                    typeOfbill = value2.Substring(index + 1);
-                    value2 = value2.Substring(0, index);
+                    presentOnAdmission = diagnosisCode.Substring(index + 1);
+                    diagnosisCode = diagnosisCode.Substring(0, index);
                 }
 
                 if (!string.IsNullOrEmpty(_itemClaim.Value(180, 2).StringValue))
-                    typeOfbill = _itemClaim.Value(180, 2).StringValue;
+                    presentOnAdmission = _itemClaim.Value(180, 2).StringValue;
 
-                value = "HI" + ES + code + SS + value2;
+                value = "HI" + ES + code + SS + diagnosisCode;
 
                 // In 5010 the indicator goes in the ninth component, hence the seven empty
                 // components after the code.
-                if (_boolIs5010 && (!string.IsNullOrEmpty(typeOfbill)))
-                    value += SS + SS + SS + SS + SS + SS + SS + typeOfbill;
+                if (_boolIs5010 && (!string.IsNullOrEmpty(presentOnAdmission)))
+                    value += SS + SS + SS + SS + SS + SS + SS + presentOnAdmission;
                 value += ES;
 
 
@@ -2299,10 +2299,10 @@ namespace HIPAAClaimMaster.Classes
                 {
                     if (!string.IsNullOrEmpty(_itemClaim.Value(181, 1).StringValue))
                     {
-                        value2 = _itemClaim.SubValue(181, 1, 1).StringValue;
-                        index = value2.IndexOf(ChSS);
-                        if (index > 0) value2 = value2.Substring(0, index);
-                        value = value + "BJ" + SS + value2.Replace(".", "") + ES;
+                        diagnosisCode = _itemClaim.SubValue(181, 1, 1).StringValue;
+                        index = diagnosisCode.IndexOf(ChSS);
+                        if (index > 0) diagnosisCode = diagnosisCode.Substring(0, index);
+                        value = value + "BJ" + SS + diagnosisCode.Replace(".", "") + ES;
                     }
                     else
                     {
@@ -2311,10 +2311,10 @@ namespace HIPAAClaimMaster.Classes
 
                     if (!string.IsNullOrEmpty(_itemClaim.Value(182, 1).StringValue))
                     {
-                        value2 = _itemClaim.SubValue(182, 1, 1).StringValue;
-                        index = value2.IndexOf(ChSS);
-                        if (index > 0) value2 = value2.Substring(0, index);
-                        value = value + "BN" + SS + value2.Replace(".", "") + ES;
+                        diagnosisCode = _itemClaim.SubValue(182, 1, 1).StringValue;
+                        index = diagnosisCode.IndexOf(ChSS);
+                        if (index > 0) diagnosisCode = diagnosisCode.Substring(0, index);
+                        value = value + "BN" + SS + diagnosisCode.Replace(".", "") + ES;
                     }
                 }
 
@@ -2326,14 +2326,14 @@ namespace HIPAAClaimMaster.Classes
             {
                 if (!string.IsNullOrEmpty(_itemClaim.Value(181, 1).StringValue))
                 {
-                    var value2 = _itemClaim.SubValue(181, 1, 1).StringValue;
-                    var index = value2.IndexOf(ChSS);
-                    if (index > 0) value2 = value2.Substring(0, index);
+                    var diagnosisCode = _itemClaim.SubValue(181, 1, 1).StringValue;
+                    var index = diagnosisCode.IndexOf(ChSS);
+                    if (index > 0) diagnosisCode = diagnosisCode.Substring(0, index);
                     
                     var code = _itemClaim.SubValue(181, 1, 2).StringValue;
                     if (string.IsNullOrEmpty(code)) code = "BJ";
 
-                    value = value + "HI" + ES + code + SS + value2.Replace(".", "") + ES;
+                    value = value + "HI" + ES + code + SS + diagnosisCode.Replace(".", "") + ES;
                     value = value.Trim(ChES) + ST;
                     _lngSegmentCounter++;
                 }
@@ -2389,17 +2389,17 @@ namespace HIPAAClaimMaster.Classes
                 var localSegment = "HI" + ES;
                 for (var i = 1; i <= _itemClaim.Field(184).count; i++)
                 {
-                    var typeOfbill = "";
-                    var value2 = _itemClaim.SubValue(184, i, 1).StringValue.Replace(".", "");
-                    var index = value2.IndexOf(SS, StringComparison.Ordinal);
+                    var presentOnAdmission = "";
+                    var diagnosisCode = _itemClaim.SubValue(184, i, 1).StringValue.Replace(".", "");
+                    var index = diagnosisCode.IndexOf(SS, StringComparison.Ordinal);
                     if (index > 0)
                     {
-                        typeOfbill = value2.Substring(index + 1);
-                        value2 = value2.Substring(0, index);
+                        presentOnAdmission = diagnosisCode.Substring(index + 1);
+                        diagnosisCode = diagnosisCode.Substring(0, index);
                     }
 
                     if (!string.IsNullOrEmpty(_itemClaim.SubValue(184, i, 2).StringValue))
-                        typeOfbill = _itemClaim.SubValue(184, i, 2).StringValue;
+                        presentOnAdmission = _itemClaim.SubValue(184, i, 2).StringValue;
                     var code = _itemClaim.SubValue(184, i, 3).StringValue;
                     if (string.IsNullOrEmpty(code)) code = "BF";
 
@@ -2413,9 +2413,9 @@ namespace HIPAAClaimMaster.Classes
                         localSegment = localSegment + "HI" + ES;
                     }
 
-                    localSegment = localSegment + code + SS + value2;
-                    if (_boolIs5010 && !string.IsNullOrEmpty(typeOfbill))
-                        localSegment = localSegment + SS + SS + SS + SS + SS + SS + SS + typeOfbill;
+                    localSegment = localSegment + code + SS + diagnosisCode;
+                    if (_boolIs5010 && !string.IsNullOrEmpty(presentOnAdmission))
+                        localSegment = localSegment + SS + SS + SS + SS + SS + SS + SS + presentOnAdmission;
                     localSegment = localSegment + ES;
                 }
 
