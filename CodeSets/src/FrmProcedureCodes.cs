@@ -629,8 +629,8 @@ namespace CodeSets
                                 // The duplicate key matches GetExistingCodes: the code, a dash and
                                 // the type when the table has a type field, for example A01-ICD10,
                                 // otherwise the bare code.
-                                var codeTable = _codeSet.TypeFieldIsUsed ? $"{code}-{codeType}" : code;
-                                if (existingCodesList.Contains(codeTable))
+                                var codeKey = _codeSet.TypeFieldIsUsed ? $"{code}-{codeType}" : code;
+                                if (existingCodesList.Contains(codeKey))
                                 {
                                     // OK skips the line and goes on (its text is dropped with it);
                                     // Cancel ends the load.
@@ -651,7 +651,7 @@ namespace CodeSets
                                 if (!_codeSet.SaveCodeToDatabase(code, codeDesc, codeShortDesc, codeType))
                                     break;
                                 recordsLoaded++;
-                                existingCodesList.Add(codeTable);
+                                existingCodesList.Add(codeKey);
 
                                 // The counter is refreshed every 100 rows, and DoEvents lets the
                                 // window repaint because the load runs on the UI thread.
@@ -1103,8 +1103,8 @@ namespace CodeSets
                             var codeType = cmbTypeDelim.Text;
                             // Same key shape as GetExistingCodes, so rows already in the table and
                             // rows saved earlier in this run are both found.
-                            var codeTable = _codeSet.TypeFieldIsUsed ? $"{code}-{codeType}" : code;
-                            if (codesList.Contains(codeTable))
+                            var codeKey = _codeSet.TypeFieldIsUsed ? $"{code}-{codeType}" : code;
+                            if (codesList.Contains(codeKey))
                             {
                                 // OK skips this line and continues; Cancel ends the load and keeps
                                 // the rows already saved.
@@ -1118,7 +1118,7 @@ namespace CodeSets
                             if (!_codeSet.SaveCodeToDatabase(code, codeDesc, string.Empty, codeType))
                                 break;
                             recordsLoaded++;
-                            codesList.Add(codeTable);
+                            codesList.Add(codeKey);
 
                             if (recordsLoaded % 100 == 0)
                             {
@@ -1487,8 +1487,8 @@ namespace CodeSets
                                 return;
                             }
                             // The duplicate key here is the ZIP alone, with no type part.
-                            var codeTable = code;
-                            if (existingList.Contains(codeTable))
+                            var codeKey = code;
+                            if (existingList.Contains(codeKey))
                             {
                                 if (
                                 HIPAAMessageBox.ShowConfirmation(@"Table already contains " + _codeSet.CodeField +  " " + code + @". " + _codeSet.CodeField + @" will be skipped." +
@@ -1501,7 +1501,7 @@ namespace CodeSets
                             if (!_codeSet.SaveZipToDatabase(code, codeDesc, codeType))
                                 break;
                             recordsLoaded++;
-                            existingList.Add(codeTable);
+                            existingList.Add(codeKey);
 
                             if (recordsLoaded % 100 == 0)
                             {

@@ -144,55 +144,55 @@ namespace CodeSets
 					// CellsUsed skips empty cells, so values shift left: with A empty, B = X and C
 					// = Y, X becomes the code and Y the description. Rows with fewer than two used
 					// cells are ignored.
-					string[] strings = new string[row.CellsUsed().Count()];
-					if(strings.Count() >= 2)
+					string[] cellValues = new string[row.CellsUsed().Count()];
+					if(cellValues.Count() >= 2)
 					{
 						foreach(IXLCell cell in row.CellsUsed())
 						{
-							strings[i] = cell.GetString();
+							cellValues[i] = cell.GetString();
 							i++;
 						}
 						// Cuts the value to the column's MaxLength; with MaxLength 5, ABCDEFG
 						// becomes ABCDE.
-						if(strings[0].Length >= codeLength)
-							strings[0] = strings[0].Substring(0, codeLength);
-						if(strings[1].Length >= descriptionLength)
-							strings[1] = strings[1].Substring(0, descriptionLength);
-						if(shortDescriptionIsUsed && strings.Count() > 2)
+						if(cellValues[0].Length >= codeLength)
+							cellValues[0] = cellValues[0].Substring(0, codeLength);
+						if(cellValues[1].Length >= descriptionLength)
+							cellValues[1] = cellValues[1].Substring(0, descriptionLength);
+						if(shortDescriptionIsUsed && cellValues.Count() > 2)
 						{
-							if(strings[2].Length >= shortDescriptionLength)
-								strings[2] = strings[2].Substring(0, shortDescriptionLength);
+							if(cellValues[2].Length >= shortDescriptionLength)
+								cellValues[2] = cellValues[2].Substring(0, shortDescriptionLength);
 						}
 						// Built the same way as the keys of existing rows, so Contains compares
 						// like with like.
-						string type = typeIsUsed && _dict.TypeFieldIsUsed ? strings[0] + "-" + cmbType.Text : strings[0];
-						if(existsCodeTypes.Contains(type))
+						string codeKey = typeIsUsed && _dict.TypeFieldIsUsed ? cellValues[0] + "-" + cmbType.Text : cellValues[0];
+						if(existsCodeTypes.Contains(codeKey))
 						{
-							OnRecordIsSkipped(new RecordIsSkippedEventArgs(strings[0], true));
+							OnRecordIsSkipped(new RecordIsSkippedEventArgs(cellValues[0], true));
 							continue;
 						}
 						if(typeIsUsed)
 						{
 							if(shortDescriptionIsUsed)
 							{
-								if(!_dict.SaveCodeToDatabase(strings[0], strings[1], strings.Count() > 2 ? strings[2] : "", cmbType.Text))
+								if(!_dict.SaveCodeToDatabase(cellValues[0], cellValues[1], cellValues.Count() > 2 ? cellValues[2] : "", cmbType.Text))
 									break;
 								countAdded++;
 							}
 							else
 							{
-								if(!_dict.SaveCodeToDatabase(strings[0], strings[1], cmbType.Text))
+								if(!_dict.SaveCodeToDatabase(cellValues[0], cellValues[1], cmbType.Text))
 									break;
 								countAdded++;
 							}
 						}
 						else
 						{
-							if(!_dict.SaveCodeToDatabase(strings[0], strings[1]))
+							if(!_dict.SaveCodeToDatabase(cellValues[0], cellValues[1]))
 								break;
 							countAdded++;
 						}
-						existsCodeTypes.Add(type);
+						existsCodeTypes.Add(codeKey);
 						// Reports at 50, 100 and so on; the call after the loop reports the final
 						// count, such as 137.
 						if(countAdded % 50 == 0)
