@@ -1,5 +1,4 @@
 using System;
-using SolneVio.Comparers;
 
 namespace SolneVio.Types.Double
 {

@@ -1,5 +1,4 @@
 using System;
-using SolneVio.Comparers;
 using System.Data.SqlTypes;
 
 namespace SolneVio.Types.Double

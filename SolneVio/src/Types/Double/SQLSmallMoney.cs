@@ -1,4 +1,3 @@
-using SolneVio.Comparers;
 using System.Data.SqlTypes;
 
 namespace SolneVio.Types.Double

@@ -1,7 +1,6 @@
 using SolneVio.Types;
 using SolneVio.Types.SQLDateTime;
 using SolneVio;
-using SolneVio.Comparers;
 using System;
 using System.Data.SqlTypes;
 
