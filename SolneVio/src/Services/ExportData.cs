@@ -32,14 +32,12 @@ namespace SolneVio.Services
             switch (DatabaseInformation.EngineType)
             {
                 case DbEngine.MSSQL:
-                    SqlClientFactory instance = SqlClientFactory.Instance;
                     // MultipleActiveResultSets lets more than one command run on this single
                     // connection at once, which the table preparation does in parallel.
                     connectionString = "server=" + DatabaseInformation.DatabaseServer + ";" + (String.IsNullOrEmpty(DatabaseInformation.DatabaseName) ? "" : "database=" + DatabaseInformation.DatabaseName + ";") + (!DatabaseInformation.IntegratedSecurity ? ("User Id=" + DatabaseInformation.UserId + ";password=" + DatabaseInformation.Password + ";") : "") + string.Format("Integrated Security={0};MultipleActiveResultSets=True", DatabaseInformation.IntegratedSecurity);
                     CurrentConnection = new SqlConnection(connectionString);
                     break;
                 case DbEngine.MYSQL:
-                    OdbcFactory obc = OdbcFactory.Instance;
                     connectionString = "DSN=" + DatabaseInformation.DatabaseDSN;
                     CurrentConnection = new OdbcConnection(connectionString);
                     break;
@@ -259,8 +257,8 @@ namespace SolneVio.Services
                                 // Matches child rows on the old key as a quoted literal. Every
                                 // child whose foreign key equals that value gets the new key,
                                 // including children reached through more than one relation.
-                                foreach (var rel in relTable.Select($"{relation.FK.Name} = '{oldPk}'"))
-                                    localChanges.Add((rel, relation.FK.Name, newPk));
+                                foreach (var childRow in relTable.Select($"{relation.FK.Name} = '{oldPk}'"))
+                                    localChanges.Add((childRow, relation.FK.Name, newPk));
                             }
                         }
                     }

@@ -12,24 +12,24 @@ namespace SolneVio.Services
         {
             // The steps run in order: open the connection, reassign keys, insert the rows, close.
             // If any step throws, OnFinish is never called; an opened connection is still closed.
-            ExportData ed = new ExportData(databaseInfo);
-            await ed.OpenDbConnectionAsync();
-            List<string> error;
+            ExportData exportData = new ExportData(databaseInfo);
+            await exportData.OpenDbConnectionAsync();
+            List<string> failedTables;
             try
             {
-                await ed.PrepareTablesForExportingAsync(dataSet, orderedTables);
-                error = await ed.ExportingTablesAsync(dataSet, orderedTables, ReportProgress);
+                await exportData.PrepareTablesForExportingAsync(dataSet, orderedTables);
+                failedTables = await exportData.ExportingTablesAsync(dataSet, orderedTables, ReportProgress);
             }
             finally
             {
-                ed.CloseConnection();
+                exportData.CloseConnection();
             }
             
-            ReportProgress($"Finished uploading process {(error.Any() ? "UnSuccessfully" : "Successfully")}", 100);
+            ReportProgress($"Finished uploading process {(failedTables.Any() ? "UnSuccessfully" : "Successfully")}", 100);
             // OnFinish gets one message per table that failed. The list is empty when all tables
             // succeeded.
-            OnFinish(error.Select(s => $"Failed to insert data for table {s}").ToList());
-            return error;
+            OnFinish(failedTables.Select(s => $"Failed to insert data for table {s}").ToList());
+            return failedTables;
         }
     }
 }
