@@ -19,8 +19,8 @@ namespace SolneVio
 
             // The first tables placed have no relations at all, or appear only as SecondaryTable
             // in every one of their relations; here the comparison is by reference.
-            List<TableStructure> tablesWithNoPrimetiveTables = Tables.Where(t => t.Relations == null || t.Relations.Count == 0 || t.Relations.All(r => r.SecondaryTable == t)).ToList();
-            result.AddRange(tablesWithNoPrimetiveTables);
+            List<TableStructure> firstTables = Tables.Where(t => t.Relations == null || t.Relations.Count == 0 || t.Relations.All(r => r.SecondaryTable == t)).ToList();
+            result.AddRange(firstTables);
 
             // Each later pass adds the unplaced tables whose relations that name them as
             // PrimaryTable point, by TableName, only to SecondaryTables already placed. With A as
@@ -34,7 +34,7 @@ namespace SolneVio
                 result.AddRange(possibleTables.Where(t =>
                 t.Relations
                 .Where(r => r.PrimaryTable.TableName == t.TableName)
-                .All(r => result.Any(ll => ll.TableName == r.SecondaryTable.TableName)
+                .All(r => result.Any(placed => placed.TableName == r.SecondaryTable.TableName)
                 )));
 
                 if (result.Count == placedBefore)

@@ -22,12 +22,12 @@ namespace SolneVio
         public static DataSetStructure GetStructure(ApplicationTableStructure structure)
         {
 
-            var ers = new EmbeddedResourcesHandler.EmbeddedResourcesServices(Assembly.GetExecutingAssembly());
-            var resources = ers.GetResourcesPaths();
+            var resourcesServices = new EmbeddedResourcesHandler.EmbeddedResourcesServices(Assembly.GetExecutingAssembly());
+            var resources = resourcesServices.GetResourcesPaths();
 
             // First throws an InvalidOperationException when no resource name contains the
             // documentation segment for this structure.
-            string entitiesDocumentation = resources.First(f => f.Contains($"{structure.ToString()}.docs."));
+            string entitiesDocumentation = resources.First(f => f.Contains($"{structure}.docs."));
             var entitiesAllowedValues = resources.Where(f => f.Contains($"{structure}.AllowedValues.")).ToList();
             var scripts = resources.Where(f => f.Contains($"{structure}.Scripts.SQL.used.")).ToList();
 

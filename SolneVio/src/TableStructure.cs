@@ -141,18 +141,18 @@ namespace SolneVio
                     var parts = relationLine.Split(',');
                     if (parts.Length >= 2)
                     {
-                        var fsPart = parts[0].Trim();
-                        var psPart = parts[1].Trim();
+                        var secondaryPart = parts[0].Trim();
+                        var primaryPart = parts[1].Trim();
 
-                        var fsParts = fsPart.Split('.');
-                        var psParts = psPart.Split('.');
+                        var secondaryParts = secondaryPart.Split('.');
+                        var primaryParts = primaryPart.Split('.');
 
-                        if (fsParts.Length >= 2 && psParts.Length >= 2)
+                        if (secondaryParts.Length >= 2 && primaryParts.Length >= 2)
                         {
                             // Table names are matched ignoring case here, but the later checks in
                             // the validator are case-sensitive.
-                            var primaryTable = structure.FirstOrDefault(t => string.Equals(t.TableName, psParts[0], StringComparison.OrdinalIgnoreCase));
-                            var secondaryTable = structure.FirstOrDefault(t => string.Equals(t.TableName, fsParts[0], StringComparison.OrdinalIgnoreCase));
+                            var primaryTable = structure.FirstOrDefault(t => string.Equals(t.TableName, primaryParts[0], StringComparison.OrdinalIgnoreCase));
+                            var secondaryTable = structure.FirstOrDefault(t => string.Equals(t.TableName, secondaryParts[0], StringComparison.OrdinalIgnoreCase));
 
                             if (primaryTable != null && secondaryTable != null)
                             {
@@ -160,8 +160,8 @@ namespace SolneVio
                                     primaryTable,
                                     secondaryTable,
                                     TableRelation.RelationType.OneToMany,
-                                    psParts[1],
-                                    fsParts[1]
+                                    primaryParts[1],
+                                    secondaryParts[1]
                                 );
                                 Relations.Add(relation);
                             }
