@@ -49,11 +49,11 @@ namespace SolneVio.Types.Double
                 return (true,null);
             }
 
-            bool success = decimal.TryParse(value, out decimal doubleValue);
+            bool success = decimal.TryParse(value, out decimal decimalValue);
             if (success)
             {
                 // Bounds are inclusive; the number of decimal places is not checked here.
-                if (doubleValue < MinValue || doubleValue > MaxValue)
+                if (decimalValue < MinValue || decimalValue > MaxValue)
                 {
                     return (false, ErrorType.boundaries);
                 }

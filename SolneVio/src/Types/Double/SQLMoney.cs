@@ -37,14 +37,14 @@ namespace SolneVio.Types.Double
 
             // Decimal parsing keeps all four fractional digits exactly, so the limits below
             // compare without rounding.
-            bool success = decimal.TryParse(value, out decimal doubleValue);
+            bool success = decimal.TryParse(value, out decimal decimalValue);
             if (success)
             {
                 // Limits are the signed 64-bit range scaled by 10^4: -9223372036854775808 / 10000
                 // = -922337203685477.5808.
                 decimal minValue = -922337203685477.5808m;
                 decimal maxValue = 922337203685477.5807m;
-                if (doubleValue < minValue || doubleValue > maxValue)
+                if (decimalValue < minValue || decimalValue > maxValue)
                 {
                     return (false, ErrorType.boundaries);
                 }

@@ -43,10 +43,10 @@ namespace SolneVio.Types.Double
 
             // Parsing as Int64 means text with a fractional part, or beyond the long range, is
             // reported as DataStructure.
-            bool success = Int64.TryParse(value, out long doubleValue);
+            bool success = Int64.TryParse(value, out long longValue);
             if (success)
             {
-                if ((decimal)doubleValue < MinValue || (decimal)doubleValue > MaxValue)
+                if ((decimal)longValue < MinValue || (decimal)longValue > MaxValue)
                 {
                     return (false, ErrorType.boundaries);
                 }
