@@ -46,7 +46,7 @@ namespace SolneVio.Types.Double
             bool success = Int64.TryParse(value, out long longValue);
             if (success)
             {
-                if ((decimal)longValue < MinValue || (decimal)longValue > MaxValue)
+                if (longValue < MinValue || longValue > MaxValue)
                 {
                     return (false, ErrorType.boundaries);
                 }
