@@ -67,11 +67,11 @@ namespace CALMEZO.UI
         private DataGridView schemaDgv;
         private TabPage tabPage1;
         private TabControl TablesTabControl;
-        private GroupBox groupBox4;
-        private Button button2;
-        private Button button1;
-        private ComboBox comboBox1;
-        private Label label1;
+        private GroupBox dataSourceGroupBox;
+        private Button dataSourceCancelButton;
+        private Button dataSourceConfirmButton;
+        private ComboBox dataSourceComboBox;
+        private Label dataSourceLabel;
         private MenuStrip menuStrip1;
         private ToolStripMenuItem importToolStripMenuItem;
         private ToolStripMenuItem excelSheetToolStripMenuItem;
@@ -90,7 +90,7 @@ namespace CALMEZO.UI
         private ToolStripMenuItem excelToCSVToolStripMenuItem;
         private ToolStripMenuItem excelTemplateToolStripMenuItem;
         private ToolStripMenuItem cSVTemplateToolStripMenuItem;
-        private ToolStripMenuItem toolStripMenuItem1;
+        private ToolStripMenuItem importSheetWithoutDisplayToolStripMenuItem;
 
         /// <summary>
         /// Use when the data is already loaded: validation starts at once. The Schema menu is
@@ -363,19 +363,19 @@ namespace CALMEZO.UI
         /// </summary>
         public void Cancel_Click(object sender, EventArgs ee)
         {
-            this.groupBox4.Hide();
-            button1.Enabled = false;
+            this.dataSourceGroupBox.Hide();
+            dataSourceConfirmButton.Enabled = false;
         }
         /// <summary>
-        /// Expects comboBox1 to have a selection, which exportDataToolStripMenuItem_Click makes by
+        /// Expects dataSourceComboBox to have a selection, which exportDataToolStripMenuItem_Click makes by
         /// setting SelectedIndex to 0. The chosen name is written into the shared dbinfo before
         /// export, so it also applies to later exports.
         /// </summary>
         public async void Confirm_Click(object sender, EventArgs ee)
         {
-            this.groupBox4.Hide();
-            button1.Enabled = false;
-            dbinfo.DatabaseDSN = comboBox1.SelectedItem.ToString();
+            this.dataSourceGroupBox.Hide();
+            dataSourceConfirmButton.Enabled = false;
+            dbinfo.DatabaseDSN = dataSourceComboBox.SelectedItem.ToString();
             await ExportAsync();
         }
         /// <summary>
@@ -449,11 +449,11 @@ namespace CALMEZO.UI
         {
             if (dbinfo.EngineType == DbEngine.MYSQL)
             {
-                comboBox1.Items.Clear();
-                comboBox1.Items.AddRange(DatabaseConfigurationService.GetODBCDrivers());
-                comboBox1.SelectedIndex = 0;
-                groupBox4.Show();
-                button1.Enabled = true;
+                dataSourceComboBox.Items.Clear();
+                dataSourceComboBox.Items.AddRange(DatabaseConfigurationService.GetODBCDrivers());
+                dataSourceComboBox.SelectedIndex = 0;
+                dataSourceGroupBox.Show();
+                dataSourceConfirmButton.Enabled = true;
             }
             else
             {
@@ -751,7 +751,7 @@ namespace CALMEZO.UI
         /// InternalProcessAsync skips rebuilding tabs and the data grid and goes straight to
         /// validation.
         /// </summary>
-        private async void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private async void importSheetWithoutDisplayToolStripMenuItem_Click(object sender, EventArgs e)
         {
             DisplayFile = false;
             var openFileDialog = new OpenFileDialog
@@ -792,7 +792,7 @@ namespace CALMEZO.UI
 
         /// <summary>
         /// Lays out the single designed tab and its grids. excelDgv is in VirtualMode, the ODBC
-        /// picker (groupBox4) starts hidden, and Import to Database starts disabled until a
+        /// picker (dataSourceGroupBox) starts hidden, and Import to Database starts disabled until a
         /// validation pass with no errors enables it.
         /// </summary>
         private void InitializeComponent()
@@ -804,11 +804,11 @@ namespace CALMEZO.UI
             this.groupBox2 = new GroupBox();
             this.ErrorsDgv = new DataGridView();
             this.groupBox3 = new GroupBox();
-            this.groupBox4 = new GroupBox();
-            this.button2 = new Button();
-            this.button1 = new Button();
-            this.comboBox1 = new ComboBox();
-            this.label1 = new Label();
+            this.dataSourceGroupBox = new GroupBox();
+            this.dataSourceCancelButton = new Button();
+            this.dataSourceConfirmButton = new Button();
+            this.dataSourceComboBox = new ComboBox();
+            this.dataSourceLabel = new Label();
             this.excelDgv = new DataGridView();
             this.statusStrip1 = new StatusStrip();
             this.toolStripProgressBar1 = new ToolStripProgressBar();
@@ -833,14 +833,14 @@ namespace CALMEZO.UI
             this.cSVTemplateToolStripMenuItem = new ToolStripMenuItem();
             this.schemaToolStripMenuItem = new ToolStripMenuItem();
             this.tablesRelationsToolStripMenuItem = new ToolStripMenuItem();
-            this.toolStripMenuItem1 = new ToolStripMenuItem();
+            this.importSheetWithoutDisplayToolStripMenuItem = new ToolStripMenuItem();
             this.groupBox1.SuspendLayout();
             ((ISupportInitialize)this.RelationsDgv).BeginInit();
             ((ISupportInitialize)this.schemaDgv).BeginInit();
             this.groupBox2.SuspendLayout();
             ((ISupportInitialize)this.ErrorsDgv).BeginInit();
             this.groupBox3.SuspendLayout();
-            this.groupBox4.SuspendLayout();
+            this.dataSourceGroupBox.SuspendLayout();
             ((ISupportInitialize)this.excelDgv).BeginInit();
             this.statusStrip1.SuspendLayout();
             this.tabPage1.SuspendLayout();
@@ -924,7 +924,7 @@ namespace CALMEZO.UI
             // groupBox3
             // 
             this.groupBox3.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            this.groupBox3.Controls.Add(this.groupBox4);
+            this.groupBox3.Controls.Add(this.dataSourceGroupBox);
             this.groupBox3.Controls.Add(this.excelDgv);
             this.groupBox3.Location = new Point(8, 4);
             this.groupBox3.Margin = new Padding(4, 4, 4, 4);
@@ -935,62 +935,62 @@ namespace CALMEZO.UI
             this.groupBox3.TabStop = false;
             this.groupBox3.Text = "Data Importing in progress";
             // 
-            // groupBox4
+            // dataSourceGroupBox
             // 
-            this.groupBox4.Controls.Add(this.button2);
-            this.groupBox4.Controls.Add(this.button1);
-            this.groupBox4.Controls.Add(this.comboBox1);
-            this.groupBox4.Controls.Add(this.label1);
-            this.groupBox4.Location = new Point(445, 87);
-            this.groupBox4.Margin = new Padding(3, 2, 3, 2);
-            this.groupBox4.Name = "groupBox4";
-            this.groupBox4.Padding = new Padding(3, 2, 3, 2);
-            this.groupBox4.Size = new Size(557, 240);
-            this.groupBox4.TabIndex = 5;
-            this.groupBox4.TabStop = false;
-            this.groupBox4.Text = "Select ODBC Data Source Name";
-            this.groupBox4.Visible = false;
+            this.dataSourceGroupBox.Controls.Add(this.dataSourceCancelButton);
+            this.dataSourceGroupBox.Controls.Add(this.dataSourceConfirmButton);
+            this.dataSourceGroupBox.Controls.Add(this.dataSourceComboBox);
+            this.dataSourceGroupBox.Controls.Add(this.dataSourceLabel);
+            this.dataSourceGroupBox.Location = new Point(445, 87);
+            this.dataSourceGroupBox.Margin = new Padding(3, 2, 3, 2);
+            this.dataSourceGroupBox.Name = "dataSourceGroupBox";
+            this.dataSourceGroupBox.Padding = new Padding(3, 2, 3, 2);
+            this.dataSourceGroupBox.Size = new Size(557, 240);
+            this.dataSourceGroupBox.TabIndex = 5;
+            this.dataSourceGroupBox.TabStop = false;
+            this.dataSourceGroupBox.Text = "Select ODBC Data Source Name";
+            this.dataSourceGroupBox.Visible = false;
             // 
-            // button2
+            // dataSourceCancelButton
             // 
-            this.button2.Location = new Point(345, 181);
-            this.button2.Margin = new Padding(3, 2, 3, 2);
-            this.button2.Name = "button2";
-            this.button2.Size = new Size(151, 34);
-            this.button2.TabIndex = 3;
-            this.button2.Text = "Cancel";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new EventHandler(this.Cancel_Click);
+            this.dataSourceCancelButton.Location = new Point(345, 181);
+            this.dataSourceCancelButton.Margin = new Padding(3, 2, 3, 2);
+            this.dataSourceCancelButton.Name = "dataSourceCancelButton";
+            this.dataSourceCancelButton.Size = new Size(151, 34);
+            this.dataSourceCancelButton.TabIndex = 3;
+            this.dataSourceCancelButton.Text = "Cancel";
+            this.dataSourceCancelButton.UseVisualStyleBackColor = true;
+            this.dataSourceCancelButton.Click += new EventHandler(this.Cancel_Click);
             // 
-            // button1
+            // dataSourceConfirmButton
             // 
-            this.button1.Location = new Point(76, 181);
-            this.button1.Margin = new Padding(3, 2, 3, 2);
-            this.button1.Name = "button1";
-            this.button1.Size = new Size(151, 34);
-            this.button1.TabIndex = 2;
-            this.button1.Text = "Ready To Add Data";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new EventHandler(this.Confirm_Click);
+            this.dataSourceConfirmButton.Location = new Point(76, 181);
+            this.dataSourceConfirmButton.Margin = new Padding(3, 2, 3, 2);
+            this.dataSourceConfirmButton.Name = "dataSourceConfirmButton";
+            this.dataSourceConfirmButton.Size = new Size(151, 34);
+            this.dataSourceConfirmButton.TabIndex = 2;
+            this.dataSourceConfirmButton.Text = "Ready To Add Data";
+            this.dataSourceConfirmButton.UseVisualStyleBackColor = true;
+            this.dataSourceConfirmButton.Click += new EventHandler(this.Confirm_Click);
             // 
-            // comboBox1
+            // dataSourceComboBox
             // 
-            this.comboBox1.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.comboBox1.FormattingEnabled = true;
-            this.comboBox1.Location = new Point(228, 68);
-            this.comboBox1.Margin = new Padding(3, 2, 3, 2);
-            this.comboBox1.Name = "comboBox1";
-            this.comboBox1.Size = new Size(295, 24);
-            this.comboBox1.TabIndex = 1;
+            this.dataSourceComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.dataSourceComboBox.FormattingEnabled = true;
+            this.dataSourceComboBox.Location = new Point(228, 68);
+            this.dataSourceComboBox.Margin = new Padding(3, 2, 3, 2);
+            this.dataSourceComboBox.Name = "dataSourceComboBox";
+            this.dataSourceComboBox.Size = new Size(295, 24);
+            this.dataSourceComboBox.TabIndex = 1;
             // 
-            // label1
+            // dataSourceLabel
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new Point(35, 70);
-            this.label1.Name = "label1";
-            this.label1.Size = new Size(163, 16);
-            this.label1.TabIndex = 0;
-            this.label1.Text = "Select Data Source Name";
+            this.dataSourceLabel.AutoSize = true;
+            this.dataSourceLabel.Location = new Point(35, 70);
+            this.dataSourceLabel.Name = "dataSourceLabel";
+            this.dataSourceLabel.Size = new Size(163, 16);
+            this.dataSourceLabel.TabIndex = 0;
+            this.dataSourceLabel.Text = "Select Data Source Name";
             // 
             // excelDgv
             // 
@@ -1076,7 +1076,7 @@ namespace CALMEZO.UI
             // 
             this.importToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
             this.excelSheetToolStripMenuItem,
-            this.toolStripMenuItem1,
+            this.importSheetWithoutDisplayToolStripMenuItem,
             this.sampleFileToolStripMenuItem,
             this.sampleFileWithErrorsToolStripMenuItem});
             this.importToolStripMenuItem.Name = "importToolStripMenuItem";
@@ -1207,12 +1207,12 @@ namespace CALMEZO.UI
             this.tablesRelationsToolStripMenuItem.Text = "Tables Relations";
             this.tablesRelationsToolStripMenuItem.Click += new EventHandler(this.tablesRelationsToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem1
+            // importSheetWithoutDisplayToolStripMenuItem
             // 
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Size = new Size(340, 26);
-            this.toolStripMenuItem1.Text = "Import Sheet Without Display (Faster)";
-            this.toolStripMenuItem1.Click += new EventHandler(this.toolStripMenuItem1_Click);
+            this.importSheetWithoutDisplayToolStripMenuItem.Name = "importSheetWithoutDisplayToolStripMenuItem";
+            this.importSheetWithoutDisplayToolStripMenuItem.Size = new Size(340, 26);
+            this.importSheetWithoutDisplayToolStripMenuItem.Text = "Import Sheet Without Display (Faster)";
+            this.importSheetWithoutDisplayToolStripMenuItem.Click += new EventHandler(this.importSheetWithoutDisplayToolStripMenuItem_Click);
             // 
             // ImportExcelForm
             // 
@@ -1234,8 +1234,8 @@ namespace CALMEZO.UI
             this.groupBox2.ResumeLayout(false);
             ((ISupportInitialize)this.ErrorsDgv).EndInit();
             this.groupBox3.ResumeLayout(false);
-            this.groupBox4.ResumeLayout(false);
-            this.groupBox4.PerformLayout();
+            this.dataSourceGroupBox.ResumeLayout(false);
+            this.dataSourceGroupBox.PerformLayout();
             ((ISupportInitialize)this.excelDgv).EndInit();
             this.statusStrip1.ResumeLayout(false);
             this.statusStrip1.PerformLayout();

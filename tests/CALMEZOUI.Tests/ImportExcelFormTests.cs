@@ -179,12 +179,12 @@ namespace CALMEZOUI.Tests
                 WithForm(form =>
                 {
                     Click(form, "exportDataToolStripMenuItem_Click");
-                    var picker = Get<ComboBox>(form, "comboBox1");
-                    Assert.True(Get<GroupBox>(form, "groupBox4").Visible);
+                    var picker = Get<ComboBox>(form, "dataSourceComboBox");
+                    Assert.True(Get<GroupBox>(form, "dataSourceGroupBox").Visible);
                     Assert.Equal(new[] { "hipaatest" }, picker.Items.Cast<string>().Where(n => n.Contains("hipaatest") || n.Contains("data sources")));
 
                     Click(form, "Cancel_Click");
-                    Assert.False(Get<GroupBox>(form, "groupBox4").Visible);
+                    Assert.False(Get<GroupBox>(form, "dataSourceGroupBox").Visible);
                 });
             }
             finally
