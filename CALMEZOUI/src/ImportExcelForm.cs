@@ -361,7 +361,7 @@ namespace CALMEZO.UI
         /// Closes the data source picker without exporting; dbinfo keeps whatever DSN it had
         /// before.
         /// </summary>
-        public void Cancel_Click(object sender, EventArgs ee)
+        public void Cancel_Click(object sender, EventArgs e)
         {
             this.dataSourceGroupBox.Hide();
             dataSourceConfirmButton.Enabled = false;
@@ -371,7 +371,7 @@ namespace CALMEZO.UI
         /// setting SelectedIndex to 0. The chosen name is written into the shared dbinfo before
         /// export, so it also applies to later exports.
         /// </summary>
-        public async void Confirm_Click(object sender, EventArgs ee)
+        public async void Confirm_Click(object sender, EventArgs e)
         {
             this.dataSourceGroupBox.Hide();
             dataSourceConfirmButton.Enabled = false;
@@ -505,16 +505,16 @@ namespace CALMEZO.UI
         {
             if (settings.AllowedValues != null)
             {
-                var x = new GridViewer("Allowed Values", settings.AllowedValues);
-                x.ShowDialog();
+                var viewer = new GridViewer("Allowed Values", settings.AllowedValues);
+                viewer.ShowDialog();
             }
         }
         private void tablesRelationsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (settings.TablesRelations != null)
             {
-                var x = new GridViewer("Tables Relations", settings.TablesRelations);
-                x.ShowDialog();
+                var viewer = new GridViewer("Tables Relations", settings.TablesRelations);
+                viewer.ShowDialog();
             }
         }
         /// <summary>
