@@ -21,7 +21,7 @@ namespace CALMEZO.Core.Services
         /// </summary>
         public static string[] GetODBCDrivers()
         {
-            List<string> odbcDrivers = new List<string>();
+            List<string> dataSourceNames = new List<string>();
 
             List<RegistryKey> regKeys = new List<RegistryKey>();
             regKeys.Add(Registry.LocalMachine);
@@ -32,35 +32,35 @@ namespace CALMEZO.Core.Services
                 RegistryKey softwareKey = regKey.OpenSubKey("Software");
                 // A second handle on the same Software key serves as the starting point of the
                 // WOW6432Node branch, while the first handle follows the native path.
-                RegistryKey softwareKey64 = regKey.OpenSubKey("Software");
+                RegistryKey softwareKey32 = regKey.OpenSubKey("Software");
 
-                if (!(softwareKey is null) || !(softwareKey64 is null))
+                if (!(softwareKey is null) || !(softwareKey32 is null))
                 {
-                    softwareKey64 = softwareKey64?.OpenSubKey("WOW6432Node");
+                    softwareKey32 = softwareKey32?.OpenSubKey("WOW6432Node");
 
                     softwareKey = softwareKey?.OpenSubKey("ODBC");
-                    softwareKey64 = softwareKey64?.OpenSubKey("ODBC");
+                    softwareKey32 = softwareKey32?.OpenSubKey("ODBC");
 
-                    if (!(softwareKey is null) || !(softwareKey64 is null))
+                    if (!(softwareKey is null) || !(softwareKey32 is null))
                     {
                         softwareKey = softwareKey?.OpenSubKey("ODBC.INI");
-                        softwareKey64 = softwareKey64?.OpenSubKey("ODBC.INI");
+                        softwareKey32 = softwareKey32?.OpenSubKey("ODBC.INI");
 
                         // Names from the WOW6432Node branch are added before the native ones, and
                         // that order survives the final sort for names that share a first letter.
-                        if (!(softwareKey64 is null))
+                        if (!(softwareKey32 is null))
                         {
-                            foreach (string odbcDriver in softwareKey64.GetSubKeyNames())
+                            foreach (string dataSourceName in softwareKey32.GetSubKeyNames())
                             {
-                                odbcDrivers.Add(odbcDriver);
+                                dataSourceNames.Add(dataSourceName);
                             }
                         }
 
                         if (!(softwareKey is null))
                         {
-                            foreach (string odbcDriver in softwareKey.GetSubKeyNames())
+                            foreach (string dataSourceName in softwareKey.GetSubKeyNames())
                             {
-                                odbcDrivers.Add(odbcDriver);
+                                dataSourceNames.Add(dataSourceName);
                             }
 
                             try
@@ -80,7 +80,7 @@ namespace CALMEZO.Core.Services
             // Distinct uses case-sensitive comparison, and OrderBy looks only at the first
             // character; because the sort is stable, found order decides ties, e.g. "Zeta",
             // "Beta2", "Beta1" becomes "Beta2", "Beta1", "Zeta".
-            return odbcDrivers.Where(c => !string.Equals(c, "ODBC Data Sources", System.StringComparison.OrdinalIgnoreCase))
+            return dataSourceNames.Where(c => !string.Equals(c, "ODBC Data Sources", System.StringComparison.OrdinalIgnoreCase))
                 .Distinct().OrderBy(c => c[0]).ToArray();
         }
     }
