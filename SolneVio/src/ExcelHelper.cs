@@ -40,10 +40,10 @@ namespace SolneVio
                 {
                     for (int wsIndex = 0; wsIndex < tables.Count; wsIndex++)
                     {
-                        string item = tables[wsIndex];
+                        string sheetName = tables[wsIndex];
 
-                        var worksheet = workbook.Worksheet(item);
-                        var dt = new DataTable(item);
+                        var worksheet = workbook.Worksheet(sheetName);
+                        var dt = new DataTable(sheetName);
                         bool firstRow = true;
 
                         foreach (var row in worksheet.Rows())

@@ -261,8 +261,7 @@ namespace SolneVio
                         {
                             ReportProgress.Invoke($"Validating data {processedCells}/{totalCells}", progress);
                         }
-                        var cellObj = row[colIndex];
-                        var cellValue = cellObj?.ToString() ?? string.Empty;
+                        var cellValue = row[colIndex]?.ToString() ?? string.Empty;
 
                         //Excel sometimes convert hour format (24h) into a regular datetime value, this converts it back so it won't fail with the validation
                         if (dt.Columns[colIndex].ColumnName.Contains("Hour") && cellValue.Contains("/"))
