@@ -41,19 +41,19 @@ namespace CodeSets
 		{
 			InitializeComponent();
 			// Only the designer's three columns are shown, each bound by its DataPropertyName.
-			this.dataGridView1.AutoGenerateColumns = false;
+			this.dgvCodes.AutoGenerateColumns = false;
 		}
 
 		private void FrmCodes_Load(object sender, EventArgs e)
 		{
 			try
 			{
-				this.dataGridView1.Rows.Clear();
+				this.dgvCodes.Rows.Clear();
 				if (_useDict)
 				{
 					// Binding a dictionary yields KeyValuePair items, hence the Key and Value
 					// property names.
-					this.dataGridView1.DataSource = new BindingSource(_codeSet, null);
+					this.dgvCodes.DataSource = new BindingSource(_codeSet, null);
 
 					this.dgcCode.DataPropertyName = "Key";
 					this.dgcDescription.DataPropertyName = "Value";
@@ -76,7 +76,7 @@ namespace CodeSets
 					}
 					// Bound after the property names: Mono's grid binds its columns only when the
 					// DataSource is set.
-					this.dataGridView1.DataSource = _codeTable;
+					this.dgvCodes.DataSource = _codeTable;
 				}
 			}
 			catch (Exception ex)
@@ -89,19 +89,19 @@ namespace CodeSets
         public string Description { get; private set; }
         public string Type { get; private set; }
 
-        private void DataGridView1_DoubleClick(object sender, EventArgs e)
+        private void DgvCodes_DoubleClick(object sender, EventArgs e)
 		{
 			try
 			{
-                if (this.dataGridView1.CurrentRow != null)
+                if (this.dgvCodes.CurrentRow != null)
                 {
                     // Cell indexes follow the designer column order Code, Description, Type; the
                     // unbound Type cell of a table without TYPE gives an empty Type.
-                    this.Code = this.dataGridView1.CurrentRow.Cells[0].Value.ToString();
-                    this.Description = this.dataGridView1.CurrentRow.Cells[1].Value.ToString();
+                    this.Code = this.dgvCodes.CurrentRow.Cells[0].Value.ToString();
+                    this.Description = this.dgvCodes.CurrentRow.Cells[1].Value.ToString();
                     if (!_useDict)
                     {
-                        this.Type = Convert.ToString(this.dataGridView1.CurrentRow.Cells[2].Value);
+                        this.Type = Convert.ToString(this.dgvCodes.CurrentRow.Cells[2].Value);
                     }
 
                     DialogResult = DialogResult.OK;

@@ -172,9 +172,9 @@ public class CodeSetsTests
             using (var frm = new FrmChooseCodes(table))
             {
                 frm.Show();
-                var grid = (DataGridView)Field(frm, "dataGridView1");
+                var grid = (DataGridView)Field(frm, "dgvCodes");
                 grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "99215").Cells[0];
-                Call(frm, "DataGridView1_DoubleClick");
+                Call(frm, "DgvCodes_DoubleClick");
                 Assert.Equal(("99215", "Office visit 40", type), (frm.Code, frm.Description, frm.Type));
             }
         }
