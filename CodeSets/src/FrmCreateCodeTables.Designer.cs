@@ -19,7 +19,7 @@ namespace CodeSets
 		{
 			this.cmdHelp = new System.Windows.Forms.Button();
 			this.btnClose = new System.Windows.Forms.Button();
-			this.groupBox1 = new System.Windows.Forms.GroupBox();
+			this.grpScript = new System.Windows.Forms.GroupBox();
 			this.grpDB = new System.Windows.Forms.GroupBox();
 			this.optDB2 = new System.Windows.Forms.RadioButton();
 			this.optOracle = new System.Windows.Forms.RadioButton();
@@ -52,16 +52,16 @@ namespace CodeSets
 			this.btnClose.Text = "Close";
 			this.btnClose.UseVisualStyleBackColor = true;
 			// 
-			// groupBox1
+			// grpScript
 			// 
-			this.groupBox1.BackColor = System.Drawing.SystemColors.Control;
-			this.groupBox1.Location = new System.Drawing.Point(16, 50);
-			this.groupBox1.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
-			this.groupBox1.Name = "groupBox1";
-			this.groupBox1.Padding = new System.Windows.Forms.Padding(4, 4, 4, 4);
-			this.groupBox1.Size = new System.Drawing.Size(907, 379);
-			this.groupBox1.TabIndex = 28;
-			this.groupBox1.TabStop = false;
+			this.grpScript.BackColor = System.Drawing.SystemColors.Control;
+			this.grpScript.Location = new System.Drawing.Point(16, 50);
+			this.grpScript.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
+			this.grpScript.Name = "grpScript";
+			this.grpScript.Padding = new System.Windows.Forms.Padding(4, 4, 4, 4);
+			this.grpScript.Size = new System.Drawing.Size(907, 379);
+			this.grpScript.TabIndex = 28;
+			this.grpScript.TabStop = false;
 			// 
 			// grpDB
 			// 
@@ -161,7 +161,7 @@ namespace CodeSets
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(940, 476);
 			this.Controls.Add(this.grpDB);
-			this.Controls.Add(this.groupBox1);
+			this.Controls.Add(this.grpScript);
 			this.Controls.Add(this.btnClose);
 			this.Controls.Add(this.cmdHelp);
 			this.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
@@ -178,7 +178,7 @@ namespace CodeSets
 
 		private System.Windows.Forms.Button cmdHelp;
 		private System.Windows.Forms.Button btnClose;
-		private System.Windows.Forms.GroupBox groupBox1;
+		private System.Windows.Forms.GroupBox grpScript;
 		public System.Windows.Forms.GroupBox grpDB;
 		public System.Windows.Forms.RadioButton optDB2;
 		public System.Windows.Forms.RadioButton optOracle;

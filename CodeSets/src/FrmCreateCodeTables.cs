@@ -36,7 +36,7 @@ namespace CodeSets
 				() => optSQLServer.Checked, () => optMySQL.Checked, () => optOracle.Checked, () => optDB2.Checked)
 			{ SQLServerSuffix = "SQLServer" };
 
-			groupBox1.Controls.Add(this._scriptCntrl);
+			grpScript.Controls.Add(this._scriptCntrl);
 			this._scriptCntrl.Dock = DockStyle.Fill;
 
 			ShowCurrentScript();
