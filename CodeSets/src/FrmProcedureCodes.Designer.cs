@@ -36,11 +36,11 @@ namespace CodeSets
             this.bindingSourceDgv = new System.Windows.Forms.BindingSource(this.components);
             this.grpCount = new System.Windows.Forms.GroupBox();
             this.lblRowCount = new System.Windows.Forms.Label();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblRecordsInTable = new System.Windows.Forms.Label();
             this.grpLoadCodes = new System.Windows.Forms.GroupBox();
             this.chkFirstLineHeader = new System.Windows.Forms.CheckBox();
             this.btnTry = new System.Windows.Forms.Button();
-            this.panel1 = new System.Windows.Forms.Panel();
+            this.pnlType = new System.Windows.Forms.Panel();
             this.cmbType = new System.Windows.Forms.ComboBox();
             this.panelShortDesc = new System.Windows.Forms.Panel();
             this.rbToPositionShortDesc = new System.Windows.Forms.RadioButton();
@@ -68,9 +68,9 @@ namespace CodeSets
             this.lblCodes = new System.Windows.Forms.Label();
             this.grpLoadCPT = new System.Windows.Forms.GroupBox();
             this.btnTryDelim = new System.Windows.Forms.Button();
-            this.panel2 = new System.Windows.Forms.Panel();
+            this.pnlTypeDelim = new System.Windows.Forms.Panel();
             this.cmbTypeDelim = new System.Windows.Forms.ComboBox();
-            this.label2 = new System.Windows.Forms.Label();
+            this.lblTypeDelim = new System.Windows.Forms.Label();
             this.chkFirstLineCPTHeader = new System.Windows.Forms.CheckBox();
             this.txtDelimiter = new System.Windows.Forms.TextBox();
             this.lblDelimiter = new System.Windows.Forms.Label();
@@ -89,34 +89,34 @@ namespace CodeSets
             this.lblPrimaryField = new System.Windows.Forms.Label();
             this.txtPrimaryField = new System.Windows.Forms.TextBox();
             this.chkPrimary = new System.Windows.Forms.CheckBox();
-            this.label10 = new System.Windows.Forms.Label();
+            this.lblStateField = new System.Windows.Forms.Label();
             this.btnTryDelimZip = new System.Windows.Forms.Button();
             this.txtStateField = new System.Windows.Forms.TextBox();
-            this.label3 = new System.Windows.Forms.Label();
+            this.lblState = new System.Windows.Forms.Label();
             this.chkFirstLineZipHeader = new System.Windows.Forms.CheckBox();
             this.txtDelimiterZip = new System.Windows.Forms.TextBox();
-            this.label4 = new System.Windows.Forms.Label();
+            this.lblDelimiterZip = new System.Windows.Forms.Label();
             this.btnCancelLoadZip = new System.Windows.Forms.Button();
             this.btnLoadZipFile = new System.Windows.Forms.Button();
-            this.label5 = new System.Windows.Forms.Label();
+            this.lblCityField = new System.Windows.Forms.Label();
             this.txtCityField = new System.Windows.Forms.TextBox();
-            this.label6 = new System.Windows.Forms.Label();
+            this.lblZipField = new System.Windows.Forms.Label();
             this.txtZipField = new System.Windows.Forms.TextBox();
-            this.label7 = new System.Windows.Forms.Label();
-            this.label8 = new System.Windows.Forms.Label();
+            this.lblCity = new System.Windows.Forms.Label();
+            this.lblZip = new System.Windows.Forms.Label();
             this.btnChooseFileZip = new System.Windows.Forms.Button();
             this.txtPathZip = new System.Windows.Forms.TextBox();
-            this.label9 = new System.Windows.Forms.Label();
+            this.lblLoadZip = new System.Windows.Forms.Label();
             this.grpErrorMessage.SuspendLayout();
             this.grpSearch.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvCodes)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSourceDgv)).BeginInit();
             this.grpCount.SuspendLayout();
             this.grpLoadCodes.SuspendLayout();
-            this.panel1.SuspendLayout();
+            this.pnlType.SuspendLayout();
             this.panelShortDesc.SuspendLayout();
             this.grpLoadCPT.SuspendLayout();
-            this.panel2.SuspendLayout();
+            this.pnlTypeDelim.SuspendLayout();
             this.grpZip.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -291,7 +291,7 @@ namespace CodeSets
             // grpCount
             // 
             this.grpCount.Controls.Add(this.lblRowCount);
-            this.grpCount.Controls.Add(this.label1);
+            this.grpCount.Controls.Add(this.lblRecordsInTable);
             this.grpCount.Location = new System.Drawing.Point(741, -3);
             this.grpCount.Name = "grpCount";
             this.grpCount.Size = new System.Drawing.Size(133, 88);
@@ -308,22 +308,22 @@ namespace CodeSets
             this.lblRowCount.Text = "label2";
             this.lblRowCount.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // label1
+            // lblRecordsInTable
             // 
-            this.label1.AutoSize = true;
-            this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.label1.Location = new System.Drawing.Point(8, 12);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(119, 32);
-            this.label1.TabIndex = 0;
-            this.label1.Text = "Number of records\r\nin table";
-            this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblRecordsInTable.AutoSize = true;
+            this.lblRecordsInTable.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.lblRecordsInTable.Location = new System.Drawing.Point(8, 12);
+            this.lblRecordsInTable.Name = "lblRecordsInTable";
+            this.lblRecordsInTable.Size = new System.Drawing.Size(119, 32);
+            this.lblRecordsInTable.TabIndex = 0;
+            this.lblRecordsInTable.Text = "Number of records\r\nin table";
+            this.lblRecordsInTable.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // grpLoadCodes
             // 
             this.grpLoadCodes.Controls.Add(this.chkFirstLineHeader);
             this.grpLoadCodes.Controls.Add(this.btnTry);
-            this.grpLoadCodes.Controls.Add(this.panel1);
+            this.grpLoadCodes.Controls.Add(this.pnlType);
             this.grpLoadCodes.Controls.Add(this.panelShortDesc);
             this.grpLoadCodes.Controls.Add(this.lblType);
             this.grpLoadCodes.Controls.Add(this.btnCancel);
@@ -370,14 +370,14 @@ namespace CodeSets
             this.btnTry.UseVisualStyleBackColor = true;
             this.btnTry.Click += new System.EventHandler(this.BtnTry_Click);
             // 
-            // panel1
+            // pnlType
             // 
-            this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.panel1.Controls.Add(this.cmbType);
-            this.panel1.Location = new System.Drawing.Point(84, 40);
-            this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(119, 23);
-            this.panel1.TabIndex = 22;
+            this.pnlType.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pnlType.Controls.Add(this.cmbType);
+            this.pnlType.Location = new System.Drawing.Point(84, 40);
+            this.pnlType.Name = "pnlType";
+            this.pnlType.Size = new System.Drawing.Size(119, 23);
+            this.pnlType.TabIndex = 22;
             // 
             // cmbType
             // 
@@ -638,8 +638,8 @@ namespace CodeSets
             // grpLoadCPT
             // 
             this.grpLoadCPT.Controls.Add(this.btnTryDelim);
-            this.grpLoadCPT.Controls.Add(this.panel2);
-            this.grpLoadCPT.Controls.Add(this.label2);
+            this.grpLoadCPT.Controls.Add(this.pnlTypeDelim);
+            this.grpLoadCPT.Controls.Add(this.lblTypeDelim);
             this.grpLoadCPT.Controls.Add(this.chkFirstLineCPTHeader);
             this.grpLoadCPT.Controls.Add(this.txtDelimiter);
             this.grpLoadCPT.Controls.Add(this.lblDelimiter);
@@ -671,14 +671,14 @@ namespace CodeSets
             this.btnTryDelim.UseVisualStyleBackColor = true;
             this.btnTryDelim.Click += new System.EventHandler(this.BtnTryDelim_Click);
             // 
-            // panel2
+            // pnlTypeDelim
             // 
-            this.panel2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.panel2.Controls.Add(this.cmbTypeDelim);
-            this.panel2.Location = new System.Drawing.Point(81, 59);
-            this.panel2.Name = "panel2";
-            this.panel2.Size = new System.Drawing.Size(122, 24);
-            this.panel2.TabIndex = 25;
+            this.pnlTypeDelim.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pnlTypeDelim.Controls.Add(this.cmbTypeDelim);
+            this.pnlTypeDelim.Location = new System.Drawing.Point(81, 59);
+            this.pnlTypeDelim.Name = "pnlTypeDelim";
+            this.pnlTypeDelim.Size = new System.Drawing.Size(122, 24);
+            this.pnlTypeDelim.TabIndex = 25;
             // 
             // cmbTypeDelim
             // 
@@ -690,15 +690,15 @@ namespace CodeSets
             this.cmbTypeDelim.Size = new System.Drawing.Size(120, 21);
             this.cmbTypeDelim.TabIndex = 21;
             // 
-            // label2
+            // lblTypeDelim
             // 
-            this.label2.AutoSize = true;
-            this.label2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.label2.Location = new System.Drawing.Point(7, 64);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(72, 13);
-            this.label2.TabIndex = 24;
-            this.label2.Text = "Code Type:";
+            this.lblTypeDelim.AutoSize = true;
+            this.lblTypeDelim.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.lblTypeDelim.Location = new System.Drawing.Point(7, 64);
+            this.lblTypeDelim.Name = "lblTypeDelim";
+            this.lblTypeDelim.Size = new System.Drawing.Size(72, 13);
+            this.lblTypeDelim.TabIndex = 24;
+            this.lblTypeDelim.Text = "Code Type:";
             // 
             // chkFirstLineCPTHeader
             // 
@@ -848,24 +848,24 @@ namespace CodeSets
             this.grpZip.Controls.Add(this.lblPrimaryField);
             this.grpZip.Controls.Add(this.txtPrimaryField);
             this.grpZip.Controls.Add(this.chkPrimary);
-            this.grpZip.Controls.Add(this.label10);
+            this.grpZip.Controls.Add(this.lblStateField);
             this.grpZip.Controls.Add(this.btnTryDelimZip);
             this.grpZip.Controls.Add(this.txtStateField);
-            this.grpZip.Controls.Add(this.label3);
+            this.grpZip.Controls.Add(this.lblState);
             this.grpZip.Controls.Add(this.chkFirstLineZipHeader);
             this.grpZip.Controls.Add(this.txtDelimiterZip);
-            this.grpZip.Controls.Add(this.label4);
+            this.grpZip.Controls.Add(this.lblDelimiterZip);
             this.grpZip.Controls.Add(this.btnCancelLoadZip);
             this.grpZip.Controls.Add(this.btnLoadZipFile);
-            this.grpZip.Controls.Add(this.label5);
+            this.grpZip.Controls.Add(this.lblCityField);
             this.grpZip.Controls.Add(this.txtCityField);
-            this.grpZip.Controls.Add(this.label6);
+            this.grpZip.Controls.Add(this.lblZipField);
             this.grpZip.Controls.Add(this.txtZipField);
-            this.grpZip.Controls.Add(this.label7);
-            this.grpZip.Controls.Add(this.label8);
+            this.grpZip.Controls.Add(this.lblCity);
+            this.grpZip.Controls.Add(this.lblZip);
             this.grpZip.Controls.Add(this.btnChooseFileZip);
             this.grpZip.Controls.Add(this.txtPathZip);
-            this.grpZip.Controls.Add(this.label9);
+            this.grpZip.Controls.Add(this.lblLoadZip);
             this.grpZip.Location = new System.Drawing.Point(4, 326);
             this.grpZip.Name = "grpZip";
             this.grpZip.Size = new System.Drawing.Size(734, 96);
@@ -905,14 +905,14 @@ namespace CodeSets
             this.chkPrimary.UseVisualStyleBackColor = true;
             this.chkPrimary.CheckedChanged += new System.EventHandler(this.ChkPrimary_CheckedChanged);
             // 
-            // label10
+            // lblStateField
             // 
-            this.label10.AutoSize = true;
-            this.label10.Location = new System.Drawing.Point(626, 40);
-            this.label10.Name = "label10";
-            this.label10.Size = new System.Drawing.Size(29, 13);
-            this.label10.TabIndex = 27;
-            this.label10.Text = "field:";
+            this.lblStateField.AutoSize = true;
+            this.lblStateField.Location = new System.Drawing.Point(626, 40);
+            this.lblStateField.Name = "lblStateField";
+            this.lblStateField.Size = new System.Drawing.Size(29, 13);
+            this.lblStateField.TabIndex = 27;
+            this.lblStateField.Text = "field:";
             // 
             // btnTryDelimZip
             // 
@@ -932,15 +932,15 @@ namespace CodeSets
             this.txtStateField.TabIndex = 26;
             this.txtStateField.Text = "5";
             // 
-            // label3
+            // lblState
             // 
-            this.label3.AutoSize = true;
-            this.label3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.label3.Location = new System.Drawing.Point(591, 40);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(37, 13);
-            this.label3.TabIndex = 24;
-            this.label3.Text = "State";
+            this.lblState.AutoSize = true;
+            this.lblState.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.lblState.Location = new System.Drawing.Point(591, 40);
+            this.lblState.Name = "lblState";
+            this.lblState.Size = new System.Drawing.Size(37, 13);
+            this.lblState.TabIndex = 24;
+            this.lblState.Text = "State";
             // 
             // chkFirstLineZipHeader
             // 
@@ -965,15 +965,15 @@ namespace CodeSets
             this.txtDelimiterZip.TabIndex = 22;
             this.txtDelimiterZip.Text = ",";
             // 
-            // label4
+            // lblDelimiterZip
             // 
-            this.label4.AutoSize = true;
-            this.label4.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.label4.Location = new System.Drawing.Point(215, 41);
-            this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(60, 13);
-            this.label4.TabIndex = 21;
-            this.label4.Text = "Delimiter:";
+            this.lblDelimiterZip.AutoSize = true;
+            this.lblDelimiterZip.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.lblDelimiterZip.Location = new System.Drawing.Point(215, 41);
+            this.lblDelimiterZip.Name = "lblDelimiterZip";
+            this.lblDelimiterZip.Size = new System.Drawing.Size(60, 13);
+            this.lblDelimiterZip.TabIndex = 21;
+            this.lblDelimiterZip.Text = "Delimiter:";
             // 
             // btnCancelLoadZip
             // 
@@ -995,14 +995,14 @@ namespace CodeSets
             this.btnLoadZipFile.UseVisualStyleBackColor = true;
             this.btnLoadZipFile.Click += new System.EventHandler(this.BtnLoadZipFile_Click);
             // 
-            // label5
+            // lblCityField
             // 
-            this.label5.AutoSize = true;
-            this.label5.Location = new System.Drawing.Point(485, 40);
-            this.label5.Name = "label5";
-            this.label5.Size = new System.Drawing.Size(29, 13);
-            this.label5.TabIndex = 12;
-            this.label5.Text = "field:";
+            this.lblCityField.AutoSize = true;
+            this.lblCityField.Location = new System.Drawing.Point(485, 40);
+            this.lblCityField.Name = "lblCityField";
+            this.lblCityField.Size = new System.Drawing.Size(29, 13);
+            this.lblCityField.TabIndex = 12;
+            this.lblCityField.Text = "field:";
             // 
             // txtCityField
             // 
@@ -1013,14 +1013,14 @@ namespace CodeSets
             this.txtCityField.TabIndex = 13;
             this.txtCityField.Text = "4";
             // 
-            // label6
+            // lblZipField
             // 
-            this.label6.AutoSize = true;
-            this.label6.Location = new System.Drawing.Point(353, 40);
-            this.label6.Name = "label6";
-            this.label6.Size = new System.Drawing.Size(29, 13);
-            this.label6.TabIndex = 7;
-            this.label6.Text = "field:";
+            this.lblZipField.AutoSize = true;
+            this.lblZipField.Location = new System.Drawing.Point(353, 40);
+            this.lblZipField.Name = "lblZipField";
+            this.lblZipField.Size = new System.Drawing.Size(29, 13);
+            this.lblZipField.TabIndex = 7;
+            this.lblZipField.Text = "field:";
             // 
             // txtZipField
             // 
@@ -1031,25 +1031,25 @@ namespace CodeSets
             this.txtZipField.TabIndex = 8;
             this.txtZipField.Text = "2";
             // 
-            // label7
+            // lblCity
             // 
-            this.label7.AutoSize = true;
-            this.label7.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.label7.Location = new System.Drawing.Point(456, 40);
-            this.label7.Name = "label7";
-            this.label7.Size = new System.Drawing.Size(28, 13);
-            this.label7.TabIndex = 11;
-            this.label7.Text = "City";
+            this.lblCity.AutoSize = true;
+            this.lblCity.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.lblCity.Location = new System.Drawing.Point(456, 40);
+            this.lblCity.Name = "lblCity";
+            this.lblCity.Size = new System.Drawing.Size(28, 13);
+            this.lblCity.TabIndex = 11;
+            this.lblCity.Text = "City";
             // 
-            // label8
+            // lblZip
             // 
-            this.label8.AutoSize = true;
-            this.label8.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.label8.Location = new System.Drawing.Point(329, 40);
-            this.label8.Name = "label8";
-            this.label8.Size = new System.Drawing.Size(27, 13);
-            this.label8.TabIndex = 6;
-            this.label8.Text = "ZIP";
+            this.lblZip.AutoSize = true;
+            this.lblZip.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.lblZip.Location = new System.Drawing.Point(329, 40);
+            this.lblZip.Name = "lblZip";
+            this.lblZip.Size = new System.Drawing.Size(27, 13);
+            this.lblZip.TabIndex = 6;
+            this.lblZip.Text = "ZIP";
             // 
             // btnChooseFileZip
             // 
@@ -1074,15 +1074,15 @@ namespace CodeSets
             this.txtPathZip.Size = new System.Drawing.Size(539, 20);
             this.txtPathZip.TabIndex = 1;
             // 
-            // label9
+            // lblLoadZip
             // 
-            this.label9.AutoSize = true;
-            this.label9.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.label9.Location = new System.Drawing.Point(7, 14);
-            this.label9.Name = "label9";
-            this.label9.Size = new System.Drawing.Size(145, 15);
-            this.label9.TabIndex = 0;
-            this.label9.Text = "Load Codes from text file:";
+            this.lblLoadZip.AutoSize = true;
+            this.lblLoadZip.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.lblLoadZip.Location = new System.Drawing.Point(7, 14);
+            this.lblLoadZip.Name = "lblLoadZip";
+            this.lblLoadZip.Size = new System.Drawing.Size(145, 15);
+            this.lblLoadZip.TabIndex = 0;
+            this.lblLoadZip.Text = "Load Codes from text file:";
             // 
             // FrmProcedureCodes
             // 
@@ -1110,12 +1110,12 @@ namespace CodeSets
             this.grpCount.PerformLayout();
             this.grpLoadCodes.ResumeLayout(false);
             this.grpLoadCodes.PerformLayout();
-            this.panel1.ResumeLayout(false);
+            this.pnlType.ResumeLayout(false);
             this.panelShortDesc.ResumeLayout(false);
             this.panelShortDesc.PerformLayout();
             this.grpLoadCPT.ResumeLayout(false);
             this.grpLoadCPT.PerformLayout();
-            this.panel2.ResumeLayout(false);
+            this.pnlTypeDelim.ResumeLayout(false);
             this.grpZip.ResumeLayout(false);
             this.grpZip.PerformLayout();
             this.ResumeLayout(false);
@@ -1130,7 +1130,7 @@ namespace CodeSets
         private System.Windows.Forms.Button btnCreateTable;
         private System.Windows.Forms.GroupBox grpCount;
         private System.Windows.Forms.Label lblRowCount;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lblRecordsInTable;
         private System.Windows.Forms.Button btnLoadXlsx;
         private System.Windows.Forms.GroupBox grpLoadCodes;
         private System.Windows.Forms.Button btnLoad;
@@ -1176,10 +1176,10 @@ namespace CodeSets
         private System.Windows.Forms.Label lblFile;
         private System.Windows.Forms.CheckBox chkFirstLineCPTHeader;
         private System.Windows.Forms.Button btnLoadTxt;
-        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Panel pnlType;
         private System.Windows.Forms.ComboBox cmbType;
-        private System.Windows.Forms.Panel panel2;
-        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Panel pnlTypeDelim;
+        private System.Windows.Forms.Label lblTypeDelim;
         private System.Windows.Forms.Button btnTry;
         private System.Windows.Forms.Button btnTryDelim;
         private System.Windows.Forms.TextBox txtDescriptionFilter;
@@ -1187,24 +1187,24 @@ namespace CodeSets
         private System.Windows.Forms.GroupBox grpSearch;
         private System.Windows.Forms.ComboBox cmbTypeDelim;
         private System.Windows.Forms.GroupBox grpZip;
-        private System.Windows.Forms.Label label10;
+        private System.Windows.Forms.Label lblStateField;
         private System.Windows.Forms.Button btnTryDelimZip;
         private System.Windows.Forms.TextBox txtStateField;
-        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label lblState;
         private System.Windows.Forms.CheckBox chkFirstLineZipHeader;
         private System.Windows.Forms.TextBox txtDelimiterZip;
-        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label lblDelimiterZip;
         private System.Windows.Forms.Button btnCancelLoadZip;
         private System.Windows.Forms.Button btnLoadZipFile;
-        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.Label lblCityField;
         private System.Windows.Forms.TextBox txtCityField;
-        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.Label lblZipField;
         private System.Windows.Forms.TextBox txtZipField;
-        private System.Windows.Forms.Label label7;
-        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.Label lblCity;
+        private System.Windows.Forms.Label lblZip;
         private System.Windows.Forms.Button btnChooseFileZip;
         private System.Windows.Forms.TextBox txtPathZip;
-        private System.Windows.Forms.Label label9;
+        private System.Windows.Forms.Label lblLoadZip;
         private System.Windows.Forms.Label lblPrimaryField;
         private System.Windows.Forms.TextBox txtPrimaryField;
         private System.Windows.Forms.CheckBox chkPrimary;
