@@ -306,7 +306,7 @@ namespace ReportBuilderTool.Pages.Components.DataTable
                 {
                     // The query state is captured after the sort toggle above. The logged
                     // direction is therefore the new one, not the one before the click.
-                    var quertParameters = new TableQueryParameters()
+                    var queryParameters = new TableQueryParameters()
                     { 
                         SortCol= CurrentSortCol,
                         SortDesc= SortDesc,
@@ -329,7 +329,7 @@ namespace ReportBuilderTool.Pages.Components.DataTable
                         UserMail = _user.UserEmail,
                         TableName = TableName,
                         TableLink = _navigationManager.Uri.Substring(_navigationManager.BaseUri.Length - 1).ToString(),
-                        QueryParameters = JsonSerializer.Serialize<TableQueryParameters>(quertParameters),
+                        QueryParameters = JsonSerializer.Serialize<TableQueryParameters>(queryParameters),
                         ActionType = (TableActionsEnum)actionType,
                         ActionColumn = (int)actionType == 0 ? CurrentSortCol : CurrentSearchCol,
                         ActionKey = (int)actionType == 0 ? SortDesc.ToString() : SearchString,
@@ -420,7 +420,7 @@ namespace ReportBuilderTool.Pages.Components.DataTable
                 // Both the local and the parameter move one level down. With a top group at depth
                 // 0, every subgroup is rendered at depth 1, using HeadersColors[1] and
                 // RelatedPropertiesName[1].
-                var newI = colorIndex = colorIndex + 1;
+                var subgroupColorIndex = colorIndex = colorIndex + 1;
                 foreach (object item in (object)contentRecord.Value as IList)
                 {
                     // The items are typed as object here, so Key and Value are read by reflection.
@@ -431,7 +431,7 @@ namespace ReportBuilderTool.Pages.Components.DataTable
                     // Each subgroup's markup is appended after this group's header row. The output
                     // reads as this header, then each subgroup's header followed by its own
                     // content, in list order.
-                    content += GenerateRecordContent(new KeyValuePair<object, IList>(key, value), newI , keys);
+                    content += GenerateRecordContent(new KeyValuePair<object, IList>(key, value), subgroupColorIndex , keys);
                 }
                 // A group that holds subgroups renders no record rows of its own.
                 return content; 
@@ -497,13 +497,13 @@ namespace ReportBuilderTool.Pages.Components.DataTable
         [JSInvokable]
         public async Task CallBackInvokation(string propName, string value)
         {
-            Nullable<(object, EventCallback)> valTodo = TableRec.RecordAction.FirstOrDefault
+            Nullable<(object, EventCallback)> recordAction = TableRec.RecordAction.FirstOrDefault
                                                          (p => p.HasValue && p.Value.Item1.Equals(propName.Split("_")[0]));
 
             // Names without a registered action are ignored. A matching callback receives the
             // value string as the script sent it.
-            if( valTodo != null )
-                await valTodo.Value.Item2.InvokeAsync(value.ToString());
+            if( recordAction != null )
+                await recordAction.Value.Item2.InvokeAsync(value.ToString());
 
         }
 
