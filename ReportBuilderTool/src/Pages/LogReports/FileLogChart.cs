@@ -105,11 +105,11 @@ namespace ReportBuilderTool.Pages.LogReports
         private void InitPerPartnerXy()
         {
             
-            var grpupedTransLog = _fileLog.Where(d => !string.IsNullOrEmpty(d.TradingPartner)).GroupBy(p => p.TradingPartner);
-            _tradingPartners = grpupedTransLog.Select(p => p.Key).ToList();
+            var logsByPartner = _fileLog.Where(d => !string.IsNullOrEmpty(d.TradingPartner)).GroupBy(p => p.TradingPartner);
+            _tradingPartners = logsByPartner.Select(p => p.Key).ToList();
 
             _fileLogCountPerPartner.Clear();
-            foreach(var g in grpupedTransLog)
+            foreach(var g in logsByPartner)
             {
                  _fileLogCountPerPartner.Add(g.Count());
             }
@@ -118,11 +118,11 @@ namespace ReportBuilderTool.Pages.LogReports
 
         private void InitPerDaterXy()
         {
-            var grpupedTransLog = _fileLog.GroupBy(p => p.ProcessDate).OrderBy(o => o.Key);
-            _sendDate = grpupedTransLog.Where(d => d.Key.HasValue).Select(p => p.Key.Value.ToShortDateString()).ToList();
+            var logsByDate = _fileLog.GroupBy(p => p.ProcessDate).OrderBy(o => o.Key);
+            _sendDate = logsByDate.Where(d => d.Key.HasValue).Select(p => p.Key.Value.ToShortDateString()).ToList();
 
             _fileLogCountPerDate.Clear();
-            foreach (var g in grpupedTransLog)
+            foreach (var g in logsByDate)
             {
                 if(g.Key.HasValue)
                 {
@@ -134,14 +134,14 @@ namespace ReportBuilderTool.Pages.LogReports
 
         private void InitPerStatusXys()
         {
-            var grpupedTransLog = _fileLog.Where(d => d.ProcessDate.HasValue).GroupBy(p => p.ProcessDate).OrderBy(o => o.Key);
+            var logsByDate = _fileLog.Where(d => d.ProcessDate.HasValue).GroupBy(p => p.ProcessDate).OrderBy(o => o.Key);
 
         
-            _statusDate = grpupedTransLog.Select(p => p.Key.Value.ToShortDateString()).ToList();
+            _statusDate = logsByDate.Select(p => p.Key.Value.ToShortDateString()).ToList();
 
             _errorSentCount.Clear(); 
             _succeededSentCount.Clear();
-            foreach (var g in grpupedTransLog)
+            foreach (var g in logsByDate)
             {
                 int increaseCount = 0;
                 List<string> logsHasErrors = new List<string>();
