@@ -70,7 +70,7 @@ namespace ReportBuilderTool.Data.Queries
                 
                 var grouping = patients.GroupByMany(c => c.SubscriberId, c => c.PatientRelationship, c => c.DOB); // Before Select Method Could Not Use Linq.Dynamic.Core propertie
 
-                var patientsGroup = grouping.SelectMany(s => s.Subgroups.Select(r => r.Subgroups.Select(i =>
+                return grouping.SelectMany(s => s.Subgroups.Select(r => r.Subgroups.Select(i =>
                 {
 
                      var firstNotNull = i.Items.ToDynamicList<PatientAggregate>().
@@ -97,8 +97,6 @@ namespace ReportBuilderTool.Data.Queries
 
                 })))
                     .SelectMany(i => i).ToList();
-
-                return patientsGroup;
             }
             catch (Exception e)
             {
@@ -138,11 +136,9 @@ namespace ReportBuilderTool.Data.Queries
             {
                 var sendLogsGrouping = SendLogDbContext.AsNoTracking().Include(s => s.TradingPartnerDetails).GroupBy(s => s.TradingPartner);
 
-                var sendLogsGroup = sendLogsGrouping.Select(g => new { key = g.Key, count = g.Count() })
+                return sendLogsGrouping.Select(g => new { key = g.Key, count = g.Count() })
                     .OrderByDescending(o => o.count).Take(30)
                     .Select(g => Tuple.Create(g.key, g.count)).ToList();
-
-                return sendLogsGroup;
             }
             catch (Exception e)
             {
@@ -158,11 +154,9 @@ namespace ReportBuilderTool.Data.Queries
             {
                 var transLogsGrouping = TransLogDbContext.AsNoTracking().Include(s => s.TradingPartnerDetails).GroupBy(s => s.TradingPartner);
 
-                var transLogsGroup = transLogsGrouping.Select(g => new { key = g.Key, count = g.Count() })
+                return transLogsGrouping.Select(g => new { key = g.Key, count = g.Count() })
                     .OrderByDescending(o => o.count).Take(30)
                     .Select(g => Tuple.Create(g.key, g.count)).ToList();
-
-                return transLogsGroup;
             }
             catch (Exception e)
             {

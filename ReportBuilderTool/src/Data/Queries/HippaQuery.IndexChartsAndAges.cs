@@ -139,8 +139,7 @@ namespace ReportBuilderTool.Data.Queries
                     ServiceDate = c.ClaimType == ClaimTypeEnum.Institutional.GetEnumDescription() || c.ClaimType == ClaimTypeEnum.Dental.GetEnumDescription() ? c.ServiceDateFrom : c.EdiClaimDetails.FirstOrDefault(cd => cd.ServiceDateFrom.HasValue).ServiceDateFrom
                 }).ToList();
                 var patients = claimObject.GroupByMany(c => c.SubscriberId, c => c.PatientRelationship, c => c.DOB);
-                var count = patients.SelectMany(s => s.Subgroups.Select(r => r.Subgroups.Select(i => i.Items.ToDynamicList<PatientAggregate>()).Where(items => items.Any(p => p.ServiceDate.HasValue) && items.Any(p => p.DOB.HasValue)).Select(items => items.First(p => p.ServiceDate.HasValue).ServiceDate.Value.Year - items.First(p => p.DOB.HasValue).DOB.Value.Year).ToList()).ToList()).SelectMany(i => i).GroupBy(a => a).Select(a => Tuple.Create(a.Key, a.Count())).ToList();
-                return count;
+                return patients.SelectMany(s => s.Subgroups.Select(r => r.Subgroups.Select(i => i.Items.ToDynamicList<PatientAggregate>()).Where(items => items.Any(p => p.ServiceDate.HasValue) && items.Any(p => p.DOB.HasValue)).Select(items => items.First(p => p.ServiceDate.HasValue).ServiceDate.Value.Year - items.First(p => p.DOB.HasValue).DOB.Value.Year).ToList()).ToList()).SelectMany(i => i).GroupBy(a => a).Select(a => Tuple.Create(a.Key, a.Count())).ToList();
             }
             catch (Exception ex)
             {
@@ -158,8 +157,7 @@ namespace ReportBuilderTool.Data.Queries
         {
             try
             {
-                var ageList = _agesRange.Where(a => ages.Any(ag => ag >= a.Item1 && (!a.Item2.HasValue || ag <= a.Item2))).Select(s => s.Item2.HasValue ? $"{s.Item1} - {s.Item2}" : $"{s.Item1}+").ToList();
-                return ageList;
+                return _agesRange.Where(a => ages.Any(ag => ag >= a.Item1 && (!a.Item2.HasValue || ag <= a.Item2))).Select(s => s.Item2.HasValue ? $"{s.Item1} - {s.Item2}" : $"{s.Item1}+").ToList();
             }
             catch (Exception ex)
             {

@@ -88,10 +88,8 @@ namespace ReportBuilderTool.Data.Queries
         {
             try
             {
-                var EntityTypeRet = _dbContext.Model.FindEntityType(Table);
-                var schema = EntityTypeRet.GetSchema();
-                var table = EntityTypeRet.GetTableName();
-                return table;
+                var entityType = _dbContext.Model.FindEntityType(Table);
+                return entityType.GetTableName();
             }
             catch (Exception x)
             {

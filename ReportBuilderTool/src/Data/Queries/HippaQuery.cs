@@ -211,9 +211,7 @@ namespace ReportBuilderTool.Data.Queries
 
         public async Task<List<RealTimeLogModel>> GetTransactionLog(string id)
         {
-            var output = await _dbContext.RealTimeLogs.Where(l => l.PayloadId == id).Select(l => ConsoleBoxParser.GetRealtimelog(l)).ToListAsync();
-
-            return output;
+            return await _dbContext.RealTimeLogs.Where(l => l.PayloadId == id).Select(l => ConsoleBoxParser.GetRealtimelog(l)).ToListAsync();
         }
 
         public async Task<List<ClaimStatusCustomModel>> GetTransactionRequest(string id)
