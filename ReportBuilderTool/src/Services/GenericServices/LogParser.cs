@@ -30,9 +30,9 @@ namespace ReportBuilderTool.Services.GenericServices
 
                     using (StreamReader sr = new StreamReader(stream))
                     {
-                        var reader2 = new LogEventReader(sr);
+                        var logEventReader = new LogEventReader(sr);
                         var logEvents = new List<LogModel>();
-                        while (reader2.TryRead(out var logEvent))
+                        while (logEventReader.TryRead(out var logEvent))
                         {
                           logEvents.Add(new LogModel { Exception = logEvent.Exception?.ToString(), ExceptionFrom = logEvent.Properties.ContainsKey("exFrom") ? logEvent.Properties["exFrom"].ToString() :  logEvent.Properties.ContainsKey("contextType") ? logEvent.Properties["contextType"].ToString() : null, Level = logEvent.Level, MessageTemplate=logEvent.MessageTemplate.Text, TimeStamp=logEvent.Timestamp.DateTime.ToString("MM/dd/yyyy hh:mm tt") });
                         }
@@ -55,24 +55,24 @@ namespace ReportBuilderTool.Services.GenericServices
    
                 using (StreamReader reader = new StreamReader(File.Open(logFileName, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite)))
                 {
-                    var reader2 = new LogEventReader(reader);
+                    var logEventReader = new LogEventReader(reader);
 
-                    var objs = new List<LogModel>();
-                    while (reader2.TryRead(out var logEvent))
+                    var errorLogs = new List<LogModel>();
+                    while (logEventReader.TryRead(out var logEvent))
                     {
                         if (logEvent.Level == LogEventLevel.Error || logEvent.Level == LogEventLevel.Fatal)
                         {
-                            objs.Add(new LogModel
+                            errorLogs.Add(new LogModel
                             {
                                 Exception = logEvent?.Exception?.ToString(), ExceptionFrom = logEvent?.Properties?.ContainsKey("exFrom") == true ? logEvent?.Properties["exFrom"]?.ToString() : logEvent?.Properties?.ContainsKey("contextType") == true ? logEvent?.Properties["contextType"]?.ToString() : null, Level = logEvent.Level, MessageTemplate = logEvent?.MessageTemplate?.Text, TimeStamp = logEvent.Timestamp.DateTime.ToString("MM/dd/yyyy hh:mm tt")
                             });
                         }
                     }
-                    var objAdded = query.AddLogs(objs);
+                    var errorLogsAdded = query.AddLogs(errorLogs);
                     long readLength = reader.BaseStream.Position;
                     reader.Close();
                     
-                    if (!externalFile && objAdded)
+                    if (!externalFile && errorLogsAdded)
                     {
                         using (StreamWriter writer = new StreamWriter(File.Open(logFileName, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite)))
                         {
