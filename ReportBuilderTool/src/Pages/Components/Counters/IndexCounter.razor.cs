@@ -134,7 +134,7 @@ namespace ReportBuilderTool.Pages.Components.Counters
                 CachingModel PaymentMasterCurrentClaim = (ProductType == Product.ClaimPaymentMaster || ProductType == Product.ReportBuilder) ? (_reportBuilderQuery.GetCrunchedChartData("a6c18704-bf40-428d-9b7d-f891701f672c")) : null;
                 List<ChartObject<string, List<ChartObject<IndexCountAndRef, decimal>>>> ClaimPaymentCurrentClaimJson = PaymentMasterCurrentClaim != null ? JsonConvert.DeserializeObject<List<ChartObject<string, List<ChartObject<IndexCountAndRef, decimal>>>>>(PaymentMasterCurrentClaim.ChartObject) : null;
                 CachingModel EnrollmentMasterCurrentClaim = (ProductType == Product.EnrollmentMaster || ProductType == Product.ReportBuilder) ? (_reportBuilderQuery.GetCrunchedChartData("b3b11cb2-165d-48ec-aa44-bf37e6b0e6a6")) : null;
-                List<ChartObject<string, List<ChartObject<IndexCountAndRef, decimal>>>> EnrollmentCriticalMaster = EnrollmentMasterCurrentClaim != null ? JsonConvert.DeserializeObject<List<ChartObject<string, List<ChartObject<IndexCountAndRef, decimal>>>>>(EnrollmentMasterCurrentClaim.ChartObject) : null;
+                List<ChartObject<string, List<ChartObject<IndexCountAndRef, decimal>>>> EnrollmentCurrentClaimJson = EnrollmentMasterCurrentClaim != null ? JsonConvert.DeserializeObject<List<ChartObject<string, List<ChartObject<IndexCountAndRef, decimal>>>>>(EnrollmentMasterCurrentClaim.ChartObject) : null;
                 CachingModel ClaimStatusCurrentClaim = (ProductType == Product.ClaimStatus || ProductType == Product.ReportBuilder) ? (_reportBuilderQuery.GetCrunchedChartData("78dd1ef4-0911-4101-bfe0-3905671e84f3")) : null;
                 List<ChartObject<string, List<ChartObject<IndexCountAndRef, decimal>>>> ClaimStatusCurrentClaimJson = ClaimStatusCurrentClaim != null ? JsonConvert.DeserializeObject<List<ChartObject<string, List<ChartObject<IndexCountAndRef, decimal>>>>>(ClaimStatusCurrentClaim.ChartObject) : null;
                 switch (ProductType)
@@ -142,35 +142,35 @@ namespace ReportBuilderTool.Pages.Components.Counters
                     case Product.ReportBuilder:
                         for (int i = 0; i < MasterCurrentClaimJson?.Count; i++)
                         {
-                            var ExtraStatus = (MasterCurrentClaimJson?[i]?.Value?[0]?.Value ?? 0)
+                            var currentPeriodCount = (MasterCurrentClaimJson?[i]?.Value?[0]?.Value ?? 0)
                             + (ClaimPaymentCurrentClaimJson?.ElementAtOrDefault(i)?.Value?[0]?.Value ?? 0)
-                            + (EnrollmentCriticalMaster?.ElementAtOrDefault(i)?.Value?[0]?.Value ?? 0)
+                            + (EnrollmentCurrentClaimJson?.ElementAtOrDefault(i)?.Value?[0]?.Value ?? 0)
                             + (ClaimStatusCurrentClaimJson?.ElementAtOrDefault(i)?.Value?[0]?.Value ?? 0);
-                            var ExtraStatus2 = (MasterCurrentClaimJson?[i]?.Value?[1]?.Value ?? 0)
+                            var previousPeriodCount = (MasterCurrentClaimJson?[i]?.Value?[1]?.Value ?? 0)
                             + (ClaimPaymentCurrentClaimJson?.ElementAtOrDefault(i)?.Value?[1]?.Value ?? 0)
-                            + (EnrollmentCriticalMaster?.ElementAtOrDefault(i)?.Value?[1]?.Value ?? 0)
+                            + (EnrollmentCurrentClaimJson?.ElementAtOrDefault(i)?.Value?[1]?.Value ?? 0)
                             + (ClaimStatusCurrentClaimJson?.ElementAtOrDefault(i)?.Value?[1]?.Value ?? 0);
 
-                            var rev = MasterCurrentClaimJson[i].Key.ToLower().Contains("error");
+                            var isErrorCounter = MasterCurrentClaimJson[i].Key.ToLower().Contains("error");
                             _Counters.Add(new ChartObject<string, List<ChartObject<IndexCountAndRef, (string, string)>>>()
                             {
-                                Key = MasterCurrentClaimJson?[i]?.Key ?? (ClaimPaymentCurrentClaimJson?[i]?.Key ?? EnrollmentCriticalMaster[i].Key ?? ClaimStatusCurrentClaimJson?[i]?.Key),
+                                Key = MasterCurrentClaimJson?[i]?.Key ?? (ClaimPaymentCurrentClaimJson?[i]?.Key ?? EnrollmentCurrentClaimJson[i].Key ?? ClaimStatusCurrentClaimJson?[i]?.Key),
                                 Value = new List<ChartObject<IndexCountAndRef, (string, string)>>()
                                 {
                                     new ChartObject<IndexCountAndRef, (string, string)>()
                                     {
-                                        Key = MasterCurrentClaimJson?[i]?.Value?[0]?.Key ?? ClaimPaymentCurrentClaimJson?[i]?.Value?[0]?.Key ?? EnrollmentCriticalMaster?[i]?.Value?[0]?.Key ?? ClaimStatusCurrentClaimJson[i].Value[0].Key  ,
+                                        Key = MasterCurrentClaimJson?[i]?.Value?[0]?.Key ?? ClaimPaymentCurrentClaimJson?[i]?.Value?[0]?.Key ?? EnrollmentCurrentClaimJson?[i]?.Value?[0]?.Key ?? ClaimStatusCurrentClaimJson[i].Value[0].Key  ,
                                         Value =  (
-                                        $"{ExtraStatus}",
-                                        ExtraStatus == 0 ? "" : (ExtraStatus < ExtraStatus2 ? ( rev ? "green": "") : (!rev? "green": "" ))?? ""
+                                        $"{currentPeriodCount}",
+                                        currentPeriodCount == 0 ? "" : (currentPeriodCount < previousPeriodCount ? ( isErrorCounter ? "green": "") : (!isErrorCounter? "green": "" ))?? ""
                                         )
                                     },
                                     new ChartObject<IndexCountAndRef,(string, string)>()
                                     {
-                                        Key = MasterCurrentClaimJson?[i]?.Value?[1]?.Key ?? ClaimPaymentCurrentClaimJson?[i]?.Value?[1]?.Key ?? EnrollmentCriticalMaster?[i]?.Value?[1]?.Key ?? ClaimStatusCurrentClaimJson[i].Value[1].Key,
+                                        Key = MasterCurrentClaimJson?[i]?.Value?[1]?.Key ?? ClaimPaymentCurrentClaimJson?[i]?.Value?[1]?.Key ?? EnrollmentCurrentClaimJson?[i]?.Value?[1]?.Key ?? ClaimStatusCurrentClaimJson[i].Value[1].Key,
                                         Value = (
-                                        GetPercentage(ExtraStatus,ExtraStatus2),
-                                        ExtraStatus <= ExtraStatus2 ? (rev ? "green" : "red") : (!rev ? "green" : "red") ?? "" )
+                                        GetPercentage(currentPeriodCount,previousPeriodCount),
+                                        currentPeriodCount <= previousPeriodCount ? (isErrorCounter ? "green" : "red") : (!isErrorCounter ? "green" : "red") ?? "" )
                                     }
                                 }
                             });
@@ -179,9 +179,9 @@ namespace ReportBuilderTool.Pages.Components.Counters
                     case Product.ClaimMaster:
                         for (int i = 0; i < MasterCurrentClaimJson?.Count; i++)
                         {
-                            var ExtraStatus = MasterCurrentClaimJson[i].Value[0].Value;
-                            var ExtraStatus2 = MasterCurrentClaimJson[i].Value[1].Value;
-                            var rev = MasterCurrentClaimJson[i].Key.ToLower().Contains("error");
+                            var currentPeriodCount = MasterCurrentClaimJson[i].Value[0].Value;
+                            var previousPeriodCount = MasterCurrentClaimJson[i].Value[1].Value;
+                            var isErrorCounter = MasterCurrentClaimJson[i].Key.ToLower().Contains("error");
                             _Counters.Add(new ChartObject<string, List<ChartObject<IndexCountAndRef, (string, string)>>>()
                             {
                                 Key = MasterCurrentClaimJson[i].Key,
@@ -191,16 +191,16 @@ namespace ReportBuilderTool.Pages.Components.Counters
                                     {
                                         Key = MasterCurrentClaimJson[i].Value[0].Key,
                                         Value = (
-                                        $"{ExtraStatus}",
-                                        ExtraStatus == 0 ? "" : (ExtraStatus < ExtraStatus2 ? ( rev ? "green": "") : (!rev? "green": "" ))?? ""
+                                        $"{currentPeriodCount}",
+                                        currentPeriodCount == 0 ? "" : (currentPeriodCount < previousPeriodCount ? ( isErrorCounter ? "green": "") : (!isErrorCounter? "green": "" ))?? ""
                                         )
                                     },
                                     new ChartObject<IndexCountAndRef, (string, string)>()
                                     {
                                         Key = MasterCurrentClaimJson[i].Value[1].Key,
                                         Value = (
-                                        GetPercentage(ExtraStatus,ExtraStatus2),
-                                        ExtraStatus <= ExtraStatus2 ? (rev ? "green" : "red") : (!rev ? "green" : "red") ?? "" )
+                                        GetPercentage(currentPeriodCount,previousPeriodCount),
+                                        currentPeriodCount <= previousPeriodCount ? (isErrorCounter ? "green" : "red") : (!isErrorCounter ? "green" : "red") ?? "" )
                                     }
                                 }
                             });
@@ -209,9 +209,9 @@ namespace ReportBuilderTool.Pages.Components.Counters
                     case Product.ClaimPaymentMaster:
                         for (int i = 0; i < ClaimPaymentCurrentClaimJson?.Count; i++)
                         {
-                            var ExtraStatus = ClaimPaymentCurrentClaimJson[i].Value[0].Value;
-                            var ExtraStatus2 = ClaimPaymentCurrentClaimJson[i].Value[1].Value;
-                            var rev = ClaimPaymentCurrentClaimJson[i].Key.ToLower().Contains("error");
+                            var currentPeriodCount = ClaimPaymentCurrentClaimJson[i].Value[0].Value;
+                            var previousPeriodCount = ClaimPaymentCurrentClaimJson[i].Value[1].Value;
+                            var isErrorCounter = ClaimPaymentCurrentClaimJson[i].Key.ToLower().Contains("error");
                             _Counters.Add(new ChartObject<string, List<ChartObject<IndexCountAndRef, (string, string)>>>()
                             {
                                 Key = ClaimPaymentCurrentClaimJson[i].Key,
@@ -221,46 +221,46 @@ namespace ReportBuilderTool.Pages.Components.Counters
                                     {
                                         Key = ClaimPaymentCurrentClaimJson[i].Value[0].Key,
                                         Value = (
-                                        $"{ExtraStatus}",
-                                        ExtraStatus == 0 ? "" : (ExtraStatus < ExtraStatus2 ? ( rev ? "green": "") : (!rev? "green": "" ))?? ""
+                                        $"{currentPeriodCount}",
+                                        currentPeriodCount == 0 ? "" : (currentPeriodCount < previousPeriodCount ? ( isErrorCounter ? "green": "") : (!isErrorCounter? "green": "" ))?? ""
                                         )
                                     },
                                     new ChartObject<IndexCountAndRef, (string, string)>()
                                     {
                                         Key = ClaimPaymentCurrentClaimJson[i].Value[1].Key,
                                         Value = (
-                                        GetPercentage(ExtraStatus,ExtraStatus2),
-                                        ExtraStatus <= ExtraStatus2 ? (rev ? "green" : "red") : (!rev ? "green" : "red") ?? "" )
+                                        GetPercentage(currentPeriodCount,previousPeriodCount),
+                                        currentPeriodCount <= previousPeriodCount ? (isErrorCounter ? "green" : "red") : (!isErrorCounter ? "green" : "red") ?? "" )
                                     }
                                 }
                             });
                         }
                         break;
                     case Product.EnrollmentMaster:
-                        for (int i = 0; i < EnrollmentCriticalMaster?.Count; i++)
+                        for (int i = 0; i < EnrollmentCurrentClaimJson?.Count; i++)
                         {
-                            var ExtraStatus = EnrollmentCriticalMaster[i].Value[0].Value;
-                            var ExtraStatus2 = EnrollmentCriticalMaster[i].Value[1].Value;
-                            var rev = EnrollmentCriticalMaster[i].Key.ToLower().Contains("error");
+                            var currentPeriodCount = EnrollmentCurrentClaimJson[i].Value[0].Value;
+                            var previousPeriodCount = EnrollmentCurrentClaimJson[i].Value[1].Value;
+                            var isErrorCounter = EnrollmentCurrentClaimJson[i].Key.ToLower().Contains("error");
                             _Counters.Add(new ChartObject<string, List<ChartObject<IndexCountAndRef, (string, string)>>>()
                             {
-                                Key = EnrollmentCriticalMaster[i].Key,
+                                Key = EnrollmentCurrentClaimJson[i].Key,
                                 Value = new List<ChartObject<IndexCountAndRef, (string, string)>>()
                                 {
                                     new ChartObject<IndexCountAndRef, (string, string)>()
                                     {
-                                        Key = EnrollmentCriticalMaster[i].Value[0].Key,
+                                        Key = EnrollmentCurrentClaimJson[i].Value[0].Key,
                                         Value = (
-                                        $"{ExtraStatus}",
-                                        ExtraStatus == 0 ? "" : (ExtraStatus < ExtraStatus2 ? ( rev ? "green": "") : (!rev? "green": "" ))?? ""
+                                        $"{currentPeriodCount}",
+                                        currentPeriodCount == 0 ? "" : (currentPeriodCount < previousPeriodCount ? ( isErrorCounter ? "green": "") : (!isErrorCounter? "green": "" ))?? ""
                                         )
                                     },
                                     new ChartObject<IndexCountAndRef, (string, string)>()
                                     {
-                                        Key = EnrollmentCriticalMaster[i].Value[1].Key,
+                                        Key = EnrollmentCurrentClaimJson[i].Value[1].Key,
                                         Value = (
-                                        GetPercentage(ExtraStatus,ExtraStatus2),
-                                        ExtraStatus <= ExtraStatus2 ? (rev ? "green" : "red") : (!rev ? "green" : "red") ?? "" )
+                                        GetPercentage(currentPeriodCount,previousPeriodCount),
+                                        currentPeriodCount <= previousPeriodCount ? (isErrorCounter ? "green" : "red") : (!isErrorCounter ? "green" : "red") ?? "" )
                                     }
                                 }
                             });
@@ -269,9 +269,9 @@ namespace ReportBuilderTool.Pages.Components.Counters
                     case Product.ClaimStatus:
                         for (int i = 0; i < ClaimStatusCurrentClaimJson?.Count; i++)
                         {
-                            var ExtraStatus = ClaimStatusCurrentClaimJson[i].Value[0].Value;
-                            var ExtraStatus2 = ClaimStatusCurrentClaimJson[i].Value[1].Value;
-                            var rev = ClaimStatusCurrentClaimJson[i].Key.ToLower().Contains("error");
+                            var currentPeriodCount = ClaimStatusCurrentClaimJson[i].Value[0].Value;
+                            var previousPeriodCount = ClaimStatusCurrentClaimJson[i].Value[1].Value;
+                            var isErrorCounter = ClaimStatusCurrentClaimJson[i].Key.ToLower().Contains("error");
                             _Counters.Add(new ChartObject<string, List<ChartObject<IndexCountAndRef, (string, string)>>>()
                             {
                                 Key = ClaimStatusCurrentClaimJson[i].Key,
@@ -281,8 +281,8 @@ namespace ReportBuilderTool.Pages.Components.Counters
                                     {
                                         Key = ClaimStatusCurrentClaimJson[i].Value[0].Key,
                                         Value = (
-                                        $"{ExtraStatus}",
-                                        ExtraStatus == 0 ? "" : (ExtraStatus < ExtraStatus2 ? ( rev ? "green": "") : (!rev? "green": "" ))?? ""
+                                        $"{currentPeriodCount}",
+                                        currentPeriodCount == 0 ? "" : (currentPeriodCount < previousPeriodCount ? ( isErrorCounter ? "green": "") : (!isErrorCounter? "green": "" ))?? ""
                                         )
                                     },
 
@@ -290,8 +290,8 @@ namespace ReportBuilderTool.Pages.Components.Counters
                                     {
                                         Key = ClaimStatusCurrentClaimJson[i].Value[1].Key,
                                         Value = (
-                                        GetPercentage(ExtraStatus,ExtraStatus2),
-                                        ExtraStatus <= ExtraStatus2 ? (rev ? "green" : "red") : (!rev ? "green" : "red") ?? "" )
+                                        GetPercentage(currentPeriodCount,previousPeriodCount),
+                                        currentPeriodCount <= previousPeriodCount ? (isErrorCounter ? "green" : "red") : (!isErrorCounter ? "green" : "red") ?? "" )
                                     }
                                 }
                             });
