@@ -78,10 +78,10 @@ namespace ReportBuilderTool.Pages.Components.Charts
 
                 // An application counts as subscribed when any entry in the ServersSettings list
                 // has a ProductKey equal to that product's enum description.
-                var cm = OptionReader.GetOptions<List<ApplicationSettings>>("ServersSettings", "appsettings.json");
-                CMSubscriped = cm.FirstOrDefault(s => s.ProductKey == EnumReader.GetEnumDescription(Product.ClaimMaster)) != null;
-                CPMSubscriped = cm.FirstOrDefault(s => s.ProductKey == EnumReader.GetEnumDescription(Product.ClaimPaymentMaster)) != null;
-                EMSubscriped = cm.FirstOrDefault(s => s.ProductKey == EnumReader.GetEnumDescription(Product.EnrollmentMaster)) != null;
+                var serversSettings = OptionReader.GetOptions<List<ApplicationSettings>>("ServersSettings", "appsettings.json");
+                CMSubscriped = serversSettings.FirstOrDefault(s => s.ProductKey == EnumReader.GetEnumDescription(Product.ClaimMaster)) != null;
+                CPMSubscriped = serversSettings.FirstOrDefault(s => s.ProductKey == EnumReader.GetEnumDescription(Product.ClaimPaymentMaster)) != null;
+                EMSubscriped = serversSettings.FirstOrDefault(s => s.ProductKey == EnumReader.GetEnumDescription(Product.EnrollmentMaster)) != null;
 
                 // Fills the charts now so the first render has data instead of waiting for the
                 // next notification.
