@@ -74,8 +74,8 @@ namespace ReportBuilderTool.Data.Queries
                     {
                         while (drTotal.Read())
                         {
-                            var f = unPaidClaim.FirstOrDefault(p => p.Item1 == drTotal[0].ToString());
-                            lstUnPaidClaim.Add((f.Item1, Convert.ToInt32(drTotal[1].ToString()), f.Item2));
+                            var unpaidPayer = unPaidClaim.FirstOrDefault(p => p.Item1 == drTotal[0].ToString());
+                            lstUnPaidClaim.Add((unpaidPayer.Item1, Convert.ToInt32(drTotal[1].ToString()), unpaidPayer.Item2));
                         }
 
                         cnn.Dispose();
