@@ -132,7 +132,7 @@ namespace ReportBuilderTool.Pages.Auth
                 panelBuilder.AddMarkupContent(7, "<div class=\"login-pic\"><a href=\"https://www.ixrenix.example/\"><img src=\"build/images/logo-ixrenix2.png\"></a></div>\r\n                ");
                 panelBuilder.OpenComponent<EditForm>(8);
                 panelBuilder.AddAttribute(9, "class", "needs-validation");
-                panelBuilder.AddAttribute(10, "Model", (object)_rUser);
+                panelBuilder.AddAttribute(10, "Model", _rUser);
                 panelBuilder.AddAttribute(11, "OnValidSubmit", EventCallback.Factory.Create<EditContext>(this, new Func<Task>(Registration)));
                 panelBuilder.AddAttribute(12, "ChildContent", (RenderFragment<EditContext>)(rUserContext => formBuilder =>
                 {
@@ -250,7 +250,7 @@ namespace ReportBuilderTool.Pages.Auth
                 panelBuilder.AddMarkupContent(83, "<div class=\"login-pic\"><a href=\"https://www.ixrenix.example/\"><img src=\"build/images/logo-ixrenix2.png\"></a></div>\r\n                ");
                 panelBuilder.OpenComponent<EditForm>(84);
                 panelBuilder.AddAttribute(85, "class", "needs-validation");
-                panelBuilder.AddAttribute(86, "Model", (object)_rUser);
+                panelBuilder.AddAttribute(86, "Model", _rUser);
                 panelBuilder.AddAttribute(87, "OnValidSubmit", EventCallback.Factory.Create<EditContext>(this, new Func<Task>(Registration)));
                 panelBuilder.AddAttribute(88, "ChildContent", (RenderFragment<EditContext>)(rUserContext => formBuilder =>
                 {

@@ -523,11 +523,11 @@ namespace ReportBuilderTool.Pages.ClaimMaster
                 __builder.OpenElement(107, "td");
                 // Casting to object selects the general AddContent overload, which writes the
                 // value's text.
-                __builder.AddContent(108, (object)_claimSummary.AgeAtServiceDate);
+                __builder.AddContent(108, _claimSummary.AgeAtServiceDate);
                 __builder.CloseElement();
                 __builder.AddMarkupContent(109, "\r\n                                            ");
                 __builder.OpenElement(110, "td");
-                __builder.AddContent(111, (object)_claimSummary.LengthOfStay);
+                __builder.AddContent(111, _claimSummary.LengthOfStay);
                 __builder.CloseElement();
                 __builder.AddMarkupContent(112, "\r\n                                            ");
                 __builder.OpenElement(113, "td");
@@ -638,7 +638,7 @@ namespace ReportBuilderTool.Pages.ClaimMaster
                         __builder.CloseElement();
                         __builder.AddMarkupContent(170, "\r\n                                                    ");
                         __builder.OpenElement(171, "td");
-                        __builder.AddContent(172, (object)cds?.Quantity);
+                        __builder.AddContent(172, cds?.Quantity);
                         __builder.CloseElement();
                         __builder.AddMarkupContent(173, "\r\n                                                    ");
                         __builder.OpenElement(174, "td");
@@ -734,7 +734,7 @@ namespace ReportBuilderTool.Pages.ClaimMaster
                     __builder.AddAttribute(220, "class", "btn btn-link");
                     // Clicking the claim id prints that record's form through ChangePopUp.
                     __builder.AddAttribute(221, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, async () => await ChangePopUp(claim.Id.ToString())));
-                    __builder.AddContent(222, (object)claim.Id);
+                    __builder.AddContent(222, claim.Id);
                     __builder.CloseElement();
                     __builder.CloseElement();
                     __builder.AddMarkupContent(223, "\r\n                                                ");
@@ -781,15 +781,15 @@ namespace ReportBuilderTool.Pages.ClaimMaster
                     __builder.OpenElement(254, "td");
                     // These three dates are written in their default text form, unlike the other
                     // date columns.
-                    __builder.AddContent(255, (object)claim.ServiceDateFrom);
+                    __builder.AddContent(255, claim.ServiceDateFrom);
                     __builder.CloseElement();
                     __builder.AddMarkupContent(256, "\r\n                                                ");
                     __builder.OpenElement(257, "td");
-                    __builder.AddContent(258, (object)claim.ServiceDateTo);
+                    __builder.AddContent(258, claim.ServiceDateTo);
                     __builder.CloseElement();
                     __builder.AddMarkupContent(259, "\r\n                                                ");
                     __builder.OpenElement(260, "td");
-                    __builder.AddContent(261, (object)claim.AdmissionDate);
+                    __builder.AddContent(261, claim.AdmissionDate);
                     __builder.CloseElement();
                     __builder.AddMarkupContent(262, "\r\n                                                ");
                     __builder.OpenElement(263, "td");
@@ -853,7 +853,7 @@ namespace ReportBuilderTool.Pages.ClaimMaster
                     __builder.OpenElement(295, "td");
                     __builder.AddAttribute(296, "scope", "row");
                     __builder.AddAttribute(297, "style", "font-weight:bold");
-                    __builder.AddContent(298, (object)cd?.Id);
+                    __builder.AddContent(298, cd?.Id);
                     __builder.CloseElement();
                     __builder.AddMarkupContent(299, "\r\n                                                ");
                     __builder.OpenElement(300, "td");
@@ -911,7 +911,7 @@ namespace ReportBuilderTool.Pages.ClaimMaster
                     __builder.CloseElement();
                     __builder.AddMarkupContent(333, "\r\n                                                ");
                     __builder.OpenElement(334, "td");
-                    __builder.AddContent(335, (object)cd?.Quantity);
+                    __builder.AddContent(335, cd?.Quantity);
                     __builder.CloseElement();
                     __builder.CloseElement();
                 }
