@@ -435,12 +435,12 @@ namespace ReportBuilderTool.Services.HippaPrinter
 
 				for (int refReason = 2; refReason <= 3; refReason++)
 				{
-					string nPls = (refReason - 1).ToString();
-					FieldInArray(row, fieldPrefix + "AddStatusCategory" + nPls,
+					string addStatusNo = (refReason - 1).ToString();
+					FieldInArray(row, fieldPrefix + "AddStatusCategory" + addStatusNo,
 									Claim.SubValue(100, reasonNo, refReason));
-					FieldInArray(row, fieldPrefix + "AddStatus" + nPls,
+					FieldInArray(row, fieldPrefix + "AddStatus" + addStatusNo,
 									Claim.SubValue(101, reasonNo, refReason));
-					FieldInArray(row, fieldPrefix + "AddEntityID" + nPls,
+					FieldInArray(row, fieldPrefix + "AddEntityID" + addStatusNo,
 									Claim.SubValue(102, reasonNo, refReason));
 				}
 				FieldInArray(row, fieldPrefix + "StatusMessage",
