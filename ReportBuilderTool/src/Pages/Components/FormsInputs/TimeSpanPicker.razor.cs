@@ -119,8 +119,8 @@ namespace ReportBuilderTool.Pages.Components.FormsInputs
             for (int i = 0; i < 10; i++)
             {
                 var year = date.AddYears(index).Year;
-                (string, (DateTime?, DateTime?)) item2 = new(year.ToString(), DateTimeHelper.GetDateRange(DateSpanType.Y, null, year));
-                _dateSpanValues.Add(item2);
+                (string, (DateTime?, DateTime?)) dateSpan = new(year.ToString(), DateTimeHelper.GetDateRange(DateSpanType.Y, null, year));
+                _dateSpanValues.Add(dateSpan);
                 index++;
             }
 
@@ -134,8 +134,8 @@ namespace ReportBuilderTool.Pages.Components.FormsInputs
                 var newDate = date.AddMonths(index * 3);
                 index++;
                 var quarter = _quarters[DateTimeHelper.GetQuarter(newDate) - 1];
-                (string, (DateTime?, DateTime?)) item2 = new(quarter, DateTimeHelper.GetDateRange(DateSpanType.Q, quarter, newDate.Year));
-                _dateSpanValues.Add(item2);
+                (string, (DateTime?, DateTime?)) dateSpan = new(quarter, DateTimeHelper.GetDateRange(DateSpanType.Q, quarter, newDate.Year));
+                _dateSpanValues.Add(dateSpan);
             }
 
 
@@ -150,8 +150,8 @@ namespace ReportBuilderTool.Pages.Components.FormsInputs
                 var nextDate = date.AddMonths(index);
                 index++;
                 var month = _months[nextDate.Month - 1];
-                (string, (DateTime?, DateTime?)) item2 = new(month, DateTimeHelper.GetDateRange(DateSpanType.M, month, nextDate.Year));
-                _dateSpanValues.Add(item2);
+                (string, (DateTime?, DateTime?)) dateSpan = new(month, DateTimeHelper.GetDateRange(DateSpanType.M, month, nextDate.Year));
+                _dateSpanValues.Add(dateSpan);
             }
 
 
@@ -167,8 +167,8 @@ namespace ReportBuilderTool.Pages.Components.FormsInputs
                 var nextDate = cal.AddWeeks(date, index);
                 index++;
                 string week = cal.GetWeekOfYear(nextDate, ci.CalendarWeekRule, ci.FirstDayOfWeek).ToString();
-                (string, (DateTime?, DateTime?)) item2 = new(week, DateTimeHelper.GetDateRange(DateSpanType.W, week, nextDate.Year));
-                _dateSpanValues.Add(item2);
+                (string, (DateTime?, DateTime?)) dateSpan = new(week, DateTimeHelper.GetDateRange(DateSpanType.W, week, nextDate.Year));
+                _dateSpanValues.Add(dateSpan);
 
             }
         }
@@ -180,9 +180,9 @@ namespace ReportBuilderTool.Pages.Components.FormsInputs
             {
                 var newDate = date.AddDays(index);
                 var day = newDate.Day.ToString();
-                (string, (DateTime?, DateTime?)) item2 = new(day, DateTimeHelper.GetDateRange(DateSpanType.D, day, newDate.Year, newDate.Month));
+                (string, (DateTime?, DateTime?)) dateSpan = new(day, DateTimeHelper.GetDateRange(DateSpanType.D, day, newDate.Year, newDate.Month));
                 index++;
-                _dateSpanValues.Add(item2);
+                _dateSpanValues.Add(dateSpan);
             }
         }
 
