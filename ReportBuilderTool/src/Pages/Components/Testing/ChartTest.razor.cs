@@ -104,11 +104,11 @@ namespace ReportBuilderTool.Pages.Components.Testing
                 double b = (1 + 0.25 * Math.Cos(75 * x)) * Math.Cos(x);
                 double c = (1 + 0.25 * Math.Cos(75 * x)) * Math.Sin(x);
                 double d = a + 2 * Math.Sin(75 * x);
-                List<double> arlist = new List<double>();
-                arlist.Add(b);
-                arlist.Add(c);
-                arlist.Add(d);
-                LineDataList3D.Add(arlist);
+                List<double> point = new List<double>();
+                point.Add(b);
+                point.Add(c);
+                point.Add(d);
+                LineDataList3D.Add(point);
             }
 
         }
