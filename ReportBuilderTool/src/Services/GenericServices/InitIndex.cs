@@ -140,16 +140,16 @@ namespace ReportBuilderTool.Services.GenericServices
         {
             try
             {
-                var iCounters = new List<ChartObject<string, List<ChartObject<string, object>>>>();
+                var cmPieObject = new List<ChartObject<string, List<ChartObject<string, object>>>>();
                 if (!string.IsNullOrEmpty(_cmCharts.iCountersSp))
                 {
-                    iCounters = JsonConvert.DeserializeObject<List<ReportBuilderTool.Data.ViewModels.ChartObject<string, List<ReportBuilderTool.Data.ViewModels.ChartObject<string, object>>>>>(_cmCharts.iCountersSp);
+                    cmPieObject = JsonConvert.DeserializeObject<List<ReportBuilderTool.Data.ViewModels.ChartObject<string, List<ReportBuilderTool.Data.ViewModels.ChartObject<string, object>>>>>(_cmCharts.iCountersSp);
                 }
 
-                var cmPieObject = new List<ChartObject<string, List<ChartObject<string, object>>>>();
+                var cpmPieObject = new List<ChartObject<string, List<ChartObject<string, object>>>>();
                 if (!string.IsNullOrEmpty(_cpmCharts.iCountersSp))
                 {
-                    cmPieObject = JsonConvert.DeserializeObject<List<ReportBuilderTool.Data.ViewModels.ChartObject<string, List<ReportBuilderTool.Data.ViewModels.ChartObject<string, object>>>>>(_cpmCharts.iCountersSp);
+                    cpmPieObject = JsonConvert.DeserializeObject<List<ReportBuilderTool.Data.ViewModels.ChartObject<string, List<ReportBuilderTool.Data.ViewModels.ChartObject<string, object>>>>>(_cpmCharts.iCountersSp);
                 }
 
 
@@ -168,14 +168,14 @@ namespace ReportBuilderTool.Services.GenericServices
                 }
 
                 List<ChartObject<string, List<ChartObject<string, object>>>> piesObjects = new List<ChartObject<string, List<ChartObject<string, object>>>>();
-                if (iCounters != null && iCounters.Any())
-                {
-                    piesObjects = piesObjects.Union(iCounters).ToList();
-                }
-
                 if (cmPieObject != null && cmPieObject.Any())
                 {
                     piesObjects = piesObjects.Union(cmPieObject).ToList();
+                }
+
+                if (cpmPieObject != null && cpmPieObject.Any())
+                {
+                    piesObjects = piesObjects.Union(cpmPieObject).ToList();
                 }
 
                 if (emPieObject != null && emPieObject.Any())
