@@ -253,7 +253,7 @@ namespace ReportBuilderTool.Pages.ClaimMaster.Charts
             return ranges.ToList ();
         }
 
-        private (List<object> AgesCountList, List<object> AgesPercentageList) ConvertAgeValuesToRange (List<(int? age, decimal count)> agesPercentage,decimal totlaCount)
+        private (List<object> AgesCountList, List<object> AgesPercentageList) ConvertAgeValuesToRange (List<(int? age, decimal count)> agesPercentage,decimal totalCount)
         {
             try
             {
@@ -264,7 +264,7 @@ namespace ReportBuilderTool.Pages.ClaimMaster.Charts
                     var ageCountTotal = agesPercentage.Where (a => a.age >= r.Item1 &&
                     ((r.Item2 != null) ? a.age <= r.Item2 : true)).Sum (c => c.count);
                     ageObjectCountList.Add (ageCountTotal);
-                    ageObjectPercentageList.Add (totlaCount == decimal.Zero ? decimal.Zero : Math.Round (((ageCountTotal / totlaCount)*100), 2));
+                    ageObjectPercentageList.Add (totalCount == decimal.Zero ? decimal.Zero : Math.Round (((ageCountTotal / totalCount)*100), 2));
                 });
 
                 return (ageObjectCountList.Where (v => (decimal)v != decimal.Zero).ToList (), ageObjectPercentageList.Where (v => (decimal)v != decimal.Zero).ToList ());
