@@ -24,28 +24,28 @@ namespace ReportBuilderTool.Data.Queries
             {
                 var indexPageChartsCollection = new List<ChartObject<string , List<ChartObject<string, int?>>>>();
                 string dataPrefix;
-                string databaseId;
+                string chartId;
                 switch (product)
                 {
                     case Product.ClaimMaster:
                         dataPrefix = "CM";
-                        databaseId = "8f76d425-379e-4aa6-bcf5-36772e561b8c";
+                        chartId = "8f76d425-379e-4aa6-bcf5-36772e561b8c";
                         break;
                     case Product.ClaimPaymentMaster:
                         dataPrefix = "CPM";
-                        databaseId = "5c1ee3e0-1c2e-42ba-886f-16396661ad87";
+                        chartId = "5c1ee3e0-1c2e-42ba-886f-16396661ad87";
                         break;
                     case Product.EnrollmentMaster:
                         dataPrefix = "EM";
-                        databaseId = "f819e361-ee0e-4d0d-90ee-53d629367ae2";
+                        chartId = "f819e361-ee0e-4d0d-90ee-53d629367ae2";
                         break;
                     case Product.ClaimStatus:
                         dataPrefix = "CS";
-                        databaseId = "abca25f4-25de-4ec3-86f2-9d247d0061b9";
+                        chartId = "abca25f4-25de-4ec3-86f2-9d247d0061b9";
                         break;
                     default:
                         dataPrefix = string.Empty;
-                        databaseId = string.Empty;
+                        chartId = string.Empty;
                         break;
                 }
                 var (filesCount, transLogCount, tradingPartnerCount) = ProductFilesAndPartners();
@@ -94,7 +94,7 @@ namespace ReportBuilderTool.Data.Queries
                     new () {Key = "TradingPartner", Value = tradingPartnerCount}
                 };
                 var crunchFilesAndPartnerKeys = JsonConvert.SerializeObject(charts);
-                _builderQuery.AddCrunchedDate(indexPageRecordset, crunchFilesAndPartnerKeys, databaseId, product);
+                _builderQuery.AddCrunchedDate(indexPageRecordset, crunchFilesAndPartnerKeys, chartId, product);
                 return (indexPageRecordset, crunchFilesAndPartnerKeys);
             }
             catch (Exception ex)

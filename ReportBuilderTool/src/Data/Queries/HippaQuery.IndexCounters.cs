@@ -22,20 +22,20 @@ namespace ReportBuilderTool.Data.Queries
         var lastMonthYear = nowMonth == 1 ? nowYear - 1 : nowYear;
         var daysSinceMonday = ((int)DateTime.Now.DayOfWeek + 6) % 7;
 
-        var receiveGuid = string.Empty;
+        var chartId = string.Empty;
         switch (product)
         {
           case Services.Enums.Product.ClaimMaster:
-            receiveGuid = "3c67e8c7-72e1-4988-871b-1ac09cfba63e";
+            chartId = "3c67e8c7-72e1-4988-871b-1ac09cfba63e";
             break;
           case Services.Enums.Product.ClaimPaymentMaster:
-            receiveGuid = "a6c18704-bf40-428d-9b7d-f891701f672c";
+            chartId = "a6c18704-bf40-428d-9b7d-f891701f672c";
             break;
           case Services.Enums.Product.EnrollmentMaster:
-            receiveGuid = "b3b11cb2-165d-48ec-aa44-bf37e6b0e6a6";
+            chartId = "b3b11cb2-165d-48ec-aa44-bf37e6b0e6a6";
             break;
           case Services.Enums.Product.ClaimStatus:
-            receiveGuid = "78dd1ef4-0911-4101-bfe0-3905671e84f3";
+            chartId = "78dd1ef4-0911-4101-bfe0-3905671e84f3";
             break;
         }
 
@@ -210,7 +210,7 @@ namespace ReportBuilderTool.Data.Queries
           new ChartObject<string, int> { Key = nameof(SendLog), Value = this.SendLogDbContext.Count()},
           new ChartObject<string, int> { Key = nameof(TransLog), Value = this.TransLogDbContext.Count()},
         });
-        _builderQuery.AddCrunchedDate(indexCountersSerialize, indexHeaderSerialize, receiveGuid, product);
+        _builderQuery.AddCrunchedDate(indexCountersSerialize, indexHeaderSerialize, chartId, product);
         return (indexCountersSerialize, indexHeaderSerialize);
       }
       catch (Exception ex)
