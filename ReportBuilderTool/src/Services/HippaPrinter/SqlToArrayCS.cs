@@ -131,8 +131,8 @@ namespace ReportBuilderTool.Services.HippaPrinter
 		// Get a DynamicArray from SQL database
 		public DynamicArray RecordFromSQL(string ID)
 		{
-			DataTable dt = null;
-			DataTable dt1 = null;
+			DataTable headerTable = null;
+			DataTable detailTable = null;
 			try
 			{
 				// Open connection
@@ -172,15 +172,15 @@ namespace ReportBuilderTool.Services.HippaPrinter
 					return null;
 				}
 				adapter.SelectCommand = cmd;
-				dt = new DataTable();
-				adapter.Fill(dt);
+				headerTable = new DataTable();
+				adapter.Fill(headerTable);
 				var claim = new DynamicArray();
-				if (dt.Rows.Count == 0)
+				if (headerTable.Rows.Count == 0)
 				{
 					_popUp?.Show(PopupStateType.info, "Record not found:'" + ID + "'");
 					return claim;
 				}
-				GetHeaderData(dt.Rows[0], claim);
+				GetHeaderData(headerTable.Rows[0], claim);
 				claim.ItemID = ID;
 				// Get details records
 				cmd.CommandText = "Select * from " + _db.DetailTable + " where ClaimID = @ID";
@@ -193,21 +193,21 @@ namespace ReportBuilderTool.Services.HippaPrinter
 					return null;
 				}
 				adapter.SelectCommand = cmd;
-				dt1 = new DataTable();
-				adapter.Fill(dt1);
-				GetDetailsData(dt1, claim);
+				detailTable = new DataTable();
+				adapter.Fill(detailTable);
+				GetDetailsData(detailTable, claim);
 
 				cmd.Dispose();
 				adapter.Dispose();
-				dt.Dispose(); dt = null;
-				dt1.Dispose(); dt1 = null;
+				headerTable.Dispose(); headerTable = null;
+				detailTable.Dispose(); detailTable = null;
 
 				return claim;
 			}
 			catch (Exception e)
 			{
-				if (dt != null) dt.Dispose();
-				if (dt1 != null) dt1.Dispose();
+				if (headerTable != null) headerTable.Dispose();
+				if (detailTable != null) detailTable.Dispose();
 				Log.Logger.Error("Error in method RecordFromSQL." + Environment.NewLine + e.Message, e.GetType().ToString());
 				return null;
 			}
