@@ -415,13 +415,13 @@ namespace ReportBuilderTool.Pages.Components.DataTable
             // Nested groups are recognised by the runtime type name of the first element. A list
             // of KeyValuePair items holds subgroups; anything else holds records. The check reads
             // element 0, so every value list is expected to be non-empty.
-            if ( string.Compare(((object)contentRecord.Value as IList)?[0]?.GetType()?.Name?.ToString() , "KeyValuePair`2") == 0 )
+            if ( string.Compare((contentRecord.Value as IList)?[0]?.GetType()?.Name?.ToString() , "KeyValuePair`2") == 0 )
             {
                 // Both the local and the parameter move one level down. With a top group at depth
                 // 0, every subgroup is rendered at depth 1, using HeadersColors[1] and
                 // RelatedPropertiesName[1].
                 var subgroupColorIndex = colorIndex = colorIndex + 1;
-                foreach (object item in (object)contentRecord.Value as IList)
+                foreach (object item in contentRecord.Value as IList)
                 {
                     // The items are typed as object here, so Key and Value are read by reflection.
                     // Value must be an IList to be rendered at the next level.
@@ -439,7 +439,7 @@ namespace ReportBuilderTool.Pages.Components.DataTable
 
 
             // loop each item inside the list
-            foreach (object record in (object)contentRecord.Value as IList)
+            foreach (object record in contentRecord.Value as IList)
             {
                 // create table row
                 content += "<tr class=\"fit-content\">";
