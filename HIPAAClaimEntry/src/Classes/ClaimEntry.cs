@@ -139,17 +139,11 @@ namespace HIPAAClaimEntry.Classes
                 // conversion.
                 if (ItemClaim.Field(3).StringValue == "")
                 {
-                    DynamicArray itemClaim1 = ItemClaim;
-                    DateTime now = DateTime.Now;
-                    string str1 = now.Date.ToShortDateString();
-                    itemClaim1.Iconv(str1, "D", 3);
+                    ItemClaim.Iconv(DateTime.Now.Date.ToShortDateString(), "D", 3);
                 }
                 if (ItemClaim.Field(4).StringValue == "")
                 {
-                    DynamicArray itemClaim2 = ItemClaim;
-                    DateTime now = DateTime.Now;
-                    string str2 = now.Date.ToShortDateString();
-                    itemClaim2.Iconv(str2, "D", 4);
+                    ItemClaim.Iconv(DateTime.Now.Date.ToShortDateString(), "D", 4);
                 }
                 if (ItemClaim.Field(2).StringValue == "")
                 {
