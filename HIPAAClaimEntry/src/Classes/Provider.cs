@@ -214,7 +214,6 @@ namespace HIPAAClaimEntry.Classes
             if (cmbIDQual.SelectedIndex != -1 && txtIDCode.Text == "")
             {
                 //adding ability to change ID qual from XX if you get an ID while printing because it has been loaded
-                //see bug#261
                 if (ClaimEntry.ClaimIs5010 && !saveProviderInDB)
                     cmbIDQual.SelectedIndex = -1;
                 else if (!ClaimEntry.ClaimIs5010)
