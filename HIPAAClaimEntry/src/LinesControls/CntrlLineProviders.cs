@@ -185,7 +185,7 @@ namespace HIPAAClaimEntry.LinesControls
                     // provider helper is present. Under 4010 a qualifier is also mandatory. Under
                     // 5010 a missing qualifier is silently set to the first item once an ID
                     // exists.
-                    if (txtID.BackColor == ClaimEntry.ColorRequired || (object)(_sqlProviderHelper.Provider) != null)
+                    if (txtID.BackColor == ClaimEntry.ColorRequired || _sqlProviderHelper.Provider != null)
                     {
                         if (!ClaimEntry.ClaimIs5010)
                         {
@@ -1671,7 +1671,7 @@ namespace HIPAAClaimEntry.LinesControls
         private void FindProvider()
         {
             _providerArr = _sqlProviderHelper.Provider.LoadEntitySL(txtID.Text, txtLastName.Text);
-            if ((object)_providerArr is null)
+            if (_providerArr is null)
                 return;
             _providerArr.Value(1, 1).StringValue = StringFunc.GetCode(cmbProvType);
             ClearProviderControls();
