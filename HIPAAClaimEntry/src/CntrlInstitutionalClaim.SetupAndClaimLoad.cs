@@ -60,10 +60,10 @@ namespace HIPAAClaimEntry
 
         private void SetVersionChangesInClaim()//SvChClm
         {
-            bool is5010 = !ClaimEntry.ClaimIs5010;
-            lblCLM06.Visible = is5010;
-            cmbCLM06.Visible = is5010;
-            starCLM06.Visible = is5010;
+            bool showCLM06 = !ClaimEntry.ClaimIs5010;
+            lblCLM06.Visible = showCLM06;
+            cmbCLM06.Visible = showCLM06;
+            starCLM06.Visible = showCLM06;
 
             // Field Total Charges - CLM02
             starCLM02.Visible = !ClaimEntrySettings.CalculateTotal;
