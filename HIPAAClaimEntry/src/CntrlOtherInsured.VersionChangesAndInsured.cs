@@ -107,11 +107,11 @@ namespace HIPAAClaimEntry
 
             // Insurance type appears for professional claims, and for dental only in 5010. It is
             // required before 5010 and situational in 5010.
-            var branch3 = ClaimEntry.ClaimType == ClaimTypes.Professional ||
+            var showInsuranceType = ClaimEntry.ClaimType == ClaimTypes.Professional ||
                           (ClaimEntry.ClaimType == ClaimTypes.Dental && ClaimEntry.ClaimIs5010);
-            lblInsuranceType.Visible = branch3;
-            cmbInsuranceType.Visible = branch3;
-            if (branch3)
+            lblInsuranceType.Visible = showInsuranceType;
+            cmbInsuranceType.Visible = showInsuranceType;
+            if (showInsuranceType)
             {
                 FillItemsInsuranceType();
                 if (ClaimEntry.ClaimIs5010)
