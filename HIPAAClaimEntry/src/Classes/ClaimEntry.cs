@@ -292,8 +292,8 @@ namespace HIPAAClaimEntry.Classes
             float result = 0f;
             for (int i = 1; i <= count; ++i)
             {
-                if ((ItemClaim.Field(130).StringValue != "I" && ItemClaim.Field(130).StringValue != "H" || !(ItemClaim.Value(297, i).StringValue == "0001")) && float.TryParse(ItemClaim.Oconv("MR2", 299, i), out float result1))
-                    result += result1;
+                if ((ItemClaim.Field(130).StringValue != "I" && ItemClaim.Field(130).StringValue != "H" || !(ItemClaim.Value(297, i).StringValue == "0001")) && float.TryParse(ItemClaim.Oconv("MR2", 299, i), out float lineCharge))
+                    result += lineCharge;
             }
             return result;
         }
