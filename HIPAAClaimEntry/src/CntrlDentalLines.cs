@@ -392,7 +392,7 @@ namespace HIPAAClaimEntry
 
         public void LoadLstViewLine()
         {
-            int i2 = 0;
+            int dateIndex = 0;
             int I = 0;
             lstLine.Items.Clear();
             // Field 290 has one value per line, so its count is the number of lines.
@@ -404,11 +404,11 @@ namespace HIPAAClaimEntry
 
                 // Searches the line's date qualifiers for 472. When it is found the row shows the
                 // service date; otherwise the column is left empty so later columns stay aligned.
-                // The search reads position I, and its result is stored in i2.
-                if (ClaimEntry.ItemClaim.Value(306, I).Locate("472", out i2, "AL"))
+                // The search reads position I, and its result is stored in dateIndex.
+                if (ClaimEntry.ItemClaim.Value(306, I).Locate("472", out dateIndex, "AL"))
                 {
-                    itm.SubItems.Add(StringFunc.DateFormat(ClaimEntry.ItemClaim.SubValue(308, I, i2).StringValue, //Service from date
-                                        ClaimEntry.ItemClaim.SubValue(307, I, i2).StringValue));
+                    itm.SubItems.Add(StringFunc.DateFormat(ClaimEntry.ItemClaim.SubValue(308, I, dateIndex).StringValue, //Service from date
+                                        ClaimEntry.ItemClaim.SubValue(307, I, dateIndex).StringValue));
                 }
                 else
                 {
