@@ -570,16 +570,16 @@ namespace HIPAAClaimEntry
 					HIPAAMessageBox.ShowWarning("You have exceeded the numbers of CAS Elements");
 					return;
 				}
-				int cnt1 = 0;
+				int groupCount = 0;
 				string group = StringFunc.GetCode(cmbAdjGroup);
 				// Only existing entries, 1 to cnt-1, are counted for the group cap. The new one is
 				// not yet stored.
 				for (int i = 1; i <= cnt - 1; i++)
 				{
 					if (ClaimEntry.ItemClaim.SubValue(210, _selectedIndex, i).StringValue == group)
-						cnt1++;
+						groupCount++;
 				}
-				if (cnt1 >= 6)//cntrl
+				if (groupCount >= 6)//cntrl
 				{
 					HIPAAMessageBox.ShowWarning("You have exceeded the numbers of CAS Elements with Group Code = " + group);
 					return;
