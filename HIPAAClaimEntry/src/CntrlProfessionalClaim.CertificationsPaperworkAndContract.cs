@@ -24,10 +24,10 @@ namespace HIPAAClaimEntry
             }
             else
             {
-                // xAwDup counts the existing "07" records. xAwPos is the 1-based position that
+                // ambulanceCertCount counts the existing "07" records. ambulanceCertPosition is the 1-based position that
                 // will be written.
-                var xAwDup = 0;
-                var xAwPos = 0;
+                var ambulanceCertCount = 0;
+                var ambulanceCertPosition = 0;
 
                 // The limit applies only when adding. Editing an existing record never changes how
                 // many there are.
@@ -36,10 +36,10 @@ namespace HIPAAClaimEntry
                     for (int idx = 1; idx <= ItemClaim.Field(141).count; idx++)
                     {
                         if (ItemClaim.SubValue(141, idx, 1).StringValue.Substring(0, 2) == "07")
-                            xAwDup += 1;
+                            ambulanceCertCount += 1;
                         // The check runs inside the loop, so the add is refused as soon as a third
                         // "07" record is found. At most three ambulance certifications can exist.
-                        if (xAwDup >= 3)
+                        if (ambulanceCertCount >= 3)
                         {
                             HIPAAMessageBox.ShowWarning("You just can add Three Times Ambulance Certification", Application.ProductName);
                             return;
@@ -49,22 +49,22 @@ namespace HIPAAClaimEntry
 
                 // A new record goes one past the last, so with 4 records in field 141 it is
                 // written at position 5.
-                xAwPos = _selectIndexCrcAmb > 0 ? _selectIndexCrcAmb : ItemClaim.Field(141).count + 1;
+                ambulanceCertPosition = _selectIndexCrcAmb > 0 ? _selectIndexCrcAmb : ItemClaim.Field(141).count + 1;
 
                 // Blanking the whole value first removes the old sub-values when editing.
-                ItemClaim.Value(141, xAwPos).StringValue = "";
+                ItemClaim.Value(141, ambulanceCertPosition).StringValue = "";
 
                 // Sub-value 1 is fixed at "07" because LoadLstViewCRC uses it to place the record
                 // in the ambulance list.
-                ItemClaim.SubValue(141, xAwPos, 1).StringValue = "07";
-                ItemClaim.SubValue(141, xAwPos, 2).StringValue = chkCRC02.Checked ? "Y" : "N";
+                ItemClaim.SubValue(141, ambulanceCertPosition, 1).StringValue = "07";
+                ItemClaim.SubValue(141, ambulanceCertPosition, 2).StringValue = chkCRC02.Checked ? "Y" : "N";
                 // Empty combos leave their sub-values empty. When editing, a condition the user
                 // cleared is removed.
-                if (cmbCRC03.SelectedIndex != -1) ItemClaim.SubValue(141, xAwPos, 3).StringValue = cmbCRC03.GetCode();
-                if (cmbCRC04.SelectedIndex != -1) ItemClaim.SubValue(141, xAwPos, 4).StringValue = cmbCRC04.GetCode();
-                if (cmbCRC05.SelectedIndex != -1) ItemClaim.SubValue(141, xAwPos, 5).StringValue = cmbCRC05.GetCode();
-                if (cmbCRC06.SelectedIndex != -1) ItemClaim.SubValue(141, xAwPos, 6).StringValue = cmbCRC06.GetCode();
-                if (cmbCRC07.SelectedIndex != -1) ItemClaim.SubValue(141, xAwPos, 7).StringValue = cmbCRC07.GetCode();
+                if (cmbCRC03.SelectedIndex != -1) ItemClaim.SubValue(141, ambulanceCertPosition, 3).StringValue = cmbCRC03.GetCode();
+                if (cmbCRC04.SelectedIndex != -1) ItemClaim.SubValue(141, ambulanceCertPosition, 4).StringValue = cmbCRC04.GetCode();
+                if (cmbCRC05.SelectedIndex != -1) ItemClaim.SubValue(141, ambulanceCertPosition, 5).StringValue = cmbCRC05.GetCode();
+                if (cmbCRC06.SelectedIndex != -1) ItemClaim.SubValue(141, ambulanceCertPosition, 6).StringValue = cmbCRC06.GetCode();
+                if (cmbCRC07.SelectedIndex != -1) ItemClaim.SubValue(141, ambulanceCertPosition, 7).StringValue = cmbCRC07.GetCode();
 
                 // Clearing first resets _selectIndexCrcAmb to 0, so the next save is an add unless
                 // a row is opened again.
@@ -138,8 +138,8 @@ namespace HIPAAClaimEntry
             }
             else
             {
-                var xPatcDup = 0;
-                var xPatcPos = 0;
+                var patientConditionCount = 0;
+                var patientConditionPosition = 0;
 
                 // Same rule as ambulance certifications: only adds are limited, and a third
                 // existing "E" record refuses the add.
@@ -148,8 +148,8 @@ namespace HIPAAClaimEntry
                     for (int idx = 1; idx <= ItemClaim.Field(141).count; idx++)
                     {
                         if (ItemClaim.SubValue(141, idx, 1).StringValue.Substring(0, 1) == "E")
-                            xPatcDup += 1;
-                        if (xPatcDup >= 3)
+                            patientConditionCount += 1;
+                        if (patientConditionCount >= 3)
                         {
                             HIPAAMessageBox.ShowWarning("You just can add 3 Times Patient Condition", Application.ProductName);
                             return;
@@ -157,17 +157,17 @@ namespace HIPAAClaimEntry
                     }
                 }
 
-                xPatcPos = _selectIndexCrcPat > 0 ? _selectIndexCrcPat : ItemClaim.Field(141).count + 1;
+                patientConditionPosition = _selectIndexCrcPat > 0 ? _selectIndexCrcPat : ItemClaim.Field(141).count + 1;
 
                 // The chosen category code is stored as sub-value 1. It must start with "E" or the
                 // record will not reappear in the patient condition list.
-                ItemClaim.SubValue(141, xPatcPos, 1).StringValue = cmbCRCP_1.GetCode();
-                ItemClaim.SubValue(141, xPatcPos, 2).StringValue = chkCRCP_2.Checked ? "Y" : "N";
-                if (cmbCRCP_3.SelectedIndex != -1) ItemClaim.SubValue(141, xPatcPos, 3).StringValue = cmbCRCP_3.GetCode();
-                if (cmbCRCP_4.SelectedIndex != -1) ItemClaim.SubValue(141, xPatcPos, 4).StringValue = cmbCRCP_4.GetCode();
-                if (cmbCRCP_5.SelectedIndex != -1) ItemClaim.SubValue(141, xPatcPos, 5).StringValue = cmbCRCP_5.GetCode();
-                if (cmbCRCP_6.SelectedIndex != -1) ItemClaim.SubValue(141, xPatcPos, 6).StringValue = cmbCRCP_6.GetCode();
-                if (cmbCRCP_7.SelectedIndex != -1) ItemClaim.SubValue(141, xPatcPos, 7).StringValue = cmbCRCP_7.GetCode();
+                ItemClaim.SubValue(141, patientConditionPosition, 1).StringValue = cmbCRCP_1.GetCode();
+                ItemClaim.SubValue(141, patientConditionPosition, 2).StringValue = chkCRCP_2.Checked ? "Y" : "N";
+                if (cmbCRCP_3.SelectedIndex != -1) ItemClaim.SubValue(141, patientConditionPosition, 3).StringValue = cmbCRCP_3.GetCode();
+                if (cmbCRCP_4.SelectedIndex != -1) ItemClaim.SubValue(141, patientConditionPosition, 4).StringValue = cmbCRCP_4.GetCode();
+                if (cmbCRCP_5.SelectedIndex != -1) ItemClaim.SubValue(141, patientConditionPosition, 5).StringValue = cmbCRCP_5.GetCode();
+                if (cmbCRCP_6.SelectedIndex != -1) ItemClaim.SubValue(141, patientConditionPosition, 6).StringValue = cmbCRCP_6.GetCode();
+                if (cmbCRCP_7.SelectedIndex != -1) ItemClaim.SubValue(141, patientConditionPosition, 7).StringValue = cmbCRCP_7.GetCode();
 
                 ClearCRCPatientCondition();
                 LoadLstViewCRC();
