@@ -257,12 +257,12 @@ namespace HIPAAClaimEntry
 
             	for (var xIdx = 1; xIdx <= ItemClaim.Field(141).count; xIdx++)
                 {
-                    var xWork = ItemClaim.SubValue(141, xIdx, 1).StringValue;
-                        if (xWork.Substring(0, 1) == "E") 
+                    var categoryCode = ItemClaim.SubValue(141, xIdx, 1).StringValue;
+                        if (categoryCode.Substring(0, 1) == "E") 
                             LoadLineCRCPatientCondition(xIdx);
-                        else if (xWork == "07")
+                        else if (categoryCode == "07")
                             LoadLineCRCAmbulance(xIdx);
-                        else if (xWork == "ZZ")
+                        else if (categoryCode == "ZZ")
                         {
                             _crcEPSDTposition = xIdx;
                             chkCRCE02.Checked = ItemClaim.SubValue(141, xIdx, 2).StringValue == "Y";
@@ -270,7 +270,7 @@ namespace HIPAAClaimEntry
                             cmbCRCE04.FindIndex(ItemClaim.SubValue(141, xIdx, 4).StringValue);
                             cmbCRCE05.FindIndex(ItemClaim.SubValue(141, xIdx, 5).StringValue);
                         }
-                        else if (xWork== "75")
+                        else if (categoryCode== "75")
                         {
                             _crcHomeboundPos = xIdx;
                             chkHomebound.Checked = ItemClaim.SubValue(141, xIdx, 2).StringValue == "Y";
@@ -288,9 +288,9 @@ namespace HIPAAClaimEntry
         private void LoadLineCRCAmbulance(int X)
         {
             var xLvItem = lstAmbulanceCert.Items.Add(X.ToString());
-            var xCertC = ItemClaim.SubValue(141, X, 2).StringValue;
+            var certConditionIndicator = ItemClaim.SubValue(141, X, 2).StringValue;
             xLvItem.Tag = X;
-            xLvItem.SubItems.Add(xCertC);
+            xLvItem.SubItems.Add(certConditionIndicator);
             xLvItem.SubItems.Add(ClaimEntryUtils.GetDescription(cmbCRC03, ItemClaim.SubValue(141, X, 3).StringValue));
             
             for (var xIdx = 4; xIdx <= 7; xIdx++)
@@ -298,7 +298,7 @@ namespace HIPAAClaimEntry
                 {
                     xLvItem = lstAmbulanceCert.Items.Add("");
                     xLvItem.Tag = X;
-                    xLvItem.SubItems.Add(xCertC);
+                    xLvItem.SubItems.Add(certConditionIndicator);
                     xLvItem.SubItems.Add(ClaimEntryUtils.GetDescription(cmbCRC04, ItemClaim.SubValue(141, X, xIdx).StringValue));
                     xLvItem.SubItems.Add(X.ToString());
                 }
@@ -309,15 +309,15 @@ namespace HIPAAClaimEntry
             var xLvItem = lstPatCondition.Items.Add(ItemClaim.SubValue(141, X, 1).StringValue);
 
             xLvItem.Tag = X;
-            var xReloc = ItemClaim.SubValue(141, X, 2).StringValue;
-            xLvItem.SubItems.Add(xReloc);
+            var certConditionIndicator = ItemClaim.SubValue(141, X, 2).StringValue;
+            xLvItem.SubItems.Add(certConditionIndicator);
             xLvItem.SubItems.Add(ClaimEntryUtils.GetDescription(cmbCRCP_3, ItemClaim.SubValue(141, X, 3).StringValue));
             for (var xIdx = 4; xIdx <= 7; xIdx++)
                 if (ItemClaim.SubValue(141, X, xIdx).StringValue != "")
                 {
                     xLvItem = lstPatCondition.Items.Add("");
                     xLvItem.Tag = X;
-                    xLvItem.SubItems.Add(xReloc);
+                    xLvItem.SubItems.Add(certConditionIndicator);
                     xLvItem.SubItems.Add(ClaimEntryUtils.GetDescription(cmbCRCP_3, ItemClaim.SubValue(141, X, xIdx).StringValue));
                 }
         }
@@ -431,7 +431,7 @@ namespace HIPAAClaimEntry
         /// </summary>
         private void BtnPWKSave_Click(object sender, EventArgs e)
         {
-            var xWork = _pwkPosition == 0 ? ItemClaim.Field(128).count + 1 : _pwkPosition;
+            var writePosition = _pwkPosition == 0 ? ItemClaim.Field(128).count + 1 : _pwkPosition;
 
             if (_pwkPosition == 0)
             {
@@ -458,15 +458,15 @@ namespace HIPAAClaimEntry
             {
                 // Blanking the whole value first removes the old sub-values when editing. Without
                 // this, a control number that was removed would stay in sub-values 5 and 6.
-                ItemClaim.Value(128, xWork).StringValue = "";
-                ItemClaim.SubValue(128, xWork, 1).StringValue = cmbPWKReport.GetCode();
-                ItemClaim.SubValue(128, xWork, 2).StringValue = cmbPWKTrans.GetCode();
+                ItemClaim.Value(128, writePosition).StringValue = "";
+                ItemClaim.SubValue(128, writePosition, 1).StringValue = cmbPWKReport.GetCode();
+                ItemClaim.SubValue(128, writePosition, 2).StringValue = cmbPWKTrans.GetCode();
                 if (txtPWKControlNo.Text.Trim() != "")
                 {
                     // The control number in sub-value 6 is always preceded by the "AC" qualifier
                     // in sub-value 5.
-                    ItemClaim.SubValue(128, xWork, 5).StringValue = "AC";
-                    ItemClaim.SubValue(128, xWork, 6).StringValue = txtPWKControlNo.Text.Trim();
+                    ItemClaim.SubValue(128, writePosition, 5).StringValue = "AC";
+                    ItemClaim.SubValue(128, writePosition, 6).StringValue = txtPWKControlNo.Text.Trim();
                 }
                 ClearPWKControls();
                 LoadListPWK();
@@ -616,44 +616,44 @@ namespace HIPAAClaimEntry
 
             EntryCtrlUtil.TrimSpacesInTextBoxes(grpContactInformation);
 
-            string xWork = string.Empty;
+            string errorMessage = string.Empty;
 
             if (HIPAAUtilities.EntryCtrlUtil.CheckWrongTextInCmbValues(cmbCN1_1, true))
                 return false;
 
             if (cmbCN1_1.SelectedIndex == -1)
-                xWork = "Contact Type is required" + Environment.NewLine;
+                errorMessage = "Contact Type is required" + Environment.NewLine;
 
             Double xTst;
 
             if (txtCN1_3.Text != "")
             {
                 if (!Double.TryParse(txtCN1_3.Text, out xTst))
-                    xWork += "Contract Percentage must be numeric" + Environment.NewLine;
+                    errorMessage += "Contract Percentage must be numeric" + Environment.NewLine;
                 else
                 {
                     // Percentages must fall from 0 to 100 inclusive, so "100" passes and "100.5"
                     // is refused.
                     if (xTst > 100 || xTst < 0)
-                        xWork += "Contract Percentage is invalid" + Environment.NewLine;
+                        errorMessage += "Contract Percentage is invalid" + Environment.NewLine;
                 }
             }
 
             if (txtCN1_5.Text != "")
             {
                 if (!Double.TryParse(txtCN1_5.Text, out xTst))
-                    xWork += "Terms Discount Percentage must be numeric" + Environment.NewLine;
+                    errorMessage += "Terms Discount Percentage must be numeric" + Environment.NewLine;
                 else
                 {
                     if (xTst > 100 || xTst < 0)
-                        xWork += "Terms Discount Percentage is invalid" + Environment.NewLine;
+                        errorMessage += "Terms Discount Percentage is invalid" + Environment.NewLine;
                 }
             }
 
-            // Only messages collected in xWork decide the result.
-            if (string.IsNullOrEmpty(xWork)) return true;
+            // Only messages collected in errorMessage decide the result.
+            if (string.IsNullOrEmpty(errorMessage)) return true;
 
-            HIPAAMessageBox.ShowWarning(xWork, Application.ProductName);
+            HIPAAMessageBox.ShowWarning(errorMessage, Application.ProductName);
             return false;
         }
         
