@@ -45,11 +45,11 @@ namespace HIPAAClaimEntry
 			{
 				// The first column shows the qualifier's description from the combo's list, not
 				// the stored code.
-				ListViewItem itemT = lstREF.Items.Add(ClaimEntryUtils.GetDescription(cmbRefQualifier, ClaimEntry.ItemClaim.SubValue(288, SelectIndexLine, count).StringValue));
-				itemT.SubItems.Add(ClaimEntry.ItemClaim.SubValue(289, SelectIndexLine, count).StringValue);
+				ListViewItem listItem = lstREF.Items.Add(ClaimEntryUtils.GetDescription(cmbRefQualifier, ClaimEntry.ItemClaim.SubValue(288, SelectIndexLine, count).StringValue));
+				listItem.SubItems.Add(ClaimEntry.ItemClaim.SubValue(289, SelectIndexLine, count).StringValue);
 				// The third column reads text position 2 of field 287, which is the code that
 				// BtnRefSave_Click writes after the "2U" prefix.
-				itemT.SubItems.Add(ClaimEntry.ItemClaim.TextValue(287, SelectIndexLine, count, 2).StringValue);
+				listItem.SubItems.Add(ClaimEntry.ItemClaim.TextValue(287, SelectIndexLine, count, 2).StringValue);
 			}
 		}
 		#endregion
@@ -204,13 +204,13 @@ namespace HIPAAClaimEntry
 			ClearDTP();
 			for (int count = 1, loopTo = ClaimEntry.ItemClaim.Value(306, SelectIndexLine).count; count <= loopTo; count++)
 			{
-				ListViewItem itemT = lstDate.Items.Add(ClaimEntryUtils.GetDescription(cmbDatQualifier, ClaimEntry.ItemClaim.SubValue(306, SelectIndexLine, count).StringValue));
+				ListViewItem listItem = lstDate.Items.Add(ClaimEntryUtils.GetDescription(cmbDatQualifier, ClaimEntry.ItemClaim.SubValue(306, SelectIndexLine, count).StringValue));
 				// The second column formats the stored value of field 308 with the format code
 				// stored in field 307.
-				itemT.SubItems.Add(ClaimEntry.ItemClaim.SubValue(308, SelectIndexLine, count).StringValue.DateFormat(ClaimEntry.ItemClaim.SubValue(307, SelectIndexLine, count).StringValue));
+				listItem.SubItems.Add(ClaimEntry.ItemClaim.SubValue(308, SelectIndexLine, count).StringValue.DateFormat(ClaimEntry.ItemClaim.SubValue(307, SelectIndexLine, count).StringValue));
 				// Tag keeps the 1-based claim position; double-click and delete read it from here
 				// instead of using the row index.
-				itemT.Tag = count;
+				listItem.Tag = count;
 			}
 		}
 		#endregion
@@ -310,12 +310,12 @@ namespace HIPAAClaimEntry
 			lstToo.Items.Clear();
 			for (int count = 1, loopTo = ClaimEntry.ItemClaim.Value(293, SelectIndexLine).count; count <= loopTo; count++)
 			{
-				ListViewItem itemT = lstToo.Items.Add(ClaimEntry.ItemClaim.TextValue(293, SelectIndexLine, count, 2).StringValue);
-				itemT.SubItems.Add(ClaimEntryUtils.GetDescription(cmbTOO03_1, ClaimEntry.ItemClaim.SubTextValue(293, SelectIndexLine, count, 3, 1).StringValue));
-				itemT.SubItems.Add(ClaimEntryUtils.GetDescription(cmbTOO03_2, ClaimEntry.ItemClaim.SubTextValue(293, SelectIndexLine, count, 3, 2).StringValue));
-				itemT.SubItems.Add(ClaimEntryUtils.GetDescription(cmbTOO03_3, ClaimEntry.ItemClaim.SubTextValue(293, SelectIndexLine, count, 3, 3).StringValue));
-				itemT.SubItems.Add(ClaimEntryUtils.GetDescription(cmbTOO03_4, ClaimEntry.ItemClaim.SubTextValue(293, SelectIndexLine, count, 3, 4).StringValue));
-				itemT.SubItems.Add(ClaimEntryUtils.GetDescription(cmbTOO03_5, ClaimEntry.ItemClaim.SubTextValue(293, SelectIndexLine, count, 3, 5).StringValue));
+				ListViewItem listItem = lstToo.Items.Add(ClaimEntry.ItemClaim.TextValue(293, SelectIndexLine, count, 2).StringValue);
+				listItem.SubItems.Add(ClaimEntryUtils.GetDescription(cmbTOO03_1, ClaimEntry.ItemClaim.SubTextValue(293, SelectIndexLine, count, 3, 1).StringValue));
+				listItem.SubItems.Add(ClaimEntryUtils.GetDescription(cmbTOO03_2, ClaimEntry.ItemClaim.SubTextValue(293, SelectIndexLine, count, 3, 2).StringValue));
+				listItem.SubItems.Add(ClaimEntryUtils.GetDescription(cmbTOO03_3, ClaimEntry.ItemClaim.SubTextValue(293, SelectIndexLine, count, 3, 3).StringValue));
+				listItem.SubItems.Add(ClaimEntryUtils.GetDescription(cmbTOO03_4, ClaimEntry.ItemClaim.SubTextValue(293, SelectIndexLine, count, 3, 4).StringValue));
+				listItem.SubItems.Add(ClaimEntryUtils.GetDescription(cmbTOO03_5, ClaimEntry.ItemClaim.SubTextValue(293, SelectIndexLine, count, 3, 5).StringValue));
 			}
 		}
 		#endregion
@@ -439,9 +439,9 @@ namespace HIPAAClaimEntry
 		{
 			ClaimEntry.ItemClaim.Value(333, SelectIndexLine).StringValue = "";
 			ClaimEntry.ItemClaim.Value(345, SelectIndexLine).StringValue = "";
-			foreach (string messageT in txtK3orNTE.Lines)
+			foreach (string noteLine in txtK3orNTE.Lines)
 			{
-				if (messageT.Trim() == "")
+				if (noteLine.Trim() == "")
 				{
 					continue;
 				}
@@ -449,13 +449,13 @@ namespace HIPAAClaimEntry
 				{
 					// On 5010 claims each line is stored as-is in field 333; other claims use
 					// field 345.
-					ClaimEntry.ItemClaim.SubValue(333, SelectIndexLine, -1).StringValue = messageT;
+					ClaimEntry.ItemClaim.SubValue(333, SelectIndexLine, -1).StringValue = noteLine;
 				}
 				else
 				{
 					// The "ADD" prefix and text mark are added only here, and LoadK3orNTE reads
 					// text position 2 to remove them.
-					ClaimEntry.ItemClaim.SubValue(345, SelectIndexLine, -1).StringValue = "ADD" + Unidata.TM + messageT;
+					ClaimEntry.ItemClaim.SubValue(345, SelectIndexLine, -1).StringValue = "ADD" + Unidata.TM + noteLine;
 				}
 			}
 		}
@@ -542,7 +542,7 @@ namespace HIPAAClaimEntry
 
 		/// <summary>
 		/// Fields 3 and 5 are checked as numbers in the range 0 to 100 inclusive: 100 passes and
-		/// 100.5 shows a warning and returns false. Otherwise the result depends on messageT,
+		/// 100.5 shows a warning and returns false. Otherwise the result depends on errorMessage,
 		/// which is filled only when the contract type is missing.
 		/// </summary>
 		private bool ValidateCN1()
@@ -553,10 +553,10 @@ namespace HIPAAClaimEntry
 			}
 
 			EntryCtrlUtil.TrimSpacesInTextBoxes(grpContactInformation);
-			string messageT = string.Empty;
+			string errorMessage = string.Empty;
 			if (cmbCN1_1.SelectedIndex == -1)
 			{
-				messageT = "Contact Type is required" + Environment.NewLine;
+				errorMessage = "Contact Type is required" + Environment.NewLine;
 			}
 
 			if (txtCN1_3.Text != "")
@@ -588,12 +588,12 @@ namespace HIPAAClaimEntry
 				}
 			}
 
-			if (string.IsNullOrEmpty(messageT))
+			if (string.IsNullOrEmpty(errorMessage))
 			{
 				return true;
 			}
 
-			HIPAAMessageBox.ShowWarning(messageT, Application.ProductName);
+			HIPAAMessageBox.ShowWarning(errorMessage, Application.ProductName);
 			return false;
 		}
 
@@ -816,13 +816,13 @@ namespace HIPAAClaimEntry
 			{
 				SaveK3orNTE();
 
-				bool bRes = SaveCN1();
-				if (bRes)
+				bool saved = SaveCN1();
+				if (saved)
 				{
-					bRes = cntrlRepricing.SaveHCP();
+					saved = cntrlRepricing.SaveHCP();
 				}
 
-				return bRes;
+				return saved;
 			}
 
 			return true;
