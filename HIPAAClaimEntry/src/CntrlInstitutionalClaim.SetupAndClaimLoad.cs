@@ -386,9 +386,9 @@ namespace HIPAAClaimEntry
                         }
                         else
                         {
-                            string sLICDR = StringFunc.DateFormat(ClaimEntry.ItemClaim.Value(124, i).StringValue, "RD8");
-                            dpBeginDate.Text = StringFunc.Range(sLICDR, 1, "-");
-                            dpEndDate.Text = StringFunc.Range(sLICDR, 2, "-");
+                            string dateRange = StringFunc.DateFormat(ClaimEntry.ItemClaim.Value(124, i).StringValue, "RD8");
+                            dpBeginDate.Text = StringFunc.Range(dateRange, 1, "-");
+                            dpEndDate.Text = StringFunc.Range(dateRange, 2, "-");
                         }
                         break;
                     case "435":
