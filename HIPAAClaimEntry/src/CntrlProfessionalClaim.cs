@@ -505,16 +505,16 @@ namespace HIPAAClaimEntry
 			// Only this one item differs between versions. It is added at the end of the list
 			// rather than at its designer position, so the order of the list can change between
 			// calls.
-			string fulfiledTemp = "P - Patient Refuses to Assign Benefits";
+			string refusesToAssignItem = "P - Patient Refuses to Assign Benefits";
 			if (ClaimEntry.ClaimIs5010)
 			{
-				if (cmbCLM07.Items.Contains (fulfiledTemp))
-					cmbCLM07.Items.Remove (fulfiledTemp);
+				if (cmbCLM07.Items.Contains (refusesToAssignItem))
+					cmbCLM07.Items.Remove (refusesToAssignItem);
 			}
 			else
 			{
-				if (!cmbCLM07.Items.Contains (fulfiledTemp))
-					cmbCLM07.Items.Add (fulfiledTemp);
+				if (!cmbCLM07.Items.Contains (refusesToAssignItem))
+					cmbCLM07.Items.Add (refusesToAssignItem);
 			}
 
 			// The yes/no combo is rebuilt from scratch each time. W is offered only under 5010.
