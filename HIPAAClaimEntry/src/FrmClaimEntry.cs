@@ -1278,9 +1278,9 @@ namespace HIPAAClaimEntry
         {
             try
             {
-                var tmpDynamicArray = ClaimEntry.ItemClaim;
+                var savedClaim = ClaimEntry.ItemClaim;
                 InvokeSearchInDB(EventArgs.Empty);
-                ClaimEntry.ItemClaim = tmpDynamicArray;
+                ClaimEntry.ItemClaim = savedClaim;
             }
             catch (Exception ex)
             {
