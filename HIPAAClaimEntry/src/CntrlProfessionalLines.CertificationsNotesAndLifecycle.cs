@@ -229,11 +229,11 @@ namespace HIPAAClaimEntry
 				int indexcmb = StringFunc.GetComboBoxIndex(ClaimEntry.ItemClaim.TextValue(LineHsdSegment, SelectIndexLine, x, 3).StringValue, cmbHSD03);
 				// A stored code missing from cmbHSD03 gives empty unit text instead of an index
 				// error.
-				string restring = indexcmb >= 0 ? Ut.Field(cmbHSD03.Items[indexcmb].ToString(), "-", 2) : "";
-				listitem.SubItems.Add(ClaimEntry.ItemClaim.TextValue(LineHsdSegment, SelectIndexLine, x, 4).StringValue + " per every " + restring);
+				string unitText = indexcmb >= 0 ? Ut.Field(cmbHSD03.Items[indexcmb].ToString(), "-", 2) : "";
+				listitem.SubItems.Add(ClaimEntry.ItemClaim.TextValue(LineHsdSegment, SelectIndexLine, x, 4).StringValue + " per every " + unitText);
 				indexcmb = StringFunc.GetComboBoxIndex(ClaimEntry.ItemClaim.TextValue(LineHsdSegment, SelectIndexLine, x, 5).StringValue, cmbHSD05);
-				restring = indexcmb >= 0 ? Ut.Field(cmbHSD05.Items[indexcmb].ToString(), "-", 2) : "";
-				listitem.SubItems.Add("for " + ClaimEntry.ItemClaim.TextValue(LineHsdSegment, SelectIndexLine, x, 6).StringValue + restring);
+				unitText = indexcmb >= 0 ? Ut.Field(cmbHSD05.Items[indexcmb].ToString(), "-", 2) : "";
+				listitem.SubItems.Add("for " + ClaimEntry.ItemClaim.TextValue(LineHsdSegment, SelectIndexLine, x, 6).StringValue + unitText);
 			}
 		}
 
