@@ -652,20 +652,20 @@ namespace HIPAAClaimEntry
                 sValidation = "Contact Type is required" + Environment.NewLine;
             // The percentages must parse and lie within 0 to 100 inclusive. Their messages are
             // collected into sValidation along with the Contact Type message.
-            double dResult;
+            double percent;
             if (txtCN1_3.Text != "")
             {
-                if (!double.TryParse(txtCN1_3.Text, out dResult))
+                if (!double.TryParse(txtCN1_3.Text, out percent))
                     sValidation += "Contract Percentage must be numeric" + Environment.NewLine;
-                else if (dResult > 100.0 || dResult < 0.0)
+                else if (percent > 100.0 || percent < 0.0)
                     sValidation += "Contract Percentage is invalid" + Environment.NewLine;
             }
 
             if (txtCN1_5.Text != "")
             {
-                if (!double.TryParse(txtCN1_5.Text, out dResult))
+                if (!double.TryParse(txtCN1_5.Text, out percent))
                     sValidation += "Terms Discount Percentage must be numeric" + Environment.NewLine;
-                else if (dResult > 100.0 || dResult < 0.0)
+                else if (percent > 100.0 || percent < 0.0)
                     sValidation += "Terms Discount Percentage is invalid" + Environment.NewLine;
             }
 
