@@ -537,26 +537,26 @@ namespace HIPAAClaimEntry
 
         private bool ValidateInsuredData(ref string result)
         {
-            var sbuffer = "";
+            var errors = "";
 
             if (txtLastName.Text == "")
             {
-                sbuffer = sbuffer + "The Last Name is required " + Environment.NewLine;
+                errors = errors + "The Last Name is required " + Environment.NewLine;
             }
 
             if (txtID.Text == "")
             {
-                sbuffer = sbuffer + "The ID Code is required" + Environment.NewLine;
+                errors = errors + "The ID Code is required" + Environment.NewLine;
             }
 
             if (cmbIDQual.SelectedIndex == -1)
             {
-                sbuffer = sbuffer + "The ID Qualifier is required" + Environment.NewLine;
+                errors = errors + "The ID Qualifier is required" + Environment.NewLine;
             }
 
             if (ClaimEntry.ClaimIs5010)
             {
-                sbuffer += ClaimEntryUtils.CheckN4(txtCity, cmbState, txtZip, txtCountry, txtSubdivision, false);
+                errors += ClaimEntryUtils.CheckN4(txtCity, cmbState, txtZip, txtCountry, txtSubdivision, false);
             }
             else
             {
@@ -566,20 +566,20 @@ namespace HIPAAClaimEntry
                 {
                     if (dtpBirthDate.Text == "")
                     {
-                        sbuffer = sbuffer + "The Birth Date is required for person" + Environment.NewLine;
+                        errors = errors + "The Birth Date is required for person" + Environment.NewLine;
                     }
                     if (cmbGender.SelectedIndex == -1)
                     {
-                        sbuffer = sbuffer + "The Gender Code is required for person" + Environment.NewLine;
+                        errors = errors + "The Gender Code is required for person" + Environment.NewLine;
                     }
                 }
             }
 
             // Messages are appended, so the caller's earlier messages are kept.
-            result += sbuffer;
+            result += errors;
             // This returns true only when these checks added nothing. Text already in result from
             // the caller does not affect the return value.
-            return sbuffer.Length == 0;
+            return errors.Length == 0;
         }
 
         private void BtnSaveOtherIns_Click(object sender, EventArgs e)
