@@ -400,7 +400,7 @@ namespace HIPAAClaimEntry
             {
                 var itm = lstLine.Items.Add(ClaimEntry.ItemClaim.SubValue(298, I, 2).StringValue);
 
-                itm.SubItems.Add(Convert.ToString(ClaimEntry.ItemClaim.Value(301, I).StringValue));  //Quantity
+                itm.SubItems.Add(ClaimEntry.ItemClaim.Value(301, I).StringValue);  //Quantity
 
                 // Searches the line's date qualifiers for 472. When it is found the row shows the
                 // service date; otherwise the column is left empty so later columns stay aligned.

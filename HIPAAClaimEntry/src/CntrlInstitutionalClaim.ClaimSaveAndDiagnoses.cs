@@ -293,7 +293,7 @@ namespace HIPAAClaimEntry {
             }
             rdICD9.CheckedChanged += RdICD9_CheckedChanged;
 
-            txtPriDiag.Text = Convert.ToString(ClaimEntry.ItemClaim.Value(180, 1).StringValue);
+            txtPriDiag.Text = ClaimEntry.ItemClaim.Value(180, 1).StringValue;
             lblPriDiagDesc.Visible = ClaimEntryUtils.DiagnosisDescription(txtPriDiag, ClaimEntry.ItemClaim.Value(180, 3).StringValue, txtPriDiagDesc);
             StringFunc.FindIndex(cmbPriDiagIndicator, ClaimEntry.ItemClaim.Value(180, 2).StringValue);
 

@@ -435,8 +435,8 @@ namespace HIPAAClaimEntry
             {
                 ListViewItem lvitem;
                 lvitem = LstInsured.Items.Add(i.ToString(),
-                                Convert.ToString(ClaimEntry.ItemClaim.Value(61, i).StringValue) + " " +
-                                Convert.ToString(ClaimEntry.ItemClaim.Value(60, i).StringValue), "");
+                                ClaimEntry.ItemClaim.Value(61, i).StringValue + " " +
+                                ClaimEntry.ItemClaim.Value(60, i).StringValue, "");
                 lvitem.SubItems.Add(ClaimEntry.ItemClaim.Value(54, i).StringValue);
                 lvitem.SubItems.Add(ClaimEntry.ItemClaim.Value(65, i).StringValue);
                 lvitem.SubItems.Add(ClaimEntry.ItemClaim.SubValue(80, i, 2).StringValue + " " +

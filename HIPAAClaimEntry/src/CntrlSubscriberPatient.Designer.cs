@@ -316,7 +316,7 @@ namespace HIPAAClaimEntry
             {
                 dpSubDeath.Text = ClaimEntry.ItemClaim.Value(57, 1).StringValue;
                 txtSubPat08.Text = ClaimEntry.ItemClaim.SubValue(55, 1, 1).StringValue;
-                chkSubPregnancy.Checked = Convert.ToString(ClaimEntry.ItemClaim.Value(56, 1).StringValue) == "Y";
+                chkSubPregnancy.Checked = ClaimEntry.ItemClaim.Value(56, 1).StringValue == "Y";
             }
 
             txtSubLastName.Text = ClaimEntry.ItemClaim.Value(60, 1).StringValue;
@@ -351,7 +351,7 @@ namespace HIPAAClaimEntry
         {
             dpSubDeath.Text = Subscriber.Value(57, 1).StringValue;
             txtSubPat08.Text = Subscriber.SubValue(55, 1, 1).StringValue;
-            chkSubPregnancy.Checked = Convert.ToString(Subscriber.Value(56, 1).StringValue) == "Y";
+            chkSubPregnancy.Checked = Subscriber.Value(56, 1).StringValue == "Y";
 
             txtSubLastName.Text = Subscriber.Value(60, 1).StringValue;
             txtSubFirstName.Text = Subscriber.Value(61, 1).StringValue;

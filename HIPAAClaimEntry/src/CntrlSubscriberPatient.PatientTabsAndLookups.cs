@@ -31,7 +31,7 @@ namespace HIPAAClaimEntry
         /// </summary>
         private void LoadPatient()
         {
-            if ( Convert.ToString( ClaimEntry.ItemClaim.Value( 90, 1 ).StringValue ) == "" )
+            if ( ClaimEntry.ItemClaim.Value( 90, 1 ).StringValue == "" )
             {
                 if ( chkIsAddress.Checked )
                 {
@@ -112,7 +112,7 @@ namespace HIPAAClaimEntry
         /// </summary>
         private void LoadPatient( DynamicArray Patient )
         {
-            if ( Convert.ToString( Patient.Value( 90, 1 ).StringValue ) == "" )
+            if ( Patient.Value( 90, 1 ).StringValue == "" )
             {
                 if ( chkIsAddress.Checked )
                 {

@@ -676,7 +676,7 @@ namespace HIPAAClaimEntry
         {
             StringFunc.FindIndex(cmbResponsibility, ClaimEntry.ItemClaim.Value(50, 1).StringValue);
             // This uses the same "18" test as SavePolicy, and it also toggles the patient tab.
-            if (Convert.ToString(ClaimEntry.ItemClaim.Value(54, 1).StringValue) == "18")
+            if (ClaimEntry.ItemClaim.Value(54, 1).StringValue == "18")
             {
                 chkSubIsPatient.Checked = true;
                 TogglePatient(true);
@@ -686,8 +686,8 @@ namespace HIPAAClaimEntry
                 chkSubIsPatient.Checked = false;
                 TogglePatient(false);
             }
-            txtGroupNo.Text = Convert.ToString(ClaimEntry.ItemClaim.Value(51, 1).StringValue);
-            txtGroupName.Text = Convert.ToString(ClaimEntry.ItemClaim.Value(52, 1).StringValue);
+            txtGroupNo.Text = ClaimEntry.ItemClaim.Value(51, 1).StringValue;
+            txtGroupName.Text = ClaimEntry.ItemClaim.Value(52, 1).StringValue;
             if (_SBR05IsUsed) StringFunc.FindIndex(cmbInsuranceType, ClaimEntry.ItemClaim.Value(137, 1).StringValue);
             if (_SBR06IsUsed) StringFunc.FindIndex(cmbCOB, ClaimEntry.ItemClaim.Value(49, 1).StringValue);
             StringFunc.FindIndex(cmbFiling, ClaimEntry.ItemClaim.Value(53, 1).StringValue);

@@ -361,12 +361,12 @@ namespace HIPAAClaimEntry.ProviderControls
         {
             // A plan ID that is empty, or equal to field 23 of the same array, is treated as no
             // plan: the grid is disabled and the controls are left unchanged.
-            if (ItemClaim.Value(40, 2).StringValue == ItemClaim.Field(23).StringValue || Convert.ToString(ItemClaim.Value(40, 2).StringValue) == "")
+            if (ItemClaim.Value(40, 2).StringValue == ItemClaim.Field(23).StringValue || ItemClaim.Value(40, 2).StringValue == "")
             {
                 EnableRef(false);
                 return;
             }
-            txtLastName.Text = Convert.ToString(ItemClaim.Value(35, 2).StringValue);
+            txtLastName.Text = ItemClaim.Value(35, 2).StringValue;
             StringFunc.FindIndex(cmbIDQualifier, ItemClaim.Value(39, 2).StringValue);
             txtID.Text = ItemClaim.Value(40, 2).StringValue;
             txtAdd1.Text = ItemClaim.SubValue(41, 2, 1).StringValue;
