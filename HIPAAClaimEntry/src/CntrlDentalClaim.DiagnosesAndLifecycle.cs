@@ -390,7 +390,7 @@ namespace HIPAAClaimEntry
 
 		private void CmbPriDiagType_SelectedIndexChanged(System.Object sender, System.EventArgs e)
 		{
-			SetDiagCodeset(cmbPriDiagType.Text.ToString());
+			SetDiagCodeset(cmbPriDiagType.Text);
 			cmbPriDiagType.Text = cmbPriDiagType.Text;
 		}
 
