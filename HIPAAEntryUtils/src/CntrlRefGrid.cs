@@ -284,8 +284,8 @@ namespace HIPAAEntryUtils
             {
                 // Holds the edited cell's formatted text. An empty value passes without checks,
                 // and only column 0 is checked further.
-                var state = e.FormattedValue.ToString();
-                if (string.IsNullOrEmpty(state))
+                var editedText = e.FormattedValue.ToString();
+                if (string.IsNullOrEmpty(editedText))
                 {
                     return;
                 }
@@ -300,9 +300,9 @@ namespace HIPAAEntryUtils
                         if (i != e.RowIndex)
                         {
                             var value = dgvREF.Rows[i].Cells[0].FormattedValue;
-                            if (value != null && state == value.ToString())
+                            if (value != null && editedText == value.ToString())
                             {
-                                MessageBox.Show(string.Format("REF qualifier '{0}' is already present in line {1}", state, i + 1));
+                                MessageBox.Show(string.Format("REF qualifier '{0}' is already present in line {1}", editedText, i + 1));
                                 e.Cancel = true;
                                 return;
                             }
