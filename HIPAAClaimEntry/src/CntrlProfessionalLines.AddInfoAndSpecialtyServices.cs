@@ -619,9 +619,9 @@ namespace HIPAAClaimEntry
             ClearCRC_H();
             ClearCRC_DME();
 
-            for (int i = 1; i <= ItemClaim.Value(339, this.SelectIndexLine).count; i++)
+            for (int i = 1; i <= ItemClaim.Value(LineCrcSegment, this.SelectIndexLine).count; i++)
             {
-                switch (ItemClaim.TextValue(339, this.SelectIndexLine, i, 1).StringValue)
+                switch (ItemClaim.TextValue(LineCrcSegment, this.SelectIndexLine, i, 1).StringValue)
                 {
                     case "07":
                         LoadCRC_Amb(i);
@@ -630,7 +630,7 @@ namespace HIPAAClaimEntry
                     // other than Y or N leaves cmbH unselected but still marks the group as not
                     // cleared.
                     case "70":
-                        switch (ItemClaim.TextValue(339, this.SelectIndexLine, i, 2).StringValue)
+                        switch (ItemClaim.TextValue(LineCrcSegment, this.SelectIndexLine, i, 2).StringValue)
                         {
                             case "Y":
                                 this.cmbH.SelectedIndex = 0;
@@ -655,20 +655,20 @@ namespace HIPAAClaimEntry
             // One list row is added per condition. Only the first row shows the "07" code, the
             // rows for conditions 2 to 5 have a blank first column, and every row's Tag holds the
             // same entry index so any of them can be edited or deleted.
-            ListViewItem item = lstAmb.Items.Add(ItemClaim.TextValue(339, this.SelectIndexLine, X, 1).StringValue);
+            ListViewItem item = lstAmb.Items.Add(ItemClaim.TextValue(LineCrcSegment, this.SelectIndexLine, X, 1).StringValue);
             item.Tag = X;
-            string isAmnessic = ItemClaim.TextValue(339, this.SelectIndexLine, X, 2).StringValue;
+            string isAmnessic = ItemClaim.TextValue(LineCrcSegment, this.SelectIndexLine, X, 2).StringValue;
             item.SubItems.Add(isAmnessic);
-            item.SubItems.Add(ClaimEntryUtils.GetDescription(cmbCRC03, ItemClaim.TextValue(339, this.SelectIndexLine, X, 3).StringValue));
+            item.SubItems.Add(ClaimEntryUtils.GetDescription(cmbCRC03, ItemClaim.TextValue(LineCrcSegment, this.SelectIndexLine, X, 3).StringValue));
 
             for (int iCondition = 4; iCondition <= 7; iCondition++)
             {
-                if (ItemClaim.TextValue(339, this.SelectIndexLine, X, iCondition).StringValue != "")
+                if (ItemClaim.TextValue(LineCrcSegment, this.SelectIndexLine, X, iCondition).StringValue != "")
                 {
                     item = lstAmb.Items.Add("");
                     item.Tag = X;
                     item.SubItems.Add(isAmnessic);
-                    item.SubItems.Add(ClaimEntryUtils.GetDescription(cmbCRC03, ItemClaim.TextValue(339, this.SelectIndexLine, X, iCondition).StringValue));
+                    item.SubItems.Add(ClaimEntryUtils.GetDescription(cmbCRC03, ItemClaim.TextValue(LineCrcSegment, this.SelectIndexLine, X, iCondition).StringValue));
                 }
             }
             // This runs once per stored entry, not once per row, so it matches the limit checked
@@ -715,7 +715,7 @@ namespace HIPAAClaimEntry
 
             // After the write the whole CRC field is reloaded, which also resets the list, the
             // counters and the editing state through the Clear calls in LoadCRC.
-            ItemClaim.SubValue(339, this.SelectIndexLine, this.selectIndexCRC_Amb).StringValue = str;
+            ItemClaim.SubValue(LineCrcSegment, this.SelectIndexLine, this.selectIndexCRC_Amb).StringValue = str;
             LoadCRC();
         }
 
@@ -750,13 +750,13 @@ namespace HIPAAClaimEntry
                 return;
             }
 
-            this.chkCRC02.Checked = ItemClaim.TextValue(339, this.SelectIndexLine, this.selectIndexCRC_Amb, 2).StringValue == "Y";
+            this.chkCRC02.Checked = ItemClaim.TextValue(LineCrcSegment, this.SelectIndexLine, this.selectIndexCRC_Amb, 2).StringValue == "Y";
 
-            StringFunc.FindIndex(this.cmbCRC03, ItemClaim.TextValue(339, this.SelectIndexLine, this.selectIndexCRC_Amb, 3).StringValue);
-            StringFunc.FindIndex(this.cmbCRC04, ItemClaim.TextValue(339, this.SelectIndexLine, this.selectIndexCRC_Amb, 4).StringValue);
-            StringFunc.FindIndex(this.cmbCRC05, ItemClaim.TextValue(339, this.SelectIndexLine, this.selectIndexCRC_Amb, 5).StringValue);
-            StringFunc.FindIndex(this.cmbCRC06, ItemClaim.TextValue(339, this.SelectIndexLine, this.selectIndexCRC_Amb, 6).StringValue);
-            StringFunc.FindIndex(this.cmbCRC07, ItemClaim.TextValue(339, this.SelectIndexLine, this.selectIndexCRC_Amb, 7).StringValue);
+            StringFunc.FindIndex(this.cmbCRC03, ItemClaim.TextValue(LineCrcSegment, this.SelectIndexLine, this.selectIndexCRC_Amb, 3).StringValue);
+            StringFunc.FindIndex(this.cmbCRC04, ItemClaim.TextValue(LineCrcSegment, this.SelectIndexLine, this.selectIndexCRC_Amb, 4).StringValue);
+            StringFunc.FindIndex(this.cmbCRC05, ItemClaim.TextValue(LineCrcSegment, this.SelectIndexLine, this.selectIndexCRC_Amb, 5).StringValue);
+            StringFunc.FindIndex(this.cmbCRC06, ItemClaim.TextValue(LineCrcSegment, this.SelectIndexLine, this.selectIndexCRC_Amb, 6).StringValue);
+            StringFunc.FindIndex(this.cmbCRC07, ItemClaim.TextValue(LineCrcSegment, this.SelectIndexLine, this.selectIndexCRC_Amb, 7).StringValue);
 
             this.btnCRCASave.Text = "Save";
         }
@@ -773,7 +773,7 @@ namespace HIPAAClaimEntry
             // Deleting shifts the positions of the later entries, so LoadCRC is called straight
             // after to rebuild the rows with fresh Tag indexes. selectIndexCRC_Amb keeps the
             // deleted index until that reload clears it.
-            ItemClaim.SubValue(339, this.SelectIndexLine, this.selectIndexCRC_Amb).Del();
+            ItemClaim.SubValue(LineCrcSegment, this.SelectIndexLine, this.selectIndexCRC_Amb).Del();
             LoadCRC();
         }
 
