@@ -11,7 +11,7 @@ namespace HIPAAClaimEntry
 	internal partial class CntrlOtherInsured : UserControl, IClaimControl
 	{
 
-		#region -dd.
+		#region -Other insured-
 
 		private void ClearOtherInsuredTab()
 		{
@@ -680,7 +680,7 @@ namespace HIPAAClaimEntry
 
 		#endregion
 
-		#region -SW-
+		#region -MOA-
 
 		private void CmdMOASave_Click(object sender, EventArgs e)
 		{
