@@ -2,8 +2,8 @@ namespace HIPAAClaimEntry {
     partial class CntrlOtherInsured {
         private void CmbSeq_SelectedIndexChanged(object sender, System.EventArgs e) {
             if (Classes.ClaimEntry.ClaimIs5010) {
-                string st = cmbSeq.Text == "" ? "" : cmbSeq.Text.Substring(0, 1);
-                if (st == "P") {
+                string sequenceCode = cmbSeq.Text == "" ? "" : cmbSeq.Text.Substring(0, 1);
+                if (sequenceCode == "P") {
                     cmbInsuranceType.BackColor = Classes.ClaimEntry.ColorSituational;
                     starInsuranceType.Visible = false;
                 }
