@@ -657,8 +657,8 @@ namespace HIPAAClaimEntry
             // same entry index so any of them can be edited or deleted.
             ListViewItem item = lstAmb.Items.Add(ItemClaim.TextValue(LineCrcSegment, this.SelectIndexLine, X, 1).StringValue);
             item.Tag = X;
-            string isAmnessic = ItemClaim.TextValue(LineCrcSegment, this.SelectIndexLine, X, 2).StringValue;
-            item.SubItems.Add(isAmnessic);
+            string certConditionIndicator = ItemClaim.TextValue(LineCrcSegment, this.SelectIndexLine, X, 2).StringValue;
+            item.SubItems.Add(certConditionIndicator);
             item.SubItems.Add(ClaimEntryUtils.GetDescription(cmbCRC03, ItemClaim.TextValue(LineCrcSegment, this.SelectIndexLine, X, 3).StringValue));
 
             for (int iCondition = 4; iCondition <= 7; iCondition++)
@@ -667,7 +667,7 @@ namespace HIPAAClaimEntry
                 {
                     item = lstAmb.Items.Add("");
                     item.Tag = X;
-                    item.SubItems.Add(isAmnessic);
+                    item.SubItems.Add(certConditionIndicator);
                     item.SubItems.Add(ClaimEntryUtils.GetDescription(cmbCRC03, ItemClaim.TextValue(LineCrcSegment, this.SelectIndexLine, X, iCondition).StringValue));
                 }
             }
