@@ -234,12 +234,12 @@ namespace HIPAAClaimEntry
 
             HIPAAClaimEntry.Classes.RefControl.SetLengthREF(txtRefCode);
             // Space-separated list of the reference qualifiers allowed for each version.
-            string what = ClaimEntry.ClaimIs5010 ? "G3 G1 6R 9A 9C 9F" : "G3 9F 6R";
-            HIPAAClaimEntry.Classes.RefControl.FillREFQual(cmbRefQualifier, what);
+            string allowedCodes = ClaimEntry.ClaimIs5010 ? "G3 G1 6R 9A 9C 9F" : "G3 9F 6R";
+            HIPAAClaimEntry.Classes.RefControl.FillREFQual(cmbRefQualifier, allowedCodes);
 
             // Space-separated list of the date qualifiers allowed for each version.
-            what = ClaimEntry.ClaimIs5010 ? "472 139 441 452 446 196 198" : "472 441 452 446";
-            HIPAAUtilities.DictionariesMethods.FillComboBox(cmbDatQualifier, DictionariesEntry.DTPCode, what);
+            allowedCodes = ClaimEntry.ClaimIs5010 ? "472 139 441 452 446 196 198" : "472 441 452 446";
+            HIPAAUtilities.DictionariesMethods.FillComboBox(cmbDatQualifier, DictionariesEntry.DTPCode, allowedCodes);
 
             if (ClaimEntry.ClaimIs5010)
             {
