@@ -113,8 +113,8 @@ namespace HIPAAClaimEntry
 
             // The codes are separated by spaces. Each list filters the dictionary entries that are
             // offered for this version.
-            string IC = ClaimEntry.ClaimIs5010 ? "I Y" : "N Y";
-            HIPAAUtilities.DictionariesMethods.FillComboBox(cmbCLM09, DictionariesEntry.InfoReleaseCode, IC);
+            string infoReleaseCodes = ClaimEntry.ClaimIs5010 ? "I Y" : "N Y";
+            HIPAAUtilities.DictionariesMethods.FillComboBox(cmbCLM09, DictionariesEntry.InfoReleaseCode, infoReleaseCodes);
             string naturalDisaster = "15 - Natural Disaster";
             if (ClaimEntry.ClaimIs5010)
             {
