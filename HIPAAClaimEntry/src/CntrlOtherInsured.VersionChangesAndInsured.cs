@@ -389,9 +389,9 @@ namespace HIPAAClaimEntry
         private void SetVersionChangesInAdjudication()
         {
             // MOA08 is hidden for dental claims.
-            var branch = ClaimEntry.ClaimType != ClaimTypes.Dental;
-            txtMOA08.Visible = branch;
-            lblMOA08.Visible = branch;
+            var showMOA08 = ClaimEntry.ClaimType != ClaimTypes.Dental;
+            txtMOA08.Visible = showMOA08;
+            lblMOA08.Visible = showMOA08;
 
             SetMiaAmtList();
         }
