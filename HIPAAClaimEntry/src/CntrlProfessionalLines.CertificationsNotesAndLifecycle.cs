@@ -656,8 +656,7 @@ namespace HIPAAClaimEntry
 		/// </summary>
 		private bool SaveNTE()
 		{
-			bool r = ValidateNTE();
-			if (!r)
+			if (!ValidateNTE())
 			{
 				tabCntrlAddI.SelectTab("tabNTE");
 				return false;
