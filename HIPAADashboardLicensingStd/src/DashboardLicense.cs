@@ -1,7 +1,7 @@
 using HIPAADashboardLicensingStd.Data;
 using HIPAADashboardLicensingStd.Services;
 
-// 010 imports this namespace with a capital B; Data and Services keep the other spelling.
+// ReportBuilderTool imports this namespace with a capital B; Data and Services keep the other spelling.
 namespace HIPAADashBoardLicensingStd
 {
     public class DashboardLicense
