@@ -584,55 +584,54 @@ namespace HIPAAPrinter.templates837
 
       DrawLabel("Sender's EDI Number:", 0f, 0f, TextVPosition.Bottom);
       DrawString(ClaimItem.Value(1, 1).StringValue, DataFontMicro, 8f, 0f, 1.6f);
-      if (ClaimItem.Field(134).Locate("D9", out int index1, "AL"))
+      if (ClaimItem.Field(134).Locate("D9", out int clearingHouseIndex, "AL"))
       {
         DrawLabel("Clearing House ID:", 25f, 0f, TextVPosition.Bottom);
-        DrawString(ClaimItem.Value(135, index1).StringValue, DataFontMicro, 31.5f, 0f, 1.6f);
+        DrawString(ClaimItem.Value(135, clearingHouseIndex).StringValue, DataFontMicro, 31.5f, 0f, 1.6f);
       }
-      else if (ClaimItem.Field(134).Locate("9A", out int index2, "AL"))
+      else if (ClaimItem.Field(134).Locate("9A", out int repricerIndex, "AL"))
       {
         DrawLabel("Repricer's Claim ID:", 25f, 0f, TextVPosition.Bottom);
-        DrawString(ClaimItem.Value(135, index2).StringValue, DataFontMicro, 32f, 0f, 1.6f);
+        DrawString(ClaimItem.Value(135, repricerIndex).StringValue, DataFontMicro, 32f, 0f, 1.6f);
       }
 
-      string str;
+      string dateFormat;
       string s = "";
       int index;
 
-      string field18 = (ClaimItem.Field(18).StringValue + " " + ClaimItem.Field(19).StringValue + " " + ClaimItem.Field(20).StringValue + " " + ClaimItem.Field(21).StringValue).Trim(' ');
-      string field29 = (ClaimItem.Value(24, 1).StringValue + " " + ClaimItem.Value(24, 2).StringValue).Trim();
-      string field35 = ClaimItem.Field(25).StringValue + " " + ClaimItem.Field(26).StringValue + " " + ClaimItem.Value(27, 1).StringValue;
-      if (field35.Trim() == ",")
-        field35 = "";
+      string billingName = (ClaimItem.Field(18).StringValue + " " + ClaimItem.Field(19).StringValue + " " + ClaimItem.Field(20).StringValue + " " + ClaimItem.Field(21).StringValue).Trim(' ');
+      string billingAddress = (ClaimItem.Value(24, 1).StringValue + " " + ClaimItem.Value(24, 2).StringValue).Trim();
+      string billingCityStateZip = ClaimItem.Field(25).StringValue + " " + ClaimItem.Field(26).StringValue + " " + ClaimItem.Value(27, 1).StringValue;
+      if (billingCityStateZip.Trim() == ",")
+        billingCityStateZip = "";
 
       string telephone = "";
       string fax = "";
 
-      if (ClaimItem.Field(31).Locate("TE", out int index3, "AL"))
-        telephone = ClaimItem.Value(32, index3).StringValue;
-      if (ClaimItem.Field(31).Locate("FX", out int index4, "AL"))
-        fax = "Fax:" + ClaimItem.Value(32, index4).StringValue;
+      if (ClaimItem.Field(31).Locate("TE", out int telephoneIndex, "AL"))
+        telephone = ClaimItem.Value(32, telephoneIndex).StringValue;
+      if (ClaimItem.Field(31).Locate("FX", out int faxIndex, "AL"))
+        fax = "Fax:" + ClaimItem.Value(32, faxIndex).StringValue;
 
-      DrawString(StringFunc.TrimString(field18, 24), 1f, 1f);
-      DrawString(StringFunc.TrimString(field29, 25), 0f, 2f);
-      DrawString(StringFunc.TrimString(field35, 25), 0f, 3f);
+      DrawString(StringFunc.TrimString(billingName, 24), 1f, 1f);
+      DrawString(StringFunc.TrimString(billingAddress, 25), 0f, 2f);
+      DrawString(StringFunc.TrimString(billingCityStateZip, 25), 0f, 3f);
       DrawString(telephone + " " + fax, 0f, 4f);
 
 
-      string field36 = (ClaimItem.Value(35, 1).StringValue + " " + ClaimItem.Value(36, 1).StringValue + " " + ClaimItem.Value(37, 1).StringValue + " " + ClaimItem.Value(38, 1).StringValue).Trim(' ');
-      string field42 = (ClaimItem.SubValue(41, 1, 1).StringValue + " " + ClaimItem.SubValue(41, 1, 2).StringValue).Trim();
-      string field47 = ClaimItem.Value(42, 1).StringValue + " " + ClaimItem.Value(43, 1).StringValue + " " + ClaimItem.Value(44, 1).StringValue;
+      string payToName = (ClaimItem.Value(35, 1).StringValue + " " + ClaimItem.Value(36, 1).StringValue + " " + ClaimItem.Value(37, 1).StringValue + " " + ClaimItem.Value(38, 1).StringValue).Trim(' ');
+      string payToAddress = (ClaimItem.SubValue(41, 1, 1).StringValue + " " + ClaimItem.SubValue(41, 1, 2).StringValue).Trim();
+      string payToCityStateZip = ClaimItem.Value(42, 1).StringValue + " " + ClaimItem.Value(43, 1).StringValue + " " + ClaimItem.Value(44, 1).StringValue;
 
-      if (field47.Trim() == ",")
-        field47 = "";
+      if (payToCityStateZip.Trim() == ",")
+        payToCityStateZip = "";
 
-      if (string.IsNullOrEmpty(field36) && !string.IsNullOrEmpty(field42))
-        field36 = (ClaimItem.Field(18).StringValue + " " + ClaimItem.Field(19).StringValue + " " + ClaimItem.Field(20).StringValue + " " + ClaimItem.Field(21).StringValue).Trim(' ');
+      if (string.IsNullOrEmpty(payToName) && !string.IsNullOrEmpty(payToAddress))
+        payToName = (ClaimItem.Field(18).StringValue + " " + ClaimItem.Field(19).StringValue + " " + ClaimItem.Field(20).StringValue + " " + ClaimItem.Field(21).StringValue).Trim(' ');
 
-      string field50 =  StringFunc.TrimString(field36, 24);
-      DrawString(field50, 26f, 1f);
-      DrawString(StringFunc.TrimString(field42, 25), 25f, 2f);
-      DrawString(StringFunc.TrimString(field47, 25), 25f, 3f);
+      DrawString(StringFunc.TrimString(payToName, 24), 26f, 1f);
+      DrawString(StringFunc.TrimString(payToAddress, 25), 25f, 2f);
+      DrawString(StringFunc.TrimString(payToCityStateZip, 25), 25f, 3f);
 
       DrawString(ClaimItem.Field(110).StringValue, 53f, 1f);
 
@@ -641,7 +640,7 @@ namespace HIPAAPrinter.templates837
 
       DrawString("0" + ClaimItem.Value(112, 1).StringValue + ClaimItem.Value(112, 3).StringValue, 77f, 2f);
 
-      bool flag = false;
+      bool searchBillingProvider = false;
       if (!string.IsNullOrEmpty(ClaimItem.Value(40, 1).StringValue))
       {
         if (ClaimItem.Value(39, 1).StringValue == "24")
@@ -653,11 +652,11 @@ namespace HIPAAPrinter.templates837
         else if (ClaimItem.Value(45, 1).Locate("EI", out index, "AL"))
           s = ClaimItem.SubValue(46, 1, index).StringValue;
         else
-          flag = true;
+          searchBillingProvider = true;
       }
       else
-        flag = true;
-      if (flag)
+        searchBillingProvider = true;
+      if (searchBillingProvider)
       {
         if (ClaimItem.Field(22).StringValue == "24")
           s = ClaimItem.Field(23).StringValue;
@@ -673,50 +672,50 @@ namespace HIPAAPrinter.templates837
 
       DrawString(StringFunc.TrimString(s, 10), 50f, 4f);
 
-      str = "MMddyy";
-      if (ClaimItem.Field(122).Locate("434", out int index5, "AL"))
+      dateFormat = "MMddyy";
+      if (ClaimItem.Field(122).Locate("434", out int statementPeriodIndex, "AL"))
       {
-        string sFormatted1 = StringFunc.Range(StringFunc.DateFormat(ClaimItem.Value(124, index5).StringValue, ClaimItem.Value(123, index5).StringValue), 1, "-");
-        if (DateTime.TryParse(sFormatted1, _engCulture, DateTimeStyles.AllowWhiteSpaces, out DateTime result))
+        string periodFrom = StringFunc.Range(StringFunc.DateFormat(ClaimItem.Value(124, statementPeriodIndex).StringValue, ClaimItem.Value(123, statementPeriodIndex).StringValue), 1, "-");
+        if (DateTime.TryParse(periodFrom, _engCulture, DateTimeStyles.AllowWhiteSpaces, out DateTime result))
         {
-          sFormatted1 = result.ToString(str, StringFunc.EngCulture);
-          DrawString(sFormatted1, 60f, 4f);
+          periodFrom = result.ToString(dateFormat, StringFunc.EngCulture);
+          DrawString(periodFrom, 60f, 4f);
         }
 
-        string sFormatted2 = StringFunc.Range(StringFunc.DateFormat(ClaimItem.Value(124, index5).StringValue, ClaimItem.Value(123, index5).StringValue), 2, "-");
-        if (DateTime.TryParse(sFormatted2, _engCulture, DateTimeStyles.AllowWhiteSpaces, out result))
+        string periodThrough = StringFunc.Range(StringFunc.DateFormat(ClaimItem.Value(124, statementPeriodIndex).StringValue, ClaimItem.Value(123, statementPeriodIndex).StringValue), 2, "-");
+        if (DateTime.TryParse(periodThrough, _engCulture, DateTimeStyles.AllowWhiteSpaces, out result))
         {
-          sFormatted2 = result.ToString(str, StringFunc.EngCulture);
-          DrawString(sFormatted2, 67f, 4f);
+          periodThrough = result.ToString(dateFormat, StringFunc.EngCulture);
+          DrawString(periodThrough, 67f, 4f);
         }
       }
-      const int num = 75;
+      const int daysLabelX = 75;
       if (!string.IsNullOrEmpty(ClaimItem.Field(200).StringValue))
       {
-        DrawLabel("Covered Days:", num, 3f, TextVPosition.Top);
+        DrawLabel("Covered Days:", daysLabelX, 3f, TextVPosition.Top);
         DrawString(ClaimItem.Field(200).StringValue, 74f, 4f);
       }
       else if (!string.IsNullOrEmpty(ClaimItem.Field(203).StringValue))
       {
-        DrawLabel("Non-Covered Days:", num, 3f, TextVPosition.Top);
+        DrawLabel("Non-Covered Days:", daysLabelX, 3f, TextVPosition.Top);
         DrawString(ClaimItem.Field(203).StringValue, 74f, 4f);
       }
       else if (!string.IsNullOrEmpty(ClaimItem.Field(201).StringValue))
       {
-        DrawLabel("COB Days:", num, 3f, TextVPosition.Top);
+        DrawLabel("COB Days:", daysLabelX, 3f, TextVPosition.Top);
         DrawString(ClaimItem.Field(201).StringValue, 74f, 4f);
       }
       else if (!string.IsNullOrEmpty(ClaimItem.Field(202).StringValue))
       {
-        DrawLabel("Lifetime Reserve", num, 3f, TextVPosition.Top);
-        DrawLabel("Days:", num, 3f, TextVPosition.Bottom);
+        DrawLabel("Lifetime Reserve", daysLabelX, 3f, TextVPosition.Top);
+        DrawLabel("Days:", daysLabelX, 3f, TextVPosition.Bottom);
         DrawString(ClaimItem.Field(202).StringValue, 74f, 4f);
       }
 
 
 
 
-      int index6;
+      int dischargeHourIndex;
       if (ClaimItem.Value(65, 1).StringValue != ClaimItem.Value(95, 1).StringValue)
         DrawString(StringFunc.TrimString(ClaimItem.Value(95, 1).StringValue, 19), 11f, 5f);
       s = (ClaimItem.Value(90, 1).StringValue + " " + ClaimItem.Value(91, 1).StringValue + " " + ClaimItem.Value(92, 1).StringValue + " " + ClaimItem.Value(93, 1).StringValue).Trim();
@@ -730,57 +729,57 @@ namespace HIPAAPrinter.templates837
       DrawString(ClaimItem.SubValue(99, 1, 2).StringValue, 79f, 6f);
       DrawString(ClaimItem.Oconv("D4/", 102).Replace("/", ""), 0f, 8f);
       DrawString(ClaimItem.Field(103).StringValue, 10f, 8f);
-      if (ClaimItem.Field(122).Locate("435", out int index7, "AL"))
+      if (ClaimItem.Field(122).Locate("435", out int admissionIndex, "AL"))
       {
-        s = StringFunc.Range(StringFunc.DateFormat(ClaimItem.Value(124, index7).StringValue, ClaimItem.Value(123, index7).StringValue), 1, "-");
+        s = StringFunc.Range(StringFunc.DateFormat(ClaimItem.Value(124, admissionIndex).StringValue, ClaimItem.Value(123, admissionIndex).StringValue), 1, "-");
         if (DateTime.TryParse(s, _engCulture, DateTimeStyles.AllowWhiteSpaces, out DateTime result))
         {
-          s = result.ToString(str, StringFunc.EngCulture);
+          s = result.ToString(dateFormat, StringFunc.EngCulture);
           DrawString(s, _dataFont, 12f, 8f, 0.0f);
         }
 
-        s = StringFunc.Range(StringFunc.DateFormat(ClaimItem.Value(124, index7).StringValue, ClaimItem.Value(123, index7).StringValue), 2, "-");
+        s = StringFunc.Range(StringFunc.DateFormat(ClaimItem.Value(124, admissionIndex).StringValue, ClaimItem.Value(123, admissionIndex).StringValue), 2, "-");
         if (s.Length > 2)
           DrawString(s.Substring(0, 2), _dataFont, 18.5f, 8f, 0.0f);
       }
       DrawString(ClaimItem.Field(125).StringValue, _dataFont, 21f, 8f, 0.0f);
       DrawString(ClaimItem.Field(126).StringValue, _dataFont, 24.5f, 8f, 0.0f);
-      if (ClaimItem.Field(122).Locate("096", out index6, "AL"))
+      if (ClaimItem.Field(122).Locate("096", out dischargeHourIndex, "AL"))
       {
-        s = StringFunc.DateFormat(ClaimItem.Value(124, index6).StringValue, ClaimItem.Value(123, index6).StringValue);
+        s = StringFunc.DateFormat(ClaimItem.Value(124, dischargeHourIndex).StringValue, ClaimItem.Value(123, dischargeHourIndex).StringValue);
         if (s.Length > 2)
           DrawString(s.Substring(0, 2), 27f, 8f);
       }
       DrawString(ClaimItem.Field(127).StringValue, 30f, 8f);
 
-      for (int index8 = 0; index8 < ClaimItem.Field(196).count; ++index8)
+      for (int conditionIndex = 0; conditionIndex < ClaimItem.Field(196).count; ++conditionIndex)
       {
-        if (index8 == 11)
+        if (conditionIndex == 11)
           break;
-        DrawString(ClaimItem.Value(196, index8 + 1).StringValue, 33 + index8 * 3, 8f);
+        DrawString(ClaimItem.Value(196, conditionIndex + 1).StringValue, 33 + conditionIndex * 3, 8f);
       }
       DrawString(ClaimItem.Value(118, 4).StringValue, 66f, 8f);
 
-      for (int index9 = 0; index9 <= 1; ++index9)
+      for (int occurrenceRow = 0; occurrenceRow <= 1; ++occurrenceRow)
       {
-        for (int index10 = 0; index10 <= 3; ++index10)
+        for (int occurrenceColumn = 0; occurrenceColumn <= 3; ++occurrenceColumn)
         {
-          int num1 = index10 * 10;
-          int num2 = index10 + 1 + index9 * 4;
-          DrawString(ClaimItem.Value(192, num2).StringValue, num1, 10 + index9);
-          DrawString(ClaimItem.Oconv("D2/", 193, num2).Replace("/", ""), 3 + num1, 10 + index9);
+          int columnX = occurrenceColumn * 10;
+          int occurrenceIndex = occurrenceColumn + 1 + occurrenceRow * 4;
+          DrawString(ClaimItem.Value(192, occurrenceIndex).StringValue, columnX, 10 + occurrenceRow);
+          DrawString(ClaimItem.Oconv("D2/", 193, occurrenceIndex).Replace("/", ""), 3 + columnX, 10 + occurrenceRow);
         }
       }
 
-      for (int index11 = 1; index11 <= ClaimItem.Field(189).count; ++index11)
+      for (int spanIndex = 1; spanIndex <= ClaimItem.Field(189).count; ++spanIndex)
       {
-        if (index11 > 4)
+        if (spanIndex > 4)
           break;
-        int spanOffset = index11 % 2 == 0 ? 17 : 0;
-        int index12 = 10 + index11 / 3;
-        DrawString(ClaimItem.Value(189, index11).StringValue, 40 + spanOffset, index12);
-        DrawString(ClaimItem.Oconv("D2/", 190, index11).Replace("/", ""), 43 + spanOffset, index12);
-        DrawString(ClaimItem.Oconv("D2/", 191, index11).Replace("/", ""), 50 + spanOffset, index12);
+        int spanOffset = spanIndex % 2 == 0 ? 17 : 0;
+        int spanRow = 10 + spanIndex / 3;
+        DrawString(ClaimItem.Value(189, spanIndex).StringValue, 40 + spanOffset, spanRow);
+        DrawString(ClaimItem.Oconv("D2/", 190, spanIndex).Replace("/", ""), 43 + spanOffset, spanRow);
+        DrawString(ClaimItem.Oconv("D2/", 191, spanIndex).Replace("/", ""), 50 + spanOffset, spanRow);
       }
 
       if (!string.IsNullOrEmpty(ClaimItem.Field(266).StringValue))
@@ -803,186 +802,185 @@ namespace HIPAAPrinter.templates837
         DrawString(StringFunc.TrimString(s, 42), 0f, 14f);
       }
 
-      int index13;
-      int index14;
-      for (index13 = 0; index13 <= 3; ++index13)
+      int payerIndex = 0;
+      int qualifierIndex;
+      for (int row = 0; row <= 3; ++row)
       {
-        for (index14 = 0; index14 <= 2; ++index14)
+        for (int column = 0; column <= 2; ++column)
         {
-          int index15 = index13 * 3 + index14 + 1;
-          DrawString(ClaimItem.Value(194, index15).StringValue, 43 + index14 * 13, 13 + index13);
-          s = ClaimItem.Oconv("MR2", 195, index15);
-          DrawString(SumWithoutDot(s), NumRectangle(46 + index14 * 13, 13 + index13, 10f, 1f), formatNum);
+          int valueCodeIndex = row * 3 + column + 1;
+          DrawString(ClaimItem.Value(194, valueCodeIndex).StringValue, 43 + column * 13, 13 + row);
+          s = ClaimItem.Oconv("MR2", 195, valueCodeIndex);
+          DrawString(SumWithoutDot(s), NumRectangle(46 + column * 13, 13 + row, 10f, 1f), formatNum);
         }
       }
 
-      Font font = _dataFont;
-      int index16 = 0;
-      string[] strArray = new string[4]{"P", "S", "T", ""};
-      var intList = new List<int>();
+      int sequenceIndex = 0;
+      string[] payerSequences = new string[4]{"P", "S", "T", ""};
+      var printedPayers = new List<int>();
 
-      for (int index17 = 1; index17 <= 3; ++index17)
+      for (int payerLine = 1; payerLine <= 3; ++payerLine)
       {
-        if (ClaimItem.Field(50).count < index17)
+        if (ClaimItem.Field(50).count < payerLine)
           break;
 
-        int pageTemp = 41 + index17;
-        bool flag2 = false;
-        while (!flag2)
+        int lineY = 41 + payerLine;
+        bool payerFound = false;
+        while (!payerFound)
         {
-          int index18 = 1;
-          while (index18 <= ClaimItem.Field(50).count)
+          int candidate = 1;
+          while (candidate <= ClaimItem.Field(50).count)
           {
-            if (!intList.Contains(index18))
+            if (!printedPayers.Contains(candidate))
             {
-              if (string.IsNullOrEmpty(strArray[index16]) || ClaimItem.Value(50, index18).StringValue == strArray[index16])
+              if (string.IsNullOrEmpty(payerSequences[sequenceIndex]) || ClaimItem.Value(50, candidate).StringValue == payerSequences[sequenceIndex])
               {
-                index13 = index18;
-                intList.Add(index18);
-                flag2 = true;
+                payerIndex = candidate;
+                printedPayers.Add(candidate);
+                payerFound = true;
                 break;
               }
             }
-            ++index18;
+            ++candidate;
           }
-          if (!flag2)
+          if (!payerFound)
           {
-            ++index16;
-            if (index16 > 3)
+            ++sequenceIndex;
+            if (sequenceIndex > 3)
               break;
           }
         }
-        if (!flag2)
+        if (!payerFound)
           break;
 
-        s = ClaimItem.Value(80, index13).StringValue;
-        DrawString(StringFunc.TrimString(s, 23), 0f, pageTemp);
-        DrawString(StringFunc.TrimString(ClaimItem.Value(82, index13).StringValue, 15), 23f, pageTemp);
-        DrawString(ClaimItem.Value(116, index13).StringValue, 38f, pageTemp);
-        DrawString(ClaimItem.Value(115, index13).StringValue, 41f, pageTemp);
+        s = ClaimItem.Value(80, payerIndex).StringValue;
+        DrawString(StringFunc.TrimString(s, 23), 0f, lineY);
+        DrawString(StringFunc.TrimString(ClaimItem.Value(82, payerIndex).StringValue, 15), 23f, lineY);
+        DrawString(ClaimItem.Value(116, payerIndex).StringValue, 38f, lineY);
+        DrawString(ClaimItem.Value(115, payerIndex).StringValue, 41f, lineY);
 
         s = "";
         if (useCalculatedValues)
         {
-          if (index13 == 1)
+          if (payerIndex == 1)
           {
-            if (ClaimItem.Field(132).Locate("F5", out index14, "AL"))
+            if (ClaimItem.Field(132).Locate("F5", out qualifierIndex, "AL"))
               s = DynamicArray.OconvStr(_medClaim.PatientPaid.ToString(_engCulture), "MR2");
           }
-          else if (index13 == 2 && _medClaim.Payers >= index13)
+          else if (payerIndex == 2 && _medClaim.Payers >= payerIndex)
             s = DynamicArray.OconvStr(_medClaim.PayersPayment(1).ToString(_engCulture), "MR2");
-          else if (index13 == 3 && _medClaim.Payers >= index13)
+          else if (payerIndex == 3 && _medClaim.Payers >= payerIndex)
             s = DynamicArray.OconvStr(_medClaim.PayersPayment(2).ToString(_engCulture), "MR2");
-          DrawString(SumWithoutDot(s), NumRectangle(43f, pageTemp, 10f, 1f), formatNum);
+          DrawString(SumWithoutDot(s), NumRectangle(43f, lineY, 10f, 1f), formatNum);
         }
 
-        if (index13 == 1)
+        if (payerIndex == 1)
         {
           if (useCalculatedValues)
             s = DynamicArray.OconvStr(_medClaim.Benefit.ToString(_engCulture), "MR2");
           else
           {
-            if (ClaimItem.Field(132).Locate("C5", out index14, "AL"))
-              s = ClaimItem.Oconv("MR2", 133, index14);
+            if (ClaimItem.Field(132).Locate("C5", out qualifierIndex, "AL"))
+              s = ClaimItem.Oconv("MR2", 133, qualifierIndex);
             else
               s = ClaimItem.Oconv("MR2", 111);
           }
         }
         else
         {
-          if (ClaimItem.Value(284, index13).Locate("EAF", out index14, "AL"))
-            s = ClaimItem.Oconv("MR2", 285, index13, index14);
+          if (ClaimItem.Value(284, payerIndex).Locate("EAF", out qualifierIndex, "AL"))
+            s = ClaimItem.Oconv("MR2", 285, payerIndex, qualifierIndex);
         }
 
         if (!string.IsNullOrEmpty(s))
         {
           if (PageNumber == MaxPage)
-            DrawString(SumWithoutDot(s), NumRectangle(53f, pageTemp, 11f, 1f), formatNum);
+            DrawString(SumWithoutDot(s), NumRectangle(53f, lineY, 11f, 1f), formatNum);
         }
 
-        string field60 = ClaimItem.Value(60, index13).StringValue + " " + ClaimItem.Value(61, index13).StringValue + " " + ClaimItem.Value(62, index13).StringValue + " " + ClaimItem.Value(63, index13).StringValue;
-        if (field60.Trim() == ",")
-          field60 = "";
+        string insuredName = ClaimItem.Value(60, payerIndex).StringValue + " " + ClaimItem.Value(61, payerIndex).StringValue + " " + ClaimItem.Value(62, payerIndex).StringValue + " " + ClaimItem.Value(63, payerIndex).StringValue;
+        if (insuredName.Trim() == ",")
+          insuredName = "";
 
-        pageTemp += 4;
-        DrawString(StringFunc.TrimString(field60, 26), 0f, pageTemp);
-        DrawString(ClaimItem.Value(54, index13).StringValue, 26f, pageTemp);
-        DrawString(StringFunc.TrimString(ClaimItem.Value(65, index13).StringValue, 20), 29f, pageTemp); 
-        DrawString(StringFunc.TrimString(ClaimItem.Value(52, index13).StringValue, 15), font, 49f, pageTemp, 0.0f);
-        DrawString(StringFunc.TrimString(ClaimItem.Value(51, index13).StringValue, 18), 64f, pageTemp);
+        lineY += 4;
+        DrawString(StringFunc.TrimString(insuredName, 26), 0f, lineY);
+        DrawString(ClaimItem.Value(54, payerIndex).StringValue, 26f, lineY);
+        DrawString(StringFunc.TrimString(ClaimItem.Value(65, payerIndex).StringValue, 20), 29f, lineY); 
+        DrawString(StringFunc.TrimString(ClaimItem.Value(52, payerIndex).StringValue, 15), _dataFont, 49f, lineY, 0.0f);
+        DrawString(StringFunc.TrimString(ClaimItem.Value(51, payerIndex).StringValue, 18), 64f, lineY);
 
-        pageTemp += 4;
-        if (index13 == 1)
+        lineY += 4;
+        if (payerIndex == 1)
         {
-          if (ClaimItem.Field(134).Locate("G1", out index14, "AL"))
-            DrawString(StringFunc.TrimString(ClaimItem.Value(135, index14).StringValue, 31), 0f, pageTemp);
-          if (ClaimItem.Field(134).Locate("F8", out index14, "AL"))
-            DrawString(StringFunc.TrimString(ClaimItem.Value(135, index14).StringValue, 28), 31f, pageTemp);
+          if (ClaimItem.Field(134).Locate("G1", out qualifierIndex, "AL"))
+            DrawString(StringFunc.TrimString(ClaimItem.Value(135, qualifierIndex).StringValue, 31), 0f, lineY);
+          if (ClaimItem.Field(134).Locate("F8", out qualifierIndex, "AL"))
+            DrawString(StringFunc.TrimString(ClaimItem.Value(135, qualifierIndex).StringValue, 28), 31f, lineY);
         }
         else
         {
-          if (ClaimItem.Value(87, index13).Locate("G1", out index14, "AL"))
-            DrawString(StringFunc.TrimString(ClaimItem.SubValue(88, index13, index14).StringValue, 31), 0f, pageTemp);
-          if (ClaimItem.Value(87, index13).Locate("F8", out index14, "AL"))
-            DrawString(StringFunc.TrimString(ClaimItem.SubValue(88, index13, index14).StringValue, 28), 31f, pageTemp);
+          if (ClaimItem.Value(87, payerIndex).Locate("G1", out qualifierIndex, "AL"))
+            DrawString(StringFunc.TrimString(ClaimItem.SubValue(88, payerIndex, qualifierIndex).StringValue, 31), 0f, lineY);
+          if (ClaimItem.Value(87, payerIndex).Locate("F8", out qualifierIndex, "AL"))
+            DrawString(StringFunc.TrimString(ClaimItem.SubValue(88, payerIndex, qualifierIndex).StringValue, 28), 31f, lineY);
         }
       }
 
-      int num3 = !(string.IsNullOrEmpty(ClaimItem.Value(35, 1).StringValue) || ClaimItem.Value(17, 1).StringValue != "PT") ? 17 : 0;
-      if (ClaimItem.Field(22 + num3).StringValue == "XX")
-        DrawString(StringFunc.TrimString(ClaimItem.Field(23 + num3).StringValue, 15), 67f, 41f);
-      else if (!string.IsNullOrEmpty(ClaimItem.Field(23 + num3).StringValue))
+      int payToOffset = !(string.IsNullOrEmpty(ClaimItem.Value(35, 1).StringValue) || ClaimItem.Value(17, 1).StringValue != "PT") ? 17 : 0;
+      if (ClaimItem.Field(22 + payToOffset).StringValue == "XX")
+        DrawString(StringFunc.TrimString(ClaimItem.Field(23 + payToOffset).StringValue, 15), 67f, 41f);
+      else if (!string.IsNullOrEmpty(ClaimItem.Field(23 + payToOffset).StringValue))
       {
-        if (!string.IsNullOrEmpty(ClaimItem.Field(22 + num3).StringValue))
-          DrawString("(" + ClaimItem.Field(22 + num3).StringValue + ") " + ClaimItem.Field(23 + num3).StringValue, 67f, 41f);
+        if (!string.IsNullOrEmpty(ClaimItem.Field(22 + payToOffset).StringValue))
+          DrawString("(" + ClaimItem.Field(22 + payToOffset).StringValue + ") " + ClaimItem.Field(23 + payToOffset).StringValue, 67f, 41f);
         else
-          DrawString(ClaimItem.Field(23 + num3).StringValue, 67f, 41f);
-        for (int index19 = 1; index19 <= ClaimItem.Field(28 + num3).count && index19 != 3; ++index19)
+          DrawString(ClaimItem.Field(23 + payToOffset).StringValue, 67f, 41f);
+        for (int otherIdIndex = 1; otherIdIndex <= ClaimItem.Field(28 + payToOffset).count && otherIdIndex != 3; ++otherIdIndex)
         {
-          if (!string.IsNullOrEmpty(ClaimItem.Value(28 + num3, index19).StringValue))
-            DrawString("(" + ClaimItem.Value(28 + num3, index19).StringValue + ") " + ClaimItem.Value(29 + num3, index19).StringValue, 67f, 41 + index19);
+          if (!string.IsNullOrEmpty(ClaimItem.Value(28 + payToOffset, otherIdIndex).StringValue))
+            DrawString("(" + ClaimItem.Value(28 + payToOffset, otherIdIndex).StringValue + ") " + ClaimItem.Value(29 + payToOffset, otherIdIndex).StringValue, 67f, 41 + otherIdIndex);
           else
-            DrawString(ClaimItem.Value(29 + num3, index19).StringValue, 67f, 41 + index19);
+            DrawString(ClaimItem.Value(29 + payToOffset, otherIdIndex).StringValue, 67f, 41 + otherIdIndex);
         }
       }
 
-      str = ClaimItem.Value(180, 1).StringValue.Replace(".", "");
-      if (!string.IsNullOrEmpty(str))
+      string principalDiagnosis = ClaimItem.Value(180, 1).StringValue.Replace(".", "");
+      if (!string.IsNullOrEmpty(principalDiagnosis))
       {
-        string s1;
-        string str2 = ClaimItem.Value(180, 3).StringValue;
-        if (string.IsNullOrEmpty(str2))
-          s1 = "9";
+        string dxVersionQualifier;
+        string dxCodeType = ClaimItem.Value(180, 3).StringValue;
+        if (string.IsNullOrEmpty(dxCodeType))
+          dxVersionQualifier = "9";
         else
-          s1 = !str2.Contains("A") ? "9" : "0";
-        DrawString(s1, 0f, 54f);
-        DrawString(str, 1f, 53f);
+          dxVersionQualifier = !dxCodeType.Contains("A") ? "9" : "0";
+        DrawString(dxVersionQualifier, 0f, 54f);
+        DrawString(principalDiagnosis, 1f, 53f);
       }
 
       if (!string.IsNullOrEmpty(ClaimItem.Value(180, 2).StringValue))
         DrawString(ClaimItem.Value(180, 2).StringValue, 7.9f, 53f);
 
-      index3 = ClaimItem.Field(184).count;
-      for (int index20 = 1; index20 <= 8; ++index20)
+      int codeCount = ClaimItem.Field(184).count;
+      for (int diagnosisIndex = 1; diagnosisIndex <= 8; ++diagnosisIndex)
       {
-        if (index20 <= index3)
+        if (diagnosisIndex <= codeCount)
         {
-          DrawString(ClaimItem.SubValue(184, index20, 1).StringValue.Replace(".", ""), 1 + index20 * 8, 53f);
-          if (!string.IsNullOrEmpty(ClaimItem.SubValue(184, index20, 2).StringValue))
-            DrawString(ClaimItem.SubValue(184, index20, 2).StringValue, 7.9f + index20 * 8, 53f);
+          DrawString(ClaimItem.SubValue(184, diagnosisIndex, 1).StringValue.Replace(".", ""), 1 + diagnosisIndex * 8, 53f);
+          if (!string.IsNullOrEmpty(ClaimItem.SubValue(184, diagnosisIndex, 2).StringValue))
+            DrawString(ClaimItem.SubValue(184, diagnosisIndex, 2).StringValue, 7.9f + diagnosisIndex * 8, 53f);
         }
         else
           break;
       }
 
-      for (int index21 = 9; index21 <= 17; ++index21)
+      for (int diagnosisIndex = 9; diagnosisIndex <= 17; ++diagnosisIndex)
       {
-        if (index21 <= index3)
+        if (diagnosisIndex <= codeCount)
         {
-          int index22 = index21 - 9;
-          DrawString(ClaimItem.SubValue(184, index21, 1).StringValue.Replace(".", ""), 1 + index22 * 8, 54f);
-          if (!string.IsNullOrEmpty(ClaimItem.SubValue(184, index21, 2).StringValue))
-            DrawString(ClaimItem.SubValue(184, index21, 2).StringValue, 7.9f + index22 * 8, 54f);
+          int column = diagnosisIndex - 9;
+          DrawString(ClaimItem.SubValue(184, diagnosisIndex, 1).StringValue.Replace(".", ""), 1 + column * 8, 54f);
+          if (!string.IsNullOrEmpty(ClaimItem.SubValue(184, diagnosisIndex, 2).StringValue))
+            DrawString(ClaimItem.SubValue(184, diagnosisIndex, 2).StringValue, 7.9f + column * 8, 54f);
         }
         else
           break;
@@ -991,13 +989,13 @@ namespace HIPAAPrinter.templates837
       if (!string.IsNullOrEmpty(ClaimItem.SubValue(181, 1, 2).StringValue))
         DrawString(ClaimItem.SubValue(181, 1, 1).StringValue.Replace(".", ""), 4f, 55f);
 
-      index3 = ClaimItem.Field(181).count;
-      for (int index23 = 2; index23 <= 4; ++index23)
+      codeCount = ClaimItem.Field(181).count;
+      for (int reasonIndex = 2; reasonIndex <= 4; ++reasonIndex)
       {
-        if (index23 <= index3)
+        if (reasonIndex <= codeCount)
         {
-          if (!string.IsNullOrEmpty(ClaimItem.SubValue(181, index23, 2).StringValue))
-            DrawString(ClaimItem.SubValue(181, index23, 1).StringValue.Replace(".", ""), 16 + 7 * (index23 - 2), 55f);
+          if (!string.IsNullOrEmpty(ClaimItem.SubValue(181, reasonIndex, 2).StringValue))
+            DrawString(ClaimItem.SubValue(181, reasonIndex, 1).StringValue.Replace(".", ""), 16 + 7 * (reasonIndex - 2), 55f);
         }
         else
           break;
@@ -1005,60 +1003,59 @@ namespace HIPAAPrinter.templates837
 
       DrawString(ClaimItem.Field(183).StringValue, 41f, 55f);
 
-      index3 = ClaimItem.Field(182).count;
-      for (int index24 = 1; index24 <= 3; ++index24)
+      codeCount = ClaimItem.Field(182).count;
+      for (int causeIndex = 1; causeIndex <= 3; ++causeIndex)
       {
-        if (index24 <= index3)
+        if (causeIndex <= codeCount)
         {
-          DrawString(ClaimItem.SubValue(182, index24, 1).StringValue.Replace(".", ""), 48 + (index24 - 1) * 8, 55f);
-          if (!string.IsNullOrEmpty(ClaimItem.SubValue(182, index24, 2).StringValue))
-            DrawString(ClaimItem.SubValue(182, index24, 2).StringValue, 54.8f + (index24 - 1) * 8, 55f);
+          DrawString(ClaimItem.SubValue(182, causeIndex, 1).StringValue.Replace(".", ""), 48 + (causeIndex - 1) * 8, 55f);
+          if (!string.IsNullOrEmpty(ClaimItem.SubValue(182, causeIndex, 2).StringValue))
+            DrawString(ClaimItem.SubValue(182, causeIndex, 2).StringValue, 54.8f + (causeIndex - 1) * 8, 55f);
         }
         else
           break;
       }
 
-      for (int index25 = 0; index25 <= 1; ++index25)
+      for (int procedureRow = 0; procedureRow <= 1; ++procedureRow)
       {
-        for (int index26 = 0; index26 <= 2; ++index26)
+        for (int procedureColumn = 0; procedureColumn <= 2; ++procedureColumn)
         {
-          if (index26 == 0 && index25 == 0)
+          if (procedureColumn == 0 && procedureRow == 0)
           {
             DrawString(ClaimItem.SubValue(185, 1, 1).StringValue, 0f, 57f);
             DrawString(StringFunc.DateFormat(ClaimItem.SubValue(186, 1, 1).StringValue, "D8->D6").Replace("/", ""), 8f, 57f);
           }
           else
           {
-            int num4 = index26 * 15;
-            DrawString(ClaimItem.SubValue(187, index26 + 3 * index25, 1).StringValue, num4, 57 + index25 * 2);
-            DrawString(StringFunc.DateFormat(ClaimItem.SubValue(188, index26 + 3 * index25, 1).StringValue, "D8->D6").Replace("/", ""), 8 + num4, 57 + index25 * 2);
+            int columnX = procedureColumn * 15;
+            DrawString(ClaimItem.SubValue(187, procedureColumn + 3 * procedureRow, 1).StringValue, columnX, 57 + procedureRow * 2);
+            DrawString(StringFunc.DateFormat(ClaimItem.SubValue(188, procedureColumn + 3 * procedureRow, 1).StringValue, "D8->D6").Replace("/", ""), 8 + columnX, 57 + procedureRow * 2);
           }
         }
       }
 
-      if (ClaimItem.Value(220, 1).Locate("71", out index13, "AL"))
-        DrawProvider(ClaimItem, index13, 56);
-      if (ClaimItem.Value(220, 1).Locate("72", out index13, "AL"))
-        DrawProvider(ClaimItem, index13, 58);
-      if (ClaimItem.Value(220, 1).Locate("73", out index13, "AL") || ClaimItem.Value(220, 1).Locate("ZZ", out index13, "AL"))
-        DrawProvider(ClaimItem, index13, 60);
+      if (ClaimItem.Value(220, 1).Locate("71", out int providerIndex, "AL"))
+        DrawProvider(ClaimItem, providerIndex, 56);
+      if (ClaimItem.Value(220, 1).Locate("72", out providerIndex, "AL"))
+        DrawProvider(ClaimItem, providerIndex, 58);
+      if (ClaimItem.Value(220, 1).Locate("73", out providerIndex, "AL") || ClaimItem.Value(220, 1).Locate("ZZ", out providerIndex, "AL"))
+        DrawProvider(ClaimItem, providerIndex, 60);
 
       if (!string.IsNullOrEmpty(ClaimItem.Field(136).StringValue))
       {
         s = "";
         int count = ClaimItem.Field(136).count;
-        for (int index27 = 1; index27 <= count && index27 <= 4; ++index27)
+        for (int remarkIndex = 1; remarkIndex <= count && remarkIndex <= 4; ++remarkIndex)
         {
-          s = s + index27.ToString() + " " + ClaimItem.SubValue(136, index27, 1).StringValue + ": " + ClaimItem.SubValue(136, index27, 2).StringValue;
-          if (index27 < count && index27 != 4)
+          s = s + remarkIndex.ToString() + " " + ClaimItem.SubValue(136, remarkIndex, 1).StringValue + ": " + ClaimItem.SubValue(136, remarkIndex, 2).StringValue;
+          if (remarkIndex < count && remarkIndex != 4)
             s += "***";
         }
-        for (int index28 = 0; !string.IsNullOrEmpty(s); ++index28)
+        for (int remarkLine = 0; !string.IsNullOrEmpty(s); ++remarkLine)
         {
-          int lenSrc = index28 == 0 ? 19 : 24;
-          string str3 = StringFunc.TrimString(s, lenSrc);
-          DrawString(str3, index28 == 0 ? 5 : 0, 60 + index28);
-          if (index28 == 3)
+          int lenSrc = remarkLine == 0 ? 19 : 24;
+          DrawString(StringFunc.TrimString(s, lenSrc), remarkLine == 0 ? 5 : 0, 60 + remarkLine);
+          if (remarkLine == 3)
             break;
           s = s.Length > lenSrc ? s.Substring(lenSrc) : "";
         }
@@ -1066,8 +1063,8 @@ namespace HIPAAPrinter.templates837
 
       DrawString(PageNumber.ToString(_engCulture), NumRectangle(9f, 40f, 3f, 1f), formatNum);
       DrawString(MaxPage.ToString(_engCulture), NumRectangle(15f, 40f, 3f, 1f), formatNum);
-      if (DateTime.TryParse(ClaimItem.Oconv("D4/", 3, 1), _engCulture, DateTimeStyles.AllowWhiteSpaces, out DateTime result1))
-        DrawString(result1.ToString("MM/dd/yy"), 34f, 40f);
+      if (DateTime.TryParse(ClaimItem.Oconv("D4/", 3, 1), _engCulture, DateTimeStyles.AllowWhiteSpaces, out DateTime creationDate))
+        DrawString(creationDate.ToString("MM/dd/yy"), 34f, 40f);
       else
         DrawString(ClaimItem.Oconv("D4/", 3, 1), 34f, 40f);
       if (PageNumber == MaxPage)
@@ -1085,23 +1082,23 @@ namespace HIPAAPrinter.templates837
 
     }
 
-    public void DrawProvider(DynamicArray ClaimItem, int pintTemp, int firstLine)
+    public void DrawProvider(DynamicArray ClaimItem, int providerIndex, int firstLine)
     {
-      int num = firstLine + 1;
-      if (ClaimItem.TextValue(221, 1, pintTemp, 7).StringValue == "XX")
+      int nameLine = firstLine + 1;
+      if (ClaimItem.TextValue(221, 1, providerIndex, 7).StringValue == "XX")
       {
-        DrawString(StringFunc.TrimString(ClaimItem.TextValue(221, 1, pintTemp, 8).StringValue, 11), 58f, firstLine);
-        DrawString(StringFunc.TrimString(ClaimItem.TextValue(227, 1, pintTemp, 1).StringValue, 2), 70.8f, firstLine);
-        DrawString(StringFunc.TrimString(ClaimItem.TextValue(228, 1, pintTemp, 1).StringValue, 9), 73f, firstLine);
+        DrawString(StringFunc.TrimString(ClaimItem.TextValue(221, 1, providerIndex, 8).StringValue, 11), 58f, firstLine);
+        DrawString(StringFunc.TrimString(ClaimItem.TextValue(227, 1, providerIndex, 1).StringValue, 2), 70.8f, firstLine);
+        DrawString(StringFunc.TrimString(ClaimItem.TextValue(228, 1, providerIndex, 1).StringValue, 9), 73f, firstLine);
       }
       else
       {
-        DrawString(StringFunc.TrimString(ClaimItem.TextValue(221, 1, pintTemp, 7).StringValue, 2), 70.8f, firstLine);
-        DrawString(StringFunc.TrimString(ClaimItem.TextValue(221, 1, pintTemp, 8).StringValue, 9), 73f, firstLine);
+        DrawString(StringFunc.TrimString(ClaimItem.TextValue(221, 1, providerIndex, 7).StringValue, 2), 70.8f, firstLine);
+        DrawString(StringFunc.TrimString(ClaimItem.TextValue(221, 1, providerIndex, 8).StringValue, 9), 73f, firstLine);
       }
-      DrawString(StringFunc.TrimString(ClaimItem.TextValue(221, 1, pintTemp, 2).StringValue, 16), 52f, num);
-      string s = (ClaimItem.TextValue(221, 1, pintTemp, 3).StringValue + " " + ClaimItem.TextValue(221, 1, pintTemp, 4).StringValue + " " + ClaimItem.TextValue(221, 1, pintTemp, 6).StringValue).Trim();
-      DrawString(StringFunc.TrimString(s, 12), _dataFont, 70f, num, 0.0f);
+      DrawString(StringFunc.TrimString(ClaimItem.TextValue(221, 1, providerIndex, 2).StringValue, 16), 52f, nameLine);
+      string s = (ClaimItem.TextValue(221, 1, providerIndex, 3).StringValue + " " + ClaimItem.TextValue(221, 1, providerIndex, 4).StringValue + " " + ClaimItem.TextValue(221, 1, providerIndex, 6).StringValue).Trim();
+      DrawString(StringFunc.TrimString(s, 12), _dataFont, 70f, nameLine, 0.0f);
     }
 
     public override void ExtractDetail(DynamicArray ClaimItem, int detailNumber)
