@@ -44,13 +44,13 @@ namespace HIPAAPrinter.templates837
       _cellWidth = 2.5f;
       _pageLeftMargin = 2f * _cellWidth;
       const float scale = 3.4f;
-      LabelFont = PrintForms.Arial.CreateFont((float)(5f * scale), FontStyle.Regular);
-      LabelFontNarrow = PrintForms.ArialNarrow.CreateFont((float)(5f * scale), FontStyle.Regular);
-      MicroFont = PrintForms.Arial.CreateFont((float)(4f * scale), FontStyle.Bold);
-      MiniFontNarrow = PrintForms.ArialNarrow.CreateFont((float)(4.7f * scale), FontStyle.Regular);
-      SummaryFont = PrintForms.Arial.CreateFont((float)(8.5f * scale), FontStyle.BoldItalic);
-      _dataFont = PrintForms.CourierNew.CreateFont((float)(11.2f * scale), FontStyle.Bold);
-      DataFontMicro = PrintForms.CourierNew.CreateFont((float)(6.5f * scale), FontStyle.Bold);
+      LabelFont = PrintForms.Arial.CreateFont(5f * scale, FontStyle.Regular);
+      LabelFontNarrow = PrintForms.ArialNarrow.CreateFont(5f * scale, FontStyle.Regular);
+      MicroFont = PrintForms.Arial.CreateFont(4f * scale, FontStyle.Bold);
+      MiniFontNarrow = PrintForms.ArialNarrow.CreateFont(4.7f * scale, FontStyle.Regular);
+      SummaryFont = PrintForms.Arial.CreateFont(8.5f * scale, FontStyle.BoldItalic);
+      _dataFont = PrintForms.CourierNew.CreateFont(11.2f * scale, FontStyle.Bold);
+      DataFontMicro = PrintForms.CourierNew.CreateFont(6.5f * scale, FontStyle.Bold);
       PreparePens();
       nLinesPerPage = 22;
     }
@@ -164,9 +164,7 @@ namespace HIPAAPrinter.templates837
       InfoBox(50f, 1f, 3f, 1f, "3a PAT.", "CNTL #", pFont: LabelFontNarrow);
       InfoBox(53f, 1f, 24f, 1f);
 
-      const string fColor = "4   TYPE";
-      const string lColor = "   OF BILL";
-      InfoBox(77f, 1f, 5f, 1f, fColor, lColor, true);
+      InfoBox(77f, 1f, 5f, 1f, "4   TYPE", "   OF BILL", true);
       FillRectangle(50f, 2f, 27f, 1f);
       InfoBox(50f, 2f, 3f, 1f, "3b MED.", "REC. #", pFont: LabelFontNarrow);
       InfoBox(53f, 2f, 24f, 1f);
@@ -389,10 +387,10 @@ namespace HIPAAPrinter.templates837
       float x = -0.6f;
       for (int nRow1 = 42; nRow1 <= 44; nRow1++)
       {
-        string num = Convert.ToChar(23 + nRow1).ToString(_engCulture);
+        string letter = Convert.ToChar(23 + nRow1).ToString(_engCulture);
 
-        DrawLabel(num, MicroFont, x, nRow1);
-        DrawLabel(num, MicroFont, 82f, nRow1);
+        DrawLabel(letter, MicroFont, x, nRow1);
+        DrawLabel(letter, MicroFont, 82f, nRow1);
       }
 
       InfoBox(0f, 42f, 23f, 3f);
@@ -417,10 +415,10 @@ namespace HIPAAPrinter.templates837
       x = -0.6f;
       for (int nRow2 = 46; nRow2 <= 48; nRow2++)
       {
-        string num = Convert.ToChar(19 + nRow2).ToString(_engCulture);
+        string letter = Convert.ToChar(19 + nRow2).ToString(_engCulture);
 
-        DrawLabel(num, MicroFont, x, nRow2);
-        DrawLabel(num, MicroFont, 82f, nRow2);
+        DrawLabel(letter, MicroFont, x, nRow2);
+        DrawLabel(letter, MicroFont, 82f, nRow2);
       }
 
       InfoBox(0f, 46f, 26f, 3f);
@@ -434,10 +432,10 @@ namespace HIPAAPrinter.templates837
       x = -0.6f;
       for (int nRow3 = 50; nRow3 <= 52; nRow3++)
       {
-        string num = Convert.ToChar(15 + nRow3).ToString(_engCulture);
+        string letter = Convert.ToChar(15 + nRow3).ToString(_engCulture);
 
-        DrawLabel(num, MicroFont, x, nRow3);
-        DrawLabel(num, MicroFont, 82f, nRow3);
+        DrawLabel(letter, MicroFont, x, nRow3);
+        DrawLabel(letter, MicroFont, 82f, nRow3);
       }
 
       InfoBox(0f, 50f, 31f, 3f);
