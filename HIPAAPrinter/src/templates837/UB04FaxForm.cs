@@ -1101,7 +1101,7 @@ namespace HIPAAPrinter.templates837
 
     public override void ExtractDetail(DynamicArray ClaimItem, int detailNumber)
     {
-      string ndc;
+      string text;
       int i = 17 + detailNumber;
       while (i > 39)
         i -= 22;
@@ -1110,63 +1110,63 @@ namespace HIPAAPrinter.templates837
 
       if (MediCalNDC && !string.IsNullOrEmpty(ClaimItem.Value(352, detailNumber).StringValue))
       {
-        ndc = ClaimItem.TextValue(352, detailNumber, 1, 2).StringValue + ClaimItem.TextValue(352, detailNumber, 1, 1).StringValue;
+        text = ClaimItem.TextValue(352, detailNumber, 1, 2).StringValue + ClaimItem.TextValue(352, detailNumber, 1, 1).StringValue;
         if (!string.IsNullOrEmpty(ClaimItem.TextValue(353, detailNumber, 1, 2).StringValue))
-          ndc += string.Format("  {0} {1}", ClaimItem.TextValue(353, detailNumber, 1, 3).StringValue, StringFunc.NumberFormat(ClaimItem.TextValue(353, detailNumber, 1, 2).StringValue));
-        DrawString(ndc, 5f, i);
+          text += string.Format("  {0} {1}", ClaimItem.TextValue(353, detailNumber, 1, 3).StringValue, StringFunc.NumberFormat(ClaimItem.TextValue(353, detailNumber, 1, 2).StringValue));
+        DrawString(text, 5f, i);
       }
       else
       {
         if (!string.IsNullOrWhiteSpace(ClaimItem.SubValue(298, detailNumber, 7).StringValue))
-          ndc = ClaimItem.SubValue(298, detailNumber, 7).StringValue;
+          text = ClaimItem.SubValue(298, detailNumber, 7).StringValue;
         
-        ndc = ClaimItem.SubValue(298, detailNumber, 2).StringValue;
+        text = ClaimItem.SubValue(298, detailNumber, 2).StringValue;
         if (UB04ShowProcedureCodeDesc)
         {
-          if (!string.IsNullOrEmpty(ndc))
-            ndc = DictionariesWithCodeSets.RefLookUpInDict(ndc, Dictionaries.ProcedureCodes, false);
+          if (!string.IsNullOrEmpty(text))
+            text = DictionariesWithCodeSets.RefLookUpInDict(text, Dictionaries.ProcedureCodes, false);
           else if (ShowRevenueCodeDesc)
-            ndc = FormatRevCode(ClaimItem, detailNumber);
+            text = FormatRevCode(ClaimItem, detailNumber);
         }
         else
-          ndc = FormatRevCode(ClaimItem, detailNumber);
+          text = FormatRevCode(ClaimItem, detailNumber);
         
-        DrawString(StringFunc.TrimString(ndc, 24), 5f, i);
+        DrawString(StringFunc.TrimString(text, 24), 5f, i);
       }
 
-      ndc = ClaimItem.SubValue(298, detailNumber, 2).StringValue;
+      text = ClaimItem.SubValue(298, detailNumber, 2).StringValue;
       if (!string.IsNullOrEmpty(ClaimItem.SubValue(298, detailNumber, 3).StringValue))
-        ndc += ClaimItem.SubValue(298, detailNumber, 3).StringValue;
+        text += ClaimItem.SubValue(298, detailNumber, 3).StringValue;
       if (!string.IsNullOrEmpty(ClaimItem.SubValue(298, detailNumber, 4).StringValue))
-        ndc += ClaimItem.SubValue(298, detailNumber, 4).StringValue;
+        text += ClaimItem.SubValue(298, detailNumber, 4).StringValue;
       if (!string.IsNullOrEmpty(ClaimItem.SubValue(298, detailNumber, 5).StringValue))
-        ndc += ClaimItem.SubValue(298, detailNumber, 5).StringValue;
+        text += ClaimItem.SubValue(298, detailNumber, 5).StringValue;
       if (!string.IsNullOrEmpty(ClaimItem.SubValue(298, detailNumber, 6).StringValue))
-        ndc += ClaimItem.SubValue(298, detailNumber, 6).StringValue;
+        text += ClaimItem.SubValue(298, detailNumber, 6).StringValue;
 
       if (!string.IsNullOrEmpty(ClaimItem.Value(302, detailNumber).StringValue))
-        ndc = ndc + " " + ClaimItem.Oconv("MR2", 302, detailNumber);
-      if (ndc.Length > 24)
-        ndc = ndc.Substring(0, 24);
+        text = text + " " + ClaimItem.Oconv("MR2", 302, detailNumber);
+      if (text.Length > 24)
+        text = text.Substring(0, 24);
       //this row picks up the CPT4 code and the drug pricing
-      DrawString(StringFunc.TrimString(ndc, 14), 30f, i);
+      DrawString(StringFunc.TrimString(text, 14), 30f, i);
 
       if (ClaimItem.Value(306, detailNumber).Locate("472", out int index, "AL"))
       {
-        ndc = StringFunc.Range(StringFunc.DateFormat(ClaimItem.SubValue(308, detailNumber, index).StringValue, ClaimItem.SubValue(307, detailNumber, index).StringValue), 1, "-");
-        if (DateTime.TryParse(ndc, out DateTime result))
+        text = StringFunc.Range(StringFunc.DateFormat(ClaimItem.SubValue(308, detailNumber, index).StringValue, ClaimItem.SubValue(307, detailNumber, index).StringValue), 1, "-");
+        if (DateTime.TryParse(text, out DateTime result))
         {
-          ndc = result.ToString("MMddyy", StringFunc.EngCulture);
-          DrawString(ndc, 45f, i);
+          text = result.ToString("MMddyy", StringFunc.EngCulture);
+          DrawString(text, 45f, i);
         }
       }
 
-      ndc = ClaimItem.Value(301, detailNumber).StringValue;
-      DrawString(ndc, NumRectangle(52f, i, 7f, 1f), formatNum);
-      ndc = ClaimItem.Oconv("MR2", 299, detailNumber);
-      DrawString(SumWithoutDot(ndc), NumRectangle(60f, i, 9f, 1f), formatNum);
-      ndc = ClaimItem.Oconv("MR2", 303, detailNumber);
-      DrawString(SumWithoutDot(ndc), NumRectangle(70f, i, 9f, 1f), formatNum);
+      text = ClaimItem.Value(301, detailNumber).StringValue;
+      DrawString(text, NumRectangle(52f, i, 7f, 1f), formatNum);
+      text = ClaimItem.Oconv("MR2", 299, detailNumber);
+      DrawString(SumWithoutDot(text), NumRectangle(60f, i, 9f, 1f), formatNum);
+      text = ClaimItem.Oconv("MR2", 303, detailNumber);
+      DrawString(SumWithoutDot(text), NumRectangle(70f, i, 9f, 1f), formatNum);
     }
 
     private static string FormatRevCode(DynamicArray ClaimItem, int detailNumber)
