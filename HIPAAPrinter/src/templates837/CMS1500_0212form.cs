@@ -487,15 +487,15 @@ namespace HIPAAPrinter.templates837
 
 		public override void WriteHeader(DynamicArray ClaimItem)
 		{
-			float sccale = 3.6f;
+			float scale = 3.6f;
 			string Version = ClaimItem.Value(2, 4).StringValue;
 			if (Version.Contains("5010") && (Version.Contains("298") || Version.Contains("299") || Version.Contains("300")))
 			{
-				DrawString("Post Adjudicated Claim", PrintForms.Arial.CreateFont(13f * sccale, FontStyle.Bold), 30f, 5f, 0f);
+				DrawString("Post Adjudicated Claim", PrintForms.Arial.CreateFont(13f * scale, FontStyle.Bold), 30f, 5f, 0f);
 			}
 
-			Font font = PrintForms.Arial.CreateFont(8f * sccale, FontStyle.Bold);
-			Font font2 = PrintForms.Arial.CreateFont(6f * sccale, FontStyle.Regular);
+			Font font = PrintForms.Arial.CreateFont(8f * scale, FontStyle.Bold);
+			Font font2 = PrintForms.Arial.CreateFont(6f * scale, FontStyle.Regular);
 
 			hc837.Claim MedClaim = new hc837.Claim(ClaimItem);
 			MedClaim.Calculate();
@@ -527,7 +527,7 @@ namespace HIPAAPrinter.templates837
 
 			if (ClaimItem.Field(12).StringValue == "T")
 			{
-				DrawString("TEST CLAIM", PrintForms.Arial.CreateFont(14f * sccale, FontStyle.Bold), 30f, 63f, 0f);
+				DrawString("TEST CLAIM", PrintForms.Arial.CreateFont(14f * scale, FontStyle.Bold), 30f, 63f, 0f);
 			}
 
 			string billInfo = ClaimItem.Value(112, 3).StringValue;
@@ -699,7 +699,7 @@ namespace HIPAAPrinter.templates837
 			string ProvOther = "";
 			string ProvOtherID = "";
 			string ProvOtherQualifier = "";
-			bool flag = true;
+			bool useBillingProvider = true;
 			bool ok = false;
 
 			// 87 or PT
@@ -714,7 +714,7 @@ namespace HIPAAPrinter.templates837
 								ClaimItem.Value(37, count) + " " +
 								ClaimItem.Value(38, count))
 							.Trim(new[] { ' ', ',' });
-						flag = false;
+						useBillingProvider = false;
 					}
 
 					ProvNPI = ClaimItem.SubValue(41, count, 1) + " " + ClaimItem.SubValue(41, count, 2);
@@ -723,7 +723,7 @@ namespace HIPAAPrinter.templates837
 					if (ProvOther.Trim() == ",")
 						ProvOther = "";
 
-					if (!flag && ClaimItem.Value(39, count).ToString() == "XX")
+					if (!useBillingProvider && ClaimItem.Value(39, count).ToString() == "XX")
 					{
 						ProvOtherID = ClaimItem.Value(40, count).ToString();
 						int ii = facilityFlag && count == 1 ? 2 : 1;
@@ -739,7 +739,7 @@ namespace HIPAAPrinter.templates837
 				}
 			}
 
-			if (flag)
+			if (useBillingProvider)
 			{
 				prov = (ClaimItem.Field(18) + ", " + ClaimItem.Field(19) + " " + ClaimItem.Field(20) + " " +
 						ClaimItem.Field(21)).Trim(new[] { ' ', ',' });
