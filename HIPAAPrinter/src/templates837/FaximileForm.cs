@@ -70,7 +70,7 @@ namespace HIPAAPrinter.templates837
 			coord.X += textOffset;
 			DrawLabel(text, font, coord, GetOffset(textPos));
 		}
-		public void DrawLabel(string text, float xCell, float yCell, TextVPosition textPos = TextVPosition.Center, float textOffset = 0.5f)
+		public void DrawLabel(string text, float xCell, float yCell, TextVPosition textPos = TextVPosition.Center, float textOffset = _textHOffset)
 		{
 			DrawLabel(text, LabelFont, xCell, yCell, textPos, textOffset);
 		}
