@@ -49,29 +49,29 @@ namespace HIPAAPrinter.templates837
                 oPrinter.DrawString(ClaimItem.Field(23).StringValue, DataFont, PrintForms.BlackBrush, 14.5F, 249);
             }
 
-            int X;
+            int idIndex;
             string strSearch = " EI 1E 0B";
-            for (X = 1; X <= ClaimItem.Field(28).count; X++)
+            for (idIndex = 1; idIndex <= ClaimItem.Field(28).count; idIndex++)
             {
-                if (!strSearch.Contains(ClaimItem.Value(28,X).StringValue))
+                if (!strSearch.Contains(ClaimItem.Value(28,idIndex).StringValue))
                 {
-                    oPrinter.DrawString(ClaimItem.Value(29,X).StringValue, DataFont, PrintForms.BlackBrush, 82, 254);
+                    oPrinter.DrawString(ClaimItem.Value(29,idIndex).StringValue, DataFont, PrintForms.BlackBrush, 82, 254);
                     break;
                 }
             }
 
             strSearch = "";
-            int X2 = 0;
+            int renderingIndex = 0;
             if (strRendering == "Rendering")
             {
-                ClaimItem.Value(220, 1).Locate("82", out X2, "AL");
+                ClaimItem.Value(220, 1).Locate("82", out renderingIndex, "AL");
             }
 
             switch (strRendering)
             {
                 case "Rendering":
-                    if ((string)ClaimItem.TextValue(221, 1, X2, 7) == "XX")
-                        strSearch = ClaimItem.TextValue(221,1,X2, 8).StringValue;
+                    if ((string)ClaimItem.TextValue(221, 1, renderingIndex, 7) == "XX")
+                        strSearch = ClaimItem.TextValue(221,1,renderingIndex, 8).StringValue;
                     break;
                 case "Billing":
                     if ((string)ClaimItem.Field(22) == "XX")
@@ -88,7 +88,7 @@ namespace HIPAAPrinter.templates837
             switch (strRendering)
             {
                 case "Rendering":
-                    oPrinter.DrawString(ClaimItem.TextValue(224, 1, X2, 3).StringValue, DataFont, PrintForms.BlackBrush, 180, 244);
+                    oPrinter.DrawString(ClaimItem.TextValue(224, 1, renderingIndex, 3).StringValue, DataFont, PrintForms.BlackBrush, 180, 244);
                     break;
                 case "Billing":
                 case "PayTo":
@@ -98,11 +98,11 @@ namespace HIPAAPrinter.templates837
 
             if (strRendering == "Rendering")
             {
-                for (X = 1; X <= ClaimItem.SubValue(227, 1, X2).count; X++)
+                for (idIndex = 1; idIndex <= ClaimItem.SubValue(227, 1, renderingIndex).count; idIndex++)
                 {
-                    if ((string)ClaimItem.TextValue(227,1,X2,X) != "1E" && (string)ClaimItem.TextValue(227, 1, X2, X) != "0B")
+                    if ((string)ClaimItem.TextValue(227,1,renderingIndex,idIndex) != "1E" && (string)ClaimItem.TextValue(227, 1, renderingIndex, idIndex) != "0B")
                     {
-                        oPrinter.DrawString(ClaimItem.TextValue(228, 1, X2, X).StringValue, DataFont, PrintForms.BlackBrush, 175, 254);
+                        oPrinter.DrawString(ClaimItem.TextValue(228, 1, renderingIndex, idIndex).StringValue, DataFont, PrintForms.BlackBrush, 175, 254);
                         break;
                     }
                 }
