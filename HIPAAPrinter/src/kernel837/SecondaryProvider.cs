@@ -165,7 +165,7 @@ namespace HIPAAPrinter.kernel837
                     // first entry of the primary payer
                     if (q == 1 && p == 1)
                     {
-                        var flag = false;
+                        var missingId = false;
                         switch (_providerType)
                         {
                             // if they don't have ID #
@@ -176,10 +176,10 @@ namespace HIPAAPrinter.kernel837
                                         switch (addIform.StrFormToPrint.ToUpper())
                                         {
                                             case "HCFA1500":
-                                                if (temp.SubValue(20,1,1).count < 1) flag = true;
+                                                if (temp.SubValue(20,1,1).count < 1) missingId = true;
                                                 break;
                                             case "CMS1500":
-                                                if (temp.SubValue(20, 1, 1).count < 2 && string.IsNullOrEmpty(temp.SubValue(22, 1, 1).StringValue)) flag = true;
+                                                if (temp.SubValue(20, 1, 1).count < 2 && string.IsNullOrEmpty(temp.SubValue(22, 1, 1).StringValue)) missingId = true;
                                                 break;
                                         }
                                     }
@@ -190,10 +190,10 @@ namespace HIPAAPrinter.kernel837
                                 switch (addIform.StrFormToPrint.ToUpper())
                                 {
                                     case "HCFA1500":
-                                        if (temp.SubValue(20,1,1).count < 1) flag = true;
+                                        if (temp.SubValue(20,1,1).count < 1) missingId = true;
                                         break;
                                     case "CMS1500":
-                                        if (temp.SubValue(20, 1, 1).count < 2 && string.IsNullOrEmpty(temp.SubValue(22, 1, 1).StringValue)) flag = true;
+                                        if (temp.SubValue(20, 1, 1).count < 2 && string.IsNullOrEmpty(temp.SubValue(22, 1, 1).StringValue)) missingId = true;
                                         break;
                                 }
                                 break;
@@ -201,11 +201,11 @@ namespace HIPAAPrinter.kernel837
                             case "Rendering Provider":
                                 if (addIform.StrFormToPrint.ToUpper() != "UB92" && addIform.StrFormToPrint.ToUpper() != "UB04")
                                 {
-                                    if (string.IsNullOrEmpty(temp.SubValue(20, 1, 1).StringValue) && string.IsNullOrEmpty(temp.SubValue(8, 1, 1).StringValue)) flag = true;
+                                    if (string.IsNullOrEmpty(temp.SubValue(20, 1, 1).StringValue) && string.IsNullOrEmpty(temp.SubValue(8, 1, 1).StringValue)) missingId = true;
                                 }
                                 break;
                         }
-                        if (flag) continue;
+                        if (missingId) continue;
                     }
 
                     if (mImageHeight > 10) mImageHeight += 10;
