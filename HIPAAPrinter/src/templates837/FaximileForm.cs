@@ -56,8 +56,7 @@ namespace HIPAAPrinter.templates837
 		}
 		public RectangleF GetRect(RectangleF rect)
 		{
-			var res = new RectangleF(GetCoordinates(rect.X, rect.Y), new SizeF(rect.Width * _cellWidth, rect.Height * _cellHeight));
-			return res;
+			return new RectangleF(GetCoordinates(rect.X, rect.Y), new SizeF(rect.Width * _cellWidth, rect.Height * _cellHeight));
 		}
 
 		// position of text inside < y-size of cell > or checkbox
