@@ -1033,17 +1033,17 @@ namespace HIPAAPrinter.templates837
             sID = ClaimItem.Value(180, 1).StringValue.Replace(".", "");  //Get diagnosis list
             if (!string.IsNullOrEmpty(sID))
             {
-                string one;
-                var two = ClaimItem.Value(180, 3).StringValue;
-                if (string.IsNullOrEmpty(two))
+                string dxVersionQualifier;
+                var dxCodeType = ClaimItem.Value(180, 3).StringValue;
+                if (string.IsNullOrEmpty(dxCodeType))
                 {
-                    one = "9";
+                    dxVersionQualifier = "9";
                 }
                 else
                 {
-                    one = two.Contains("A") ? "0" : "9";
+                    dxVersionQualifier = dxCodeType.Contains("A") ? "0" : "9";
                 }
-                DrawString(one, 41.1f, 37.9f);
+                DrawString(dxVersionQualifier, 41.1f, 37.9f);
                 DrawString(sID, 2.1f, 38.9f);
             }
 
@@ -1590,8 +1590,8 @@ namespace HIPAAPrinter.templates837
 
             //Box 24E: convert digits to alpha
             sID = "";
-            var kold = ClaimItem.Value(295, detailNumber).StringValue.Split(Unidata.SVM.ToCharArray());
-            foreach (var k in kold)
+            var diagnosisPointers = ClaimItem.Value(295, detailNumber).StringValue.Split(Unidata.SVM.ToCharArray());
+            foreach (var k in diagnosisPointers)
             {
                 if (int.TryParse(k, out int i2))
                 {
