@@ -728,7 +728,7 @@ namespace HIPAAPrinter.templates837
             }
             CheckedBox(IndependantLabFlag ? 129 : 141, 148);
             // -------
-            long x_20 = 0;
+            long total = 0;
 
             if (!String.IsNullOrEmpty(ClaimItem.Field(327).StringValue))
             {
@@ -736,10 +736,10 @@ namespace HIPAAPrinter.templates837
                 {
                     if (!String.IsNullOrEmpty(ClaimItem.Value(327, i).StringValue))
                     {
-                        x_20 += Convert.ToInt64(ClaimItem.Value(327, i).StringValue);
+                        total += Convert.ToInt64(ClaimItem.Value(327, i).StringValue);
                     }
                 }
-                if (Double.TryParse(DynamicArray.OconvStr(x_20.ToString(), "MR2"), out var y))
+                if (Double.TryParse(DynamicArray.OconvStr(total.ToString(), "MR2"), out var y))
                 {
                     oPrinter.DrawString(y.ToString("C2"), DataFont, PrintForms.BlackBrush, 172, 148);
                 }
