@@ -602,7 +602,7 @@ namespace HIPAAPrinter.templates837
             //ROW18-Dentist license number
             xpos = 95; ypos = 128.5f;
 
-            bool cna = false;
+            bool licenseFound = false;
             if (ClaimItem.Value(220, 1).Locate("82", out idx, "AL"))
             {
                 if (!string.IsNullOrEmpty(ClaimItem.SubValue(227, 1, idx).StringValue))
@@ -610,12 +610,12 @@ namespace HIPAAPrinter.templates837
                     if (ClaimItem.SubValue(227, 1, idx).Locate("1E", out idx2, "AL") || ClaimItem.SubValue(227, 1, idx).Locate("0B", out idx2, "AL"))
                     {
                         oPrinter.DrawString(ClaimItem.TextValue(228, 1, idx, idx2).StringValue, amtFont, PrintForms.BlackBrush, xpos, ypos);
-                        cna = true;
+                        licenseFound = true;
                     }
                 }
 
             }
-            if (!cna && (ClaimItem.Field(28).Locate("1E", out idx, "AL") || ClaimItem.Field(28).Locate("0B", out idx, "AL")))
+            if (!licenseFound && (ClaimItem.Field(28).Locate("1E", out idx, "AL") || ClaimItem.Field(28).Locate("0B", out idx, "AL")))
             {
                 oPrinter.DrawString(ClaimItem.Value(29, idx).StringValue, amtFont, PrintForms.BlackBrush, xpos, ypos);
             }
