@@ -839,10 +839,10 @@ namespace HIPAAPrinter.templates837
             int ictr;
 
             int detailLevel;
-            int dtl = detailNumber; string stp = "";
+            string stp = "";
             string stp2 = "";
 
-            float xxx = 16.5f, yyy = 120.5f + (dtl - 1 - (dtl - 1) / 10 * 10) * 4;
+            float xxx = 16.5f, yyy = 120.5f + (detailNumber - 1 - (detailNumber - 1) / 10 * 10) * 4;
 
             if (ClaimItem.Value(306, detailNumber).Locate("472", out detailLevel, "AL") ||
                 ClaimItem.Value(306, detailNumber).Locate("452", out detailLevel, "AL") ||
