@@ -865,7 +865,7 @@ namespace HIPAAPrinter.templates837
 
 		public void FillBoxes14_23(DynamicArray ClaimItem, Font dataFont3, Font dataFont4)
 		{
-			DateTime Temp;
+			DateTime date;
 			// Box 14 Date of Current illness
 			string Qualifier = "";
 
@@ -880,8 +880,8 @@ namespace HIPAAPrinter.templates837
 			if (!string.IsNullOrEmpty(Qualifier))
 			{
 				dt = StringFunc.DateFormat(ClaimItem.Value(124, Pos).StringValue, ClaimItem.Value(123, Pos).StringValue);
-				if (DateTime.TryParse(dt, out Temp))
-					dt = Temp.ToString("MM/dd/yy");
+				if (DateTime.TryParse(dt, out date))
+					dt = date.ToString("MM/dd/yy");
 				DrawString(dt, 1, 33f);
 				DrawString(Qualifier, 15, 33f);
 			}
@@ -889,8 +889,8 @@ namespace HIPAAPrinter.templates837
 			if (Qualifier != "439" && ClaimItem.Field(122).Locate("439", out Pos, "AL"))
 			{
 				dt = StringFunc.DateFormat(ClaimItem.Value(124, Pos).StringValue, ClaimItem.Value(123, Pos).StringValue);
-				if (DateTime.TryParse(dt, out Temp))
-					dt = Temp.ToString("MM/dd/yy");
+				if (DateTime.TryParse(dt, out date))
+					dt = date.ToString("MM/dd/yy");
 				DrawString(ClaimItem.Value(122, Pos).StringValue, 30f, 33f);
 				DrawString(dt, 36, 33f);
 			}
@@ -906,8 +906,8 @@ namespace HIPAAPrinter.templates837
 					if (!vals.Contains(ClaimItem.Value(122, i).StringValue))
 						continue;
 					dt = StringFunc.DateFormat(ClaimItem.Value(124, i).StringValue, ClaimItem.Value(123, i).StringValue);
-					if (DateTime.TryParse(dt, out Temp))
-						dt = Temp.ToString("MM/dd/yy");
+					if (DateTime.TryParse(dt, out date))
+						dt = date.ToString("MM/dd/yy");
 					DrawString(ClaimItem.Value(122, i).StringValue, 30f, 33f);
 					DrawString(dt, 36, 33f);
 					break;
@@ -917,8 +917,8 @@ namespace HIPAAPrinter.templates837
 			if (ClaimItem.Field(122).Locate("297", out Pos, "AL"))
 			{
 				dt = StringFunc.DateFormat(ClaimItem.Value(124, Pos).StringValue, ClaimItem.Value(123, Pos).StringValue);
-				if (DateTime.TryParse(dt, out Temp))
-					dt = Temp.ToString("MM/dd/yy");
+				if (DateTime.TryParse(dt, out date))
+					dt = date.ToString("MM/dd/yy");
 				DrawString(dt, 54f, 33f);
 			}
 
@@ -926,8 +926,8 @@ namespace HIPAAPrinter.templates837
 			if (ClaimItem.Field(122).Locate("296", out Pos, "AL"))
 			{
 				dt = StringFunc.DateFormat(ClaimItem.Value(124, Pos).StringValue, ClaimItem.Value(123, Pos).StringValue);
-				if (DateTime.TryParse(dt, out Temp))
-					dt = Temp.ToString("MM/dd/yy");
+				if (DateTime.TryParse(dt, out date))
+					dt = date.ToString("MM/dd/yy");
 				DrawString(dt, 68f, 33f);
 			}
 
@@ -973,8 +973,8 @@ namespace HIPAAPrinter.templates837
 			if (ClaimItem.Field(122).Locate("435", out Pos, "AL"))
 			{
 				dt = StringFunc.DateFormat(ClaimItem.Value(124, Pos).StringValue, ClaimItem.Value(123, Pos).StringValue);
-				if (DateTime.TryParse(dt, out Temp))
-					dt = Temp.ToString("MM/dd/yy");
+				if (DateTime.TryParse(dt, out date))
+					dt = date.ToString("MM/dd/yy");
 				DrawString(dt, 54f, 35f);
 			}
 
@@ -982,8 +982,8 @@ namespace HIPAAPrinter.templates837
 			if (ClaimItem.Field(122).Locate("096", out Pos, "AL"))
 			{
 				dt = StringFunc.DateFormat(ClaimItem.Value(124, Pos).StringValue, ClaimItem.Value(123, Pos).StringValue);
-				if (DateTime.TryParse(dt, out Temp))
-					dt = Temp.ToString("MM/dd/yy");
+				if (DateTime.TryParse(dt, out date))
+					dt = date.ToString("MM/dd/yy");
 				DrawString(dt, 68f, 35f);
 			}
 			// Box 19 'Additional Info'
@@ -1080,7 +1080,7 @@ namespace HIPAAPrinter.templates837
 		}
 		public void FillBoxes1_13(DynamicArray ClaimItem, Font dataFont3)
 		{
-			DateTime Temp;
+			DateTime date;
 			int Pos;
 			// medicare
 			//********************************************************
@@ -1134,8 +1134,8 @@ namespace HIPAAPrinter.templates837
 			DrawString(dt.TrimString(32), 0f, 11f);
 
 			// Box 3
-			if (DateTime.TryParse(ClaimItem.Oconv("D4/", new[] { 102, 1 }), out Temp))
-				DrawString(Temp.ToString("MM/dd/yy"), 30f, 11f);
+			if (DateTime.TryParse(ClaimItem.Oconv("D4/", new[] { 102, 1 }), out date))
+				DrawString(date.ToString("MM/dd/yy"), 30f, 11f);
 			else
 				DrawString(ClaimItem.Oconv("D4/", new[] { 102, 1 }), 30f, 11f);
 
@@ -1319,8 +1319,8 @@ namespace HIPAAPrinter.templates837
 			// Box 11a DOB
 			yyy = 21;
 
-			if (DateTime.TryParse(ClaimItem.Oconv("D4/", new[] { 70, 1 }), out Temp))
-				DrawString(Temp.ToString("MM/dd/yy"), 49f, yyy);
+			if (DateTime.TryParse(ClaimItem.Oconv("D4/", new[] { 70, 1 }), out date))
+				DrawString(date.ToString("MM/dd/yy"), 49f, yyy);
 			else
 				DrawString(ClaimItem.Oconv("D4/", new[] { 70, 1 }), 49f, yyy);
 
@@ -1421,9 +1421,9 @@ namespace HIPAAPrinter.templates837
 		}
 		public void FillHeader(DynamicArray ClaimItem)
 		{
-			DateTime Temp;
-			if (DateTime.TryParse(ClaimItem.Oconv("D4/", new[] { 3, 1 }), _engCulture, System.Globalization.DateTimeStyles.None, out Temp))
-				DrawString(Temp.ToString("MM/dd/yy"), _dataFont2, 9, 3, 0f);
+			DateTime date;
+			if (DateTime.TryParse(ClaimItem.Oconv("D4/", new[] { 3, 1 }), _engCulture, System.Globalization.DateTimeStyles.None, out date))
+				DrawString(date.ToString("MM/dd/yy"), _dataFont2, 9, 3, 0f);
 			else
 				DrawString(ClaimItem.Oconv("D4/", new[] { 3, 1 }), _dataFont2, 9, 3, 0f);
 
@@ -1581,21 +1581,21 @@ namespace HIPAAPrinter.templates837
 			// box 24A - date of service
 			if (ClaimItem.Value(306, detailNumber).Locate("472", out var detailLinePos, "AL"))
 			{
-				DateTime Temp;
+				DateTime date;
 				// first DoS
 				temp = StringFunc.DateFormat(ClaimItem.SubValue(308, detailNumber, detailLinePos).StringValue, ClaimItem.SubValue(307, detailNumber, detailLinePos).StringValue);
 				temp = StringFunc.Range(temp, 1, "-");
 
-				if (DateTime.TryParse(temp, out Temp))
-					DrawString(Temp.ToString("MM/dd/yy"), 0f, posy);
+				if (DateTime.TryParse(temp, out date))
+					DrawString(date.ToString("MM/dd/yy"), 0f, posy);
 				else
 					DrawString(temp, detailFont, 0f, posy, 0f);
 
 				// last DoS - if there
 				temp = StringFunc.DateFormat(ClaimItem.SubValue(308, detailNumber, detailLinePos).StringValue, ClaimItem.SubValue(307, detailNumber, detailLinePos).StringValue);
 				temp = StringFunc.Range(temp, 2, "-");
-				if (DateTime.TryParse(temp, out Temp))
-					DrawString(Temp.ToString("MM/dd/yy"), 9, posy);
+				if (DateTime.TryParse(temp, out date))
+					DrawString(date.ToString("MM/dd/yy"), 9, posy);
 				else
 					DrawString(temp, detailFont, 9, posy, 0f);
 			}
@@ -1660,11 +1660,11 @@ namespace HIPAAPrinter.templates837
 			// box 24F
 			// charges
 			temp = ClaimItem.Oconv("MR2", new[] { 299, detailNumber });
-			if (double.TryParse(temp, out var Tempx))
+			if (double.TryParse(temp, out var amount))
 			{
 				RectangleF rectTheBox = new RectangleF(49f, posy, 9, 1);
 				StringFormat s = new StringFormat(formatNum) { LineAlignment = StringAlignment.Near };
-				DrawString(Tempx.ToString("C2"), detailFont, rectTheBox, s);
+				DrawString(amount.ToString("C2"), detailFont, rectTheBox, s);
 			}
 
 			// box 24G
