@@ -521,10 +521,10 @@ namespace HIPAAPrinter.templates837
                 long rowNum = toothNumber / 17;
                 long convNum = rowNum == 0 ? toothNumber : 33 - toothNumber;
 
-                long xba = 10 + 5 * convNum;
-                long yba = 164 + 4 * rowNum;
+                long toothX = 10 + 5 * convNum;
+                long toothY = 164 + 4 * rowNum;
 
-                CheckedBoxSmall(xba, yba);
+                CheckedBoxSmall(toothX, toothY);
 
             }
 
