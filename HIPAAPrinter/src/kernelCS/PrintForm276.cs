@@ -284,15 +284,15 @@ namespace HIPAAPrinter.kernelCS
             {
                 for (int i = 1; i <= claimItem.Field(38).count; i++)
                 {
-                    int xtemp = (i - 1) % 2;
-                    if (xtemp == 0) //every other line
+                    int column = (i - 1) % 2;
+                    if (column == 0) //every other line
                     {
                         this._segmentHeight += 5;
                     }
                     refLabel = DictionaryCS.GetREFcode(claimItem.Value(38, i).StringValue) + ":";
 
-                    this.oPrinter.DrawString(refLabel, base._labelFont, this.PaintBrush, 10 + xtemp * 100, this._segmentHeight);
-                    this.oPrinter.DrawString(claimItem.Value(39, i).StringValue, base._dataFont, PrintForms.BlackBrush, DefineRefPosition(refLabel, 10 + xtemp * 100, 40 + xtemp * 100), this._segmentHeight);
+                    this.oPrinter.DrawString(refLabel, base._labelFont, this.PaintBrush, 10 + column * 100, this._segmentHeight);
+                    this.oPrinter.DrawString(claimItem.Value(39, i).StringValue, base._dataFont, PrintForms.BlackBrush, DefineRefPosition(refLabel, 10 + column * 100, 40 + column * 100), this._segmentHeight);
 
                 }
             }
