@@ -1038,21 +1038,21 @@ namespace HIPAAPrinter.templates837
 				DrawString(s, 2.1f, 38.9f);
 			}
 
-			int nn = ClaimItem.Field(184).count;
-			if (nn > 0)
+			int diagnosisCount = ClaimItem.Field(184).count;
+			if (diagnosisCount > 0)
 			{
 				DrawString(ClaimItem.SubValue(184, 1, 1).ToString(), 15.1f, 38.9f);
 				DrawString(ClaimItem.SubValue(184, 2, 1).ToString(), 28.1f, 38.9f);
 				DrawString(ClaimItem.SubValue(184, 3, 1).ToString(), 41.1f, 38.9f);
 			}
-			if (nn > 3)
+			if (diagnosisCount > 3)
 			{
 				DrawString(ClaimItem.SubValue(184, 4, 1).ToString(), 2.1f, 39.9f);
 				DrawString(ClaimItem.SubValue(184, 5, 1).ToString(), 15.1f, 39.9f);
 				DrawString(ClaimItem.SubValue(184, 6, 1).ToString(), 28.1f, 39.9f);
 				DrawString(ClaimItem.SubValue(184, 7, 1).ToString(), 41.1f, 39.9f);
 			}
-			if (nn > 7)
+			if (diagnosisCount > 7)
 			{
 				DrawString(ClaimItem.SubValue(184, 8, 1).ToString(), 2.1f, 40.9f);
 				DrawString(ClaimItem.SubValue(184, 9, 1).ToString(), 15.1f, 40.9f);
