@@ -677,7 +677,7 @@ namespace HIPAAPrinter.kernel837
             currentPositionY += 5;
 
             //Remarks
-            int nt;
+            int lineLength;
             for (int x = 0; x <= 4; x++)
             {
                 if (!string.IsNullOrEmpty(sRemarks[x]))
@@ -687,18 +687,18 @@ namespace HIPAAPrinter.kernel837
                     {
                         if (sRemarks[x].Length > 112)
                         {
-                            for (nt = 112; nt >= 98; nt--)
+                            for (lineLength = 112; lineLength >= 98; lineLength--)
                             {
-                                if (sRemarks[x].Substring(nt - 1, 1) == " ") break;
+                                if (sRemarks[x].Substring(lineLength - 1, 1) == " ") break;
                             }
                         }
                         else
                         {
-                            nt = Math.Min(112, sRemarks[x].Length);
+                            lineLength = Math.Min(112, sRemarks[x].Length);
                         }
-                        oPrinter.DrawString(sRemarks[x].Substring(0, nt), DataFont, BlackBrush, 25, currentPositionY);
+                        oPrinter.DrawString(sRemarks[x].Substring(0, lineLength), DataFont, BlackBrush, 25, currentPositionY);
                         currentPositionY += 5;
-                        if (sRemarks[x].Length != nt) sRemarks[x] = sRemarks[x].Substring(nt); else break;
+                        if (sRemarks[x].Length != lineLength) sRemarks[x] = sRemarks[x].Substring(lineLength); else break;
                     }
                 }
             }
@@ -712,7 +712,7 @@ namespace HIPAAPrinter.kernel837
         public bool PaintMOA()
         {
             int newHeight;
-            int nt;
+            int lineLength;
             string[] sRemarks = new string[5];
 
             if (currentSection > 8) return true;
@@ -752,20 +752,20 @@ namespace HIPAAPrinter.kernel837
                         {
                             if (sRemarks[x].Length > 112)
                             {
-                                for (nt = 112; nt >= 98; nt--)
+                                for (lineLength = 112; lineLength >= 98; lineLength--)
                                 {
-                                    if (sRemarks[x].Substring(nt-1,1) == " ") break;
+                                    if (sRemarks[x].Substring(lineLength-1,1) == " ") break;
                                 }
                             }
                             else
                             {
-                                nt = Math.Min(sRemarks[x].Length, 112);
+                                lineLength = Math.Min(sRemarks[x].Length, 112);
                             }
-                            oPrinter.DrawString(sRemarks[x].Substring(0, nt), DataFont, BlackBrush, 25, currentPositionY);
-                            if (sRemarks[x].Length > nt)
+                            oPrinter.DrawString(sRemarks[x].Substring(0, lineLength), DataFont, BlackBrush, 25, currentPositionY);
+                            if (sRemarks[x].Length > lineLength)
                             {
                                 currentPositionY += 5;
-                                sRemarks[x] = sRemarks[x].Substring(nt);
+                                sRemarks[x] = sRemarks[x].Substring(lineLength);
                             } else
                             {
                                 break;
