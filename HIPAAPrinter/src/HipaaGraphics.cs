@@ -207,7 +207,7 @@ namespace HIPAAPrinter
             this.MaxPage = 1;
         }
 
-        public PrintForms(HIPAAPrinter.kernel837.PrintColor printColor, float CharWidth = (float)(1.68), float DrawPenWidth = 2F)
+        public PrintForms(HIPAAPrinter.kernel837.PrintColor printColor, float CharWidth = 1.68f, float DrawPenWidth = 2F)
         {
             PrintForms.CharWidth = CharWidth;
             PrintForms.DrawPenWidth = DrawPenWidth;
@@ -215,7 +215,7 @@ namespace HIPAAPrinter
             DetermineColor(printColor);
         }
 
-        public PrintForms(SixLabors.ImageSharp.Image<Rgba32> gr, HIPAAPrinter.kernel837.PrintColor printColor, float CharWidth = (float)(1.68), float DrawPenWidth = 2F)
+        public PrintForms(SixLabors.ImageSharp.Image<Rgba32> gr, HIPAAPrinter.kernel837.PrintColor printColor, float CharWidth = 1.68f, float DrawPenWidth = 2F)
         {
             PrintForms.CharWidth = CharWidth;
             PrintForms.DrawPenWidth = DrawPenWidth;

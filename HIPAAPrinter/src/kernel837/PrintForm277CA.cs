@@ -133,7 +133,7 @@ namespace HIPAAPrinter.kernel837
 
     public void BoldLine(int start, int length)
     {
-      oPrinter.FillRectangle(BlackBrush, start, SegmentHeight + (float)1.5, length, (float)1.5);
+      oPrinter.FillRectangle(BlackBrush, start, SegmentHeight + 1.5f, length, 1.5f);
     }
 
     public void DrawGreyRectangle(float yStart, float height)
@@ -175,8 +175,8 @@ namespace HIPAAPrinter.kernel837
       if (string.IsNullOrEmpty(typeRef)) pos2 = pos;
       else
       {
-        if (typeRef.Length > 20) pos2 = pos + typeRef.Length * (float)1.6;
-        else pos2 = pos + typeRef.Length * (float)1.9;
+        if (typeRef.Length > 20) pos2 = pos + typeRef.Length * 1.6f;
+        else pos2 = pos + typeRef.Length * 1.9f;
         if (pos2 > pos + 80) pos2 = pos + 80;
         if (pos2 < minpos) return minpos;
       }
