@@ -35,7 +35,7 @@ namespace HIPAAPrinter.kernel837
 			}
 
 			oPrinter.DrawString("Ambulance Transport Information:", HeaderFont,
-				BlackBrush, (float)8, (float)mImageHeight);
+				BlackBrush, 8, mImageHeight);
 			mImageHeight += 5;
 			HeaderPrinted = true;
 			int YTopMark;
@@ -45,14 +45,14 @@ namespace HIPAAPrinter.kernel837
 			nFont = Arial.CreateFont(8 * 3.6f, SixLabors.Fonts.FontStyle.Bold);
 
 			oPrinter.DrawString("Patient's Weight: ", LabelFont,
-				PaintBrush, (float)8, (float)mImageHeight);
+				PaintBrush, 8, mImageHeight);
 			oPrinter.DrawString("Trip Type: ", LabelFont,
-				PaintBrush, (float)90, (float)mImageHeight);
+				PaintBrush, 90, mImageHeight);
 			oPrinter.DrawString("Transport Distance: ", LabelFont,
-				PaintBrush, (float)140, (float)mImageHeight);
+				PaintBrush, 140, mImageHeight);
 
 			oPrinter.DrawString(Claim.Value(139, 2).StringValue + " " + Claim.Value(139, 1).StringValue,
-				nFont, BlackBrush, (float)36, (float)mImageHeight);
+				nFont, BlackBrush, 36, mImageHeight);
 
 			string s = "";
 			switch (Claim.Value(139, 3).StringValue)
@@ -72,7 +72,7 @@ namespace HIPAAPrinter.kernel837
 			}
 
 			oPrinter.DrawString(s, nFont,
-				BlackBrush, (float)106, (float)mImageHeight);
+				BlackBrush, 106, mImageHeight);
 
 			s = "";
 			if (Claim.Value(139, 5).StringValue == "DH")
@@ -81,11 +81,11 @@ namespace HIPAAPrinter.kernel837
 			}
 
 			oPrinter.DrawString(Claim.Value(139, 6).StringValue + s, nFont,
-				BlackBrush, (float)170, (float)mImageHeight);
+				BlackBrush, 170, mImageHeight);
 			mImageHeight += 5;
 
 			oPrinter.DrawString("Transport Reason: ", LabelFont,
-				PaintBrush, (float)8, (float)mImageHeight);
+				PaintBrush, 8, mImageHeight);
 
 			s = "";
 			switch (Claim.Value(139, 4).StringValue)
@@ -109,24 +109,24 @@ namespace HIPAAPrinter.kernel837
 			}
 
 			oPrinter.DrawString(s, nFont,
-				BlackBrush, (float)37, (float)mImageHeight);
+				BlackBrush, 37, mImageHeight);
 			mImageHeight += 5;
 
 			if (!string.IsNullOrEmpty(Claim.Value(139, 9).StringValue))
 			{
 				oPrinter.DrawString("Trip Description: ", LabelFont,
-					PaintBrush, (float)8, (float)mImageHeight);
+					PaintBrush, 8, mImageHeight);
 				oPrinter.DrawString(Claim.Value(139, 9).StringValue, DataFont,
-					BlackBrush, (float)38, (float)mImageHeight);
+					BlackBrush, 38, mImageHeight);
 				mImageHeight += 5;
 			}
 
 			if (!string.IsNullOrEmpty(Claim.Value(139, 10).StringValue))
 			{
 				oPrinter.DrawString("Stretcher Purpose: ", LabelFont,
-					PaintBrush, (float)8, (float)mImageHeight);
+					PaintBrush, 8, mImageHeight);
 				oPrinter.DrawString(Claim.Value(139, 10).StringValue, DataFont,
-					BlackBrush, (float)38, (float)mImageHeight);
+					BlackBrush, 38, mImageHeight);
 				mImageHeight += 5;
 			}
 
@@ -160,7 +160,7 @@ namespace HIPAAPrinter.kernel837
 				if (!LineHeaderPrinted)
 				{
 					oPrinter.DrawString("Line Level - Ambulance Transport Information:", HeaderFont,
-						BlackBrush, (float)18, (float)mImageHeight);
+						BlackBrush, 18, mImageHeight);
 					mImageHeight += 5;
 					LineHeaderPrinted = true;
 				}
@@ -182,14 +182,14 @@ namespace HIPAAPrinter.kernel837
 					int cTopMark = mImageHeight;
 
 					oPrinter.DrawString("Patient's Weight: ", LabelFont,
-						PaintBrush, (float)21, (float)mImageHeight);
+						PaintBrush, 21, mImageHeight);
 					oPrinter.DrawString("Trip Type: ", LabelFont,
-						PaintBrush, (float)90, (float)mImageHeight);
+						PaintBrush, 90, mImageHeight);
 					oPrinter.DrawString("Transport Distance: ", LabelFont,
-						PaintBrush, (float)140, (float)mImageHeight);
+						PaintBrush, 140, mImageHeight);
 
 					oPrinter.DrawString(claimLocal.SubValue(1, cCount, 2).StringValue + " " + claimLocal.SubValue(1, cCount, 1).StringValue,
-						DataFont, BlackBrush, (float)48, (float)mImageHeight);
+						DataFont, BlackBrush, 48, mImageHeight);
 					
 					string s = "";
 					switch (claimLocal.SubValue(1, cCount, 3).StringValue)
@@ -209,7 +209,7 @@ namespace HIPAAPrinter.kernel837
 					}
 
 					oPrinter.DrawString(s, DataFont,
-						BlackBrush, (float)106, (float)mImageHeight);
+						BlackBrush, 106, mImageHeight);
 
 					s = "";
 					if (claimLocal.SubValue(1, cCount, 5).StringValue == "DH")
@@ -218,11 +218,11 @@ namespace HIPAAPrinter.kernel837
 					}
 
 					oPrinter.DrawString(claimLocal.SubValue(1, cCount, 6).StringValue + s, DataFont,
-						BlackBrush, (float)170, (float)mImageHeight);
+						BlackBrush, 170, mImageHeight);
 					mImageHeight += 5;
 
 					oPrinter.DrawString("Transport Reason: ", LabelFont,
-						PaintBrush, (float)21, (float)mImageHeight);
+						PaintBrush, 21, mImageHeight);
 
 					s = "";
 					switch (claimLocal.SubValue(1, cCount, 4).StringValue)
@@ -246,30 +246,30 @@ namespace HIPAAPrinter.kernel837
 					}
 
 					oPrinter.DrawString(s, DataFont,
-						BlackBrush, (float)51, (float)mImageHeight);
+						BlackBrush, 51, mImageHeight);
 					mImageHeight += 5;
 
 					if (!string.IsNullOrEmpty(claimLocal.SubValue(1, cCount, 9).StringValue))
 					{
 						oPrinter.DrawString("Trip Description: ", LabelFont,
-							PaintBrush, (float)21, (float)mImageHeight);
+							PaintBrush, 21, mImageHeight);
 						oPrinter.DrawString(claimLocal.SubValue(1, cCount, 9).StringValue, DataFont,
-							BlackBrush, (float)51, (float)mImageHeight);
+							BlackBrush, 51, mImageHeight);
 						mImageHeight += 5;
 					}
 
 					if (!string.IsNullOrEmpty(claimLocal.SubValue(1, cCount, 10).StringValue))
 					{
 						oPrinter.DrawString("Stretcher Purpose: ", LabelFont,
-							PaintBrush, (float)21, (float)mImageHeight);
+							PaintBrush, 21, mImageHeight);
 						oPrinter.DrawString(claimLocal.SubValue(1, cCount, 10).StringValue, DataFont,
-							BlackBrush, (float)51, (float)mImageHeight);
+							BlackBrush, 51, mImageHeight);
 						mImageHeight += 5;
 					}
 
 					oPrinter.DrawRectangle(DrawPen, 5, cTopMark, 15, mImageHeight - cTopMark);
 					oPrinter.DrawString("Line " + cCount.ToString(), LabelFont,
-						PaintBrush, (float)6, (float)cTopMark);
+						PaintBrush, 6, cTopMark);
 					oPrinter.DrawRectangle(DrawPen, 20, cTopMark, 180, mImageHeight - cTopMark);
 					// all printed on one space so we need to move on...
 					_startPosition = cCount + 1;
