@@ -33,36 +33,36 @@ namespace HIPAAPrinter.kernel837
 			}
 
 			oPrinter.DrawString("Spinal Manipulation Service - Chiropractic Care:", HeaderFont,
-				BlackBrush, (float)8, (float)mImageHeight);
+				BlackBrush, 8, mImageHeight);
 			HeaderPrinted = true;
 
 			oPrinter.DrawString("Current Treatment Series: ", LabelFont, PaintBrush,
-				(float)8, (float)(5 + mImageHeight));
+				8, 5 + mImageHeight);
 			oPrinter.DrawString("Series Total Count: ", LabelFont, PaintBrush,
-				(float)60, (float)(5 + mImageHeight));
+				60, 5 + mImageHeight);
 			oPrinter.DrawString("Treatment Period: ", LabelFont,
-				PaintBrush, (float)100, (float)(5 + mImageHeight));
+				PaintBrush, 100, 5 + mImageHeight);
 			oPrinter.DrawString("Monthly Treatments: ", LabelFont,
-				PaintBrush, (float)155, (float)(5 + mImageHeight));
+				PaintBrush, 155, 5 + mImageHeight);
 
 			oPrinter.DrawString("Subluxation Level 1: ", LabelFont,
-				PaintBrush, (float)8, (float)(10 + mImageHeight));
+				PaintBrush, 8, 10 + mImageHeight);
 			oPrinter.DrawString("Subluxation Level 2: ", LabelFont,
-				PaintBrush, (float)100, (float)(10 + mImageHeight));
+				PaintBrush, 100, 10 + mImageHeight);
 
 			oPrinter.DrawString("Patient Condition: ", LabelFont,
-				PaintBrush, (float)8, (float)(15 + mImageHeight));
+				PaintBrush, 8, 15 + mImageHeight);
 			oPrinter.DrawString("Complication Indicator: ", LabelFont,
-				PaintBrush, (float)110, (float)(15 + mImageHeight));
+				PaintBrush, 110, 15 + mImageHeight);
 
 			oPrinter.DrawString("Comment: ", LabelFont,
-				PaintBrush, (float)8, (float)(20 + mImageHeight));
+				PaintBrush, 8, 20 + mImageHeight);
 
 			oPrinter.DrawString("Description: ", LabelFont,
-				PaintBrush, (float)8, (float)(25 + mImageHeight));
+				PaintBrush, 8, 25 + mImageHeight);
 
 			oPrinter.DrawString("X-Ray's available: ", LabelFont,
-				PaintBrush, (float)150, (float)(15 + mImageHeight));
+				PaintBrush, 150, 15 + mImageHeight);
 
 			CR2Data();
 
@@ -91,7 +91,7 @@ namespace HIPAAPrinter.kernel837
 				if (!LineHeaderPrinted)
 				{
 					oPrinter.DrawString("Line Level - Spinal Manipulation Service:", HeaderFont,
-						BlackBrush, (float)18, (float)mImageHeight);
+						BlackBrush, 18, mImageHeight);
 					mImageHeight += 5;
 					LineHeaderPrinted = true;
 				}
@@ -114,45 +114,45 @@ namespace HIPAAPrinter.kernel837
 					}
 
 					oPrinter.DrawString("Current Treatment Series: ", LabelFont, PaintBrush,
-						(float)21, (float)mImageHeight);
+						21, mImageHeight);
 					oPrinter.DrawString("Series Total Count: ", LabelFont, PaintBrush,
-						(float)70, (float)mImageHeight);
+						70, mImageHeight);
 					oPrinter.DrawString("Treatment Period: ", LabelFont,
-						PaintBrush, (float)105, (float)mImageHeight);
+						PaintBrush, 105, mImageHeight);
 					oPrinter.DrawString("Monthly Treatments: ", LabelFont,
-						PaintBrush, (float)155, (float)mImageHeight);
+						PaintBrush, 155, mImageHeight);
 
 					oPrinter.DrawString(claimLocal.SubValue(1, cCount, 1).StringValue, DataFont,
-						BlackBrush, (float)60, (float)mImageHeight);
+						BlackBrush, 60, mImageHeight);
 					oPrinter.DrawString(claimLocal.SubValue(1, cCount, 2).StringValue, DataFont,
-						BlackBrush, (float)100, (float)mImageHeight);
+						BlackBrush, 100, mImageHeight);
 					oPrinter.DrawString(claimLocal.SubValue(1, cCount, 6).StringValue + " " +
 						DictionariesMethods.RefLookUpInDict(Dictionaries.UnitCode,
 						claimLocal.SubValue(1, cCount, 5).StringValue),
-						DataFont, BlackBrush, (float)132, (float)mImageHeight);
+						DataFont, BlackBrush, 132, mImageHeight);
 					oPrinter.DrawString(claimLocal.SubValue(1, cCount, 7).StringValue, DataFont,
-						BlackBrush, (float)186, (float)mImageHeight);
+						BlackBrush, 186, mImageHeight);
 					mImageHeight += 5;
 
 					oPrinter.DrawString("Subluxation Level 1: ", LabelFont,
-						PaintBrush, (float)21, (float)mImageHeight);
+						PaintBrush, 21, mImageHeight);
 					oPrinter.DrawString("Subluxation Level 2: ", LabelFont,
-						PaintBrush, (float)100, (float)mImageHeight);
+						PaintBrush, 100, mImageHeight);
 
 					oPrinter.DrawString(DictionariesMethods.RefLookUpInDict(Dictionaries.SubluxationCode,
 						claimLocal.SubValue(1, cCount, 3).StringValue),
-						DataFont, BlackBrush, (float)51, (float)mImageHeight);
+						DataFont, BlackBrush, 51, mImageHeight);
 					oPrinter.DrawString(DictionariesMethods.RefLookUpInDict(Dictionaries.SubluxationCode,
 						claimLocal.SubValue(1, cCount, 4).StringValue),
-						DataFont, BlackBrush, (float)131, (float)mImageHeight);
+						DataFont, BlackBrush, 131, mImageHeight);
 					mImageHeight += 5;
 
 					oPrinter.DrawString("Patient Condition: ", LabelFont,
-						PaintBrush, (float)21, (float)mImageHeight);
+						PaintBrush, 21, mImageHeight);
 					oPrinter.DrawString("Complication Indicator: ", LabelFont, PaintBrush,
-						(float)115, (float)mImageHeight);
+						115, mImageHeight);
 					oPrinter.DrawString("X-Ray's available: ", LabelFont,
-						PaintBrush, (float)157, (float)mImageHeight);
+						PaintBrush, 157, mImageHeight);
 
 					string s = "";
 					switch (claimLocal.SubValue(1, cCount, 8).StringValue)
@@ -181,34 +181,34 @@ namespace HIPAAPrinter.kernel837
 					}
 
 					oPrinter.DrawString(s, DataFont,
-						BlackBrush, (float)48, (float)mImageHeight);
+						BlackBrush, 48, mImageHeight);
 					oPrinter.DrawString(claimLocal.SubValue(1, cCount, 9).StringValue, DataFont,
-						BlackBrush, (float)150, (float)mImageHeight);
+						BlackBrush, 150, mImageHeight);
 					oPrinter.DrawString(claimLocal.SubValue(1, cCount, 12).StringValue, DataFont,
-						BlackBrush, (float)184, (float)mImageHeight);
+						BlackBrush, 184, mImageHeight);
 					mImageHeight += 5;
 
 					if (!string.IsNullOrEmpty(claimLocal.SubValue(1, cCount, 10).StringValue))
 					{
 						oPrinter.DrawString("Comment: ", LabelFont,
-							PaintBrush, (float)21, (float)mImageHeight);
+							PaintBrush, 21, mImageHeight);
 						oPrinter.DrawString(claimLocal.SubValue(1, cCount, 10).StringValue, DataFont,
-							BlackBrush, (float)40, (float)mImageHeight);
+							BlackBrush, 40, mImageHeight);
 						mImageHeight += 5;
 					}
 
 					if (!string.IsNullOrEmpty(claimLocal.SubValue(1, cCount, 11).StringValue))
 					{
 						oPrinter.DrawString("Description: ", LabelFont,
-							PaintBrush, (float)21, (float)mImageHeight);
+							PaintBrush, 21, mImageHeight);
 						oPrinter.DrawString(claimLocal.SubValue(1, cCount, 11).StringValue, DataFont,
-							BlackBrush, (float)40, (float)mImageHeight);
+							BlackBrush, 40, mImageHeight);
 						mImageHeight += 5;
 					}
 
 					oPrinter.DrawRectangle(DrawPen, 5, cTopMark, 15, mImageHeight - cTopMark);
 					oPrinter.DrawString("Line " + cCount.ToString(), LabelFont,
-						PaintBrush, (float)6, (float)cTopMark);
+						PaintBrush, 6, cTopMark);
 					oPrinter.DrawRectangle(DrawPen, 20, cTopMark, 180, mImageHeight - cTopMark);
 					// all printed on one space so we need to move on...
 					_startPosition = cCount + 1;
@@ -221,20 +221,20 @@ namespace HIPAAPrinter.kernel837
 		public void CR2Data()
 		{
 			oPrinter.DrawString(Claim.Value(140, 1).StringValue, DataFont,
-				BlackBrush, (float)48, (float)(5 + mImageHeight));
+				BlackBrush, 48, 5 + mImageHeight);
 			oPrinter.DrawString(Claim.Value(140, 2).StringValue, DataFont,
-				BlackBrush, (float)90, (float)(5 + mImageHeight));
+				BlackBrush, 90, 5 + mImageHeight);
 			
 			oPrinter.DrawString(DictionariesMethods.RefLookUpInDict(Dictionaries.SubluxationCode,
-				Claim.Value(140, 3).StringValue), DataFont, BlackBrush, (float)40, (float)(10 + mImageHeight));
+				Claim.Value(140, 3).StringValue), DataFont, BlackBrush, 40, 10 + mImageHeight);
 			oPrinter.DrawString(DictionariesMethods.RefLookUpInDict(Dictionaries.SubluxationCode,
-				Claim.Value(140, 4).StringValue), DataFont, BlackBrush, (float)131, (float)(10 + mImageHeight));
+				Claim.Value(140, 4).StringValue), DataFont, BlackBrush, 131, 10 + mImageHeight);
 
 			oPrinter.DrawString(Claim.Value(140, 6).StringValue + " " +
 				DictionariesMethods.RefLookUpInDict(Dictionaries.UnitCode,
-				Claim.Value(140, 5).StringValue), DataFont, BlackBrush, (float)128, (float)(5 + mImageHeight));
+				Claim.Value(140, 5).StringValue), DataFont, BlackBrush, 128, 5 + mImageHeight);
 			oPrinter.DrawString(Claim.Value(140, 7).StringValue, DataFont,
-				BlackBrush, (float)186, (float)(5 + mImageHeight));
+				BlackBrush, 186, 5 + mImageHeight);
 
 
 			string s="";
@@ -263,15 +263,15 @@ namespace HIPAAPrinter.kernel837
 					break;
 			}
 			oPrinter.DrawString(s, DataFont,
-				BlackBrush, (float)40, (float)(15 + mImageHeight));
+				BlackBrush, 40, 15 + mImageHeight);
 			oPrinter.DrawString(Claim.Value(140, 9).StringValue, DataFont,
-				BlackBrush, (float)145, (float)(15 + mImageHeight));
+				BlackBrush, 145, 15 + mImageHeight);
 			oPrinter.DrawString(Claim.Value(140, 10).StringValue, DataFont,
-				BlackBrush, (float)32, (float)(20 + mImageHeight));
+				BlackBrush, 32, 20 + mImageHeight);
 			oPrinter.DrawString(Claim.Value(140, 11).StringValue, DataFont,
-				BlackBrush, (float)32, (float)(25 + mImageHeight));
+				BlackBrush, 32, 25 + mImageHeight);
 			oPrinter.DrawString(Claim.Value(140, 12).StringValue, DataFont,
-				BlackBrush, (float)184, (float)(15 + mImageHeight));
+				BlackBrush, 184, 15 + mImageHeight);
 		}
 	}
 }
