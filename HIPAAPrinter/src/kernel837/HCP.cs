@@ -54,36 +54,36 @@ namespace HIPAAPrinter.kernel837
                 AddISegment.mImageHeight += 10;
             }
 
-            oPrinter.DrawString("Pricing/Repricing Information:", HeaderFont, BlackBrush, 8f, (float)mImageHeight);
+            oPrinter.DrawString("Pricing/Repricing Information:", HeaderFont, BlackBrush, 8f, mImageHeight);
             mImageHeight += 5;
             HeaderPrinted = true;
             int top = mImageHeight;
 
             mImageHeight++;
-            oPrinter.DrawString("Methodology: ", LabelFont, PaintBrush, 8f, (float)mImageHeight);
-            oPrinter.DrawString("Allowed Amount: ", LabelFont, PaintBrush, 85f, (float)mImageHeight);
-            oPrinter.DrawString("Savings Amount: ", LabelFont, PaintBrush, 145f, (float)mImageHeight);
-            oPrinter.DrawString(DictionariesMethods.RefLookUpInDict(Dictionaries.PricingCode, Claim.Value(142, 1).StringValue), DataFont, BlackBrush, 29f, (float)mImageHeight);
-            oPrinter.DrawString(StringFunc.FormatC(Claim.Value(142, 2).StringValue), DataFont, BlackBrush, 113f, (float)mImageHeight);
-            oPrinter.DrawString(_savings.StrSavingAmtTotal, DataFont, BlackBrush, 173f, (float)mImageHeight);
+            oPrinter.DrawString("Methodology: ", LabelFont, PaintBrush, 8f, mImageHeight);
+            oPrinter.DrawString("Allowed Amount: ", LabelFont, PaintBrush, 85f, mImageHeight);
+            oPrinter.DrawString("Savings Amount: ", LabelFont, PaintBrush, 145f, mImageHeight);
+            oPrinter.DrawString(DictionariesMethods.RefLookUpInDict(Dictionaries.PricingCode, Claim.Value(142, 1).StringValue), DataFont, BlackBrush, 29f, mImageHeight);
+            oPrinter.DrawString(StringFunc.FormatC(Claim.Value(142, 2).StringValue), DataFont, BlackBrush, 113f, mImageHeight);
+            oPrinter.DrawString(_savings.StrSavingAmtTotal, DataFont, BlackBrush, 173f, mImageHeight);
             mImageHeight += 5;
             
-            oPrinter.DrawString("Organization ID: ", LabelFont, PaintBrush, 8f, (float)mImageHeight);
-            oPrinter.DrawString("Rate: ",LabelFont,PaintBrush, 85f, (float)mImageHeight);
-            oPrinter.DrawString(Claim.Value(142, 4).StringValue, DataFont, BlackBrush, 33f, (float)mImageHeight);
-            oPrinter.DrawString(Claim.Value(142, 5).StringValue, DataFont, BlackBrush, 97f, (float)mImageHeight);
+            oPrinter.DrawString("Organization ID: ", LabelFont, PaintBrush, 8f, mImageHeight);
+            oPrinter.DrawString("Rate: ",LabelFont,PaintBrush, 85f, mImageHeight);
+            oPrinter.DrawString(Claim.Value(142, 4).StringValue, DataFont, BlackBrush, 33f, mImageHeight);
+            oPrinter.DrawString(Claim.Value(142, 5).StringValue, DataFont, BlackBrush, 97f, mImageHeight);
             mImageHeight += 5;
             
-            oPrinter.DrawString("Approved APG: ", LabelFont, PaintBrush, 8f, (float)mImageHeight);
-            oPrinter.DrawString(Claim.Value(142,6).StringValue,DataFont,BlackBrush,31f,(float)mImageHeight);
-            oPrinter.DrawString("APG Amount: ", LabelFont, PaintBrush, 145f, (float)mImageHeight);
-            oPrinter.DrawString(Claim.Value(142,7).StringValue,DataFont,BlackBrush, 173f, (float)mImageHeight);
+            oPrinter.DrawString("Approved APG: ", LabelFont, PaintBrush, 8f, mImageHeight);
+            oPrinter.DrawString(Claim.Value(142,6).StringValue,DataFont,BlackBrush,31f,mImageHeight);
+            oPrinter.DrawString("APG Amount: ", LabelFont, PaintBrush, 145f, mImageHeight);
+            oPrinter.DrawString(Claim.Value(142,7).StringValue,DataFont,BlackBrush, 173f, mImageHeight);
             mImageHeight += 5;
 
             string repRejectReasonString = "";
             if (!string.IsNullOrEmpty(repRejectReason))
             {
-                oPrinter.DrawString("Reject Reason: ", LabelFont, PaintBrush, 8f, (float)mImageHeight);
+                oPrinter.DrawString("Reject Reason: ", LabelFont, PaintBrush, 8f, mImageHeight);
                 switch (repRejectReason)
                 {
                     case "T1":
@@ -106,13 +106,13 @@ namespace HIPAAPrinter.kernel837
                         break;
                 }
 
-                oPrinter.DrawString(repRejectReasonString, DataFont, BlackBrush, 31f, (float)mImageHeight);
+                oPrinter.DrawString(repRejectReasonString, DataFont, BlackBrush, 31f, mImageHeight);
                 mImageHeight += 5;
             }
 
             if (!string.IsNullOrEmpty(repExceptCode))
             {
-                oPrinter.DrawString("Exception: ", LabelFont, PaintBrush, 8f, (float)mImageHeight);
+                oPrinter.DrawString("Exception: ", LabelFont, PaintBrush, 8f, mImageHeight);
                 repRejectReasonString = "";
                 switch (repExceptCode)
                 {
@@ -136,13 +136,13 @@ namespace HIPAAPrinter.kernel837
                         break;
                 }
 				
-                oPrinter.DrawString(repRejectReasonString, DataFont, BlackBrush, 29f, (float)mImageHeight);
+                oPrinter.DrawString(repRejectReasonString, DataFont, BlackBrush, 29f, mImageHeight);
                 mImageHeight += 5;
             }
 
             if (!string.IsNullOrEmpty(repPriceCompCode))
             {
-                oPrinter.DrawString("Compliance: ", LabelFont, PaintBrush, 8f, (float)mImageHeight);
+                oPrinter.DrawString("Compliance: ", LabelFont, PaintBrush, 8f, mImageHeight);
                 repRejectReasonString = "";
                 switch (repPriceCompCode)
                 {
@@ -163,7 +163,7 @@ namespace HIPAAPrinter.kernel837
                         break;
                 }
 				
-                oPrinter.DrawString(repRejectReasonString, DataFont, BlackBrush, 29f, (float)mImageHeight);
+                oPrinter.DrawString(repRejectReasonString, DataFont, BlackBrush, 29f, mImageHeight);
                 mImageHeight += 5;
             }
 
@@ -202,7 +202,7 @@ namespace HIPAAPrinter.kernel837
                 _savings.CalculateSavingAmt();
             }
 
-            oPrinter.DrawString("Line Level - Pricing/Repricing Information:", HeaderFont, BlackBrush, 18f, (float)mImageHeight);
+            oPrinter.DrawString("Line Level - Pricing/Repricing Information:", HeaderFont, BlackBrush, 18f, mImageHeight);
             mImageHeight += 5;
             for (int lineCount = _startPosition; lineCount <= addIform.LineCount; lineCount++)
             {
@@ -238,30 +238,30 @@ namespace HIPAAPrinter.kernel837
                 int top = mImageHeight;
 
                 mImageHeight++;
-                oPrinter.DrawString("Line " + lineCount, LabelFont, PaintBrush, 8f, (float) mImageHeight);
-                oPrinter.DrawString("Methodology: ", LabelFont, PaintBrush, 21f, (float) mImageHeight);
-                oPrinter.DrawString("Allowed Amount: ", LabelFont, PaintBrush, 100f, (float) mImageHeight);
-                oPrinter.DrawString("Savings Amount: ", LabelFont, PaintBrush, 155f, (float) mImageHeight);
-                oPrinter.DrawString(DictionariesMethods.RefLookUpInDict(Dictionaries.PricingCode, oSegment.SubValue(1, lineCount, 1).StringValue), DataFont, BlackBrush, 42f, (float) mImageHeight);
-                oPrinter.DrawString(StringFunc.FormatC(oSegment.SubValue(1, lineCount, 2).StringValue), DataFont, BlackBrush, 125f, (float) mImageHeight);
-                oPrinter.DrawString(_savings.StrSavingAmtLines[lineCount - 1], DataFont, BlackBrush, 180f, (float) mImageHeight);
+                oPrinter.DrawString("Line " + lineCount, LabelFont, PaintBrush, 8f, mImageHeight);
+                oPrinter.DrawString("Methodology: ", LabelFont, PaintBrush, 21f, mImageHeight);
+                oPrinter.DrawString("Allowed Amount: ", LabelFont, PaintBrush, 100f, mImageHeight);
+                oPrinter.DrawString("Savings Amount: ", LabelFont, PaintBrush, 155f, mImageHeight);
+                oPrinter.DrawString(DictionariesMethods.RefLookUpInDict(Dictionaries.PricingCode, oSegment.SubValue(1, lineCount, 1).StringValue), DataFont, BlackBrush, 42f, mImageHeight);
+                oPrinter.DrawString(StringFunc.FormatC(oSegment.SubValue(1, lineCount, 2).StringValue), DataFont, BlackBrush, 125f, mImageHeight);
+                oPrinter.DrawString(_savings.StrSavingAmtLines[lineCount - 1], DataFont, BlackBrush, 180f, mImageHeight);
                 mImageHeight += 5;
             
-                oPrinter.DrawString("Organization ID: ", LabelFont, PaintBrush, 21f, (float)mImageHeight);
-                oPrinter.DrawString("Rate: ", LabelFont, PaintBrush, 100f, (float)mImageHeight);
-                oPrinter.DrawString(oSegment.SubValue(1,lineCount,4).StringValue, DataFont, BlackBrush, 47f, (float)mImageHeight);
-                oPrinter.DrawString(StringFunc.FormatC(oSegment.SubValue(1,lineCount,5).StringValue), DataFont, BlackBrush, 125f, (float)mImageHeight);
+                oPrinter.DrawString("Organization ID: ", LabelFont, PaintBrush, 21f, mImageHeight);
+                oPrinter.DrawString("Rate: ", LabelFont, PaintBrush, 100f, mImageHeight);
+                oPrinter.DrawString(oSegment.SubValue(1,lineCount,4).StringValue, DataFont, BlackBrush, 47f, mImageHeight);
+                oPrinter.DrawString(StringFunc.FormatC(oSegment.SubValue(1,lineCount,5).StringValue), DataFont, BlackBrush, 125f, mImageHeight);
                 mImageHeight += 5;
             
-                oPrinter.DrawString("Approved APG: ", LabelFont, PaintBrush, 21f, (float)mImageHeight);
-                oPrinter.DrawString(oSegment.SubValue(1,lineCount,6).StringValue,DataFont,BlackBrush,42f,(float)mImageHeight);
-                oPrinter.DrawString("APG Amount: ", LabelFont, PaintBrush, 155f, (float)mImageHeight);
-                oPrinter.DrawString(StringFunc.FormatC(oSegment.SubValue(1,lineCount,7).StringValue),DataFont,BlackBrush, 180f,(float)mImageHeight);
+                oPrinter.DrawString("Approved APG: ", LabelFont, PaintBrush, 21f, mImageHeight);
+                oPrinter.DrawString(oSegment.SubValue(1,lineCount,6).StringValue,DataFont,BlackBrush,42f,mImageHeight);
+                oPrinter.DrawString("APG Amount: ", LabelFont, PaintBrush, 155f, mImageHeight);
+                oPrinter.DrawString(StringFunc.FormatC(oSegment.SubValue(1,lineCount,7).StringValue),DataFont,BlackBrush, 180f,mImageHeight);
                 mImageHeight += 5;
 
                 if (!string.IsNullOrEmpty(repRejectReason))
                 {
-                    oPrinter.DrawString("Reject Reason: ", LabelFont, PaintBrush, 21f, (float) mImageHeight);
+                    oPrinter.DrawString("Reject Reason: ", LabelFont, PaintBrush, 21f, mImageHeight);
                     string strTemp;
                     switch (oSegment.SubValue(1, lineCount, 13).StringValue)
                     {
@@ -288,13 +288,13 @@ namespace HIPAAPrinter.kernel837
                             break;
                     }
 
-                    oPrinter.DrawString(strTemp, DataFont, BlackBrush, 42f, (float) mImageHeight);
+                    oPrinter.DrawString(strTemp, DataFont, BlackBrush, 42f, mImageHeight);
                     mImageHeight += 5;
                 }
 
                 if (!string.IsNullOrEmpty(repExceptCode))
                 {
-                    oPrinter.DrawString("Exception: ", LabelFont, PaintBrush, 21f, (float)mImageHeight);
+                    oPrinter.DrawString("Exception: ", LabelFont, PaintBrush, 21f, mImageHeight);
                     string strTemp;
                     switch (repExceptCode)
                     {
@@ -321,13 +321,13 @@ namespace HIPAAPrinter.kernel837
                             break;
                     }
 
-                    oPrinter.DrawString(strTemp, DataFont, BlackBrush, 40f, (float)mImageHeight);
+                    oPrinter.DrawString(strTemp, DataFont, BlackBrush, 40f, mImageHeight);
                     mImageHeight += 5;
                 }
 
                 if (!string.IsNullOrEmpty(repPriceCompCode))
                 {
-                    oPrinter.DrawString("Compliance: ", LabelFont, PaintBrush, 21f, (float)mImageHeight);
+                    oPrinter.DrawString("Compliance: ", LabelFont, PaintBrush, 21f, mImageHeight);
                     string strTemp;
                     switch (repPriceCompCode)
                     {
@@ -351,7 +351,7 @@ namespace HIPAAPrinter.kernel837
                             break;
                     }
 
-                    oPrinter.DrawString(strTemp, DataFont, BlackBrush, 40f, (float)mImageHeight);
+                    oPrinter.DrawString(strTemp, DataFont, BlackBrush, 40f, mImageHeight);
                     mImageHeight += 5;
                 }
                 
