@@ -32,7 +32,7 @@ namespace HIPAAPrinter.kernel837
 
             if (!HeaderPrinted)
             {
-                oPrinter.DrawString("Health Care Services Delivery:", HeaderFont, BlackBrush, 8f, (float)mImageHeight);
+                oPrinter.DrawString("Health Care Services Delivery:", HeaderFont, BlackBrush, 8f, mImageHeight);
                 mImageHeight += 5;
                 HeaderPrinted = true;
             }
@@ -47,13 +47,13 @@ namespace HIPAAPrinter.kernel837
                 int top = mImageHeight;
                 if (!string.IsNullOrEmpty((string) oSegment.SubValue(1,headerCount, 2)))
                 {
-                    oPrinter.DrawString("Visit(s)", LabelFont, PaintBrush, 15f, (float) mImageHeight);
-                    oPrinter.DrawString(oSegment.SubValue(1,headerCount,2).StringValue, DataFont, BlackBrush, 8f, (float) mImageHeight);
+                    oPrinter.DrawString("Visit(s)", LabelFont, PaintBrush, 15f, mImageHeight);
+                    oPrinter.DrawString(oSegment.SubValue(1,headerCount,2).StringValue, DataFont, BlackBrush, 8f, mImageHeight);
                 }
                 
                 if (!string.IsNullOrEmpty(oSegment.SubValue(1,headerCount,4).StringValue))
                 {
-                    oPrinter.DrawString("per every", LabelFont,PaintBrush, 45f, (float)mImageHeight);
+                    oPrinter.DrawString("per every", LabelFont,PaintBrush, 45f, mImageHeight);
                     string temp = "";
                     switch (oSegment.SubValue(1,headerCount,3).StringValue)
                     {
@@ -70,7 +70,7 @@ namespace HIPAAPrinter.kernel837
                             temp = "Week";
                             break;
                     }
-                    oPrinter.DrawString(oSegment.SubValue(1,headerCount,4).StringValue + "                        " + temp,DataFont,BlackBrush, 40f, (float)mImageHeight);
+                    oPrinter.DrawString(oSegment.SubValue(1,headerCount,4).StringValue + "                        " + temp,DataFont,BlackBrush, 40f, mImageHeight);
                 }
 
                 
@@ -104,8 +104,8 @@ namespace HIPAAPrinter.kernel837
 
                     if (!string.IsNullOrEmpty(strTemp))
                     {
-                        oPrinter.DrawString("for", LabelFont, PaintBrush, 75f, (float)mImageHeight);
-                        oPrinter.DrawString(oSegment.SubValue(1, headerCount, 6).StringValue + " " + strTemp, DataFont, BlackBrush, 90f, (float)mImageHeight);
+                        oPrinter.DrawString("for", LabelFont, PaintBrush, 75f, mImageHeight);
+                        oPrinter.DrawString(oSegment.SubValue(1, headerCount, 6).StringValue + " " + strTemp, DataFont, BlackBrush, 90f, mImageHeight);
                     }
                     
                 }
@@ -117,9 +117,9 @@ namespace HIPAAPrinter.kernel837
 
                 if (!string.IsNullOrEmpty(oSegment.SubValue(1,headerCount,7).StringValue))
                 {
-                    oPrinter.DrawString("Pattern: ", LabelFont, PaintBrush, 8f, (float)mImageHeight);
-                    oPrinter.DrawString("Time: ", LabelFont, PaintBrush, 166f, (float)mImageHeight);
-                    oPrinter.DrawString(DictionariesMethods.RefLookUpInDict(Dictionaries.PatternCode, oSegment.SubValue(1,headerCount,7).StringValue), DataFont, BlackBrush, 20f, (float)mImageHeight);
+                    oPrinter.DrawString("Pattern: ", LabelFont, PaintBrush, 8f, mImageHeight);
+                    oPrinter.DrawString("Time: ", LabelFont, PaintBrush, 166f, mImageHeight);
+                    oPrinter.DrawString(DictionariesMethods.RefLookUpInDict(Dictionaries.PatternCode, oSegment.SubValue(1,headerCount,7).StringValue), DataFont, BlackBrush, 20f, mImageHeight);
                     string temp = "";
                     switch (oSegment.SubValue(1,headerCount,8).StringValue)
                     {
@@ -149,7 +149,7 @@ namespace HIPAAPrinter.kernel837
                             break;
                     }
 
-                    oPrinter.DrawString(temp, DataFont, BlackBrush, 176f, (float)mImageHeight);
+                    oPrinter.DrawString(temp, DataFont, BlackBrush, 176f, mImageHeight);
                     mImageHeight += 5;
                 }
                 
@@ -177,7 +177,7 @@ namespace HIPAAPrinter.kernel837
             {
                 mImageHeight += 10;
             }
-            oPrinter.DrawString("Line Level - Services Delivery:",HeaderFont, BlackBrush,18f, (float)mImageHeight);
+            oPrinter.DrawString("Line Level - Services Delivery:",HeaderFont, BlackBrush,18f, mImageHeight);
             mImageHeight += 5;
             
             for (int lineCont = _startPosition; lineCont <= addIform.LineCount; lineCont++)
@@ -193,8 +193,8 @@ namespace HIPAAPrinter.kernel837
                 {
                     if (oSegment.TextValue(1, lineCont, loopCount, 1).StringValue == "VS")
                     {
-                        oPrinter.DrawString("Visits per every", LabelFont, PaintBrush, 27f,(float)mImageHeight);
-                        oPrinter.DrawString(oSegment.TextValue(1,lineCont,loopCount,2).StringValue,DataFont,BlackBrush, 21f, (float)mImageHeight);
+                        oPrinter.DrawString("Visits per every", LabelFont, PaintBrush, 27f,mImageHeight);
+                        oPrinter.DrawString(oSegment.TextValue(1,lineCont,loopCount,2).StringValue,DataFont,BlackBrush, 21f, mImageHeight);
                         string repeatedTemp = "";
                         switch (oSegment.TextValue(1,lineCont,loopCount,3).StringValue)
                         {
@@ -211,7 +211,7 @@ namespace HIPAAPrinter.kernel837
                                 repeatedTemp = "Week";
                                 break;
                         }
-                        oPrinter.DrawString(oSegment.TextValue(1,lineCont,loopCount,4).StringValue + " " + repeatedTemp, DataFont, BlackBrush, 52f, (float)mImageHeight);
+                        oPrinter.DrawString(oSegment.TextValue(1,lineCont,loopCount,4).StringValue + " " + repeatedTemp, DataFont, BlackBrush, 52f, mImageHeight);
                         repeatedTemp = "";
                         switch (oSegment.TextValue(1,lineCont,loopCount,5).StringValue)
                         {
@@ -239,8 +239,8 @@ namespace HIPAAPrinter.kernel837
                         }
                         if (!string.IsNullOrEmpty(repeatedTemp))
                         {
-                            oPrinter.DrawString("for", LabelFont, PaintBrush, 90f,(float)mImageHeight);
-                            oPrinter.DrawString(oSegment.TextValue(1,lineCont,loopCount,6).StringValue + " " + repeatedTemp, DataFont, BlackBrush, 105f, (float)mImageHeight);
+                            oPrinter.DrawString("for", LabelFont, PaintBrush, 90f,mImageHeight);
+                            oPrinter.DrawString(oSegment.TextValue(1,lineCont,loopCount,6).StringValue + " " + repeatedTemp, DataFont, BlackBrush, 105f, mImageHeight);
                         }
                         
                         mImageHeight += 5;
@@ -249,9 +249,9 @@ namespace HIPAAPrinter.kernel837
 
                     if (!string.IsNullOrEmpty(oSegment.TextValue(1,lineCont,loopCount,7).StringValue))
                     {
-                        oPrinter.DrawString("Pattern: ", LabelFont, PaintBrush, 21f, (float)mImageHeight);
-                        oPrinter.DrawString("Time: ",LabelFont, PaintBrush, 166f, (float)mImageHeight);
-                        oPrinter.DrawString(DictionariesMethods.RefLookUpInDict(Dictionaries.PatternCode, oSegment.TextValue(1,lineCont,loopCount,7).StringValue), DataFont, BlackBrush, 33f, (float)mImageHeight);
+                        oPrinter.DrawString("Pattern: ", LabelFont, PaintBrush, 21f, mImageHeight);
+                        oPrinter.DrawString("Time: ",LabelFont, PaintBrush, 166f, mImageHeight);
+                        oPrinter.DrawString(DictionariesMethods.RefLookUpInDict(Dictionaries.PatternCode, oSegment.TextValue(1,lineCont,loopCount,7).StringValue), DataFont, BlackBrush, 33f, mImageHeight);
                         var nTemp = "";
                         switch (oSegment.TextValue(1,lineCont,loopCount,8).StringValue)
                         {
@@ -280,7 +280,7 @@ namespace HIPAAPrinter.kernel837
                                 nTemp = "None";
                                 break;
                         }
-                        oPrinter.DrawString(nTemp, DataFont, BlackBrush, 176f, (float)mImageHeight);
+                        oPrinter.DrawString(nTemp, DataFont, BlackBrush, 176f, mImageHeight);
                         mImageHeight += 5;
                     }
                     oPrinter.DrawRectangle(DrawPen, 20f, top, 180f, (mImageHeight - top));
@@ -289,7 +289,7 @@ namespace HIPAAPrinter.kernel837
                 if (oSegment.Value(1,lineCont).count > 0)
                 {
                     oPrinter.DrawRectangle(DrawPen, 5f, top, 15f, (mImageHeight - top));
-                    oPrinter.DrawString("Line " + lineCont, LabelFont, PaintBrush, 8f, (float)top);
+                    oPrinter.DrawString("Line " + lineCont, LabelFont, PaintBrush, 8f, top);
                 }
                 _startPosition = lineCont + 1;
             }
