@@ -349,7 +349,7 @@ namespace HIPAAPrinter.templates837
             oPrinter.DrawString("84 Remarks", LabelFont, PaintBrush, 7, 241f);
             for (int i = 0; i <= 3; i++)
             {
-                oPrinter.DrawString(Convert.ToChar(97 + i).ToString(), LabelFont3, PaintBrush, 4.5f, 242 + (float)i * 3.5f);
+                oPrinter.DrawString(Convert.ToChar(97 + i).ToString(), LabelFont3, PaintBrush, 4.5f, 242 + i * 3.5f);
             }
             ScaleImage(scale);
         }
@@ -576,7 +576,7 @@ namespace HIPAAPrinter.templates837
             {
                 for (int i = 0; i <= 3; i++)
                 {
-                    y = 54 + (float)i * 3.75f;
+                    y = 54 + i * 3.75f;
                     sDC = ClaimItem.Value(194, i + 1 + j * 4).StringValue;
                     oPrinter.DrawString(sDC, dcFont, PrintForms.BlackBrush, 112f + j * 31, y);
                     if (sDC == "54")
@@ -636,7 +636,7 @@ namespace HIPAAPrinter.templates837
                 oPrinter.DrawString(sDC, dcFont, PrintForms.BlackBrush, 135 - (float)(sDC.Length), y);
                 sDC = i == 0 ? DynamicArray.OconvStr(cl.Benefit.ToString(), "MR2").FormatC() : "";
                 if (PageNumber == MaxPage)
-                    oPrinter.DrawString(sDC, dcFont, PrintForms.BlackBrush, 160.5f - (float)sDC.Length, y);
+                    oPrinter.DrawString(sDC, dcFont, PrintForms.BlackBrush, 160.5f - sDC.Length, y);
                 y = 189.5f + i * 4;
                 sDC = ClaimItem.Value(60, i + 1).StringValue + ", " + ClaimItem.Value(61, i + 1).StringValue + " " + ClaimItem.Value(62, i + 1).StringValue + " " + ClaimItem.Value(63, i + 1).StringValue;
                 if (sDC.Trim() == ",")
