@@ -835,7 +835,7 @@ namespace HIPAAPrinter.templates837
 					{
 						ProvOther = "FROM:  " + ProvOther;
 						if (ProvOther.Length > wid)
-							ProvOther = ProvOther.Substring(0, (int)wid);
+							ProvOther = ProvOther.Substring(0, wid);
 						DrawString(ProvOther, boldFont, posx, posy += 0.6f, 0f);
 						if(!string.IsNullOrEmpty(ProvOtherQualifier))
 							DrawString(ProvOtherQualifier, boldFont, posx, posy += 0.6f, 0f);
@@ -854,7 +854,7 @@ namespace HIPAAPrinter.templates837
 					{
 						ProvOther = "TO:  " + ProvOther;
 						if (ProvOther.Length > wid)
-							ProvOther = ProvOther.Substring(0, (int)wid);
+							ProvOther = ProvOther.Substring(0, wid);
 						DrawString(ProvOther, boldFont, posx, posy += 0.6f, 0f);
 						if (!string.IsNullOrEmpty(ProvOtherQualifier))
 							DrawString(ProvOtherQualifier , boldFont, posx, posy + 0.6f, 0f);
