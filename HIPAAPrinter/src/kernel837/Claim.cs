@@ -169,7 +169,7 @@ namespace HIPAAPrinter.kernel837
                     x = 1;
                     while (x <= ClaimItem.Value(360, X).count)
                     {
-                        if (string.IsNullOrEmpty((string)ClaimItem.SubValue(317, X, Z)))
+                        if (string.IsNullOrEmpty(ClaimItem.SubValue(317, X, Z)))
                         {
                             ClaimItem.SubValue(317, X, Z).StringValue = ClaimItem.SubValue(360, X, x).StringValue;
                             ClaimItem.SubValue(318, X, Z).StringValue = ClaimItem.SubValue(361, X, x).StringValue;

@@ -45,7 +45,7 @@ namespace HIPAAPrinter.kernel837
                 }
                 
                 int top = mImageHeight;
-                if (!string.IsNullOrEmpty((string) oSegment.SubValue(1,headerCount, 2)))
+                if (!string.IsNullOrEmpty(oSegment.SubValue(1,headerCount, 2)))
                 {
                     oPrinter.DrawString("Visit(s)", LabelFont, PaintBrush, 15f, mImageHeight);
                     oPrinter.DrawString(oSegment.SubValue(1,headerCount,2).StringValue, DataFont, BlackBrush, 8f, mImageHeight);

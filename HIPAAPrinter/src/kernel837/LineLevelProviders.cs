@@ -75,7 +75,7 @@ namespace HIPAAPrinter.kernel837
                             drawnLine = i;
                             return false;
                         }
-                        oPrinter.DrawString(HIPAAUtilities.DictionariesMethods.RefLookUpInDict(Dictionaries.ProviderCode, (string)Claim.TextValue(346, i, j, 1)), LabelFont, PaintBrush, 20, mImageHeight);
+                        oPrinter.DrawString(HIPAAUtilities.DictionariesMethods.RefLookUpInDict(Dictionaries.ProviderCode, Claim.TextValue(346, i, j, 1)), LabelFont, PaintBrush, 20, mImageHeight);
                         // Name parts in the order 4, 5, 3 and 7 are joined and trimmed, then
                         // wrapped at 65 characters. Each piece takes its own row.
                         var tmpStr = HIPAAUtilities.StringFunc.Split((Claim.TextValue(346, i, j, 4).StringValue + " " + Claim.TextValue(346, i, j, 5).StringValue + " " + Claim.TextValue(346, i, j, 3).StringValue + " " + Claim.TextValue(346, i, j, 7).StringValue).Trim(), 65);
@@ -84,10 +84,10 @@ namespace HIPAAPrinter.kernel837
                             oPrinter.DrawString(str, DataFont, BlackBrush, 75, mImageHeight);
                             mImageHeight += 5;
                         }
-                        if (!string.IsNullOrEmpty((string)Claim.TextValue(346, i, j, 9)))
+                        if (!string.IsNullOrEmpty(Claim.TextValue(346, i, j, 9)))
                         {
-                            oPrinter.DrawString(HIPAAUtilities.DictionariesMethods.RefLookUpInDict(Dictionaries.IDCode, (string)Claim.TextValue(346, i, j, 8)), LabelFont, PaintBrush, 20, mImageHeight);
-                            oPrinter.DrawString((string)Claim.TextValue(346, i, j, 9), DataFont, BlackBrush, 75, mImageHeight);
+                            oPrinter.DrawString(HIPAAUtilities.DictionariesMethods.RefLookUpInDict(Dictionaries.IDCode, Claim.TextValue(346, i, j, 8)), LabelFont, PaintBrush, 20, mImageHeight);
+                            oPrinter.DrawString(Claim.TextValue(346, i, j, 9), DataFont, BlackBrush, 75, mImageHeight);
                             mImageHeight += 5;
                         }
 
@@ -101,18 +101,18 @@ namespace HIPAAPrinter.kernel837
                             if (!string.IsNullOrEmpty(Claim.SubValue(348, i, j).StringValue))
                             {
                                 oPrinter.DrawString("City", LabelFont, PaintBrush, 20, mImageHeight);
-                                oPrinter.DrawString((string)Claim.TextValue(348, i, j, 1), DataFont, BlackBrush, 75, mImageHeight);
+                                oPrinter.DrawString(Claim.TextValue(348, i, j, 1), DataFont, BlackBrush, 75, mImageHeight);
                                 oPrinter.DrawString("State", LabelFont, PaintBrush, 110, mImageHeight);
-                                oPrinter.DrawString((string)Claim.TextValue(348, i, j, 2), DataFont, BlackBrush, 120, mImageHeight);
+                                oPrinter.DrawString(Claim.TextValue(348, i, j, 2), DataFont, BlackBrush, 120, mImageHeight);
                                 oPrinter.DrawString("Zip", LabelFont, PaintBrush, 130, mImageHeight);
-                                oPrinter.DrawString(HIPAAUtilities.StringFunc.Zip((string)Claim.TextValue(348, i, j, 3)), DataFont, BlackBrush, 137, mImageHeight);
+                                oPrinter.DrawString(HIPAAUtilities.StringFunc.Zip(Claim.TextValue(348, i, j, 3)), DataFont, BlackBrush, 137, mImageHeight);
                                 mImageHeight += 5;
                             }
                         }
                         if (!string.IsNullOrEmpty(Claim.SubValue(349, i, j).StringValue))
                         {
                             oPrinter.DrawString("Specialty", LabelFont, PaintBrush, 20, mImageHeight);
-                            oPrinter.DrawString((string)Claim.TextValue(349, i, j, 3), DataFont, BlackBrush, 75, mImageHeight);
+                            oPrinter.DrawString(Claim.TextValue(349, i, j, 3), DataFont, BlackBrush, 75, mImageHeight);
                             mImageHeight += 5;
                         }
                         if (!string.IsNullOrEmpty(Claim.SubValue(350, i, j).StringValue))

@@ -363,7 +363,7 @@ namespace HIPAAPrinter.kernelCS
                             _segmentHeight = _segmentHeight + 5;
                         }
                         int SegmentPosition = 100 * ((i - 1) % 2);
-                        DrawLabel(DictionaryCS.GetREFcode((string)claimItem.SubValue(33, 1, i)) + ":", SegmentPosition + 10);
+                        DrawLabel(DictionaryCS.GetREFcode(claimItem.SubValue(33, 1, i)) + ":", SegmentPosition + 10);
                         DrawText(claimItem.SubValue(33, 2, i).StringValue, SegmentPosition + 50);
                     }
                     _segmentHeight = _segmentHeight + 5f;
