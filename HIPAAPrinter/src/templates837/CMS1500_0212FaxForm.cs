@@ -881,7 +881,7 @@ namespace HIPAAPrinter.templates837
             }
             if (!string.IsNullOrEmpty(sQual))
             {
-                sDate = StringFunc.DateFormat(ClaimItem.Value(124, i).StringValue, (string)ClaimItem.Value(123, i));
+                sDate = StringFunc.DateFormat(ClaimItem.Value(124, i).StringValue, ClaimItem.Value(123, i));
                 if (DateTime.TryParse(sDate, out DateTime dDate))
                 {
                     DrawString(dDate.ToString("MM"), 1, 33.0f);
@@ -893,7 +893,7 @@ namespace HIPAAPrinter.templates837
 
             if (sQual != "439" && ClaimItem.Field(122).Locate("439", out i, "AL"))
             {
-                sDate = StringFunc.DateFormat(ClaimItem.Value(124, i).StringValue, (string)ClaimItem.Value(123, i));
+                sDate = StringFunc.DateFormat(ClaimItem.Value(124, i).StringValue, ClaimItem.Value(123, i));
                 if (DateTime.TryParse(sDate, out DateTime dDate))
                 {
                     DrawString(ClaimItem.Value(122, i).StringValue, 30, 33.0f);
@@ -910,7 +910,7 @@ namespace HIPAAPrinter.templates837
                 {
                     if (sQ.Contains(ClaimItem.Value(122, n).StringValue))
                     {
-                        sDate = StringFunc.DateFormat(ClaimItem.Value(124, n).StringValue, (string)ClaimItem.Value(123, n));
+                        sDate = StringFunc.DateFormat(ClaimItem.Value(124, n).StringValue, ClaimItem.Value(123, n));
                         if (DateTime.TryParse(sDate, out DateTime dDate))
                         {
                             DrawString(ClaimItem.Value(122, n).StringValue, 30, 33.0f);
@@ -925,7 +925,7 @@ namespace HIPAAPrinter.templates837
 
             if (ClaimItem.Field(122).Locate("297", out i, "AL"))
             {
-                sDate = StringFunc.DateFormat(ClaimItem.Value(124, i).StringValue, (string)ClaimItem.Value(123, i));
+                sDate = StringFunc.DateFormat(ClaimItem.Value(124, i).StringValue, ClaimItem.Value(123, i));
                 if (DateTime.TryParse(sDate, out DateTime dDate))
                 {
                     DrawString(dDate.ToString("MM"), 53, 33.0f);
@@ -936,7 +936,7 @@ namespace HIPAAPrinter.templates837
 
             if (ClaimItem.Field(122).Locate("296", out i, "AL"))
             {
-                sDate = StringFunc.DateFormat(ClaimItem.Value(124, i).StringValue, (string)ClaimItem.Value(123, i));
+                sDate = StringFunc.DateFormat(ClaimItem.Value(124, i).StringValue, ClaimItem.Value(123, i));
                 if (DateTime.TryParse(sDate, out DateTime dDate))
                 {
                     DrawString(dDate.ToString("MM"), 67, 33.0f);
@@ -1003,7 +1003,7 @@ namespace HIPAAPrinter.templates837
             }
 
             //Box19
-            if (!string.IsNullOrEmpty((string)ClaimItem.Field(136)))
+            if (!string.IsNullOrEmpty(ClaimItem.Field(136)))
             {
                 sID = ClaimItem.Field(136).StringValue.Replace(Unidata.VM, "; ").Replace(Unidata.SVM, ":");
                 DrawString(StringFunc.TrimString(sID, 48), 0, 37.0f);
@@ -1318,7 +1318,7 @@ namespace HIPAAPrinter.templates837
 
             //Box 11d
             y = 27.0f;
-            CheckedBox(string.IsNullOrEmpty((string)ClaimItem.Value(60, 2)) ? 56 : 51, y);
+            CheckedBox(string.IsNullOrEmpty(ClaimItem.Value(60, 2)) ? 56 : 51, y);
 
             //Box 12
             sID = ClaimItem.Value(117, 1).StringValue;

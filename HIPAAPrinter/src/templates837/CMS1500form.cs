@@ -558,7 +558,7 @@ namespace HIPAAPrinter.templates837
                 oPrinter.DrawString(strText, DataFont, PrintForms.BlackBrush, 129f, 100f);
             //11d
             fTop = 108.8f;
-            if (string.IsNullOrEmpty((string)ClaimItem.Value(60, 2)))
+            if (string.IsNullOrEmpty(ClaimItem.Value(60, 2)))
             {
                 CheckedBox(141.5f, fTop);
             }
@@ -660,21 +660,21 @@ namespace HIPAAPrinter.templates837
             //Illness Date, sim Illness, dates unable to work
             strText = "";
             if (ClaimItem.Field(122).Locate("431", out iLoc))
-                strText = StringFunc.DateFormat(ClaimItem.Value(124, iLoc).StringValue, (string)ClaimItem.Value(123, iLoc));
+                strText = StringFunc.DateFormat(ClaimItem.Value(124, iLoc).StringValue, ClaimItem.Value(123, iLoc));
             oPrinter.DrawString(strText, DataFont, PrintForms.BlackBrush, 11, 132);
             //15 sim Illness
             strText = "";
             if (ClaimItem.Field(122).Locate("438", out iLoc))
-                strText = StringFunc.DateFormat(ClaimItem.Value(124, iLoc).StringValue, (string)ClaimItem.Value(123, iLoc));
+                strText = StringFunc.DateFormat(ClaimItem.Value(124, iLoc).StringValue, ClaimItem.Value(123, iLoc));
             oPrinter.DrawString(strText, DataFont, PrintForms.BlackBrush, 100, 132);
             //16 Dates Unable To Work Current Occupation
             strText = "";
             if (ClaimItem.Field(122).Locate("297", out iLoc))
-                strText = StringFunc.DateFormat(ClaimItem.Value(124, iLoc).StringValue, (string)ClaimItem.Value(123, iLoc));
+                strText = StringFunc.DateFormat(ClaimItem.Value(124, iLoc).StringValue, ClaimItem.Value(123, iLoc));
             oPrinter.DrawString(strText, DataFont, PrintForms.BlackBrush, 144, 132);
             strText = "";
             if (ClaimItem.Field(122).Locate("296", out iLoc))
-                strText = StringFunc.DateFormat(ClaimItem.Value(124, iLoc).StringValue, (string)ClaimItem.Value(123, iLoc));
+                strText = StringFunc.DateFormat(ClaimItem.Value(124, iLoc).StringValue, ClaimItem.Value(123, iLoc));
             oPrinter.DrawString(strText, DataFont, PrintForms.BlackBrush, 176, 132);
 
             //17 Referring Provider Name, Other Source Id and Other Source Qual.
@@ -715,7 +715,7 @@ namespace HIPAAPrinter.templates837
                 strText = StringFunc.DateFormat(ClaimItem.Value(124, iLoc).StringValue, ClaimItem.Value(123, iLoc).StringValue);
             oPrinter.DrawString(strText, DataFont, PrintForms.BlackBrush, 176, 140);
             //23 PreAuth Number
-            if (!string.IsNullOrEmpty((string)ClaimItem.Field(136)))
+            if (!string.IsNullOrEmpty(ClaimItem.Field(136)))
             {
                 for (int i = 1; i <= ClaimItem.Count(136); i++)
                 {

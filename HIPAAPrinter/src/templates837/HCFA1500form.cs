@@ -1151,12 +1151,12 @@ namespace HIPAAPrinter.templates837
             if (ClaimItem.Value(306, detailNumber).Locate("472", out var dateIndex))
             {
                 x = 9;
-                name = StringFunc.Range(StringFunc.DateFormat((string)ClaimItem.SubValue(308, detailNumber, dateIndex),
-                                                            (string)ClaimItem.SubValue(307, detailNumber, dateIndex)), 1, "-");
+                name = StringFunc.Range(StringFunc.DateFormat(ClaimItem.SubValue(308, detailNumber, dateIndex),
+                                                            ClaimItem.SubValue(307, detailNumber, dateIndex)), 1, "-");
                 oPrinter.DrawString(name, DataFont, PrintForms.BlackBrush, x, y);
                 x = 31;
-                name = StringFunc.Range(StringFunc.DateFormat((string)ClaimItem.SubValue(308, detailNumber, dateIndex),
-                                                            (string)ClaimItem.SubValue(307, detailNumber, dateIndex)), 2, "-");
+                name = StringFunc.Range(StringFunc.DateFormat(ClaimItem.SubValue(308, detailNumber, dateIndex),
+                                                            ClaimItem.SubValue(307, detailNumber, dateIndex)), 2, "-");
                 oPrinter.DrawString(name, DataFont, PrintForms.BlackBrush, x, y);
             }
 
@@ -1200,7 +1200,7 @@ namespace HIPAAPrinter.templates837
 
             // 24H - 293
             x = 157;
-            name = (string)ClaimItem.Value(293, detailNumber);
+            name = ClaimItem.Value(293, detailNumber);
             if (String.IsNullOrEmpty(name))
             {
                 if ((string)ClaimItem.Field(119) == "01")
