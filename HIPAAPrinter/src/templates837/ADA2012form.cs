@@ -688,7 +688,7 @@ namespace HIPAAPrinter.templates837
             }
 
             if (ClaimItem.Field(31).Locate("TE", out loc, "AL"))
-                oPrinter.DrawString(StringFunc.Format((string)ClaimItem.Value(32, loc), "(@@@) @@@-@@@@"), DataFont,
+                oPrinter.DrawString(StringFunc.Format(ClaimItem.Value(32, loc), "(@@@) @@@-@@@@"), DataFont,
                     PrintForms.BlackBrush, 32, 254);
 
             switch (strRendering)

@@ -639,7 +639,7 @@ namespace HIPAAPrinter.templates837
             y = 254;
             if (ClaimItem.Field(31).Locate("TE", out w, "AL"))
             {
-                oPrinter.DrawString(StringFunc.Format((string)ClaimItem.Value(32, w), "(@@@) @@@-@@@@"), DataFont, PrintForms.BlackBrush, x, y);
+                oPrinter.DrawString(StringFunc.Format(ClaimItem.Value(32, w), "(@@@) @@@-@@@@"), DataFont, PrintForms.BlackBrush, x, y);
             }
 
             switch (strRendering)

@@ -418,11 +418,11 @@ namespace HIPAAPrinter.templates837
             sDC = "";
             if (ClaimItem.Field(31).Locate("TE", out ifld, "AL"))
             {
-                sDC = "Tel: " + StringFunc.Format((string)ClaimItem.Value(32, ifld), "(@@@) @@@-@@@@");
+                sDC = "Tel: " + StringFunc.Format(ClaimItem.Value(32, ifld), "(@@@) @@@-@@@@");
             }
             if (ClaimItem.Field(31).Locate("FX", out ifld, "AL"))
             {
-                sDC = sDC + "  Fax: " + StringFunc.Format((string)ClaimItem.Value(32, ifld), "(@@@) @@@-@@@@");
+                sDC = sDC + "  Fax: " + StringFunc.Format(ClaimItem.Value(32, ifld), "(@@@) @@@-@@@@");
             }
             oPrinter.DrawString(sDC, dcFont, PrintForms.BlackBrush, 10, 18);
             oPrinter.DrawString(ClaimItem.Field(110).StringValue, dcFont, PrintForms.BlackBrush, 144, 10);
