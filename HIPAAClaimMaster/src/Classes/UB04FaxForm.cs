@@ -36,14 +36,14 @@ namespace HIPAAClaimMaster.Classes
 
         private void Initialize()
         {
-            _cellHeight = (float)4.17;
-            _cellWidth = (float)2.5;
+            _cellHeight = 4.17f;
+            _cellWidth = 2.5f;
             _pageLeftMargin = 2 * _cellWidth;
 
             LabelFont = new Font("Arial", 5, FontStyle.Regular);
             LabelFontNarrow = new Font("Arial Narrow", 5, FontStyle.Regular);
             MicroFont = new Font("Arial", 4, FontStyle.Bold);
-            MiniFontNarrow = new Font("Arial Narrow", (float)4.7, FontStyle.Regular);
+            MiniFontNarrow = new Font("Arial Narrow", 4.7f, FontStyle.Regular);
             SummaryFont = new Font("Arial", 8.5F, FontStyle.Bold | FontStyle.Italic);
             string font = "Courier New";
             _dataFont = new Font(font, 11.2F, FontStyle.Bold);
@@ -65,7 +65,7 @@ namespace HIPAAClaimMaster.Classes
         private void PreparePens()
         {
             DetermineShading();
-            _lightPen = new Pen(HipaaGraphics.GetLightColor(DrawPen.Color,200),(float)0.1);
+            _lightPen = new Pen(HipaaGraphics.GetLightColor(DrawPen.Color,200),0.1f);
             _fillBrush = new SolidBrush(HipaaGraphics.GetLightColor(DrawPen.Color, 200, true));
             _dashedPen = new Pen(PaintBrush, DrawPen.Width)
             {
@@ -121,10 +121,10 @@ namespace HIPAAClaimMaster.Classes
                 // moves to the top so that both fit.
                 float campo = string.IsNullOrEmpty(secondLine) ? GetOffset(position) : GetOffset(TextVPosition.Top);
 
-                oPrinter.DrawString(headLine, pFont, TextBrush, (point1.X + (float)0.3), (point1.Y + campo));
+                oPrinter.DrawString(headLine, pFont, TextBrush, (point1.X + 0.3f), (point1.Y + campo));
             }
             if (!string.IsNullOrEmpty(secondLine))
-                oPrinter.DrawString(secondLine, pFont, TextBrush, (point1.X + (float)0.3), 
+                oPrinter.DrawString(secondLine, pFont, TextBrush, (point1.X + 0.3f), 
                     (point1.Y + GetOffset(TextVPosition.Bottom)));
         }
 
@@ -133,11 +133,11 @@ namespace HIPAAClaimMaster.Classes
             switch (textPos)
             {
                 case TextVPosition.Top:
-                    return (float)0.3;
+                    return 0.3f;
                 case TextVPosition.Center:
-                    return (float)1;
+                    return 1f;
                 case TextVPosition.Bottom:
-                    return (float)2.1;
+                    return 2.1f;
             }
 
             return 0;
@@ -183,7 +183,7 @@ namespace HIPAAClaimMaster.Classes
             }
             else
             {
-                ScaleImage("UB04Scale", (float)0.95);
+                ScaleImage("UB04Scale", 0.95f);
             }
             // When InstitutionalNoForm is set, the grid is not drawn and only the data fields
             // print.
@@ -231,12 +231,12 @@ namespace HIPAAClaimMaster.Classes
             InfoBox(0, 7, 9, 1, "10 BIRTHDATE");
             InfoBox(9, 7, 3, 1, "11 SEX");
             FillRectangle(12, 7, 15, 1);
-            FillRectangle((float)23.5, 8, 1, 1);
+            FillRectangle(23.5f, 8, 1, 1);
             InfoBox(12, 7, 15, 1, "", "12   DATE");
             DrawLabel("ADMISSION", 17, 7, TextVPosition.Top);
             DrawLabel("13 HR", 18, 7, TextVPosition.Bottom);
             DrawLabel("14 TYPE", 21, 7, TextVPosition.Bottom);
-            DrawLabel("15 SRC", 24, 7, TextVPosition.Bottom, (float)0.3);
+            DrawLabel("15 SRC", 24, 7, TextVPosition.Bottom, 0.3f);
             InfoBox(27, 7, 3, 1, "16 DHR");
             InfoBox(30, 7, 3, 1, "17 STAT", "", false, LabelFontNarrow);
             FillRectangle(33, 7, 49, 1);
@@ -289,10 +289,10 @@ namespace HIPAAClaimMaster.Classes
             DrawLabel("FROM", 62.5F, 9, TextVPosition.Bottom);
             DrawLabel("THROUGH", 69, 9, TextVPosition.Bottom);
             InfoBox(74, 9, 8, 1, "37", "", false, null, TextVPosition.Top);
-            DrawLabel("a", MicroFont, -(float)0.5, 10);
-            DrawLabel("a", MicroFont, 82, 10, TextVPosition.Center, (float)0.1);
-            DrawLabel("b", MicroFont, -(float)0.5, 11);
-            DrawLabel("b", MicroFont, 82, 11, TextVPosition.Center, (float)0.1);
+            DrawLabel("a", MicroFont, -0.5f, 10);
+            DrawLabel("a", MicroFont, 82, 10, TextVPosition.Center, 0.1f);
+            DrawLabel("b", MicroFont, -0.5f, 11);
+            DrawLabel("b", MicroFont, 82, 11, TextVPosition.Center, 0.1f);
             InfoBox(0, 10, 3, 2);
             InfoBox(3, 10, 7, 2);
             InfoBox(10, 10, 3, 2);
@@ -312,10 +312,10 @@ namespace HIPAAClaimMaster.Classes
             InfoBox(42, 12, 1, 5);
             using (Font font = new Font(LabelFont.SystemFontName, 7, FontStyle.Regular))
             {
-                DrawLabel("a", font, 42, 13, TextVPosition.Center, (float)0.2);
-                DrawLabel("b", font, 42, 14, TextVPosition.Center, (float)0.2);
-                DrawLabel("c", font, 42, 15, TextVPosition.Center, (float)0.2);
-                DrawLabel("d", font, 42, 16, TextVPosition.Center, (float)0.2);
+                DrawLabel("a", font, 42, 13, TextVPosition.Center, 0.2f);
+                DrawLabel("b", font, 42, 14, TextVPosition.Center, 0.2f);
+                DrawLabel("c", font, 42, 15, TextVPosition.Center, 0.2f);
+                DrawLabel("d", font, 42, 16, TextVPosition.Center, 0.2f);
             }
             FillRectangle(43, 12, 39, 1);
             FillRectangle(43, 14, 39, 1);
@@ -332,14 +332,14 @@ namespace HIPAAClaimMaster.Classes
             InfoBox(59, 13, 10, 4);
             InfoBox(69, 13, 3, 4);
             InfoBox(72, 13, 10, 4);
-            InfoBox(0, 17, (float)4.5, 1, "42 REV.CD.");
+            InfoBox(0, 17, 4.5f, 1, "42 REV.CD.");
             InfoBox(4.5f, 17, 25, 1, "43 DESCRIPTION");
             InfoBox(29.5f, 17, 15, 1, "44 HCPCS/RATE/HIPPS CODE");
             InfoBox(44.5f, 17, 7, 1, "45 SERV. DATE");
             InfoBox(51.5f, 17, 8, 1, "46 SERV. UNITS");
             InfoBox(59.5f, 17, 10, 1, "47 TOTAL CHARGES");
             InfoBox(69.5f, 17, 10, 1, "48 NON-COV'ED CHARGES");
-            InfoBox(79.5f, 17, (float)2.5, 1, "49");
+            InfoBox(79.5f, 17, 2.5f, 1, "49");
             // Service lines 1..23 are numbered in both margins, and even-numbered rows are shaded
             // to help follow a line across the form.
             for (int i = 1; i <= 23; i++)
@@ -351,25 +351,25 @@ namespace HIPAAClaimMaster.Classes
                 }
                 // Two-digit numbers start further left so that they end where the single digits
                 // do.
-                float marginx = i > 9 ? -(float)0.8 : -(float)0.5;
+                float marginx = i > 9 ? -0.8f : -0.5f;
                 DrawLabel(i.ToString(_engCulture), MicroFont, marginx, cell); // left margin
                 DrawLabel(i.ToString(_engCulture), MicroFont, 82, cell); // right margin
             }
             this.DrawLine(_dashedPen, 67, 18, 67, 41);
             this.DrawLine(_dashedPen, 77, 18, 77, 41);
-            InfoBox(0, 18, (float)4.5, 22);
+            InfoBox(0, 18, 4.5f, 22);
             InfoBox(4.5f, 18, 25, 22);
             InfoBox(29.5f, 18, 15, 22);
             InfoBox(44.5f, 18, 7, 22);
             InfoBox(51.5f, 18, 8, 22);
             InfoBox(59.5f, 18, 10, 22);
             InfoBox(69.5f, 18, 10, 22);
-            InfoBox(79.5f, 18, (float)2.5, 23);
-            InfoBox(0, 40, (float)4.5, 1);
+            InfoBox(79.5f, 18, 2.5f, 23);
+            InfoBox(0, 40, 4.5f, 1);
             InfoBox(4.5f, 40, 40, 1);
             DrawLabel("PAGE", SummaryFont, 5, 40, TextVPosition.Top);
-            DrawLabel("OF", SummaryFont, (float)12.5, 40, TextVPosition.Top);
-            float yCoord = (float)40.85;
+            DrawLabel("OF", SummaryFont, 12.5f, 40, TextVPosition.Top);
+            float yCoord = 40.85f;
             DrawLine(DrawPen, 9, yCoord, 12, yCoord);
             DrawLine(DrawPen, 15, yCoord, 18, yCoord);
             DrawLabel("CREATION DATE", SummaryFont, 22, 40, TextVPosition.Top);
@@ -384,7 +384,7 @@ namespace HIPAAClaimMaster.Classes
             FillRectangle(67, 43, 15, 1);
             InfoBox(0, 41, 23, 1, " 50 PAYER NAME");
             InfoBox(23, 41, 15, 1, " 51 HEALTH PLAN ID");
-            using (Font font = new Font("Arial Narrow", (float)4.5, FontStyle.Regular))
+            using (Font font = new Font("Arial Narrow", 4.5f, FontStyle.Regular))
             {
                 InfoBox(38, 41, 2, 1, "52 REL.", "  INFO", false, font);
                 InfoBox(40, 41, 1, 1);
@@ -404,7 +404,7 @@ namespace HIPAAClaimMaster.Classes
                 // Convert.ToChar(23 + i) yields the row letters for the payer block: i=42 gives 65
                 // ('A'), 43 gives 'B', 44 gives 'C'.
                 string caracter = Convert.ToChar(23 + i).ToString(_engCulture);
-                DrawLabel(caracter, MicroFont, -(float)0.6, i); // left margin
+                DrawLabel(caracter, MicroFont, -0.6f, i); // left margin
                 DrawLabel(caracter, MicroFont, 82, i); // right margin
             }
             InfoBox(0, 42, 23, 3);
@@ -429,7 +429,7 @@ namespace HIPAAClaimMaster.Classes
             {
                 // Same lettering for the insured block: 19+46=65 ('A') through 19+48=67 ('C').
                 string caracter = Convert.ToChar(19 + i).ToString(_engCulture);
-                DrawLabel(caracter, MicroFont, -(float)0.6, i); // left margin
+                DrawLabel(caracter, MicroFont, -0.6f, i); // left margin
                 DrawLabel(caracter, MicroFont, 82, i); // right margin
             }
             InfoBox(0, 46, 26, 3);
@@ -445,7 +445,7 @@ namespace HIPAAClaimMaster.Classes
                 // Same lettering for the authorization block: 15+50=65 ('A') through 15+52=67
                 // ('C').
                 string caracter = Convert.ToChar(15 + i).ToString(_engCulture);
-                DrawLabel(caracter, MicroFont, -(float)0.6, i); // left margin
+                DrawLabel(caracter, MicroFont, -0.6f, i); // left margin
                 DrawLabel(caracter, MicroFont, 82, i); // right margin
             }
             InfoBox(0, 50, 31, 3);
@@ -504,7 +504,7 @@ namespace HIPAAClaimMaster.Classes
             InfoBox(15, 56, 15, 1, "a.           OTHER PROCEDURE", "          CODE                       DATE", true);
             InfoBox(30, 56, 15, 1, "b.           OTHER PROCEDURE", "          CODE                       DATE");
             InfoBox(45, 56, 5, 4, "75", TextVPosition.Top, true);
-            InfoBox(50, 56, (float)0.2, 8);
+            InfoBox(50, 56, 0.2f, 8);
             InfoBox(0, 57, 8, 1);
             InfoBox(8, 57, 7, 1);
             InfoBox(15, 57, 8, 1);
@@ -540,43 +540,43 @@ namespace HIPAAClaimMaster.Classes
             InfoBox(26, 63, 2, 1);
             InfoBox(28, 63, 10, 1);
             InfoBox(38, 63, 12, 1);
-            FillRectangle((float)50.2, 56, (float)6.8, 1);
-            InfoBox((float)50.2, 56, (float)6.8, 1, "76 ATTENDING");
-            InfoBox(57.0f, 56, (float)12.0, 1, "NPI", "", false, MiniFontNarrow);
+            FillRectangle(50.2f, 56, 6.8f, 1);
+            InfoBox(50.2f, 56, 6.8f, 1, "76 ATTENDING");
+            InfoBox(57.0f, 56, 12.0f, 1, "NPI", "", false, MiniFontNarrow);
             FillRectangle(69, 56, 2, 1);
             InfoBox(69, 56, 2, 1, "QUAL", "", false, MiniFontNarrow);
             InfoBox(71, 56, 2, 1);
             InfoBox(73, 56, 9, 1);
-            InfoBox((float)50.2, 57, (float)17.8, 1, "LAST", "", false, MiniFontNarrow);
+            InfoBox(50.2f, 57, 17.8f, 1, "LAST", "", false, MiniFontNarrow);
             InfoBox(68, 57, 14, 1, "FIRST", "", false, MiniFontNarrow);
-            FillRectangle((float)50.2, 58, (float)6.8, 1);
-            InfoBox((float)50.2, 58, (float)6.8, 1, "77 OPERATING");
-            InfoBox(57.0f, 58, (float)12.0, 1, "NPI", "", false, MiniFontNarrow);
+            FillRectangle(50.2f, 58, 6.8f, 1);
+            InfoBox(50.2f, 58, 6.8f, 1, "77 OPERATING");
+            InfoBox(57.0f, 58, 12.0f, 1, "NPI", "", false, MiniFontNarrow);
             FillRectangle(69, 58, 2, 1);
             InfoBox(69, 58, 2, 1, "QUAL", "", false, MiniFontNarrow);
             InfoBox(71, 58, 2, 1);
             InfoBox(73, 58, 9, 1);
-            InfoBox((float)50.2, 59, (float)17.8, 1, "LAST", "", false, MiniFontNarrow);
+            InfoBox(50.2f, 59, 17.8f, 1, "LAST", "", false, MiniFontNarrow);
             InfoBox(68, 59, 14, 1, "FIRST", "", false, MiniFontNarrow);
-            FillRectangle((float)50.2, 60, (float)6.8, 1);
-            InfoBox((float)50.2, 60, (float)6.8, 1, "78 OTHER");
-            InfoBox((float)54.5, 60, (float)2.5, 1);
-            InfoBox(57.0f, 60, (float)12.0, 1, "NPI", "", false, MiniFontNarrow);
+            FillRectangle(50.2f, 60, 6.8f, 1);
+            InfoBox(50.2f, 60, 6.8f, 1, "78 OTHER");
+            InfoBox(54.5f, 60, 2.5f, 1);
+            InfoBox(57.0f, 60, 12.0f, 1, "NPI", "", false, MiniFontNarrow);
             FillRectangle(69, 60, 2, 1);
             InfoBox(69, 60, 2, 1, "QUAL", "", false, MiniFontNarrow);
             InfoBox(71, 60, 2, 1);
             InfoBox(73, 60, 9, 1);
-            InfoBox((float)50.2, 61, (float)17.8, 1, "LAST", "", false, MiniFontNarrow);
+            InfoBox(50.2f, 61, 17.8f, 1, "LAST", "", false, MiniFontNarrow);
             InfoBox(68, 61, 14, 1, "FIRST", "", false, MiniFontNarrow);
-            FillRectangle((float)50.2, 62, (float)6.8, 1);
-            InfoBox((float)50.2, 62, (float)6.8, 1, "79 OTHER");
-            InfoBox((float)54.5, 62, (float)2.5, 1);
-            InfoBox(57.0f, 62, (float)12.0, 1, "NPI", "", false, MiniFontNarrow);
+            FillRectangle(50.2f, 62, 6.8f, 1);
+            InfoBox(50.2f, 62, 6.8f, 1, "79 OTHER");
+            InfoBox(54.5f, 62, 2.5f, 1);
+            InfoBox(57.0f, 62, 12.0f, 1, "NPI", "", false, MiniFontNarrow);
             FillRectangle(69, 62, 2, 1);
             InfoBox(69, 62, 2, 1, "QUAL", "", false, MiniFontNarrow);
             InfoBox(71, 62, 2, 1);
             InfoBox(73, 62, 9, 1);
-            InfoBox((float)50.2, 63, (float)17.8, 1, "LAST", "", false, MiniFontNarrow);
+            InfoBox(50.2f, 63, 17.8f, 1, "LAST", "", false, MiniFontNarrow);
             InfoBox(68, 63, 14, 1, "FIRST", "", false, MiniFontNarrow);
             DrawLabel("UB-04 CMS-1450    For illustration purpose only. Not for Claim Submission",
                 0, 64, TextVPosition.Top);
@@ -591,17 +591,17 @@ namespace HIPAAClaimMaster.Classes
             // 4.17 mm high.
             oPrinter.PageUnit = GraphicsUnit.Millimeter;
             DrawLabel("Sender's EDI Number:", 0, 0, TextVPosition.Bottom);
-            DrawString(ClaimItem.Value(1, 1).StringValue, DataFontMicro, 8, 0, (float)1.6);
+            DrawString(ClaimItem.Value(1, 1).StringValue, DataFontMicro, 8, 0, 1.6f);
             int w;
             if (ClaimItem.Field(134).Locate("D9", out w, "AL"))
             {
                 DrawLabel("Clearing House ID:", 25, 0, TextVPosition.Bottom);
-                DrawString(ClaimItem.Value(135, w).StringValue, DataFontMicro, 31.5f, 0, (float)1.6);
+                DrawString(ClaimItem.Value(135, w).StringValue, DataFontMicro, 31.5f, 0, 1.6f);
             }
             else if (ClaimItem.Field(134).Locate("9A", out w, "AL"))
             {
                 DrawLabel("Repricer's Claim ID:", 25, 0, TextVPosition.Bottom);
-                DrawString(ClaimItem.Value(135, w).StringValue, DataFontMicro, 32, 0, (float)1.6);
+                DrawString(ClaimItem.Value(135, w).StringValue, DataFontMicro, 32, 0, 1.6f);
             }
 
             string temporal = "";
@@ -788,7 +788,7 @@ namespace HIPAAClaimMaster.Classes
                 // Box 18..28 has room for only eleven condition codes, at three cells each
                 // starting at column 33.
                 if (i == 11) break; // Only 11 values
-                DrawString(ClaimItem.Value(196, i + 1).StringValue, (float)(33 + i * 3), 8);
+                DrawString(ClaimItem.Value(196, i + 1).StringValue, 33 + i * 3, 8);
             }
             // BOX #29
             DrawString(ClaimItem.Value(118, 4).StringValue, 66, 8);
@@ -803,9 +803,9 @@ namespace HIPAAClaimMaster.Classes
                     // box.
                     int pos = i + 1 + n * 4;
                     DrawString(ClaimItem.Value(192, pos).StringValue,
-                    (float)rightmost, (10 + n));
+                    rightmost, (10 + n));
                     DrawString(ClaimItem.Oconv("D2/", 193, pos).Replace("/", ""),
-                        (float)(3 + rightmost), (10 + n));
+                        3 + rightmost, (10 + n));
                 }
             }
             // BOX #35/36
@@ -844,7 +844,7 @@ namespace HIPAAClaimMaster.Classes
                 line1 = ClaimItem.Value(84, 1).StringValue + ", " + ClaimItem.Value(85, 1).StringValue + " " + 
                     ClaimItem.Value(86, 1).StringValue.Replace(Unidata.SVM, " ");
                 if (line1.Trim() == ",") line1 = "";
-                DrawString(line1.TrimString(42), 0, (float)orden);
+                DrawString(line1.TrimString(42), 0, orden);
             }
             else if (!string.IsNullOrEmpty(ClaimItem.Field(266).StringValue))
             {
@@ -875,7 +875,7 @@ namespace HIPAAClaimMaster.Classes
                     // gives position 6, drawn at column 43+26=69 on row 14.
                     int pos = n * 3 + i + 1;
                     DrawString(ClaimItem.Value(194, pos).StringValue,
-                        (float)(43 + i * 13), (13 + n));
+                        43 + i * 13, (13 + n));
                     line1 = ClaimItem.Oconv("MR2", 195, pos);
                     DrawString(SumWithoutDot(line1),
                         FaximileForm.NumRectangle((46 + i * 13), (13 + n), 10, 1), formatNum);
@@ -1069,7 +1069,7 @@ namespace HIPAAClaimMaster.Classes
             }
 
             if (!string.IsNullOrEmpty(ClaimItem.Value(180, 2).StringValue))
-                DrawString(ClaimItem.Value(180, 2).StringValue, (float)7.9, 53);
+                DrawString(ClaimItem.Value(180, 2).StringValue, 7.9f, 53);
             // BOX #67/67A list
             int total = ClaimItem.Field(184).count;
             // The first eight other diagnoses fill boxes 67A..H on row 53 at columns 9,17,...,65.
@@ -1103,7 +1103,7 @@ namespace HIPAAClaimMaster.Classes
                 if (i > total) break;
                 if (!string.IsNullOrEmpty(ClaimItem.SubValue(181, i, 2).StringValue))
                 {
-                    DrawString(ClaimItem.SubValue(181, i, 1).StringValue.Replace(".", ""), (float)(16 + 7 * (i - 2)), 55);
+                    DrawString(ClaimItem.SubValue(181, i, 1).StringValue.Replace(".", ""), 16 + 7 * (i - 2), 55);
                 }
             }
 
@@ -1112,7 +1112,7 @@ namespace HIPAAClaimMaster.Classes
             for (int i = 1; i <= 3; i++)
             {
                 if (i > total) break;
-                DrawString(ClaimItem.SubValue(182, i, 1).StringValue.Replace(".", ""), (float)(48 + (i - 1) * 8), 55);
+                DrawString(ClaimItem.SubValue(182, i, 1).StringValue.Replace(".", ""), 48 + (i - 1) * 8, 55);
                 if (!string.IsNullOrEmpty(ClaimItem.SubValue(182, i, 2).StringValue))
                 {
                     DrawString(ClaimItem.SubValue(182, i, 2).StringValue, (float)(54.8 + (i - 1) * 8), 55);
