@@ -236,20 +236,20 @@ namespace HIPAAClaimMaster.Classes
 			// Initialize.
 			for (short X = 0; X <= 5; X++)
 			{
-				oPrinter.DrawRectangle(DrawPen, 8, 176.5F + X * (float) 7.92, 43, 7.92F);
-				oPrinter.DrawRectangle(DrawPen, 51, 176.5F + X * (float) 7.92, 7.5F, 7.92F);
-				oPrinter.DrawRectangle(DrawPen, 58.5F, 176.5F + X * (float) 7.92, 7.5F, 7.92F);
-				oPrinter.DrawRectangle(DrawPen, 66, 176.5F + X * (float) 7.92, 42, 7.92F);
-				oPrinter.DrawRectangle(DrawPen, 108, 176.5F + X * (float) 7.92, 17, 7.92F);
-				oPrinter.DrawRectangle(DrawPen, 125, 176.5F + X * (float) 7.92, 24, 7.92F);
-				oPrinter.DrawRectangle(DrawPen, 149, 176.5F + X * (float) 7.92, 7, 7.92F);
-				oPrinter.DrawRectangle(DrawPen, 156, 176.5F + X * (float) 7.92, 5.5F, 7.92F);
-				oPrinter.DrawRectangle(DrawPen, 161.5F, 176.5F + X * (float) 7.92, 5.5F, 7.92F);
+				oPrinter.DrawRectangle(DrawPen, 8, 176.5F + X * 7.92F, 43, 7.92F);
+				oPrinter.DrawRectangle(DrawPen, 51, 176.5F + X * 7.92F, 7.5F, 7.92F);
+				oPrinter.DrawRectangle(DrawPen, 58.5F, 176.5F + X * 7.92F, 7.5F, 7.92F);
+				oPrinter.DrawRectangle(DrawPen, 66, 176.5F + X * 7.92F, 42, 7.92F);
+				oPrinter.DrawRectangle(DrawPen, 108, 176.5F + X * 7.92F, 17, 7.92F);
+				oPrinter.DrawRectangle(DrawPen, 125, 176.5F + X * 7.92F, 24, 7.92F);
+				oPrinter.DrawRectangle(DrawPen, 149, 176.5F + X * 7.92F, 7, 7.92F);
+				oPrinter.DrawRectangle(DrawPen, 156, 176.5F + X * 7.92F, 5.5F, 7.92F);
+				oPrinter.DrawRectangle(DrawPen, 161.5F, 176.5F + X * 7.92F, 5.5F, 7.92F);
 				DrawPen.DashStyle = DashStyle.Dash;
-				oPrinter.DrawLine(DrawPen, 161.5F, 176.5F + X * (float) 7.92 + 4, 197, 176.5F + X * (float) 7.92 + 4);
+				oPrinter.DrawLine(DrawPen, 161.5F, 176.5F + X * 7.92F + 4, 197, 176.5F + X * 7.92F + 4);
 				DrawPen.DashStyle = DashStyle.Solid;
-				oPrinter.DrawString("NPI", LabelFont, PaintBrush, 163, 176.5F + X * (float) 7.92 + 5.5F);
-				oPrinter.DrawRectangle(DrawPen, 167, 176.5F + X * (float) 7.92, 30, 7.92F);
+				oPrinter.DrawString("NPI", LabelFont, PaintBrush, 163, 176.5F + X * 7.92F + 5.5F);
+				oPrinter.DrawRectangle(DrawPen, 167, 176.5F + X * 7.92F, 30, 7.92F);
 			}
 			
 			InfoBox(8, 224, 61, 232, "25. FEDERAL TAX I.D. NUMBER");
@@ -832,7 +832,7 @@ namespace HIPAAClaimMaster.Classes
                         break;
                     }           // there is only space for 4 NTE lines up top
 
-                    oPrinter.DrawString(ClaimItem[136, i].StringValue.Replace("" + HIPAAUtilities.Unidata.SVM, ": "), DataFontSmall, Brushes.Black, 42, (float)142.3 + 2 * i);
+                    oPrinter.DrawString(ClaimItem[136, i].StringValue.Replace("" + HIPAAUtilities.Unidata.SVM, ": "), DataFontSmall, Brushes.Black, 42, 142.3F + 2 * i);
                 }
             }
 

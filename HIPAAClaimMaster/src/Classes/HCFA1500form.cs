@@ -209,18 +209,18 @@ namespace HIPAAClaimMaster.Classes
          // at y 178 they give the six service-line rows matching nLinesPerPage.
          for (int i = 0; i <= 4; i++)
          {
-            oPrinter.DrawRectangle(DrawPen, 8, 184 + (float)8 * i, 22, 8);
-            oPrinter.DrawRectangle(DrawPen, 30, 184 + (float)8 * i, 21, 8);
-            oPrinter.DrawRectangle(DrawPen, 51, 184 + (float)8 * i, 7.5f, 8);
-            oPrinter.DrawRectangle(DrawPen, 58.5f, 184 + (float)8 * i, 7.5f, 8);
-            oPrinter.DrawRectangle(DrawPen, 66, 184 + (float)8 * i, 42, 8);
-            oPrinter.DrawRectangle(DrawPen, 108, 184 + (float)8 * i, 17, 8);
-            oPrinter.DrawRectangle(DrawPen, 125, 184 + (float)8 * i, 24, 8);
-            oPrinter.DrawRectangle(DrawPen, 149, 184 + (float)8 * i, 7, 8);
-            oPrinter.DrawRectangle(DrawPen, 156, 184 + (float)8 * i, 7, 8);
-            oPrinter.DrawRectangle(DrawPen, 163, 184 + (float)8 * i, 7, 8);
-            oPrinter.DrawRectangle(DrawPen, 170, 184 + (float)8 * i, 7, 8);
-            oPrinter.DrawRectangle(DrawPen, 177, 184 + (float)8 * i, 20, 8);
+            oPrinter.DrawRectangle(DrawPen, 8, 184 + 8f * i, 22, 8);
+            oPrinter.DrawRectangle(DrawPen, 30, 184 + 8f * i, 21, 8);
+            oPrinter.DrawRectangle(DrawPen, 51, 184 + 8f * i, 7.5f, 8);
+            oPrinter.DrawRectangle(DrawPen, 58.5f, 184 + 8f * i, 7.5f, 8);
+            oPrinter.DrawRectangle(DrawPen, 66, 184 + 8f * i, 42, 8);
+            oPrinter.DrawRectangle(DrawPen, 108, 184 + 8f * i, 17, 8);
+            oPrinter.DrawRectangle(DrawPen, 125, 184 + 8f * i, 24, 8);
+            oPrinter.DrawRectangle(DrawPen, 149, 184 + 8f * i, 7, 8);
+            oPrinter.DrawRectangle(DrawPen, 156, 184 + 8f * i, 7, 8);
+            oPrinter.DrawRectangle(DrawPen, 163, 184 + 8f * i, 7, 8);
+            oPrinter.DrawRectangle(DrawPen, 170, 184 + 8f * i, 7, 8);
+            oPrinter.DrawRectangle(DrawPen, 177, 184 + 8f * i, 20, 8);
 
          }
          InfoBox(8, 224, 61, 232, "25. FEDERAL TAX I.D. NUMBER");
@@ -589,7 +589,7 @@ namespace HIPAAClaimMaster.Classes
             {
                if (i > 4)
                   break;
-               oPrinter.DrawString(ClaimItem.Value(136, i).StringValue.Replace(Unidata.SVM, ": "), LabelFont, Brushes.Black, 42, 142.3f + (float)2 * i);
+               oPrinter.DrawString(ClaimItem.Value(136, i).StringValue.Replace(Unidata.SVM, ": "), LabelFont, Brushes.Black, 42, 142.3f + 2f * i);
             }
          }
          // The lab flag comes from the constructor, not the claim, so one of the YES/NO boxes is
