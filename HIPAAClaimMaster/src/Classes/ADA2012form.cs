@@ -1013,7 +1013,7 @@ namespace HIPAAClaimMaster.Classes
             surfaceName = ClaimItem.Value(301, detailNumber).StringValue;
             // Quantity is right-aligned against x 131 at 1.3 units per character, so it stays
             // inside the 29b column that ends at 132.
-            oPrinter.DrawString(surfaceName, DataFont2, Brushes.Black, 131 - ((float)surfaceName.Length * 1.3f), yIndent);
+            oPrinter.DrawString(surfaceName, DataFont2, Brushes.Black, 131 - (surfaceName.Length * 1.3f), yIndent);
 
             surfaceName = ClaimItem.SubValue(298, detailNumber, 7).StringValue;
             if (string.IsNullOrEmpty(surfaceName))
@@ -1036,7 +1036,7 @@ namespace HIPAAClaimMaster.Classes
             surfaceName = ClaimItem.Oconv("MR2", 299, detailNumber);
             // The fee is right-aligned against x 205 in the same way, so "150.00" starts at 197.2.
             oPrinter.DrawString(surfaceName, DataFont2, Brushes.Black,
-                205 - ((float)surfaceName.Length * 1.3f), yIndent);
+                205 - (surfaceName.Length * 1.3f), yIndent);
         }
     }
 }

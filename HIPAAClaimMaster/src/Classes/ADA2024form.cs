@@ -232,8 +232,8 @@ namespace HIPAAClaimMaster.Classes
             for (int i = 1; i <= 16; i++)
             {
                 int point_x = 10 + (i * 5);
-                oPrinter.DrawString(i.ToString(), LabelFont, PaintBrush, (float)point_x, 165f);
-                oPrinter.DrawString((33 - i).ToString(), LabelFont, PaintBrush, (float)point_x, 169f);
+                oPrinter.DrawString(i.ToString(), LabelFont, PaintBrush, point_x, 165f);
+                oPrinter.DrawString((33 - i).ToString(), LabelFont, PaintBrush, point_x, 169f);
             }
 
             InfoBox(95, 160.5f, 177, 164, "34. Diagnosis Code List Qualifier            (ICD-10 = AB)");
