@@ -397,7 +397,7 @@ namespace HIPAAClaimMaster.Classes
             }
             // The parts are joined with ", " and " " and then the commas and spaces at the ends
             // are trimmed, so missing city or state leaves no stray separators.
-            string tempGrab = (ClaimItem.Value(84, (int)i).StringValue + ", " + ClaimItem.Value(85, (int)i).StringValue + " " + ClaimItem.Value(86, (int)i).StringValue);
+            string tempGrab = (ClaimItem.Value(84, i).StringValue + ", " + ClaimItem.Value(85, i).StringValue + " " + ClaimItem.Value(86, i).StringValue);
             this.oPrinter.DrawString(tempGrab.Trim(new char[] {' ', ','}), this.DataFont, Brushes.Black, 14.5F, 51 + incIfE);
 
             Font snuffy = this.DataFont;
@@ -464,35 +464,35 @@ namespace HIPAAClaimMaster.Classes
             }
             // both subscriber and patient
             i = 2;
-            if (!string.IsNullOrEmpty(ClaimItem.Value(80, (int)i).StringValue))
+            if (!string.IsNullOrEmpty(ClaimItem.Value(80, i).StringValue))
             {
-                this.oPrinter.DrawString(ClaimItem.Value(80, (int)i).StringValue, this.DataFont, Brushes.Black, 14.5F, 95);
-                this.oPrinter.DrawString(ClaimItem.SubValue(83, (int)i, 1).StringValue, this.DataFont, Brushes.Black, 14.5F, 99);
+                this.oPrinter.DrawString(ClaimItem.Value(80, i).StringValue, this.DataFont, Brushes.Black, 14.5F, 95);
+                this.oPrinter.DrawString(ClaimItem.SubValue(83, i, 1).StringValue, this.DataFont, Brushes.Black, 14.5F, 99);
                 incIfE = 0;
-                if (!string.IsNullOrEmpty(ClaimItem.SubValue(83, (int)i, 2).StringValue))
+                if (!string.IsNullOrEmpty(ClaimItem.SubValue(83, i, 2).StringValue))
                 {
                     incIfE = 4;
-                    this.oPrinter.DrawString(ClaimItem.SubValue(83, (int)i, 2).StringValue, this.DataFont, Brushes.Black, 14.5F, 103);
+                    this.oPrinter.DrawString(ClaimItem.SubValue(83, i, 2).StringValue, this.DataFont, Brushes.Black, 14.5F, 103);
                 }
-                tempGrab = ClaimItem.Value(84, (int)i).StringValue + ", " + ClaimItem.Value(85, (int)i).StringValue + " " + ClaimItem.Value(86, (int)i).StringValue;
+                tempGrab = ClaimItem.Value(84, i).StringValue + ", " + ClaimItem.Value(85, i).StringValue + " " + ClaimItem.Value(86, i).StringValue;
                 this.oPrinter.DrawString(tempGrab.Trim(new char[] {' ', ','}), this.DataFont, Brushes.Black, 14.5F, 103 + incIfE);
                 // Value(82, i) comes from the second entry, the same payer this block prints.
-                this.oPrinter.DrawString(ClaimItem.Value(82, (int)i).StringValue, this.DataFont, Brushes.Black, 40F, 105.5F);
+                this.oPrinter.DrawString(ClaimItem.Value(82, i).StringValue, this.DataFont, Brushes.Black, 40F, 105.5F);
 
                 // detailed subscriber or primary subscriber information (or patient)
             }
             i = 1;
-            tempGrab = ClaimItem.Value(60, (int)i).StringValue + ", " + ClaimItem.Value(61, (int)i).StringValue + " " + ClaimItem.Value(62, (int)i).StringValue + " " + ClaimItem.Value(63, (int)i).StringValue;
+            tempGrab = ClaimItem.Value(60, i).StringValue + ", " + ClaimItem.Value(61, i).StringValue + " " + ClaimItem.Value(62, i).StringValue + " " + ClaimItem.Value(63, i).StringValue;
             this.oPrinter.DrawString(tempGrab, this.DataFont, Brushes.Black, 112.5F, 35);
-            this.oPrinter.DrawString(ClaimItem.SubValue(66, (int)i, 1).StringValue, this.DataFont, Brushes.Black, 112.5F, 39);
+            this.oPrinter.DrawString(ClaimItem.SubValue(66, i, 1).StringValue, this.DataFont, Brushes.Black, 112.5F, 39);
             incIfE = 0;
-            if (!string.IsNullOrEmpty(ClaimItem.SubValue(66, (int)i, 2).StringValue))
+            if (!string.IsNullOrEmpty(ClaimItem.SubValue(66, i, 2).StringValue))
             {
                 incIfE = 4;
-                this.oPrinter.DrawString(ClaimItem.SubValue(66, (int)i, 2).StringValue, this.DataFont, Brushes.Black, 112.5F, 43);
+                this.oPrinter.DrawString(ClaimItem.SubValue(66, i, 2).StringValue, this.DataFont, Brushes.Black, 112.5F, 43);
             }
             // Sub-value marks in the zip are shown as spaces.
-            tempGrab = ClaimItem.Value(67, (int)i).StringValue + ", " + ClaimItem.Value(68, (int)i).StringValue + " " + ClaimItem.Value(69, (int)i).StringValue.Replace(HIPAAUtilities.Unidata.SVM, " ");
+            tempGrab = ClaimItem.Value(67, i).StringValue + ", " + ClaimItem.Value(68, i).StringValue + " " + ClaimItem.Value(69, i).StringValue.Replace(HIPAAUtilities.Unidata.SVM, " ");
             this.oPrinter.DrawString(tempGrab.Trim(new char[] {' ', ','}), this.DataFont, Brushes.Black, 112.5F, 43 + incIfE);
             // subscriber's date of birth
             this.oPrinter.DrawString(ClaimItem.Oconv("D4/", new int[] { 70, 1 }), this.DataFont, Brushes.Black, 112.5F, 55);
@@ -512,11 +512,11 @@ namespace HIPAAClaimMaster.Classes
             // zap the group # in
             this.oPrinter.DrawString(ClaimItem.Value(65, 1).StringValue, this.DataFont, Brushes.Black, 164.5F, 55);
             // Id # - ins group #
-            this.oPrinter.DrawString(ClaimItem.Value(51, (int)i).StringValue, this.DataFont, Brushes.Black, 112.5F, 63);
-            this.oPrinter.DrawString(ClaimItem.Value(52, (int)i).StringValue, this.DataFont, Brushes.Black, 144.5F, 63);
+            this.oPrinter.DrawString(ClaimItem.Value(51, i).StringValue, this.DataFont, Brushes.Black, 112.5F, 63);
+            this.oPrinter.DrawString(ClaimItem.Value(52, i).StringValue, this.DataFont, Brushes.Black, 144.5F, 63);
             zoom = 76.3F;
             //  Patient’s Relationship to other person 
-            switch (ClaimItem.Value(54, (int)i).StringValue)
+            switch (ClaimItem.Value(54, i).StringValue)
             {
                 case "18":
                     this.CheckedBoxSmall(115.5F, zoom);
@@ -533,16 +533,16 @@ namespace HIPAAClaimMaster.Classes
                     this.CheckedBoxSmall(163.6F, zoom);
                     break;
             }
-            tempGrab = (ClaimItem.Value(90, (int)i).StringValue + ", " + ClaimItem.Value(91, (int)i).StringValue + " " + ClaimItem.Value(92, (int)i).StringValue + " " + ClaimItem.Value(93, (int)i).StringValue).Trim(new char[] {' ', ','});
+            tempGrab = (ClaimItem.Value(90, i).StringValue + ", " + ClaimItem.Value(91, i).StringValue + " " + ClaimItem.Value(92, i).StringValue + " " + ClaimItem.Value(93, i).StringValue).Trim(new char[] {' ', ','});
             this.oPrinter.DrawString(tempGrab, this.DataFont, Brushes.Black, 112.5F, 83);
-            this.oPrinter.DrawString(ClaimItem.SubValue(96, (int)i, 1).StringValue, this.DataFont, Brushes.Black, 112.5F, 87);
+            this.oPrinter.DrawString(ClaimItem.SubValue(96, i, 1).StringValue, this.DataFont, Brushes.Black, 112.5F, 87);
             incIfE = 0;
-            if (!string.IsNullOrEmpty(ClaimItem.SubValue(96, (int)i, 2).StringValue))
+            if (!string.IsNullOrEmpty(ClaimItem.SubValue(96, i, 2).StringValue))
             {
                 incIfE = 4;
-                this.oPrinter.DrawString(ClaimItem.SubValue(96, (int)i, 2).StringValue, this.DataFont, Brushes.Black, 112.5F, 91);
+                this.oPrinter.DrawString(ClaimItem.SubValue(96, i, 2).StringValue, this.DataFont, Brushes.Black, 112.5F, 91);
             }
-            tempGrab = (ClaimItem.Value(97, (int)i).StringValue + ", " + ClaimItem.Value(98, (int)i).StringValue + " " + ClaimItem.Value(99, (int)i).StringValue.Replace(HIPAAUtilities.Unidata.SVM, " ")).Trim(new char[] {' ', ','});
+            tempGrab = (ClaimItem.Value(97, i).StringValue + ", " + ClaimItem.Value(98, i).StringValue + " " + ClaimItem.Value(99, i).StringValue.Replace(HIPAAUtilities.Unidata.SVM, " ")).Trim(new char[] {' ', ','});
             this.oPrinter.DrawString(tempGrab, this.DataFont, Brushes.Black, 112.5F, 91 + incIfE);
             // patient's date of birth
             this.oPrinter.DrawString(ClaimItem.Oconv("D4/", new int[] { 102, 1 }), this.DataFont, Brushes.Black, 112.5F, 104.2F);
@@ -568,9 +568,9 @@ namespace HIPAAClaimMaster.Classes
             {
                 // Only entries whose second sub-value is "M" mark a missing tooth. Every other
                 // entry in field 162 is ignored here.
-                if ((ClaimItem.SubValue(162, (int)i, 2).StringValue == "M"))
+                if ((ClaimItem.SubValue(162, i, 2).StringValue == "M"))
                 {
-                    tempGrab = ClaimItem.SubValue(162, (int)i, 1).StringValue;
+                    tempGrab = ClaimItem.SubValue(162, i, 1).StringValue;
                     // The numeric check has to come before Convert.ToInt64, which would throw on
                     // non-numeric text.
                     if (!string.IsNullOrEmpty(tempGrab) && StringFunc.IsNumeric(tempGrab))
@@ -618,7 +618,7 @@ namespace HIPAAClaimMaster.Classes
                     // for proper variables to hold them.
                     break;
                 }
-                oPrinter.DrawString(ClaimItem.SubValue(136, (int)i, 2).StringValue, DataFont, Brushes.Black, 28F, 169.0F + (i * 3.5F));
+                oPrinter.DrawString(ClaimItem.SubValue(136, i, 2).StringValue, DataFont, Brushes.Black, 28F, 169.0F + (i * 3.5F));
                 i++;
             }
 
@@ -898,7 +898,7 @@ namespace HIPAAClaimMaster.Classes
             i = 1;
             while (i <= ClaimItem.Field(28).count)
             {
-                if ((tempGrab.Contains((string)ClaimItem.Value(28, (int)i).StringValue) == false))
+                if ((tempGrab.Contains(ClaimItem.Value(28, i).StringValue) == false))
                 {
                     oPrinter.DrawString(ClaimItem.Value(29, i).StringValue, DataFont, Brushes.Black, 82F, 254);
                     break;
