@@ -182,9 +182,9 @@ namespace HIPAAClaimMaster.Classes
                     // The header block always lives on sheet 1, so the target sheet is reselected
                     // before every write because _xls is shared with the service-line writer.
                     _xls = (Worksheet)_xla.ActiveWorkbook.Sheets.get_Item(1);
-                    WriteHeaderRow(memberItem, "", isImportCompatible, (int)row);
+                    WriteHeaderRow(memberItem, "", isImportCompatible, row);
                 }
-                _currentRow = (int)row + 5;
+                _currentRow = row + 5;
                 if (_dictTableFields != null) //write claim service lines
                 {
                     // Service lines go on sheet 2 in the two-sheet layout and share sheet 1
@@ -192,7 +192,7 @@ namespace HIPAAClaimMaster.Classes
                     _xls = !_isMultipleSheet ? (Worksheet)_xla.ActiveWorkbook.Sheets.get_Item(1) : (Worksheet)_xla.ActiveWorkbook.Sheets.get_Item(2);
 
                     //write member items
-                    WriteTableRow(memberItem, (int)row, isImportCompatible);
+                    WriteTableRow(memberItem, row, isImportCompatible);
                 }
             }
             catch (Exception)
