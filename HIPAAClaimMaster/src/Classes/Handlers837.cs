@@ -403,7 +403,7 @@ namespace HIPAAClaimMaster.Classes
                     // REF04 is a composite. Its sub-element separator is turned into the text mark
                     // so the parts stay together in one sub-value.
                     if (Elements.Count > 3)
-                        itemClaim.SubValue(287, LineNum, j).StringValue = Elements[3].DataAsString.Replace(((char)ChParserSubElementSeparator).ToString(), Unidata.TM);      //REF*G1
+                        itemClaim.SubValue(287, LineNum, j).StringValue = Elements[3].DataAsString.Replace(ChParserSubElementSeparator.ToString(), Unidata.TM);      //REF*G1
                     break;
                 case "2410":
                     // REF in 2410 attaches to the latest LIN row of the line. REF in 2410 before
@@ -419,7 +419,7 @@ namespace HIPAAClaimMaster.Classes
                         // All REF elements of a line provider are joined with char 250. Inner
                         // composites are split with the same character, so element and sub-element
                         // boundaries cannot be told apart afterwards.
-                        qual += el.DataAsString.Replace(((char)ChParserSubElementSeparator).ToString(), ((char)250).ToString()) + ((char)250).ToString();
+                        qual += el.DataAsString.Replace(ChParserSubElementSeparator.ToString(), ((char)250).ToString()) + ((char)250).ToString();
                     }
 
                     // A second REF for the same line provider is added after the first with the
@@ -1520,7 +1520,7 @@ namespace HIPAAClaimMaster.Classes
                     {
                         // DMG05 repeats are split by the repetition separator into subvalues, and
                         // the parts of each repeat are split by the text mark.
-                        itemClaim.Value(78, 1).StringValue = Elements[4].DataAsString.Replace(ParserRepetitionSeparator.ToString(), Unidata.SVM).Replace(((char)ChParserSubElementSeparator).ToString(), Unidata.TM);     //Subscriber Race.
+                        itemClaim.Value(78, 1).StringValue = Elements[4].DataAsString.Replace(ParserRepetitionSeparator.ToString(), Unidata.SVM).Replace(ChParserSubElementSeparator.ToString(), Unidata.TM);     //Subscriber Race.
                         if (Elements.Count > 10)
                             itemClaim.Value(106, 2).StringValue = Elements[10].DataAsString;      //Subscriber MedicareMarital.
                     }
@@ -1533,7 +1533,7 @@ namespace HIPAAClaimMaster.Classes
                             itemClaim.Value(107, 1).StringValue = Elements[3].DataAsString;      //Patient Marital.
                         if (Elements.Count >= 5)
                         {
-                            itemClaim.Value(105, 1).StringValue = Elements[4].DataAsString.Replace(ParserRepetitionSeparator.ToString(), Unidata.SVM).Replace(((char)ChParserSubElementSeparator).ToString(), Unidata.TM);       //Patient Race.
+                            itemClaim.Value(105, 1).StringValue = Elements[4].DataAsString.Replace(ParserRepetitionSeparator.ToString(), Unidata.SVM).Replace(ChParserSubElementSeparator.ToString(), Unidata.TM);       //Patient Race.
                             if (Elements.Count > 10)
                                 itemClaim.Value(107, 2).StringValue = Elements[10].DataAsString;      //Subscriber MedicareMarital.
                         }
@@ -1546,7 +1546,7 @@ namespace HIPAAClaimMaster.Classes
                     if (Elements.Count > 3)
                         itemClaim.Value(107, 1).StringValue = Elements[3].DataAsString;      //Patient Marital.
                     if (Elements.Count > 4)
-                        itemClaim.Value(105, 1).StringValue = Elements[4].DataAsString.Replace(ParserRepetitionSeparator.ToString(), Unidata.SVM).Replace(((char)ChParserSubElementSeparator).ToString(), Unidata.TM);       //Patient Race.
+                        itemClaim.Value(105, 1).StringValue = Elements[4].DataAsString.Replace(ParserRepetitionSeparator.ToString(), Unidata.SVM).Replace(ChParserSubElementSeparator.ToString(), Unidata.TM);       //Patient Race.
                     if (Elements.Count > 10)
                         itemClaim.Value(107, 2).StringValue = Elements[10].DataAsString;      //Subscriber MedicareMarital.
                     break;
@@ -1649,7 +1649,7 @@ namespace HIPAAClaimMaster.Classes
                     // CLM05 is a composite element. Its sub-element separator is turned into the
                     // value mark, so facility code, qualifier and frequency each land in their own
                     // value of field 112.
-                    itemClaim.Field(112).StringValue = Elements[4].DataAsString.Replace(((char)ChParserSubElementSeparator).ToString(), Unidata.VM); //Facility Code (New Loops). Admit type, Admit Source, Patient Status.
+                    itemClaim.Field(112).StringValue = Elements[4].DataAsString.Replace(ChParserSubElementSeparator.ToString(), Unidata.VM); //Facility Code (New Loops). Admit type, Admit Source, Patient Status.
                     if (Elements.Count > 5)
                     {
                         itemClaim.Field(113).StringValue = Elements[5].DataAsString;     //Benefits Assignment Code.
@@ -1667,7 +1667,7 @@ namespace HIPAAClaimMaster.Classes
                                         itemClaim.Field(117).StringValue = Elements[9].DataAsString;    //CMS1500 report Type (PWK?) and code.
                                         if (Elements.Count > 10)
                                         {
-                                            itemClaim.Field(118).StringValue = Elements[10].DataAsString.Replace(((char)ChParserSubElementSeparator).ToString(), Unidata.VM);   //CMS1500 Report.
+                                            itemClaim.Field(118).StringValue = Elements[10].DataAsString.Replace(ChParserSubElementSeparator.ToString(), Unidata.VM);   //CMS1500 Report.
                                             if (Elements.Count > 11)
                                             {
                                                 itemClaim.Field(119).StringValue = Elements[11].DataAsString;    //Auto accident ind [2300:CMS1500].
@@ -2413,7 +2413,7 @@ namespace HIPAAClaimMaster.Classes
         {
             // SV101 is a composite (qualifier, procedure code, modifiers). Each part becomes a
             // subvalue of field 298.
-            itemClaim.Value(298, LineNum).StringValue = Elements[0].DataAsString.Replace(((char)ChParserSubElementSeparator).ToString(), Unidata.SVM);     //SV101.
+            itemClaim.Value(298, LineNum).StringValue = Elements[0].DataAsString.Replace(ChParserSubElementSeparator.ToString(), Unidata.SVM);     //SV101.
             if (Elements.Count > 1)
                 itemClaim.Iconv(Elements[1].DataAsString, "MR2", 299, LineNum);      //SV102.
             else
@@ -2431,7 +2431,7 @@ namespace HIPAAClaimMaster.Classes
             else
                 return;
             if (Elements.Count > 6)
-                itemClaim.Value(295, LineNum).StringValue = Elements[6].DataAsString.Replace(((char)ChParserSubElementSeparator).ToString(), Unidata.SVM);    //SV107.
+                itemClaim.Value(295, LineNum).StringValue = Elements[6].DataAsString.Replace(ChParserSubElementSeparator.ToString(), Unidata.SVM);    //SV107.
             else
                 return;
             if (Elements.Count > 8)
@@ -2465,7 +2465,7 @@ namespace HIPAAClaimMaster.Classes
                 itemClaim.Value(299,LineNum + 1).StringValue = itemClaim.Field(111).StringValue;       //SV202.
             }
             if (Elements.Count > 1)
-                itemClaim.Value(298, LineNum).StringValue = Elements[1].DataAsString.Replace(((char)ChParserSubElementSeparator).ToString(), Unidata.SVM);     //SV202.
+                itemClaim.Value(298, LineNum).StringValue = Elements[1].DataAsString.Replace(ChParserSubElementSeparator.ToString(), Unidata.SVM);     //SV202.
             else
                 return;
             if (Elements.Count > 2)
@@ -2495,7 +2495,7 @@ namespace HIPAAClaimMaster.Classes
         /// </summary>
         public void SV3_Handler(List<etElement> Elements)
         {
-            itemClaim.Value(298, LineNum).StringValue = Elements[0].DataAsString.Replace(((char)ChParserSubElementSeparator).ToString(), Unidata.SVM);      //SV301.
+            itemClaim.Value(298, LineNum).StringValue = Elements[0].DataAsString.Replace(ChParserSubElementSeparator.ToString(), Unidata.SVM);      //SV301.
             if (Elements.Count > 1)
                 itemClaim.Iconv(Elements[1].DataAsString, "MR2", 299, LineNum);       //SV302.
             else
@@ -2505,7 +2505,7 @@ namespace HIPAAClaimMaster.Classes
             else
                 return;
             if (Elements.Count > 3)
-                itemClaim.Value(292, LineNum).StringValue = Elements[3].DataAsString.Replace(((char)ChParserSubElementSeparator).ToString(), Unidata.SVM);     //SV304.
+                itemClaim.Value(292, LineNum).StringValue = Elements[3].DataAsString.Replace(ChParserSubElementSeparator.ToString(), Unidata.SVM);     //SV304.
             else
                 return;
             if (Elements.Count > 4)
@@ -2517,7 +2517,7 @@ namespace HIPAAClaimMaster.Classes
             else
                 return;
             if (Elements.Count > 10)
-                itemClaim.Value(295, LineNum).StringValue = Elements[10].DataAsString.Replace(((char)ChParserSubElementSeparator).ToString(), Unidata.SVM);   //SV311.
+                itemClaim.Value(295, LineNum).StringValue = Elements[10].DataAsString.Replace(ChParserSubElementSeparator.ToString(), Unidata.SVM);   //SV311.
         }
 
         public void SV4_Handler(List<etElement> Elements)
@@ -2531,7 +2531,7 @@ namespace HIPAAClaimMaster.Classes
         /// </summary>
         public void SV5_Handler(List<etElement> Elements)
         {
-            itemClaim.SubValue(355,LineNum,1).StringValue = Elements[0].DataAsString.Replace(((char)ChParserSubElementSeparator).ToString(), Unidata.TM);     //SV501.
+            itemClaim.SubValue(355,LineNum,1).StringValue = Elements[0].DataAsString.Replace(ChParserSubElementSeparator.ToString(), Unidata.TM);     //SV501.
             if (Elements.Count > 1)
                 itemClaim.SubValue(355,LineNum,2).StringValue = Elements[1].DataAsString;     //SV502.
             else
@@ -2595,7 +2595,7 @@ namespace HIPAAClaimMaster.Classes
             else
                 return;
             if (Elements.Count > 2)
-                itemClaim.SubValue(313,LineNum,SVD_Counter).StringValue = Elements[2].DataAsString.Replace(((char)ChParserSubElementSeparator).ToString(), Unidata.TM);    //SVD03.
+                itemClaim.SubValue(313,LineNum,SVD_Counter).StringValue = Elements[2].DataAsString.Replace(ChParserSubElementSeparator.ToString(), Unidata.TM);    //SVD03.
             else
                 return;
             if (Elements.Count > 3)
@@ -2646,7 +2646,7 @@ namespace HIPAAClaimMaster.Classes
             {
                 // Inner composites use char 250 and elements the text mark, so the code list
                 // qualifier and the tooth surface stay apart.
-                item += el.DataAsString.Replace(((char)ChParserSubElementSeparator).ToString(), ((char)250).ToString()) + Unidata.TM;
+                item += el.DataAsString.Replace(ChParserSubElementSeparator.ToString(), ((char)250).ToString()) + Unidata.TM;
             }
             // TOO is stored in line slot 293, which SV111 and SV304 also fill.
             itemClaim.SubValue(293, LineNum, -1).StringValue = item.Trim(Convert.ToChar(Unidata.TM));
