@@ -16,7 +16,7 @@ namespace HIPAAClaimMaster.Classes
 			ScaleImage("DentScale", 1);
 			// Scaling is applied before this check, so data-only output still uses the stored
 			// dental scale.
-			if (System.Convert.ToBoolean(((HIPAABase.RegistryBase)reg)["DentalNoForm"]))
+			if (System.Convert.ToBoolean(reg["DentalNoForm"]))
 			{
 				// Send the output as data only - not as an image....
 				return;

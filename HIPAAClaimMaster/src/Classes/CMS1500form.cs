@@ -7,7 +7,6 @@ using HIPAAClaimMaster.Classes;
 using System.IO;
 using HIPAAUtilities;
 using DynamicArrayNamespace;
-using HIPAABase;
 using HIPAAClaimEntry;
 using HIPAAClaimMasterBase;
 using StringFunction = HIPAAUtilities.StringFunc;
@@ -55,11 +54,11 @@ namespace HIPAAClaimMaster.Classes
 		{
 			// The year format is read from the registry on every paint, and WriteHeader uses it
 			// afterwards for all dates.
-			YearFormat = ((RegistryBase) reg).BooleanValue("UseYYYY")?@"D4/":@"D2/";
+			YearFormat = reg.BooleanValue("UseYYYY")?@"D4/":@"D2/";
 			ScaleImage("ProfScale", 1);
 			// With this setting on, the scale is applied but no form is drawn, so data prints onto
 			// pre-printed paper.
-			if (Convert.ToBoolean(((RegistryBase) reg)["ProfessionalNoForm"]))
+			if (Convert.ToBoolean(reg["ProfessionalNoForm"]))
 			{
 				return;
 			}
@@ -352,7 +351,7 @@ namespace HIPAAClaimMaster.Classes
                 }
             }
 
-            if (!((RegistryBase)reg).BooleanValue("RemoveHeader"))
+            if (!reg.BooleanValue("RemoveHeader"))
             {
                 oPrinter.DrawString(ClaimItem[80, 1].StringValue, DataFont, Brushes.Black, 110, 10);
                 oPrinter.DrawString(ClaimItem[83, 1].StringValue.Replace("" + HIPAAUtilities.Unidata.SVM, " "), DataFont, Brushes.Black, 110, 14);
@@ -1006,9 +1005,9 @@ namespace HIPAAClaimMaster.Classes
             }
 
             bool noCalcBalance = false;
-            if (((RegistryBase)reg)["NoCalculatedValues"] != null)
+            if (reg["NoCalculatedValues"] != null)
             {
-                noCalcBalance = Convert.ToBoolean(((RegistryBase)reg)["NoCalculatedValues"]);
+                noCalcBalance = Convert.ToBoolean(reg["NoCalculatedValues"]);
             }
 
             // this and next item should only print on the last page.
@@ -1138,7 +1137,7 @@ namespace HIPAAClaimMaster.Classes
             bool useSmallFont = false;
             // NTELines is reused here as the index of the pay-to provider record. The pay-to
             // provider fills box 33 unless the registry disables that.
-            if (!((RegistryBase)reg).BooleanValue("NoPayToProviderInBox33CMS") && ClaimItem.Field(34).Locate("87", out NTELines, "AL")) // see if pay to provider
+            if (!reg.BooleanValue("NoPayToProviderInBox33CMS") && ClaimItem.Field(34).Locate("87", out NTELines, "AL")) // see if pay to provider
             {
                 if (!string.IsNullOrEmpty(ClaimItem[35, NTELines].StringValue))
                 {
@@ -1271,13 +1270,13 @@ namespace HIPAAClaimMaster.Classes
                     oPrinter.DrawString("(" + ClaimItem.TextValue(221, 1, testNum, 7).StringValue + ") " + ClaimItem.TextValue(221, 1, testNum, 8).StringValue, DataFont2, System.Drawing.Brushes.Black, 91, 248);
                 }
             }
-            else if (((RegistryBase)reg).BooleanValue("CopyBillProvToFacilityCMS"))
+            else if (reg.BooleanValue("CopyBillProvToFacilityCMS"))
             {
                 // When there is no facility record, this option copies the box 33 provider into
                 // box 32 at X 62.
                 ShowProvider(providerName, providerAddress, useSmallFont, csz, NPI, OtherID, 62);
             }
-            else if (((RegistryBase)reg).BooleanValue("ShowLoctionInBox32CMS"))
+            else if (reg.BooleanValue("ShowLoctionInBox32CMS"))
             {
                 var fontSmall = new System.Drawing.Font("Arial", 8, System.Drawing.FontStyle.Bold);
                 float FacilityLocationY = 232.5f;
@@ -1343,7 +1342,7 @@ namespace HIPAAClaimMaster.Classes
                 }
             }
 
-            if (!((RegistryBase)reg).BooleanValue("DoNotShowClaimFrequencyType"))
+            if (!reg.BooleanValue("DoNotShowClaimFrequencyType"))
             {
                 tmp = ClaimItem[112, 3].StringValue;
                 tmp = tmp + "- " + DictionariesMethods.RefLookUpInDict(Dictionaries.FilingCode, tmp);
@@ -1425,9 +1424,9 @@ namespace HIPAAClaimMaster.Classes
 			oPrinter.DrawString(detailNumber.ToString(), HeaderFont, System.Drawing.Brushes.Black, 3, LINEYPOS);
 
 			// ----------BOX 24A AREA----------
-			bool BOX24A_MediCalNDC_format = ((HIPAABase.RegistryBase) reg).BooleanValue("MediCalNDC");
-			bool BOX24A_printNTE_format = ((HIPAABase.RegistryBase) reg).BooleanValue("PrintNTEinCMS");
-			bool BOX24A_printProcDesc_format = ((HIPAABase.RegistryBase) reg).BooleanValue("PrintProcDescCMS");
+			bool BOX24A_MediCalNDC_format = reg.BooleanValue("MediCalNDC");
+			bool BOX24A_printNTE_format = reg.BooleanValue("PrintNTEinCMS");
+			bool BOX24A_printProcDesc_format = reg.BooleanValue("PrintProcDescCMS");
 			System.Drawing.Font BOX24A_format;
 			float Y_LINE_POS_FOR_SINGLE_FONT_FORMAT = LINEYPOS - 2.4F;
 			// Each of these options adds text above the service line, so the line data moves 1.6
@@ -1589,7 +1588,7 @@ namespace HIPAAClaimMaster.Classes
 
 			// With this setting on, 24J is left blank for lines that have no line-level provider
 			// of their own.
-			if (((HIPAABase.RegistryBase) reg).BooleanValue("OnlyDifferentLineProviders")) {
+			if (reg.BooleanValue("OnlyDifferentLineProviders")) {
 				return;
 			}
 
@@ -1603,7 +1602,7 @@ namespace HIPAAClaimMaster.Classes
                         if (ClaimItem.TextValue(221, 1, RENDERING, 7).StringValue == "XX")
                         {
                             oPrinter.DrawString(ClaimItem.TextValue(221, 1, RENDERING, 8).StringValue, DataFont2, System.Drawing.Brushes.Black, 168, Y_LINE_POS_FOR_24J);
-                            bool taxonomyIn24J = ((HIPAABase.RegistryBase)reg).BooleanValue("TaxonomyIn24J");
+                            bool taxonomyIn24J = reg.BooleanValue("TaxonomyIn24J");
                             // When the rendering provider has its own secondary ID, that ID wins
                             // over the taxonomy, so the taxonomy prints only when both the
                             // TaxonomyIn24J option is on and no secondary ID exists.
