@@ -9,7 +9,6 @@ using System.Threading;
 using System.Windows.Forms;
 using DynamicArrayNamespace;
 using EDI_Exchange.Classes;
-using HIPAABase;
 using HIPAABase.Messages;
 using HIPAACustomControls;
 using HIPAAUtilities;
@@ -62,7 +61,7 @@ namespace HIPAAClaimMaster.Classes
             Reg = RegistryWrapper.GetRegistryWrapper();
             // This is evaluated again in Initialize because the registry value or the form's
             // visibility may change between construction and a run.
-            _log.WithoutMessage = !LogUtil.FormIsVisible || Convert.ToBoolean(((RegistryBase)Reg)["RecordsOnlyInLog"]);
+            _log.WithoutMessage = !LogUtil.FormIsVisible || Convert.ToBoolean(Reg["RecordsOnlyInLog"]);
             _prnt = new Print837();
             if (!LogUtil.FormIsVisible)
                 new Dictionaries();
@@ -73,7 +72,7 @@ namespace HIPAAClaimMaster.Classes
 
         public bool Initialize(bool workWithQuery)
         {
-            _log.WithoutMessage = !LogUtil.FormIsVisible || Convert.ToBoolean(((RegistryBase)Reg)["RecordsOnlyInLog"]);
+            _log.WithoutMessage = !LogUtil.FormIsVisible || Convert.ToBoolean(Reg["RecordsOnlyInLog"]);
 
             // The licence check clears the image flags, so every later step treats an unlicensed
             // image request as if it had never been made.
