@@ -34,7 +34,7 @@ namespace HIPAAClaimMaster.Classes
         /// constructor of the class : 
         /// </summary>
         public DocInfo(Graphics gr, string[] isaArray, string[] gsArray, string[] stArray, string[] seArray, string[] geArray, string[] bhtArray)
-            : base(gr, ((RegistryUtil)RegistryWrapper.GetRegistryWrapper()), ((LogUtil)Log.GetLog()))
+            : base(gr, RegistryWrapper.GetRegistryWrapper(), Log.GetLog())
         {
             // Fonts must exist before PaintForm; the constructor is the only place Initialize
             // runs.

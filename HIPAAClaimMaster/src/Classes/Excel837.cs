@@ -211,7 +211,7 @@ namespace HIPAAClaimMaster.Classes
                 
                 // Each entry is either "Group\Field", giving a data column, or a bare group name
                 // that starts a new merged caption over the fields after it.
-                var headerArray = ((RegistryUtil)RegistryWrapper.GetRegistryWrapper()).GetFieldInArray("ExcelHeaderFields");
+                var headerArray = RegistryWrapper.GetRegistryWrapper().GetFieldInArray("ExcelHeaderFields");
 
                 _dictHeaderFields = new Dictionary<string, int>();
                 // "ID" is mapped before the empty check, so WriteHeaderRow still has its column
@@ -334,7 +334,7 @@ namespace HIPAAClaimMaster.Classes
             Range objRange = _xls.Cells;
             try
             {
-                var fieldValid =((RegistryUtil) RegistryWrapper.GetRegistryWrapper()).GetFieldInArray("ExcelTableFields");
+                var fieldValid =RegistryWrapper.GetRegistryWrapper().GetFieldInArray("ExcelTableFields");
 
                 if (fieldValid == null || fieldValid.Count() == 0)
                     return;
