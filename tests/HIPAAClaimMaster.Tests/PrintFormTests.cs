@@ -33,7 +33,25 @@ namespace HIPAAClaimMaster.Tests
         /// The text of a page: PDFsharp writes each character as the font's two-byte glyph id, which
         /// the fonts' ToUnicode maps turn back into the character.
         /// </summary>
-        private static string PageText(PdfPage page)
+        private static string PageText(PdfPage page) => Glyphs(page)(Text(ContentReader.ReadContent(page)));
+
+        /// <summary>The text of a page row by row (one line per baseline), each row in drawing order.</summary>
+        private static string PageRows(PdfPage page)
+        {
+            var rows = new SortedDictionary<double, string>();
+            var glyphs = Glyphs(page);
+            double y = 0;
+            foreach (var op in ContentReader.ReadContent(page).OfType<COperator>())
+                if (op.OpCode.Name == "BT")
+                    y = 0;
+                else if (op.OpCode.Name == "Td")
+                    y += op.Operands[1] is CReal r ? r.Value : ((CInteger)op.Operands[1]).Value;
+                else if (op.OpCode.Name == "Tj")
+                    rows[Math.Round(y, 2)] = (rows.TryGetValue(Math.Round(y, 2), out var row) ? row : "") + glyphs(Text(op));
+            return string.Join("\n", rows.Values);
+        }
+
+        private static Func<string, string> Glyphs(PdfPage page)
         {
             var map = new Dictionary<int, char>();
             var fonts = page.Elements.GetDictionary("/Resources")?.Elements.GetDictionary("/Font");
@@ -43,12 +61,11 @@ namespace HIPAAClaimMaster.Tests
                 foreach (Match m in Regex.Matches(cmap, @"<(\w{4})>\s*<(\w{4})>\s*<(\w{4})>"))
                     map[Convert.ToInt32(m.Groups[1].Value, 16)] = (char)Convert.ToInt32(m.Groups[3].Value, 16);
             }
-            var glyphs = Text(ContentReader.ReadContent(page));
-            return new string(Enumerable.Range(0, glyphs.Length / 2).Select(i => map.TryGetValue(glyphs[2 * i] << 8 | glyphs[2 * i + 1], out var c) ? c : '?').ToArray());
+            return glyphs => new string(Enumerable.Range(0, glyphs.Length / 2).Select(i => map.TryGetValue(glyphs[2 * i] << 8 | glyphs[2 * i + 1], out var c) ? c : '?').ToArray());
         }
 
         /// <summary>The text a segment of the additional page draws on a PDF page.</summary>
-        private static string Drawn(AddIform form, Func<AddIform, AddISegment> segment)
+        private static string Drawn(AddIform form, Func<AddIform, AddISegment> segment, Func<PdfPage, string> read = null)
         {
             using (var doc = new PdfDocument())
             using (var stream = new MemoryStream())
@@ -61,7 +78,7 @@ namespace HIPAAClaimMaster.Tests
                 }
                 doc.Save(stream, false);
                 using (var pdf = PdfReader.Open(stream, PdfDocumentOpenMode.Import))
-                    return PageText(pdf.Pages[0]);
+                    return (read ?? PageText)(pdf.Pages[0]);
             }
         }
 
@@ -81,6 +98,15 @@ namespace HIPAAClaimMaster.Tests
             body.Insert(body.IndexOf("REF*EI*123456789") + 1, "REF*G2*PROV0042");
             var form = new AddIform(new string[17], new string[9], new string[7]) { Claim = Claim("005010X222A1", body.ToArray()), ClaimType = "P", StrFormToPrint = "cms1500_0212" };
             Assert.Contains("PROV0042", Drawn(form, f => new BillingProvider(f)));
+        }
+
+        [Fact]
+        public void LineContractLabelStandsBesideItsFirstRow()
+        {
+            var body = Edi837.Professional.ToList();
+            body.Insert(body.IndexOf("LX*2"), "CN1*02*100");
+            var form = new AddIform(new string[17], new string[9], new string[7]) { Claim = Claim("005010X222A1", body.ToArray()), ClaimType = "P", LineCount = 2 };
+            Assert.Matches("Contract Type: [^\n]*Line 1", Drawn(form, f => new CN1(f) { HasLines = true }, PageRows));
         }
 
         [Fact]

@@ -116,8 +116,6 @@ namespace HIPAAClaimMaster.Classes.AddISegments
                         if (CheckForNewPage(25))
                             return false;
 
-                        initialImageHeight = mImageHeight;
-
                         // The line header is drawn only once, even when printing resumes on a new
                         // page.
                         if (!LineHeaderPrinted)
@@ -132,6 +130,8 @@ namespace HIPAAClaimMaster.Classes.AddISegments
 
                             LineHeaderPrinted = true;
                         }
+
+                        initialImageHeight = mImageHeight;
                     }
 
                     oPrinter.DrawString("Contract Type: ", LabelFont, PaintBrush, 21, mImageHeight);
