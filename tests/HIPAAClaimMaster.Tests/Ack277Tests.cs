@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using DynamicArrayNamespace;
 using EDI_Exchange.Classes;
 using HIPAAClaimMaster.Classes;
 using HIPAAUtilities.Print;
@@ -26,6 +28,17 @@ namespace HIPAAClaimMaster.Tests
             var ca = new Create277CA { _tradingPartner = new TradingPartnerUtility { TradingPartnerId = "TP01" } };
             Assert.True((bool)typeof(Create277CA).GetMethod("Start277CA", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ca, new object[] { "claims.837" }));
             Assert.Equal("claims.837", DatabaseTests.Scalar("SELECT CA275FileName FROM TRANS_LOG"));
+        }
+
+        [Fact]
+        public void EachClaimOfALevelKeepsItsOwnReferencesAndStatuses()
+        {
+            var body = Edi837.ClaimAcknowledgment.Concat(new[] { "SVC*HC:99213*100*100****1", "STC*A2:20*20240101*WQ*100",
+                "TRN*2*CLAIM002", "STC*A3:21*20240101*U*50", "REF*1K*PAYERCLAIM2", "TRN*2*CLAIM003", "STC*A2:20*20240101*WQ*70" });
+            var hndl = new Handler277CA();
+            hndl.Parse(Edi837.Write(Path.Combine(Path.GetTempPath(), "hcm-tests", "277"), "claims.277", Edi837.Text("005010X214", body, null, "277", "HN")));
+            var claims = hndl.colCSI.Values.Select(s => new DynamicArray(s)).ToDictionary(c => c.Field(40).StringValue);
+            Assert.Equal(("A3", "PAYERCLAIM2"), (claims["CLAIM002"].SubValue(100, 1, 1).StringValue, claims["CLAIM002"].Field(39).StringValue));
         }
 
         [Fact]

@@ -412,11 +412,11 @@ namespace HIPAAClaimMaster.Classes
                 {
                     mitemTRN = new DynamicArray(gitemCSI.StringValue);
                 }
-                if (gstrLoopID == "2100D")
+                if (gstrLoopID == "2100D" || gstrLoopID == "2210D")
                 {
                     gstrLoopID = "2200D";
                 }
-                else if (gstrLoopID == "2100E")
+                else if (gstrLoopID == "2100E" || gstrLoopID == "2210E")
                 {
                     gstrLoopID = "2200E";
                 }
