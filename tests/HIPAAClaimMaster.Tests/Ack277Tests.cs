@@ -39,6 +39,7 @@ namespace HIPAAClaimMaster.Tests
             hndl.Parse(Edi837.Write(Path.Combine(Path.GetTempPath(), "hcm-tests", "277"), "claims.277", Edi837.Text("005010X214", body, null, "277", "HN")));
             var claims = hndl.colCSI.Values.Select(s => new DynamicArray(s)).ToDictionary(c => c.Field(40).StringValue);
             Assert.Equal(("A3", "PAYERCLAIM2"), (claims["CLAIM002"].SubValue(100, 1, 1).StringValue, claims["CLAIM002"].Field(39).StringValue));
+            Assert.Equal(("A2", 1, ""), (claims["CLAIM003"].SubValue(100, 1, 1).StringValue, claims["CLAIM003"].Field(100).count, claims["CLAIM003"].Field(39).StringValue));
         }
 
         [Fact]

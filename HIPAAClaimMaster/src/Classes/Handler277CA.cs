@@ -404,9 +404,8 @@ namespace HIPAAClaimMaster.Classes
                 if (mintTRN_Counter > 1)
                 {
                     Wrap_up_CSI();
-                    // This assigns the saved object itself, not a copy, so edits after a third TRN
-                    // also change mitemTRN.
-                    this.gitemCSI = mitemTRN;
+                    // A copy of the saved base, so this claim's edits do not reach later TRNs.
+                    this.gitemCSI = new DynamicArray(mitemTRN.StringValue);
                 }
                 else
                 {
