@@ -34,6 +34,7 @@ namespace ReportBuilderTool.PageTests
             page.WaitForAssertion(() => Assert.Contains("Showing 1 to 2 of 2 entries", page.Markup));
             Assert.Contains("Blue Payer", page.Markup);
             Assert.Contains("$250.00", page.Markup);
+            Assert.Equal("C100", page.Find("a[href='/CM/claimdetail/C100']").TextContent);
         }
 
         [Fact]

@@ -73,5 +73,21 @@ namespace ReportBuilderTool.PageTests
             page.WaitForAssertion(() => Assert.Contains("lock wait", page.Markup));
             Assert.Contains("Could Not Update Database", page.Markup);
         }
+
+        [Fact]
+        public void ErrorLogReportShowsTheExceptionTextAsWritten()
+        {
+            ReportBuilder.Logs.Add(new LogModel
+            {
+                Level = LogEventLevel.Error, MessageTemplate = "Could Not Read Claims", ExceptionFrom = "HippaQuery",
+                Exception = "System.InvalidCastException: Unable to cast List<String> to Claim", TimeStamp = "2026-03-01T10:00:00"
+            });
+            ReportBuilder.SaveChanges();
+
+            var page = Open<LogReports>("/LoggerError");
+
+            page.WaitForAssertion(() => Assert.Contains("Could Not Read Claims", page.Markup));
+            Assert.Contains(page.FindAll("tbody td"), td => td.TextContent == "System.InvalidCastException: Unable to cast List<String> to Claim");
+        }
     }
 }

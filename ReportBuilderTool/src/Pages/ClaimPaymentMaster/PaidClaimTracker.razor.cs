@@ -328,8 +328,8 @@ namespace ReportBuilderTool.Pages.ClaimPaymentMaster
     {
       get => _claimNumber;
       // The setter stores markup, not the value: "A1" becomes "<a
-      // href='/CPM/paidclaimdetail/A1/'>A1</a>", and the getter returns that markup.
-      set => _claimNumber = $"<a href='/CPM/paidclaimdetail/{value}/'>{value}</a>";
+      // href='/CPM/paidclaimdetail/A1/'>A1</a>" (the value HTML-encoded), and the getter returns that markup.
+      set => _claimNumber = $"<a href='/CPM/paidclaimdetail/{System.Net.WebUtility.HtmlEncode(value)}/'>{System.Net.WebUtility.HtmlEncode(value)}</a>";
     }
     private decimal ChargedAmountValue =>
       decimal.Parse(ChargedAmount, NumberStyles.Currency, FormatInfo);

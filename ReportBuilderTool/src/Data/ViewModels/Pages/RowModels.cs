@@ -13,7 +13,7 @@ namespace ReportBuilderTool.Data.ViewModels
         private string _subscriberId;
 
         [Display(Order = 1)] public string ClaimNo { get; set; }
-        [SkipDownload] public string ClaimDetailLink => $"<a href='/CM/claimdetail/{ClaimNo}'>{ClaimNo}</a>";
+        [SkipDownload] public string ClaimDetailLink => $"<a href='/CM/claimdetail/{System.Net.WebUtility.HtmlEncode(ClaimNo)}'>{System.Net.WebUtility.HtmlEncode(ClaimNo)}</a>";
         [Display(Order = 2)] public bool? Cancelled { get; set; }
         [Display(Order = 3)] public string PrimaryPayer { get; set; }
         [Display(Order = 4)] public string ChargedAmount { get; set; }
@@ -22,7 +22,7 @@ namespace ReportBuilderTool.Data.ViewModels
         public string SubscriberId
         {
             get => _subscriberId;
-            set => _subscriberId = $"<a href='/CM/patienthistory/{value}'>{value}</a>";
+            set => _subscriberId = $"<a href='/CM/patienthistory/{System.Net.WebUtility.HtmlEncode(value)}'>{System.Net.WebUtility.HtmlEncode(value)}</a>";
         }
         [Display(Order = 5)] public string SubscriberIdVal { get; set; }
         [Display(Order = 6)] public string Relationship { get; set; }
@@ -46,7 +46,7 @@ namespace ReportBuilderTool.Data.ViewModels
 
     internal static class RowMarkup
     {
-        public static string Link(string href, string text) => $"<a href='{href}'>{System.Net.WebUtility.HtmlEncode(text)}</a>";
+        public static string Link(string href, string text) => $"<a href='{System.Net.WebUtility.HtmlEncode(href)}'>{System.Net.WebUtility.HtmlEncode(text)}</a>";
 
         public static string Status(string errorCode, string errorMessage) =>
             string.IsNullOrEmpty(errorCode) && string.IsNullOrEmpty(errorMessage)
@@ -88,7 +88,7 @@ namespace ReportBuilderTool.Data.ViewModels
             TradingPartnerName = tradingPartnerName;
             TradingPartner = authorizedToViewPartner
                 ? RowMarkup.Link($"/{app.GetCurrentProdSuffix()}EDIFilesTraffic/tradingpartner/{tradingPartner}", tradingPartner)
-                : tradingPartner;
+                : System.Net.WebUtility.HtmlEncode(tradingPartner);
             TradingPartnerId = tradingPartner;
             SendDateTime = RowMarkup.DateTimeText(sentDate, sentTime);
             SendMethod = sendMethod;
@@ -147,7 +147,7 @@ namespace ReportBuilderTool.Data.ViewModels
             TradingPartnerName = tradingPartnerName;
             TradingPartner = authorizedToViewPartner
                 ? RowMarkup.Link($"/{app.GetCurrentProdSuffix()}EDIFilesTraffic/tradingpartner/{tradingPartner}", tradingPartner)
-                : tradingPartner;
+                : System.Net.WebUtility.HtmlEncode(tradingPartner);
             TradingPartnerId = tradingPartner;
             ProcessDateTime = RowMarkup.DateTimeText(processDate, processTime);
             Operator = @operator;

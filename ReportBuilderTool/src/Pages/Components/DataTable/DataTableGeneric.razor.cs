@@ -548,7 +548,8 @@ namespace ReportBuilderTool.Pages.Components.DataTable
                                         if (callBackOnClick.HasValue)
                                             await callBackOnClick.Value.Item2.InvokeAsync(value.ToString());
                                     }));
-                                    builder.AddContent(182, (MarkupString)value?.ToString());
+                                    // A cell's text is encoded; only the row's [SkipDownload] properties hold markup (links, status).
+                                    builder.AddContent(182, (MarkupString)(Attribute.IsDefined(row.GetType().GetProperty(propName), typeof(SkipDownload)) ? value?.ToString() : System.Net.WebUtility.HtmlEncode(value?.ToString())));
                                     builder.CloseElement();
                                 }
                             }
@@ -878,7 +879,7 @@ namespace ReportBuilderTool.Pages.Components.DataTable
                                     var value = row.GetType().GetProperty(propName).GetValue(row);
                                     builder.OpenElement(372, "td");
                                     builder.AddAttribute(373, "class", "table-td");
-                                    builder.AddContent(374, (MarkupString)value?.ToString());
+                                    builder.AddContent(374, (MarkupString)(Attribute.IsDefined(row.GetType().GetProperty(propName), typeof(SkipDownload)) ? value?.ToString() : System.Net.WebUtility.HtmlEncode(value?.ToString())));
                                     builder.CloseElement();
                                 }
                             }
