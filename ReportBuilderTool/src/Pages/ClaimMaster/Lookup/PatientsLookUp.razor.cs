@@ -100,11 +100,11 @@ namespace ReportBuilderTool.Pages.ClaimMaster.Lookup
             
         }
 
-        public void Dispose()
+        protected override void Dispose(bool disposing)
         {
             _cts.Cancel();
             _cts.Dispose();
-            Dispose(true);
+            base.Dispose(disposing);
         }
 
     }
