@@ -123,6 +123,7 @@ namespace HIPAAClaimMaster
             this.chkUB57.Checked = reg.BooleanValue("LeaveBox57Blank");
             this.chkTaxonomyIn24J.Checked = reg.BooleanValue("TaxonomyIn24J");
             this.chkDoNotShowClaimFrequencyType.Checked = reg.BooleanValue("DoNotShowClaimFrequencyType");
+            this.chkAdjust24D.Checked = reg.BooleanValue("Adjust24D");
         }
 
         private void BtnSave_Click(object sender, EventArgs e)
@@ -169,6 +170,7 @@ namespace HIPAAClaimMaster
             reg["LeaveBox55Blank"] = chkUB55.Checked;
             reg["LeaveBox57Blank"] = chkUB57.Checked;
             reg["DoNotShowClaimFrequencyType"]=chkDoNotShowClaimFrequencyType.Checked;
+            reg["Adjust24D"] = chkAdjust24D.Checked;
             this.Close();
         }
 

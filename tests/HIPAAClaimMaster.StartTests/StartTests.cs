@@ -255,7 +255,11 @@ namespace HIPAAClaimMaster.StartTests
 
                 WithDialog(frm, "ControlFeaturesToolStripMenuItem_Click", d => Assert.IsType<FrmProgramLicense>(d));
                 WithDialog(frm, "OptionsToolStripMenuItem_Click", d => Assert.IsType<FrmSetup>(d));
-                WithDialog(frm, "SpecificOptionsToolStripMenuItem_Click", d => Assert.IsType<FrmOtherOptions>(d));
+                WithDialog(frm, "SpecificOptionsToolStripMenuItem_Click", d => {
+                    ((CheckBox)d.Controls.Find("chkAdjust24D", true)[0]).Checked = true;
+                    ((Button)d.Controls.Find("btnSave", true)[0]).PerformClick();
+                });
+                WithDialog(frm, "SpecificOptionsToolStripMenuItem_Click", d => Assert.True(((CheckBox)d.Controls.Find("chkAdjust24D", true)[0]).Checked));
             }
         }
     }

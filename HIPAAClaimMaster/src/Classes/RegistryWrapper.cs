@@ -83,6 +83,7 @@ namespace HIPAAClaimMaster.Classes
             AddItem("ShowRevenueCodeDesc", "Options 837", null);
             AddItem("UseYYYY", "Options 837", null);
             AddItem("RemoveHeader", "Options 837", null);
+            AddItem("Adjust24D", "Options 837", null);
 
             AddItem("AllowIllegalF", "Options 837", null);
             AddItem("AllowIllegalN", "Options 837", null);
