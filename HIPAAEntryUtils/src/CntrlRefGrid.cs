@@ -403,9 +403,9 @@ namespace HIPAAEntryUtils
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            // Delete removes the row holding the current cell right away, and the key still passes
-            // through the base handling afterwards.
-            if (keyData == Keys.Delete)
+            // Delete removes the row holding the current cell right away, if there is one, and the
+            // key still passes through the base handling afterwards.
+            if (keyData == Keys.Delete && dgvREF.CurrentCell != null)
             {
                 int index = dgvREF.CurrentCell.RowIndex;
                 if (index > -1)
