@@ -403,9 +403,10 @@ namespace HIPAAEntryUtils
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            // Delete removes the row holding the current cell right away, if there is one, and the
-            // key still passes through the base handling afterwards.
-            if (keyData == Keys.Delete && dgvREF.CurrentCell != null)
+            // Delete removes the committed row holding the current cell right away, if there is one,
+            // and the key still passes through the base handling afterwards. The new-row placeholder
+            // is not removed, and while a cell is being edited the key belongs to its editor.
+            if (keyData == Keys.Delete && dgvREF.CurrentCell != null && !dgvREF.CurrentRow.IsNewRow && !dgvREF.IsCurrentCellInEditMode)
             {
                 int index = dgvREF.CurrentCell.RowIndex;
                 if (index > -1)
