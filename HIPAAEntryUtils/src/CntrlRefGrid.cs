@@ -404,8 +404,9 @@ namespace HIPAAEntryUtils
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             // Delete removes the committed row holding the current cell right away, if there is one,
-            // and the key still passes through the base handling afterwards. The new-row placeholder
-            // is not removed, and while a cell is being edited the key belongs to its editor.
+            // and the key ends there, so the grid does not delete the next row too; the row cap is
+            // checked again. The new-row placeholder is not removed, and while a cell is being
+            // edited the key belongs to its editor.
             if (keyData == Keys.Delete && dgvREF.CurrentCell != null && !dgvREF.CurrentRow.IsNewRow && !dgvREF.IsCurrentCellInEditMode)
             {
                 int index = dgvREF.CurrentCell.RowIndex;
@@ -413,6 +414,8 @@ namespace HIPAAEntryUtils
                 {
                     dgvREF.Rows.RemoveAt(index);
                     dgvREF.Refresh();
+                    CheckMax();
+                    return true;
                 }
             }
             return base.ProcessCmdKey(ref msg, keyData);

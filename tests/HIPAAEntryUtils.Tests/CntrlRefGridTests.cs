@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -50,5 +51,47 @@ public class CntrlRefGridTests
 
         grid.Clear();
         Assert.Empty(grid.GetREF());
+    }
+
+    static DataGridView Dgv(CntrlRefGrid grid) => grid.Controls.Find("dgvREF", true).OfType<DataGridView>().Single();
+
+    /// <summary>A key as the message loop delivers it: to the cell editor while one is open, else to the grid.</summary>
+    static void Press(DataGridView dgv, Keys key, int message = 0x100 /* WM_KEYDOWN; WM_CHAR is 0x102 */)
+    {
+        Control target = dgv.EditingControl ?? dgv;
+        var msg = Message.Create(target.Handle, message, (IntPtr)key, IntPtr.Zero);
+        if (!target.PreProcessMessage(ref msg))
+            typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(target, new object[] { msg });
+    }
+
+    [Fact]
+    public void DeleteRemovesOneCommittedRowAndLeavesEditingToTheCell()
+    {
+        var grid = Grid(false, 3);
+        var dgv = Dgv(grid);
+        using (var form = new Form { Controls = { grid } })
+        {
+            form.Show();
+            grid.LoadREF(new List<Seg> { new Seg("0B", "A1"), new Seg("1G", "B2"), new Seg("G2", "C3") });
+            dgv.CurrentCell = null;
+            Press(dgv, Keys.Delete);
+
+            dgv.CurrentCell = dgv.Rows[0].Cells[1];
+            dgv.BeginEdit(true);
+            Press(dgv, Keys.Delete); // erases the selected text
+            Assert.Equal("", dgv.EditingControl.Text);
+            Assert.Equal(3, grid.GetREF().Count);
+            dgv.CancelEdit();
+            dgv.EndEdit();
+
+            Press(dgv, Keys.Delete);
+            Assert.Equal(new[] { "1G", "G2" }, grid.GetREF().Select(r => r.REF01));
+            Assert.True(dgv.AllowUserToAddRows); // under the cap again
+
+            dgv.CurrentCell = dgv.Rows[dgv.NewRowIndex].Cells[1];
+            dgv.EndEdit();
+            Press(dgv, Keys.Delete);
+            Assert.Equal(2, grid.GetREF().Count);
+        }
     }
 }
