@@ -130,6 +130,7 @@ namespace HIPAAEntryUtils
             deleteRows = true;
             dgvREF.Rows.Clear();
             deleteRows = false;
+            CheckMax();
         }
 
         public void LoadREF(List<RefSegment> segments)
@@ -145,6 +146,7 @@ namespace HIPAAEntryUtils
                     deleteRows = true;
                     dgvREF.Rows.Clear();
                     deleteRows = false;
+                    CheckMax();
                 }
 
                 if (segments.Count == 0) return;
@@ -178,6 +180,8 @@ namespace HIPAAEntryUtils
                 // The editing combo shows the loaded value: Mono keeps the one it showed before and
                 // would commit that on the next click.
                 dgvREF.RefreshEdit();
+                // Adding rows is on again below the cap and off at it, as after the user's own edits.
+                CheckMax();
             }
             catch (Exception ex)
             {

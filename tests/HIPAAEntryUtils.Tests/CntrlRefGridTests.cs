@@ -94,4 +94,26 @@ public class CntrlRefGridTests
             Assert.Equal(2, grid.GetREF().Count);
         }
     }
+
+    [Fact]
+    public void AddingFollowsTheCapWhenTheHostLoadsOrClears()
+    {
+        var grid = Grid(false, 2);
+        var dgv = Dgv(grid);
+        var atCap = new List<Seg> { new Seg("1G", "A1"), new Seg("G2", "B2") };
+        using (var form = new Form { Controls = { grid } })
+        {
+            form.Show();
+            grid.LoadREF(atCap);
+            Assert.False(dgv.AllowUserToAddRows);
+            grid.LoadREF(new List<Seg> { new Seg("G2", "C3") });
+            Assert.True(dgv.AllowUserToAddRows);
+            grid.LoadREF(atCap);
+            grid.LoadREF(new List<Seg>());
+            Assert.True(dgv.AllowUserToAddRows);
+            grid.LoadREF(atCap);
+            grid.Clear();
+            Assert.True(dgv.AllowUserToAddRows);
+        }
+    }
 }
