@@ -1486,8 +1486,9 @@ namespace CodeSets
                                 HIPAAMessageBox.ShowInformation(_codeSet.CodeField + @": " + code + Environment.NewLine + _codeSet.DescriptionField + @": " + codeDesc + Environment.NewLine + _codeSet.TypeField + @": " + codeType, "Test Line");
                                 return;
                             }
-                            // The duplicate key here is the ZIP alone, with no type part.
-                            var codeKey = code;
+                            // Same key shape as GetExistingCodes: the ZIP, a dash and the state
+                            // when the table has a type field, otherwise the ZIP alone.
+                            var codeKey = _codeSet.TypeFieldIsUsed ? $"{code}-{codeType}" : code;
                             if (existingList.Contains(codeKey))
                             {
                                 if (

@@ -160,6 +160,46 @@ public class CodeSetsTests
         Assert.Equal("Laboratory", DictionariesWithCodeSets.RefLookUpInDict("0300", revenue));
     }
 
+    /// <summary>Runs the call, answering OK to each message box it shows; returns how many it showed.</summary>
+    static int AnsweringOk(Action call)
+    {
+        var shown = 0;
+        using (var timer = new Timer { Interval = 100 })
+        {
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && f.DialogResult == DialogResult.None).ToList())
+                {
+                    shown++;
+                    box.DialogResult = DialogResult.OK;
+                }
+            };
+            timer.Start();
+            call();
+        }
+        return shown;
+    }
+
+    [Fact]
+    public void ZipFileSkipsZipsThatATableWithStatesHolds()
+    {
+        var zips = new Codeset("ZIPCodes", "Zip Codes", "ZipCode", "State", "City", Log, true);
+        Assert.True(zips.SaveZipToDatabase("20001", "Washington", "DC"));
+        var file = Path.Combine(Path.GetTempPath(), "zip-codes.csv");
+        // The panel's default fields: ZIP 2, city 4, state 5, location type 6, with a header line.
+        File.WriteAllLines(file, new[] { "Type,Zip,Kind,City,State,Location", "STANDARD,20001,,WASHINGTON,DC,PRIMARY", "STANDARD,20002,,WASHINGTON,DC,PRIMARY" });
+
+        using (var frm = new FrmProcedureCodes(zips, Log))
+        {
+            frm.Show();
+            ((TextBox)Field(frm, "txtPathZip")).Text = file;
+            Assert.Equal(1, AnsweringOk(() => Call(frm, "BtnLoadZipFile_Click"))); // "already contains 20001", skipped
+            Assert.Equal("1", ((TextBox)Field(frm, "txtRecordsLoaded")).Text);
+        }
+        Assert.True(zips.TryGetValueType("20002", out var city, out var state));
+        Assert.Equal(("WASHINGTON", "DC"), (city, state));
+    }
+
     [Fact]
     public void ChooserHandsBackTheDoubleClickedCode()
     {
