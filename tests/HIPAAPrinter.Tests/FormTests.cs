@@ -191,6 +191,32 @@ namespace HIPAAPrinter.Tests
             Assert.True(!labelRow.IsEmpty && code4.Top >= labelRow.Bottom, $"first code {labelRow}, fourth code {code4}");
         }
 
+        // a contract line without claim contract data: its "Line" label sits beside its row, below the section header
+        [Fact]
+        public void AdditionalInformationPage_PrintsTheLineContractLabelBesideItsRow()
+        {
+            Image<Rgba32> Draw(int line)
+            {
+                var claim = new DynamicArray();
+                claim.Field(130).StringValue = "P";
+                claim.Value(290, 2).StringValue = "99213";
+                claim.SubValue(340, line, 1).StringValue = "02";
+                var form = new AddIform(new string[17], new string[9], new string[7], false, PrintColor.Red) { ClaimType = "P", FieldsToPrint = new[] { "CN1 2400" } };
+                var page = Pages.Blank();
+                form.SetGraphics(page, PrintColor.Red);
+                Assert.True(form.CheckForPage2Content(claim));
+                form.PrepareToPrintForm();
+                Assert.True(form.PrintForm());
+                form.oPrinter.DoMutations();
+                return page;
+            }
+
+            using var first = Draw(1);
+            using var second = Draw(2);
+            Rectangle ink = Pages.Difference(first, second);
+            Assert.True(Pages.Inside(ink, 5, 26, 20, 36), ink.ToString());   // the label cell: header at 21 mm, rows 26..36 mm
+        }
+
         /// <summary>The COB page of a claim with a secondary payer whose field (value 2) holds the text.</summary>
         private static Image<Rgba32> DrawCob(int field, string text)
         {

@@ -134,7 +134,6 @@ public class CN1 : AddISegmentWithLines
                     {
                         return false;
                     }
-                    lineHeight = mImageHeight;
                     if (!LineHeaderPrinted)
                     {
                         if (mImageHeight > 10)
@@ -145,6 +144,7 @@ public class CN1 : AddISegmentWithLines
                         mImageHeight += 5;
                         LineHeaderPrinted = true;
                     }
+                    lineHeight = mImageHeight;
                 }
                 oPrinter.DrawString("Contract Type: ", LabelFont, PaintBrush, 21, mImageHeight);
                 oPrinter.DrawString("Contract Amount: ", LabelFont, PaintBrush, 83, mImageHeight);
