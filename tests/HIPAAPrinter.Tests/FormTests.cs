@@ -331,6 +331,31 @@ namespace HIPAAPrinter.Tests
             Assert.True(Pages.Inside(ink, 50, 0, 110, 279), ink.ToString());
         }
 
+        // dental service line: box 30 shows the line's description (SV301-7) beside its procedure code
+        [Theory]
+        [InlineData("ada2004", 115, 120, 190, 125)]
+        [InlineData("ada2000", 105, 170, 155, 175)]
+        public void DentalForm_PrintsTheServiceDescriptionInItsColumn(string type, float x1, float y1, float x2, float y2)
+        {
+            Image<Rgba32> Draw(string description)
+            {
+                var claim = new DynamicArray();
+                claim.SubValue(298, 1, 2).StringValue = "D0120";
+                claim.SubValue(298, 1, 7).StringValue = description;
+                var page = Pages.Blank();
+                HIPPAForms form = NewForm(type, page);
+                form.PrepareToPrintForm(claim);
+                form.ExtractDetail(claim, 1);
+                form.oPrinter.DoMutations();
+                return page;
+            }
+
+            using var without = Draw("");
+            using var with = Draw("PERIODIC EXAM");
+            Rectangle ink = Pages.Difference(without, with);
+            Assert.True(Pages.Inside(ink, x1, y1, x2, y2), $"{type}: {ink}");
+        }
+
         private static Image<Rgba32> Print(PrintFormCS doc, DynamicArray record)
         {
             var page = Pages.Blank();

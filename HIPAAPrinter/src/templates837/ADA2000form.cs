@@ -920,6 +920,10 @@ namespace HIPAAPrinter.templates837
                     ItemValue = "D" + ItemValue.Substring(1);
                 }
             }
+            if (ClaimItem.SubValue(298, detailNumber, 7).StringValue != "")
+            {
+                ItemValue = ClaimItem.SubValue(298, detailNumber, 7).StringValue;
+            }
             if (ItemValue.Length > 26)
             {
                 ItemValue = ItemValue.Substring(0, 26);

@@ -906,6 +906,10 @@ namespace HIPAAPrinter.templates837
                     tempStr = "D" + tempStr.Substring(1);
                 }
             }
+            if (ClaimItem.SubValue(298, detailNumber, 7).StringValue != "")
+            {
+                tempStr = ClaimItem.SubValue(298, detailNumber, 7).StringValue;
+            }
             if (tempStr.Length > 26)
             {
                 tempStr = tempStr.Substring(0, 26);
