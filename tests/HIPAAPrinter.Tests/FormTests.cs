@@ -356,6 +356,74 @@ namespace HIPAAPrinter.Tests
             Assert.True(Pages.Inside(ink, x1, y1, x2, y2), $"{type}: {ink}");
         }
 
+        // a page break inside the line responses: the next page goes on with the lines, not the payer's block again
+        [Theory]
+        [InlineData("277")]
+        [InlineData("277CA")]
+        public void ClaimStatusResponse_DoesNotRepeatThePayerAfterABreakInTheLines(string type)
+        {
+            Image<Rgba32> SecondPage(string payer)
+            {
+                var record = new DynamicArray();
+                record.Value(20, 2).StringValue = payer;
+                for (int i = 1; i <= 40; i++) record.Value(66, i).StringValue = "99213";
+                PrintForms doc;
+                Func<bool> printPage;
+                if (type == "277CA")
+                {
+                    var ca = new PrintForm277CA("", PrintColor.Black, Header, Label, Data, Title);
+                    ca.SetRecord(record, 1);
+                    ca.BeginPrint();
+                    (doc, printPage) = (ca, ca.PrintPage);
+                }
+                else
+                {
+                    var response = new PrintForm277(PrintColor.Black, Header, Label, Data, Title);
+                    response.SetRecord(record, 1);
+                    response.BeginPrint();
+                    (doc, printPage) = (response, response.PrintPage);
+                }
+                doc.SetGraphics(Pages.Blank(), PrintColor.Black);
+                Assert.False(printPage());
+                var page = Pages.Blank();
+                doc.SetGraphics(page, PrintColor.Black);
+                Assert.True(printPage());   // the rest of the lines
+                doc.oPrinter.DoMutations();
+                return page;
+            }
+
+            using var without = SecondPage("");
+            using var with = SecondPage("ACME HEALTH PLAN");
+            Assert.True(Pages.Difference(without, with).IsEmpty, Pages.Difference(without, with).ToString());
+        }
+
+        // a record set: the second record's receiver block prints after a first record with service lines
+        [Fact]
+        public void ClaimStatusResponse_PrintsTheNextRecordsReceiverAfterLineResponses()
+        {
+            Image<Rgba32> SecondRecord(string receiver)
+            {
+                var first = new DynamicArray();
+                first.Value(66, 1).StringValue = "99213";
+                var second = new DynamicArray();
+                second.Value(25, 3).StringValue = receiver;
+                var doc = new PrintForm277(PrintColor.Black, Header, Label, Data, Title);
+                doc.SetRecordSet(new System.Collections.Generic.Dictionary<long, string> { [1] = first.ToString(), [2] = second.ToString() });
+                doc.BeginPrint();
+                doc.SetGraphics(Pages.Blank(), PrintColor.Black);
+                Assert.False(doc.PrintPage());
+                var page = Pages.Blank();
+                doc.SetGraphics(page, PrintColor.Black);
+                Assert.True(doc.PrintPage());
+                doc.oPrinter.DoMutations();
+                return page;
+            }
+
+            using var without = SecondRecord("");
+            using var with = SecondRecord("CLEARING HOUSE");
+            Assert.True(Pages.Inside(Pages.Difference(without, with), 30, 15, 110, 100), Pages.Difference(without, with).ToString());
+        }
+
         private static Image<Rgba32> Print(PrintFormCS doc, DynamicArray record)
         {
             var page = Pages.Blank();

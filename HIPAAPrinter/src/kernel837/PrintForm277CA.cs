@@ -226,6 +226,7 @@ namespace HIPAAPrinter.kernel837
     }
     public void ResetHeaderSegments()
     {
+      _headerSegmentsPrinted = 0;
       headerSegments = new List<PrintSegment>
       {
         new PrintSegment(PaintPayer),
@@ -254,6 +255,7 @@ namespace HIPAAPrinter.kernel837
 
     public bool _claimStatusHeaderPrinted = false;
     public List<PrintSegment> headerSegments;
+    public int _headerSegmentsPrinted;
     public bool _headerIsPrinted = false;
     public bool _lineHeaderIsPrinted = false;
     public bool _isCA = false;
@@ -283,7 +285,8 @@ namespace HIPAAPrinter.kernel837
           ResetHeaderSegments();
         }
 
-        if (headerSegments.Any(headerSegment => !headerSegment.Print(claimsItem))) return false;
+        for (; _headerSegmentsPrinted < headerSegments.Count; _headerSegmentsPrinted++)
+          if (!headerSegments[_headerSegmentsPrinted].Print(claimsItem)) return false;
 
         if (!PaintLineResponse(claimsItem))
         {

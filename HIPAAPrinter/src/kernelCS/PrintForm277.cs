@@ -15,6 +15,7 @@ namespace HIPAAPrinter.kernelCS
         public bool mClaimsNewPage;
         private bool _claimStatusHeaderPrinted;
         private List<PrintSegment> headerSegments;
+        private int _headerSegmentsPrinted;
         private bool _headerIsPrinted;
         private bool _lineHeaderIsPrinted;
         private bool _isCA;
@@ -95,10 +96,14 @@ namespace HIPAAPrinter.kernelCS
                     PaintHeader(claimsItem, _shortFileName, true, _isCA);
                     PaintIndex(true, _isCA);
                     _claimStatusHeaderPrinted = true;
+                    _headerSegmentsPrinted = 0;
                 }
-                if (headerSegments.Any(headerSegment => headerSegment.Print(claimsItem) == false))
+                for (; _headerSegmentsPrinted < headerSegments.Count; _headerSegmentsPrinted++)
                 {
-                    return false;
+                    if (headerSegments[_headerSegmentsPrinted].Print(claimsItem) == false)
+                    {
+                        return false;
+                    }
                 }
                 if (PaintLineResponse(claimsItem) == false)
                 {
@@ -714,6 +719,7 @@ namespace HIPAAPrinter.kernelCS
             }
             _segmentHeight = _segmentHeight + 3;
             _currentPosition = 1;
+            _headerIsPrinted = false;
             return true;
         }
         private void PaintLineClaimStatus(string categoryCode, string statusCode, string entityCode)
