@@ -424,6 +424,24 @@ namespace HIPAAPrinter.Tests
             Assert.True(Pages.Inside(Pages.Difference(without, with), 30, 15, 110, 100), Pages.Difference(without, with).ToString());
         }
 
+        // a record set with a missing record id: the failure reaches the caller instead of ending the job as printed
+        [Fact]
+        public void ClaimStatusResponse_ReportsAFailedRecordInsteadOfFinishing()
+        {
+            var records = new System.Collections.Generic.Dictionary<long, string> { [2] = "" };
+            var ca = new PrintForm277CA("", PrintColor.Black, Header, Label, Data, Title);
+            ca.SetGraphics(Pages.Blank(), PrintColor.Black);
+            ca.SetRecordSet(records);
+            ca.BeginPrint();
+            Assert.Throws<System.Collections.Generic.KeyNotFoundException>(() => ca.PrintPage());
+
+            var response = new PrintForm277(PrintColor.Black, Header, Label, Data, Title);
+            response.SetGraphics(Pages.Blank(), PrintColor.Black);
+            response.SetRecordSet(records);
+            response.BeginPrint();
+            Assert.Throws<System.Collections.Generic.KeyNotFoundException>(() => response.PrintPage());
+        }
+
         private static Image<Rgba32> Print(PrintFormCS doc, DynamicArray record)
         {
             var page = Pages.Blank();

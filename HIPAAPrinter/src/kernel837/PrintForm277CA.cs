@@ -317,16 +317,14 @@ namespace HIPAAPrinter.kernel837
       }
       catch (Exception)
       {
+        _currentId = 1;
+        DisposeFonts();
+        throw;
       }
       finally
       {
         if (ownsItem) claimsItem?.Dispose();
       }
-
-      _currentId = 1;
-      DisposeFonts();
-
-      return true;
     }
 
     public bool PaintPayer(DynamicArray claimItem)

@@ -130,7 +130,7 @@ namespace HIPAAPrinter.kernelCS
             catch (Exception)
             {
                 _currentId = 1;
-                return true;
+                throw;
             }
 
         }
