@@ -115,5 +115,27 @@ namespace HIPAAClaimEntry.Tests
             Assert.Equal("M5V2T6|CA|ON", TestSupport.Scalar(
                 "SELECT CONCAT_WS('|', PatientZip, PatientCountry, PatientSubdivision) FROM StoredPatient WHERE PolicyHolderID='S200'"));
         }
+
+        [Fact]
+        public void DependentsSharingALastNameAreStoredApart()
+        {
+            TestSupport.Prepare();
+            var patients = new SqlPatient(new DatabaseUtil(TestSupport.Settings));
+            var dialogs = TestSupport.AnswerDialogs(DialogResult.Yes, () =>
+            {
+                foreach (string first in new[] { "ANN", "BEN" })
+                {
+                    var dependent = new DynamicArray();
+                    dependent.Value(65, 1).StringValue = "S300";
+                    dependent.Value(90, 1).StringValue = "ROE";
+                    dependent.Value(91, 1).StringValue = first;
+                    Assert.True(patients.SaveDependent(dependent));
+                }
+            });
+
+            Assert.Empty(dialogs);
+            Assert.Equal("ANN,BEN", TestSupport.Scalar(
+                "SELECT GROUP_CONCAT(PatientFirstName ORDER BY PatientFirstName) FROM StoredPatient WHERE PolicyHolderID='S300'"));
+        }
     }
 }

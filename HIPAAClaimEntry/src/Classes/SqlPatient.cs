@@ -63,12 +63,12 @@ namespace HIPAAClaimEntry.Classes
         {
             try
             {
-                // A dependent is keyed by its own last name plus the subscriber ID from field 65,
-                // value 1, not by its own ID in field 95. Two dependents with the same last name
-                // under one subscriber therefore resolve to the same row.
+                // A dependent is keyed by its own last and first names plus the subscriber ID from
+                // field 65, value 1, not by its own ID in field 95. Two dependents with the same last
+                // name under one subscriber are told apart by their first names.
                 string name = entity.Value(90, 1).StringValue;
                 string id = entity.Value(65, 1).StringValue;
-                return SaveEntity(SaveDependentInDb, entity, _nameField + "='" + Escape(name) + "' AND " + _subIDField + "='" + Escape(id) + "'");
+                return SaveEntity(SaveDependentInDb, entity, _nameField + "='" + Escape(name) + "' AND PatientFirstName='" + Escape(entity.Value(91, 1).StringValue) + "' AND " + _subIDField + "='" + Escape(id) + "'");
             }
             catch (Exception e)
             {
