@@ -284,6 +284,26 @@ namespace HIPAAClaimEntry.Tests
             Assert.Equal("207Q00000X", claim.TextValue(349, 1, 1, 3).StringValue);
         }
 
+        [Fact]
+        public void PrimaryCareProviderIsKeptWhenTheReferringPageIsSaved()
+        {
+            // A dental claim shows the specialty of both providers; the primary care one sits at position 1.
+            var claim = Claim("D");
+            claim.SubValue(220, 1, 1).StringValue = "P3";
+            claim.SubValue(221, 1, 1).StringValue = string.Join(HIPAAUtilities.Unidata.TM, "1", "CARE", "PAT");
+            claim.SubValue(224, 1, 1).StringValue = string.Join(HIPAAUtilities.Unidata.TM, "RF", "PXC", "207Q00000X");
+
+            var dialogs = OnScreen(claim, () => new ProviderControls.CntrlReferringProvider(), referring =>
+            {
+                referring.FillControl();
+                Assert.True(referring.CanCloseControl());
+            });
+
+            Assert.Empty(dialogs);
+            Assert.Equal("CARE", claim.TextValue(221, 1, 1, 2).StringValue);
+            Assert.Equal("207Q00000X", claim.TextValue(224, 1, 1, 3).StringValue);
+        }
+
         /// <summary>
         /// A professional claim whose line 1 the line editor accepts, with date entries of the
         /// given qualifiers in that order.

@@ -463,7 +463,7 @@ namespace HIPAAClaimEntry.ProviderControls
 
                 this._primaryCareProvider.LoadNM1(null, this.txtPCLast, this.txtPCFirst, this.txtPCMiddle, this.txtPCSuffix, this.cmbPCIDQual, this.txtPCID);
 
-                if (txtPCSpecialty.Visible)
+                if (this.showPRV)
                     this._primaryCareProvider.LoadPRV(this.txtPCSpecialty, this.txtPCSpecialtyDesc);
 
                 // The reference limit chosen by version is applied before references are enabled.
