@@ -285,8 +285,13 @@ namespace HIPAAClaimEntry.Tests
         }
 
         [Fact]
-        public void PrimaryCareProviderIsKeptWhenTheReferringPageIsSaved()
+        public void PrimaryCareProviderIsKeptWhenAReferringProviderIsLookedUpAndSaved()
         {
+            TestSupport.Prepare();
+            var stored = new DynamicArray();
+            stored.SubValue(220, 1, 1).StringValue = "DN";
+            stored.SubValue(221, 1, 1).StringValue = string.Join(HIPAAUtilities.Unidata.TM, "1", "REFER", "RAY", "", "", "", "XX", "1234567893");
+            Assert.True(new SqlProvider(new HIPAAUtilities.Database.DatabaseUtil(TestSupport.Settings)).SaveEntity(stored, 1));
             // A dental claim shows the specialty of both providers; the primary care one sits at position 1.
             var claim = Claim("D");
             claim.SubValue(220, 1, 1).StringValue = "P3";
@@ -295,11 +300,16 @@ namespace HIPAAClaimEntry.Tests
 
             var dialogs = OnScreen(claim, () => new ProviderControls.CntrlReferringProvider(), referring =>
             {
+                referring.SetEntities(new HIPAAUtilities.Database.DatabaseUtil(TestSupport.Settings), false, false);
                 referring.FillControl();
+                TestSupport.Field<TextBox>(referring, "txtIDCode").Text = "1234567893";
+                TestSupport.Field<TextBox>(referring, "txtLastName").Text = "REFER";
+                referring.GetType().GetMethod("FindProvider", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(referring, null);
                 Assert.True(referring.CanCloseControl());
             });
 
             Assert.Empty(dialogs);
+            Assert.Equal("RAY", claim.TextValue(221, 1, 2, 3).StringValue);
             Assert.Equal("CARE", claim.TextValue(221, 1, 1, 2).StringValue);
             Assert.Equal("207Q00000X", claim.TextValue(224, 1, 1, 3).StringValue);
         }

@@ -643,8 +643,7 @@ namespace HIPAAClaimEntry.ProviderControls
         /// </summary>
         public void ClearControl()
         {
-            // Clears the on-screen fields for both sides; FindProvider and FindProviderPC also
-            // call this before loading a found record.
+            // Clears the on-screen fields for both sides.
             ClearReferringProvider();
             ClearPrimaryCareProvider();
         }
@@ -750,8 +749,8 @@ namespace HIPAAClaimEntry.ProviderControls
         /// <summary>
         /// Called by the referring helper; the search uses the typed ID and last name together with
         /// the current Provider's allowed entity codes and position, so _referringProvider must
-        /// already exist. A null result leaves the screen unchanged; otherwise both sides are
-        /// cleared and the found record is loaded into the referring fields.
+        /// already exist. A null result leaves the screen unchanged; otherwise the referring side is
+        /// cleared and the found record is loaded into its fields.
         /// </summary>
         private void FindProvider()
         {
@@ -761,13 +760,13 @@ namespace HIPAAClaimEntry.ProviderControls
                 return;
             }
 
-            ClearControl();
+            ClearReferringProvider();
             LoadReferringProvider(entity);
         }
 
         /// <summary>
-        /// Same as FindProvider for the primary care side; ClearControl empties the referring
-        /// fields as well before the record is loaded here.
+        /// Same as FindProvider for the primary care side; the referring fields are left as they
+        /// are.
         /// </summary>
         private void FindProviderPC()
         {
@@ -777,7 +776,7 @@ namespace HIPAAClaimEntry.ProviderControls
                 return;
             }
 
-            ClearControl();
+            ClearPrimaryCareProvider();
             LoadPrimaryCareProvider(entity);
         }
 
