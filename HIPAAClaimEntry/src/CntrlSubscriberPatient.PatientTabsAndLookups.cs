@@ -49,7 +49,7 @@ namespace HIPAAClaimEntry
                 // #18 2300 NM108 = QC
                 StringFunc.FindIndex( cmbRelationship , ClaimEntry.ItemClaim.Value( 54 , 1 ).StringValue );
                 // #19 2300 DMG02 = D8
-                dpPatDeath.Text = ClaimEntry.ItemClaim.Value( 57 , 1 ).StringValue;
+                dpPatDeath.Text = ClaimEntry.ItemClaim.Oconv( "D4/" , 57 , 1 );
                 // #20 2300 DMG05 = D1
                 txtPat08.Text                         = ClaimEntry.ItemClaim.SubValue( 55 , 1 , 1 ).StringValue;
                 // #21 2300 DMG07 = Y/N

@@ -314,7 +314,7 @@ namespace HIPAAClaimEntry
         {
             if (_subscriberIsPatient)
             {
-                dpSubDeath.Text = ClaimEntry.ItemClaim.Value(57, 1).StringValue;
+                dpSubDeath.Text = ClaimEntry.ItemClaim.Oconv("D4/", 57, 1);
                 txtSubPat08.Text = ClaimEntry.ItemClaim.SubValue(55, 1, 1).StringValue;
                 chkSubPregnancy.Checked = ClaimEntry.ItemClaim.Value(56, 1).StringValue == "Y";
             }

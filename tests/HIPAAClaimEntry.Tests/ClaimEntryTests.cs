@@ -368,6 +368,32 @@ namespace HIPAAClaimEntry.Tests
         }
 
         [Fact]
+        public void SubscriberDateOfDeathIsShownAndSavedInItsStoredForm()
+        {
+            TestSupport.Prepare();
+            var claim = Claim("P");
+            claim.Iconv("11/30/2026", "D", 57, 1);
+            string shown = null;
+            using (var form = new FrmClaimEntry(claim, TestSupport.Settings, item => { }, null, false))
+            {
+                var dialogs = TestSupport.AnswerDialogs(DialogResult.OK, () =>
+                {
+                    form.Show();
+                    form.tabControlMain.SelectedTab = TestSupport.Field<TabPage>(form, "profTabPatient");
+                    Application.DoEvents();
+                    var page = TestSupport.Field<CntrlSubscriberPatient>(form, "_cntrlSubscriber");
+                    TestSupport.Field<TabControl>(page, "tabCntrl").SelectedIndex = 1;
+                    Application.DoEvents();
+                    shown = TestSupport.Field<Control>(page, "dpSubDeath").Text;
+                    Raise(page, "BtnInsSave_Click");
+                });
+                Assert.Empty(dialogs);
+            }
+            Assert.Equal("11/30/2026", shown);
+            Assert.Equal("11/30/2026", ClaimEntry.ItemClaim.Oconv("D4/", 57, 1));
+        }
+
+        [Fact]
         public void HospiceAnswerIsStoredOnceHoweverOftenTheTabIsLeft()
         {
             var claim = ClaimWithLineDates("472");
