@@ -69,5 +69,25 @@ namespace HIPAAClaimMaster.Tests
             Assert.True(done);
             Assert.True(doc.PageCount >= 1);
         }
+
+        [Fact]
+        public void A277CAWhoseLinesGoOnToTheNextPageFinishes()
+        {
+            var record = new DynamicArray();
+            for (int i = 1; i <= 40; i++) record.Value(66, i).StringValue = "99213";
+            var form = new PrintForm277CA("ack.277");
+            form.SetRecord(record, 1);
+            IPrintForm print = form;
+            print.BeginPrint();
+            var doc = new PdfDocument();
+            bool done = false;
+            for (int page = 0; page < 20 && !done; page++)
+            {
+                print.SetGraphics(XGraphics.FromPdfPage(doc.AddPage()));
+                done = print.PrintPage();
+            }
+            Assert.True(done);
+            Assert.Equal(2, doc.PageCount);
+        }
     }
 }

@@ -18,6 +18,7 @@ internal class PrintForm277CA : PrintForms, IPrintForm
     private bool _claimStatusHeaderPrinted = false;
 
     private List<PrintSegment> headerSegments;
+    private int _headerSegmentsPrinted;
     private bool _headerIsPrinted = false;
     private bool _lineHeaderIsPrinted = false;
 
@@ -353,6 +354,7 @@ internal class PrintForm277CA : PrintForms, IPrintForm
     /// </summary>
     private void ResetHeaderSegments()
     {
+        _headerSegmentsPrinted = 0;
         headerSegments = new()
         {
             new PrintSegment(PaintPayer),
@@ -407,11 +409,14 @@ internal class PrintForm277CA : PrintForms, IPrintForm
             }
 
 
-            // Any stops at the first section that returns false, so the sections after it are not
-            // attempted on this page.
-            if (headerSegments.Any(headerSegment => !headerSegment.Print(claimsItem)))
+            // The first section that returns false stops this page, and the next page goes on
+            // from that section; the sections already printed are not drawn again.
+            for (; _headerSegmentsPrinted < headerSegments.Count; _headerSegmentsPrinted++)
             {
-                return false;
+                if (!headerSegments[_headerSegmentsPrinted].Print(claimsItem))
+                {
+                    return false;
+                }
             }
 
             // A claim-line break sets mClaimsNewPage so that PaintHeader and PaintIndex skip the
