@@ -49,6 +49,10 @@ namespace ReportBuilderTool.Pages.Components.DataTable
         public int CurrentPage;
         public int RowCount = 10;
         private string _currentButtonClass;
+
+        /// <summary>A cell's text, encoded; only the row's [SkipDownload] properties hold markup (links, status).</summary>
+        private static MarkupString CellContent(System.Reflection.PropertyInfo property, object value) =>
+            (MarkupString)(Attribute.IsDefined(property, typeof(SkipDownload)) ? value?.ToString() : System.Net.WebUtility.HtmlEncode(value?.ToString()));
         private DotNetObjectReference<DataTableGeneric<T1>> objRef;
         public FormPrinter FormPrinterRef = new FormPrinter();
 
@@ -548,8 +552,7 @@ namespace ReportBuilderTool.Pages.Components.DataTable
                                         if (callBackOnClick.HasValue)
                                             await callBackOnClick.Value.Item2.InvokeAsync(value.ToString());
                                     }));
-                                    // A cell's text is encoded; only the row's [SkipDownload] properties hold markup (links, status).
-                                    builder.AddContent(182, (MarkupString)(Attribute.IsDefined(row.GetType().GetProperty(propName), typeof(SkipDownload)) ? value?.ToString() : System.Net.WebUtility.HtmlEncode(value?.ToString())));
+                                    builder.AddContent(182, CellContent(row.GetType().GetProperty(propName), value));
                                     builder.CloseElement();
                                 }
                             }
@@ -879,7 +882,7 @@ namespace ReportBuilderTool.Pages.Components.DataTable
                                     var value = row.GetType().GetProperty(propName).GetValue(row);
                                     builder.OpenElement(372, "td");
                                     builder.AddAttribute(373, "class", "table-td");
-                                    builder.AddContent(374, (MarkupString)(Attribute.IsDefined(row.GetType().GetProperty(propName), typeof(SkipDownload)) ? value?.ToString() : System.Net.WebUtility.HtmlEncode(value?.ToString())));
+                                    builder.AddContent(374, CellContent(row.GetType().GetProperty(propName), value));
                                     builder.CloseElement();
                                 }
                             }
