@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Security.Claims;
 using System.Text;
 using System.Threading.Tasks;
@@ -51,6 +52,11 @@ namespace ReportBuilderTool.PageTests
             {
                 UserId = "u1", EventOwner = "Incoming Files", Messag = "2 New incoming files added", EventTime = new DateTime(2026, 3, 1, 10, 0, 0)
             });
+            // An older notification the user has read: the page lists it only once both of its loads are done.
+            ReportBuilder.ArchivedNotifications.Add(new ArchivedNotification
+            {
+                UserId = "u1", EventOwner = "Outgoing Files", Messag = "1 file sent", EventTime = new DateTime(2026, 2, 1, 10, 0, 0), Read = true
+            });
             ReportBuilder.SaveChanges();
             Services.GetRequiredService<IHttpContextAccessor>().HttpContext = new DefaultHttpContext
             {
@@ -58,10 +64,12 @@ namespace ReportBuilderTool.PageTests
             };
             var page = Open<Notifications>("/notifications");
 
-            page.WaitForElement("li.notify a").Click();
+            page.WaitForAssertion(() => Assert.Contains("1 file sent", page.Markup));
+            page.Find("li.notify a").Click();
 
             ReportBuilder.ChangeTracker.Clear();
-            Assert.True(Assert.Single(ReportBuilder.ArchivedNotifications).Read);
+            Assert.Equal(2, ReportBuilder.ArchivedNotifications.Count());
+            Assert.True(ReportBuilder.ArchivedNotifications.Single(n => n.Messag == "2 New incoming files added").Read);
         }
 
         [Fact]
