@@ -29,6 +29,14 @@ namespace SolneVio
 
                 while ((line = reader.ReadLine()) != null)
                 {
+                    // A quoted value may hold line breaks: while a quote is left open, the next
+                    // line belongs to the same record.
+                    string next;
+                    while (line.Split('"').Length % 2 == 0 && (next = reader.ReadLine()) != null)
+                    {
+                        line += "\n" + next;
+                    }
+
                     var match = TableHeaderRegex.Match(line);
 
                     if (match.Success)

@@ -71,13 +71,14 @@ namespace SolneVio.Tests
             var t = ds.Tables.Add("Notes");
             t.Columns.Add("Text");
             t.Rows.Add("He said \"hi\", twice");
+            t.Rows.Add("First line\nsecond line");
             string csv = Path.GetTempFileName(), xlsx = Path.ChangeExtension(csv, ".xlsx");
 
             ExcelCsvConverter.DataSetToCsv(ds, csv);
             ExcelCsvConverter.DataSetToExcel(CsvHelper.ReadCsvFile(csv), xlsx);
             var back = await ExcelHelper.ReadExcelFileAsync(xlsx, new List<string> { "Notes" });
 
-            Assert.Equal("He said \"hi\", twice", back.Tables["Notes"].Rows[0]["Text"]);
+            Assert.Equal(new object[] { "He said \"hi\", twice", "First line\nsecond line" }, back.Tables["Notes"].Rows.Cast<DataRow>().Select(r => r[0]));
         }
 
         [Fact]
