@@ -1240,12 +1240,13 @@ namespace CodeSets
         /// Rebuilds the row filter from both boxes on every change, so both boxes call this same
         /// handler. Each box becomes a LIKE with wildcards on both sides, and gray text is
         /// placeholder that counts as empty. Single quotes are doubled so they stay inside the
-        /// string literal: typing O'B in the code box gives the pattern '%O''B%'.
+        /// string literal: typing O'B in the code box gives the pattern '%O''B%'. Brackets, * and %
+        /// are bracketed so they match themselves: 50% gives '%50[%]%'.
         /// </summary>
         private void TxtCodeFilter_TextChanged(object sender, EventArgs e)
         {
             bindingSourceDgv.Filter =
-                $@"{_codeSet.CodeField} like '%{(txtCodeFilter.ForeColor == Color.Black ? txtCodeFilter.Text.Trim().Replace("'", "''") : "")}%' AND {_codeSet.DescriptionField} like '%{(txtDescriptionFilter.ForeColor == Color.Black ? txtDescriptionFilter.Text.Trim().Replace("'", "''") : "")}%'";
+                $@"{_codeSet.CodeField} like '%{(txtCodeFilter.ForeColor == Color.Black ? System.Text.RegularExpressions.Regex.Replace(txtCodeFilter.Text.Trim().Replace("'", "''"), @"[\[\]*%]", "[$0]") : "")}%' AND {_codeSet.DescriptionField} like '%{(txtDescriptionFilter.ForeColor == Color.Black ? System.Text.RegularExpressions.Regex.Replace(txtDescriptionFilter.Text.Trim().Replace("'", "''"), @"[\[\]*%]", "[$0]") : "")}%'";
         }
 
         /// <summary>

@@ -155,6 +155,15 @@ public class CodeSetsTests
             Assert.Equal("Laboratory", grid.Rows[0].Cells["DESCRIPTION"].Value);
             grid.Rows[1].Cells["DESCRIPTION"].Value = "Emergency room";
             Call(frm, "DgvCodes_Validated");
+            // Brackets and wildcards typed in a filter box are matched as themselves.
+            var filter = (TextBox)Field(frm, "txtDescriptionFilter");
+            filter.ForeColor = System.Drawing.Color.Black;
+            foreach (var text in new[] { "[", "m*", "%" })
+            {
+                filter.Text = text;
+                Call(frm, "TxtCodeFilter_TextChanged");
+                Assert.Equal(0, ((BindingSource)Field(frm, "bindingSourceDgv")).Count);
+            }
         }
         Assert.Equal("Emergency room", DictionariesWithCodeSets.RefLookUpInDict("0450", revenue));
         Assert.Equal("Laboratory", DictionariesWithCodeSets.RefLookUpInDict("0300", revenue));
