@@ -109,11 +109,19 @@ namespace HIPAAClaimEntry.Tests
             dependent.SubValue(99, 1, 1).StringValue = "M5V2T6";
             dependent.SubValue(99, 1, 2).StringValue = "CA";
             dependent.SubValue(99, 1, 3).StringValue = "ON";
+            dependent.Iconv("03/04/2023", "D", new[] { 57, 1 });
+            var patients = new SqlPatient(new DatabaseUtil(TestSupport.Settings));
 
-            Assert.True(new SqlPatient(new DatabaseUtil(TestSupport.Settings)).SaveDependent(dependent));
+            Assert.True(patients.SaveDependent(dependent));
 
             Assert.Equal("M5V2T6|CA|ON", TestSupport.Scalar(
                 "SELECT CONCAT_WS('|', PatientZip, PatientCountry, PatientSubdivision) FROM StoredPatient WHERE PolicyHolderID='S200'"));
+            // The date of death is loaded back in the claim's form, so saving the loaded dependent keeps it.
+            DynamicArray loaded = patients.LoadDependent("S200", "ROE");
+            Assert.Equal(dependent.Value(57, 1).StringValue, loaded.Value(57, 1).StringValue);
+            loaded.Value(65, 1).StringValue = "S200";
+            TestSupport.AnswerDialogs(DialogResult.Yes, () => patients.SaveDependent(loaded));
+            Assert.Equal("03/04/2023", TestSupport.Scalar("SELECT DateOfDeath FROM StoredPatient WHERE PolicyHolderID='S200'"));
         }
 
         [Fact]

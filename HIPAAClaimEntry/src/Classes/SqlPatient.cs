@@ -182,7 +182,8 @@ namespace HIPAAClaimEntry.Classes
             // subscriber repetition. The save path applies the same _index == 1 rule.
             if (_index == 1)
             {
-                GetCellValue(row, "DateOfDeath", subscriber.Value(57, 1));
+                if (GetCellValueStr(row, "DateOfDeath", out string dateOfDeath))
+                    subscriber.Iconv(dateOfDeath, "D", new[] { 57, 1 });
                 GetCellValue(row, "NewBornWeight", subscriber.SubValue(55, 1, 1));
                 GetCellValue(row, "IsPregnant", subscriber.Value(56, 1));
             }
@@ -251,7 +252,8 @@ namespace HIPAAClaimEntry.Classes
                 dependent.Iconv(cellValue, "D", new[] { 102, 1 });
 
             GetCellValue(row, "RelationshipToSubscriber", dependent.Value(54, 1));
-            GetCellValue(row, "DateOfDeath", dependent.Value(57, 1));
+            if (GetCellValueStr(row, "DateOfDeath", out cellValue))
+                dependent.Iconv(cellValue, "D", new[] { 57, 1 });
             GetCellValue(row, "NewBornWeight", dependent.SubValue(55, 1, 1));
             GetCellValue(row, "IsPregnant", dependent.Value(56, 1));
             GetCellValue(row, "ContactName", dependent.Value(104, 1));
