@@ -79,6 +79,14 @@ namespace HIPAAClaimMaster.Tests
         }
 
         [Fact]
+        public void SpreadsheetWritesEachOccurrenceSpanInItsOwnColumns()
+        {
+            var claim = Claim("005010X223A2", With(Edi837.Institutional, "HI*ABK:I10", "HI*BI:70:RD8:20231101-20231105*BI:71:RD8:20231110-20231112"));
+            Assert.Equal("1,70,11/01/2023,11/05/2023,71,11/10/2023,11/12/2023,", CsvRow(claim,
+                "OccurranceSpanCode1", "OccurranceSpanFrom1", "OccurranceSpanTo1", "OccurranceSpanCode2", "OccurranceSpanFrom2", "OccurranceSpanTo2"));
+        }
+
+        [Fact]
         public void SpreadsheetFindsTheLineFacilityAfterAnotherLineProvider()
         {
             var claim = Claim("005010X222A1", With(Edi837.Professional, "DTP*472*D8*20231215",

@@ -2265,35 +2265,34 @@ namespace HIPAAClaimMaster.Classes
                 WriteInHeaderCell("OccurranceCode" + i.ToString(), _itemClaim.Value(192, i).StringValue);
                 WriteInHeaderCell("OccurranceDate" + i.ToString(), _itemClaim.Oconv("D4/",193, i));
             }
-            // Only the OccurranceSpanFrom and OccurranceSpanTo names are used, with no index. Each
-            // of the four spans writes to the same two columns, and an unparseable date skips the
-            // write.
+            // Each of the four spans writes its own indexed code, from and to columns, and an
+            // unparseable date skips the write.
             for (int j = 1; j <= 4; j++)
             {
                 WriteInHeaderCell("OccurranceSpanCode" + j.ToString(), _itemClaim.Value(189, j).StringValue);
                 id1 = _itemClaim.Oconv("D4/", 190, j);
                 if (string.IsNullOrEmpty(id1))
                 {
-                    WriteInHeaderCell("OccurranceSpanFrom", "");
+                    WriteInHeaderCell("OccurranceSpanFrom" + j.ToString(), "");
                 }
                 else
                 {
                     if (DateTime.TryParse(id1, out DateTime date))
                     {
-                        WriteInHeaderCell("OccurranceSpanFrom", id1);
+                        WriteInHeaderCell("OccurranceSpanFrom" + j.ToString(), id1);
                     }
                 }
 
                 id1 = _itemClaim.Oconv("D4/", 191, j);
                 if (string.IsNullOrEmpty(id1))
                 {
-                    WriteInHeaderCell("OccurranceSpanTo", "");
+                    WriteInHeaderCell("OccurranceSpanTo" + j.ToString(), "");
                 }
                 else
                 {
                     if (DateTime.TryParse(id1, out DateTime date))
                     {
-                        WriteInHeaderCell("OccurranceSpanTo", id1);
+                        WriteInHeaderCell("OccurranceSpanTo" + j.ToString(), id1);
                     }
                 }
             }
