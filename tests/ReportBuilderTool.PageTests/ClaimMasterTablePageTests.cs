@@ -35,6 +35,33 @@ namespace ReportBuilderTool.PageTests
             Assert.Contains("Blue Payer", page.Markup);
             Assert.Contains("$250.00", page.Markup);
             Assert.Equal("C100", page.Find("a[href='/CM/claimdetail/C100']").TextContent);
+
+            // A download the browser fails to take says so and takes its loader away.
+            JSInterop.SetupVoid("DownloadFile", _ => true).SetException(new Microsoft.JSInterop.JSException("blocked"));
+            var shown = new List<string>();
+            bool loading = false;
+            Services.GetRequiredService<PopUpService>().OnShow += (type, message) => shown.Add(message);
+            Services.GetRequiredService<LoaderStateService>().OnShow += _ => loading = true;
+            Services.GetRequiredService<LoaderStateService>().OnHide += () => loading = false;
+            page.Find(".buttons-download").Click();
+            page.WaitForAssertion(() => Assert.Equal(new[] { "Something went wrong while trying to download data" }, shown));
+            Assert.False(loading);
+        }
+
+        [Fact]
+        public void ANewPageSizeShowsTheClaimsFromTheFirstPage()
+        {
+            ReportBuilder.ClaimsView.AddRange(Enumerable.Range(1, 10).Select(i => new ClaimsView { ClaimNo = "D" + i, SubscriberId = "S" + i, FirstName = "Ann", LastName = "Roe", PrimaryPayer = "Red Payer", TotalChargedAmount = i, ServiceDateFrom = new DateTime(2026, 3, i) }));
+            ReportBuilder.SaveChanges();
+            var page = Open<ClaimsTable>("/CM/claims");
+            page.WaitForAssertion(() => Assert.Contains("Showing 1 to 10 of 12 entries", page.Markup));
+
+            page.FindAll("a.paginate_button_ui").First(a => a.TextContent == "2").Click();
+            page.WaitForAssertion(() => Assert.Contains("Showing 11 to 12 of 12 entries", page.Markup));
+            page.Find("select[name=datatable]").Change("25");
+
+            page.WaitForAssertion(() => Assert.Equal(12, page.FindAll("tbody tr").Count));
+            Assert.Contains("Showing 1 to 12 of 12 entries", page.Markup);
         }
 
         [Fact]

@@ -99,6 +99,22 @@ namespace ReportBuilderTool.PageTests
         }
 
         [Fact]
+        public void ANewPageSizeShowsTheRequestsFromTheFirstPage()
+        {
+            Product.EdiClaimStatusHeaders.AddRange(Enumerable.Range(10, 12).Select(i => new EdiClaimStatusHeader { ClaimNo = "C" + i, TraceNumber = "TRN-" + i, PayerName = "Blue Payer", TradingPartnerId = "TP1" }));
+            Product.SaveChanges();
+            var page = Open<RequestFullGraph>("/CS/requestfullgraph");
+            page.WaitForAssertion(() => Assert.Contains("Showing 1 to 10 of 12 entries", page.Markup));
+
+            page.FindAll("a.paginate_button_ui").First(a => a.TextContent == "2").Click();
+            page.WaitForAssertion(() => Assert.Contains("Showing 11 to 12 of 12 entries", page.Markup));
+            page.Find("select[name=datatable]").Change("25");
+
+            page.WaitForAssertion(() => Assert.All(Enumerable.Range(10, 12), i => Assert.Contains("TRN-" + i, page.Markup)));
+            Assert.Contains("Showing 1 to 12 of 12 entries", page.Markup);
+        }
+
+        [Fact]
         public void ClaimStatusFullGraphGroupsByClaimThenTraceNumber()
         {
             Product.EdiClaimStatusHeaders.AddRange(

@@ -94,6 +94,8 @@ namespace ReportBuilderTool.Pages.ClaimPaymentMaster
             catch (System.Exception ex)
             {
                 Serilog.Log.Logger.Error(ex, "Error Generated From Component: {exFrom}. Could Not Downlaod Table Content", typeof(ProviderPayerRemitsReceived).ToString());
+                _LoaderService.Hide();
+                _popupService.Show(Services.Enums.PopupStateType.error, "Something went wrong while trying to download data");
             }
         }
 

@@ -182,9 +182,11 @@ namespace ReportBuilderTool.Pages.Components.DataTable
                 Serilog.Log.Logger.Error(ex, "Error Generated From Component: {exFrom}. Could Not Add Table Action Log", typeof(DataTableGeneric<T1>).ToString());
             }
 
+            // A new page size, a search or an export starts again from the first page; sorting keeps
+            // the page, and the pager names its own.
             RowCount = count ?? RowCount;
-            TakeFrom = takeFrom ?? TakeFrom;
-            CurrentPage = currentPage ?? CurrentPage;
+            TakeFrom = takeFrom ?? (colName == null ? 0 : TakeFrom);
+            CurrentPage = currentPage ?? (colName == null ? 0 : CurrentPage);
             _LoaderService.Show("Loading Data");
             await Task.Delay(10);
             await NewListing.InvokeAsync();
@@ -267,6 +269,8 @@ namespace ReportBuilderTool.Pages.Components.DataTable
             catch (Exception ex)
             {
                 Serilog.Log.Logger.Error(ex, "Error Generated From Component: {exFrom}. Could Not Downlaod Table Content", typeof(DataTableGeneric<T1>).ToString());
+                _LoaderService.Hide();
+                _popupService.Show(PopupStateType.error, "Something went wrong while trying to download data");
             }
         }
         #endregion
@@ -821,6 +825,8 @@ namespace ReportBuilderTool.Pages.Components.DataTable
                     builder.AddAttribute(345, "class", "table-head heading");
                     foreach (var p in TableRec.RelatedPropertiesName)
                     {
+                        // Hidden columns get no header, as their cells are left out of the rows below.
+                        if (TableRec.Hidden.Contains(string.IsNullOrEmpty(p.Item2) ? p.Item1 : p.Item2)) continue;
                         builder.OpenElement(346, "th");
                         builder.OpenElement(347, "div");
                         builder.AddAttribute(348, "class", (TotalRecords > 0 ? "row" : "") + " flex-nowrap table-head-body no-gutters justify-content-between");

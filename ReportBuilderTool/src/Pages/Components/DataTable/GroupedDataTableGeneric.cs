@@ -350,12 +350,11 @@ namespace ReportBuilderTool.Pages.Components.DataTable
                     typeof(GroupedDataTableGeneric<T,T1>).ToString());
             }
 
-            // A null argument keeps the current value. Sort and search calls pass neither page nor
-            // size, so both stay as they were, while page buttons pass all three. Changing the
-            // page size alone leaves TakeFrom and CurrentPage unchanged.
+            // A null size keeps the current one. Page buttons pass all three; a new page size or a
+            // search starts again from the first page, while a sort keeps the page it is on.
             RowCount = count ?? RowCount;
-            TakeFrom = takeFrom ?? TakeFrom;
-            CurrentPage = currentPage ?? CurrentPage;
+            TakeFrom = takeFrom ?? (colName == null ? 0 : TakeFrom);
+            CurrentPage = currentPage ?? (colName == null ? 0 : CurrentPage);
 
             // Show Loader
             _LoaderService.Show("Loading Data");
